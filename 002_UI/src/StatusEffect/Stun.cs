@@ -1,0 +1,39 @@
+using UnityEngine;
+using Character;
+using Range;
+using Effect;
+using Audio;
+
+namespace StatusEffect
+{
+    /// <summary>
+    /// Status effect that stops the owner from acting: AI and skills are switched off and the spine
+    /// animation is held on "Stay".
+    /// </summary>
+    public class Stun : Client.Unity.StatusEffect.StatusEffect
+    {
+        public Stun()
+        {
+        }
+
+        public override void Init(Character.Character owner, float duration, int[] values, Character.Character caster, Skill.BaseSkill castSkill)
+        {
+            base.Init(owner, duration, values, caster, castSkill);
+            this.AIDisable = true;
+            this.SkillDisable = true;
+
+            this.FixSpineAnim = "Stay";
+        }
+
+        /// <summary>
+        /// Cancels the damage in the target's HP event whenever the stunned owner lands a hit, so a
+        /// stunned unit deals nothing.
+        /// </summary>
+        public override void OnHit(Character.HPEvent ownerHPDecEvent, Character.HPEvent targetHPDecEvent)
+        {
+            base.OnHit(ownerHPDecEvent, targetHPDecEvent);
+
+            targetHPDecEvent.CancleDamage();
+        }
+    }
+}
