@@ -5,7 +5,7 @@ namespace Client.Unity
     /// field numbers and wire types used here must match on both sides and with whatever produces
     /// or consumes the same bytes elsewhere.
     /// </summary>
-    public sealed class Serializer : ProtoBuf.Meta.TypeModel
+    public sealed partial class Serializer : ProtoBuf.Meta.TypeModel
     {
         private static void Write(Message.Module.Tool.SetHonor message, ProtoBuf.ProtoWriter writer)
         {

@@ -43,7 +43,7 @@ namespace Client.Unity {
         private static void Write(Schema.Enums.Ranking.Type a, ProtoWriter b) {
             // The header is always field 1 with varint wire type. The value follows as a plain
             // Int32, so negative members take ten bytes on the wire.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             // Each case writes the member's own numeric value. Renumbering a member changes the
             // bytes produced, and older readers will reject it.
             switch(a) {
@@ -136,7 +136,7 @@ namespace Client.Unity {
         /// Writes a RegionEnemy.Type as field 1. E1 through E4 are the only values written.
         /// </summary>
         private static void Write(Schema.Enums.RegionEnemy.Type a, ProtoWriter b) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch(a) {
                 case Schema.Enums.RegionEnemy.Type.E1:
                     ProtoWriter.WriteInt32((int) Schema.Enums.RegionEnemy.Type.E1, b);
@@ -219,7 +219,7 @@ namespace Client.Unity {
         /// Only Tier1 to Tier3 are written. Any other value is an error.
         /// </summary>
         private static void Write(Schema.Enums.RewardDaily.Type a, ProtoWriter b) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch(a) {
                 case Schema.Enums.RewardDaily.Type.Tier1:
                     ProtoWriter.WriteInt32((int) Schema.Enums.RewardDaily.Type.Tier1, b);
@@ -296,7 +296,7 @@ namespace Client.Unity {
         /// LimitType accepts the four values Value00 to Value03 and nothing else.
         /// </summary>
         private static void Write(Schema.Enums.Shop.LimitType a, ProtoWriter b) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch(a) {
                 case Schema.Enums.Shop.LimitType.Value00:
                     ProtoWriter.WriteInt32((int) Schema.Enums.Shop.LimitType.Value00, b);
@@ -347,7 +347,7 @@ namespace Client.Unity {
         /// writing it throw.
         /// </summary>
         private static void Write(Schema.Enums.Shop.Type a, ProtoWriter b) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch(a) {
                 case Schema.Enums.Shop.Type.Catalyst:
                     ProtoWriter.WriteInt32((int) Schema.Enums.Shop.Type.Catalyst, b);
@@ -467,7 +467,7 @@ namespace Client.Unity {
         /// The seven stance members are the only values that get written.
         /// </summary>
         private static void Write(Schema.Enums.Stance.Type a, ProtoWriter b) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch(a) {
                 case Schema.Enums.Stance.Type.Stand:
                     ProtoWriter.WriteInt32((int) Schema.Enums.Stance.Type.Stand, b);

@@ -91,7 +91,7 @@ namespace Client.Unity
 		/// </summary>
 		private static void Write(global::Message.Module.Colosseum.Clear.ErrorCode obj, global::ProtoBuf.ProtoWriter writer)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,global::ProtoBuf.WireType.Variant, writer);
 			switch(obj)
 			{
 			case global::Message.Module.Colosseum.Clear.ErrorCode.SUCCESS:
@@ -146,13 +146,13 @@ namespace Client.Unity
 			// The rank, rate, total and level fields are written even when zero, while the master
 			// name is skipped only when null. An empty string is still written.
 			var value1 = obj.MyGuildRank;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2,global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(value1, writer);
 			var value2 = obj.MyGuildRate;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3,global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(value2, writer);
 			var value3 = obj.MyGuildTotal;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt64(value3, writer);
 			string value4 = obj.MyGuildMasterName;
 			if(value4 != null)
@@ -161,7 +161,7 @@ namespace Client.Unity
 				global::ProtoBuf.ProtoWriter.WriteString(value4, writer);
 			}
 			var value5 = obj.MyGuildLevel;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6,global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(value5, writer);
 			// Unknown fields captured when reading are written last, after all known fields.
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -236,31 +236,31 @@ namespace Client.Unity
 			// value.
 			if(value0 != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value0, writer);
 			}
 			var value1 = obj.Rate;
 			if(value1 != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2,global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2,global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value1, writer);
 			}
 			var value2 = obj.Total;
 			if(value2 != default(long))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3,global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3,global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt64(value2, writer);
 			}
 			var value3 = obj.BeginSeason;
 			if(value3 != default(long))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt64(value3, writer);
 			}
 			var value4 = obj.EndSeason;
 			if(value4 != default(long))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5,global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5,global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt64(value4, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -326,13 +326,13 @@ namespace Client.Unity
 			global::ProtoBuf.ProtoWriter.EndSubItem(token0, writer);
 			}
 			var value1 = obj.MyRank;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2,global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(value1, writer);
 			var value2 = obj.MyRate;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3,global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(value2, writer);
 			var value3 = obj.MyTotal;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt64(value3, writer);
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -390,7 +390,7 @@ namespace Client.Unity
 			if(callback != null)
 			foreach(var item in callback)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -427,7 +427,7 @@ namespace Client.Unity
 					// Values are read until the length-delimited block is used up. EndSubItem then
 					// checks that the block ended exactly on a value boundary.
 					var token1 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 					list0.Add(reader.ReadInt32());
 					}
@@ -458,7 +458,7 @@ namespace Client.Unity
 			// Result is written even when it is SUCCESS (0), unlike Name and Score below, so the
 			// field is always on the wire. Any value outside the three known codes throws instead
 			// of being sent as a raw number.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2,global::ProtoBuf.WireType.Variant, writer);
 			switch(value1)
 			{
 			case global::Message.Module.Colosseum.Search.ErrorCode.SUCCESS:
@@ -487,7 +487,7 @@ namespace Client.Unity
 			// which is 0 on a fresh object.
 			if(value3 != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value3, writer);
 			}
 			var value4 = obj.Currency;
@@ -585,7 +585,7 @@ namespace Client.Unity
 		/// </summary>
 		private static void Write(global::Message.Module.Colosseum.Search.ErrorCode obj, global::ProtoBuf.ProtoWriter writer)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,global::ProtoBuf.WireType.Variant, writer);
 			switch(obj)
 			{
 			case global::Message.Module.Colosseum.Search.ErrorCode.SUCCESS:

@@ -12,7 +12,7 @@ namespace Client.Unity {
       }
       {
         int rank = message.Rank;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(rank, writer);
       }
       {
@@ -21,14 +21,14 @@ namespace Client.Unity {
           // Each material goes out as its own field-2 varint, unpacked; an empty list writes
           // nothing and reads back the same as null.
           foreach (int material in materials) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(material, writer);
           }
         }
       }
       {
         global::Message.Module.Port.CombineEx.ErrorCode result = message.Result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         // Wire numbers must match the Read switch below exactly. Wire value 1 is skipped, and
         // Failure is 99 rather than 10.
         switch(result) {
@@ -135,7 +135,7 @@ namespace Client.Unity {
               while (reader.TryReadFieldHeader(fieldNumber));
             } else {
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                 materials.Add(reader.ReadInt32());
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
             }
@@ -250,7 +250,7 @@ namespace Client.Unity {
     /// and with both Read switches.
     /// </summary>
     private static void Write(global::Message.Module.Port.CombineEx.ErrorCode value, global::ProtoBuf.ProtoWriter writer) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
       switch(value) {
       case global::Message.Module.Port.CombineEx.ErrorCode.Unknown:
         global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);

@@ -12,12 +12,12 @@ namespace Client.Unity {
         // The field order here (slot, premium, character, result) must match the field numbers in
         // Read. Result is field 4, unlike CombineEx, where it is field 3.
         int slotUid = message.SlotUID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(slotUid, writer);
       }
       {
         bool premium = message.Premium;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(premium, writer);
       }
       {
@@ -31,7 +31,7 @@ namespace Client.Unity {
       }
       {
         global::Message.Module.Port.CompleteTrainingPirate.ErrorCode result = message.Result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         // This enum numbers its codes densely from 0 to 3, so ErrorAlreadyCharacter is 2 here but
         // 9 in the Combine codes. The two tables cannot be shared.
         switch(result) {
@@ -150,7 +150,7 @@ namespace Client.Unity {
     /// Encodes only the code, as field 1, using the dense 0 to 3 numbering.
     /// </summary>
     private static void Write(global::Message.Module.Port.CompleteTrainingPirate.ErrorCode value, global::ProtoBuf.ProtoWriter writer) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
       switch(value) {
       case global::Message.Module.Port.CompleteTrainingPirate.ErrorCode.Unknown:
         global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);

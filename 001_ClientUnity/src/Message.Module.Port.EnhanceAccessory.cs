@@ -10,12 +10,12 @@ namespace Client.Unity {
       }
       {
         int targetUid = message.TargetUID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(targetUid, writer);
       }
       {
         int scrollUid = message.ScrollUID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(scrollUid, writer);
       }
       {
@@ -33,12 +33,12 @@ namespace Client.Unity {
         // EnhanceLevel and ResultLevel are separate fields, 4 and 5. Swapping either the numbers
         // or the order in Read would silently exchange the two levels.
         int enhanceLevel = message.EnhanceLevel;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(enhanceLevel, writer);
       }
       {
         int resultLevel = message.ResultLevel;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(resultLevel, writer);
       }
       {
@@ -52,12 +52,12 @@ namespace Client.Unity {
       }
       {
         bool premium = message.Premium;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(premium, writer);
       }
       {
         int scrollCount = message.ScrollCount;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(scrollCount, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);

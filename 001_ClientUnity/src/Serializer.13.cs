@@ -11,7 +11,7 @@ namespace  Client.Unity{
 		/// runtime type of value in this switch; the cast throws InvalidCastException if they
 		/// disagree, before anything reaches dest.
 		/// </summary>
-		protected internal override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+		protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
 		{
 			// There is no default branch. A key outside 0 to 397 falls through silently, writes
 			// nothing to dest and raises no error, so a bad key shows up only as a missing or

@@ -23,12 +23,12 @@ namespace Client.Unity
             int guildNo = value.GuildNo;
             // The header byte is (field << 3) | wire type, so field 1 Varint is 0x08. For example,
             // a GuildNo of 300 is written as 08 AC 02.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // GuildNo is always written, even when it is zero. A negative value is sign-extended
             // and takes ten bytes.
             ProtoWriter.WriteInt32(guildNo, writer);
             Message.Module.Guild.AcceptInvite.ErrorCode result = value.Result;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             // Each enum member maps to an explicit wire number instead of its CLR value.
             // Renumbering the enum is harmless, but changing a number here breaks compatibility.
             switch (result)
@@ -189,7 +189,7 @@ namespace Client.Unity
         /// </summary>
         private static void Write(Message.Module.Guild.AcceptInvite.ErrorCode value, ProtoWriter writer)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value)
             {
                 case Message.Module.Guild.AcceptInvite.ErrorCode.Success:
@@ -265,10 +265,10 @@ namespace Client.Unity
             }
             // Target is always written, including zero.
             int target = value.Target;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(target, writer);
             Message.Module.Guild.AcceptJoin.ErrorCode result = value.Result;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             switch (result)
             {
                 case Message.Module.Guild.AcceptJoin.ErrorCode.Success:
@@ -380,7 +380,7 @@ namespace Client.Unity
         /// </summary>
         private static void Write(Message.Module.Guild.AcceptJoin.ErrorCode value, ProtoWriter writer)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value)
             {
                 case Message.Module.Guild.AcceptJoin.ErrorCode.Success:
@@ -445,7 +445,7 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(Message.Module.Guild.CancelJoinGuild), value.GetType());
             }
             int guildNo = value.GuildNo;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(guildNo, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -501,12 +501,12 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(Message.Module.Guild.ChangeGuildSetting), value.GetType());
             }
             int joinLevel = value.JoinLevel;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(joinLevel, writer);
             // IsPublic is always written, false as 0 and true as 1, so the receiver can tell an
             // explicit false apart from an absent field.
             bool isPublic = value.IsPublic;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(isPublic, writer);
             string notice = value.Notice;
             // A null Notice is left out. An empty Notice is sent as a zero-length string.
@@ -598,7 +598,7 @@ namespace Client.Unity
             }
             // Grade uses the GuildGrade wire numbers, from Etc = 0 up to Master = 5.
             Schema.Enums.GuildGrade.Type grade = value.Grade;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (grade)
             {
                 case Schema.Enums.GuildGrade.Type.Etc:
@@ -638,7 +638,7 @@ namespace Client.Unity
                 ProtoWriter.WriteString(message, writer);
             }
             Message.Module.Guild.Chat.ErrorCode result = value.Result;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (result)
             {
                 case Message.Module.Guild.Chat.ErrorCode.Success:
@@ -668,7 +668,7 @@ namespace Client.Unity
             // value, so zero only survives a round trip if the instance starts at zero.
             if (guildNo != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(guildNo, writer);
             }
             long chatNo = value.ChatNo;
@@ -676,7 +676,7 @@ namespace Client.Unity
             // 1 to 127 and up to ten bytes.
             if (chatNo != 0L)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(chatNo, writer);
             }
             string nick = value.Nick;
@@ -691,7 +691,7 @@ namespace Client.Unity
             // A Timestamp of zero is left out, following the same rule as ChatNo.
             if (timestamp != 0L)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(timestamp, writer);
             }
             // Retained unknown fields are written last, after field 7.
@@ -884,7 +884,7 @@ namespace Client.Unity
         /// </summary>
         private static void Write(Message.Module.Guild.Chat.ErrorCode value, ProtoWriter writer)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value)
             {
                 case Message.Module.Guild.Chat.ErrorCode.Success:

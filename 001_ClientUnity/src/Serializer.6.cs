@@ -151,7 +151,7 @@ namespace Client.Unity {
         // The header is written before the value is checked. An unmapped enum value therefore
         // throws with the header already in the stream, and the output buffer should not be reused
         // after that.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // Wire numbers are bound explicitly to the members, not taken from the enum's numeric
         // values. Reordering or renumbering the enum does not change the wire format as long as
         // these cases stay the same. Adding a member needs a case here and a case in the reader.
@@ -180,7 +180,7 @@ namespace Client.Unity {
         int value = obj.Player_A_Idx;
         // Field 2 as a varint has the header byte (2 << 3) | 0 = 0x10. A negative int32 is
         // sign-extended to a 10-byte varint.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
       }
       {
@@ -192,7 +192,7 @@ namespace Client.Unity {
       }
       {
         int value = obj.Player_B_Idx;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
       }
       {
@@ -204,24 +204,24 @@ namespace Client.Unity {
       }
       {
         int value = obj.Treasure_A;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
       }
       {
         int value = obj.Treasure_B;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
       }
       {
         int value = obj.Replay;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
       }
       {
         long value = obj.Timestamp;
         // Field 9 as a varint has the header byte (9 << 3) | 0 = 0x48. The 64-bit value is written
         // as a plain varint, not zigzag-encoded.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -340,28 +340,28 @@ namespace Client.Unity {
         // Zero emits no bytes. For example, Rank 5 is written as 0x08 0x05, while Rank 0 is absent
         // and reads back as whatever the constructor sets.
         if (value != 0) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
         }
       }
       {
         int value = obj.Rate;
         if (value != 0) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
         }
       }
       {
         long value = obj.Total;
         if (value != 0L) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
         }
       }
       {
         int value = obj.Treasure;
         if (value != 0) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
         }
       }
@@ -369,22 +369,22 @@ namespace Client.Unity {
         long value = obj.BeginTime;
         // This is written even when it is 0, so the reader always receives an explicit value for
         // field 5.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
       }
       {
         long value = obj.EndTime;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
       }
       {
         int value = obj.MinTreasure;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
       }
       {
         int value = obj.MaxTreasure;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
       }
       {
@@ -392,21 +392,21 @@ namespace Client.Unity {
         // A season value of 0 is not sent. The reader then leaves the property at its constructed
         // value.
         if (value != 0L) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
         }
       }
       {
         long value = obj.EndSeason;
         if (value != 0L) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
         }
       }
       {
         long value = obj.NextSeason;
         if (value != 0L) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
         }
       }
@@ -517,21 +517,21 @@ namespace Client.Unity {
         int value = obj.MyRank;
         // A rank of 0 is not sent, so an unranked player costs no bytes on the wire.
         if (value != 0) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
         }
       }
       {
         int value = obj.MyRate;
         if (value != 0) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
         }
       }
       {
         long value = obj.MyTotal;
         if (value != 0L) {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
         }
       }
@@ -598,17 +598,17 @@ namespace Client.Unity {
       if ((object)obj.GetType() != typeof(global::Message.Module.Plunder.PlunderArrive)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Plunder.PlunderArrive), obj.GetType());
       {
         int value = obj.Treasure;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
       }
       {
         long value = obj.Total;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
       }
       {
         int value = obj.Idx;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

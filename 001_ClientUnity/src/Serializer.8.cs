@@ -178,16 +178,16 @@ namespace Client.Unity
             int id = instance.Id;
             // Id, Weapon and Exp are always written, even when zero, so the reader always sees
             // them explicitly.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(id, dest);
             int weapon = instance.Weapon;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(weapon, dest);
             int exp = instance.Exp;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(exp, dest);
             global::Message.Module.Tool.CreateCharacter.ErrorCode result = instance.Result;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             // Only Success (0) and Failed (1) can be written. Any other value of the enum, such as
             // one cast from an int, throws before anything follows the field header.
             switch (result)
@@ -207,7 +207,7 @@ namespace Client.Unity
             // and "not sent" cannot be told apart.
             if (num != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             // Unknown fields retained from an earlier read are appended after the known ones,
@@ -314,7 +314,7 @@ namespace Client.Unity
         /// </summary>
         private static void Write(Message.Module.Tool.CreateCharacter.ErrorCode instance, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (instance)
             {
                 case global::Message.Module.Tool.CreateCharacter.ErrorCode.Success:
@@ -357,7 +357,7 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Tool.DeleteAccount), instance.GetType());
             }
             int idx = instance.Idx;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(idx, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -406,7 +406,7 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Tool.ServerLogDate), instance.GetType());
             }
             long beginDate = instance.BeginDate;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             // BeginDate is written as a 64-bit varint, even when it is zero.
             ProtoWriter.WriteInt64(beginDate, dest);
             List<Schema.Data.Log> logs = instance.Logs;
@@ -500,7 +500,7 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Tool.ServerLogDateNext), instance.GetType());
             }
             int strand = instance.Strand;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(strand, dest);
             // A null list writes no log entries, the same as an empty one.
             List<Schema.Data.Log> logs = instance.Logs;
@@ -584,7 +584,7 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Tool.ServerLogDatePrev), instance.GetType());
             }
             int strand = instance.Strand;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(strand, dest);
             List<Schema.Data.Log> logs = instance.Logs;
             if (logs != null)
@@ -666,14 +666,14 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Tool.SetBlackRudder), instance.GetType());
             }
             int blackRudder = instance.BlackRudder;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(blackRudder, dest);
             long refreshTime = instance.RefreshTime;
             // A zero RefreshTime is left out. The reader then keeps whatever value the instance
             // already had, which is 0 for a new instance.
             if (refreshTime != 0L)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(refreshTime, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -731,7 +731,7 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Tool.SetCash), instance.GetType());
             }
             int cash = instance.Cash;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(cash, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -783,7 +783,7 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Tool.SetGold), instance.GetType());
             }
             int gold = instance.Gold;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(gold, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }

@@ -1,7 +1,7 @@
 using ProtoBuf;
 
 using Schema.Data;
-using Schema.Data.Replay;
+using Action = Schema.Data.Replay.Action;
 using Schema.Enums;
 
 
@@ -107,7 +107,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Id;
 				
 				
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -115,7 +115,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Card;
 				
 				
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -123,7 +123,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Level;
 				
 				
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -131,7 +131,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.PER;
 				
 				
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -139,7 +139,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.UID;
 				
 				
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -217,7 +217,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.CharacterUID;
 				
 				
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -225,7 +225,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.CharacterExp;
 				
 				
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -233,7 +233,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.TrainingExp;
 				
 				
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -297,7 +297,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.SlotUID;
 				
 				
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -305,7 +305,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.CharacterUID;
 				
 				
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -313,7 +313,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Metadata;
 				
 				
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -321,7 +321,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				long value = obj.BeginTime;
 				
 				
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt64(value, writer);
 			}
 
@@ -329,7 +329,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				long value = obj.UpdateTime;
 				
 				
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				ProtoWriter.WriteInt64(value, writer);
 			}
 
@@ -337,7 +337,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				long value = obj.ExpireTime;
 				
 				
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 				ProtoWriter.WriteInt64(value, writer);
 			}
 
@@ -421,7 +421,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Id;
 				
 				
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -429,7 +429,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Level;
 				
 				
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -481,7 +481,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.UID;
 				
 				
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -489,7 +489,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Research;
 				
 				
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -497,7 +497,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Level;
 				
 				
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -507,7 +507,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				long value = obj.Timeatamp;
 				
 				
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt64(value, writer);
 			}
 
@@ -643,7 +643,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Idx;
 				
 				
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -662,7 +662,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Clear;
 				
 				
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -670,7 +670,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.UID;
 				
 				
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -690,7 +690,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 				int value = obj.Level;
 				
 				
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -700,7 +700,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 			// Wanted is the only numeric field here skipped when zero, so a reader sees zero
 			// whether it was sent or not. The other ints are always written, even at zero.
 			if(value != default(long)) {
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				ProtoWriter.WriteInt64(value, writer);
 			}
 		}
@@ -830,7 +830,7 @@ public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
 	/// Read switch, since a saved 2 must come back as Sticker.
 	/// </summary>
 	static void Write(Accessory.Type value, ProtoWriter writer) {
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch(value) {
 		case Accessory.Type.Accessory:
 			ProtoWriter.WriteInt32(1, writer);

@@ -15,7 +15,7 @@ namespace Client.Unity {
             val = a.Result;
             // Result is always written, even when it is Success (0), unlike Idx, so the receiver
             // sees field 1 on every message.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             // Each enum member maps to a fixed wire number, so the C# enum values can be
             // renumbered or reordered without changing the bytes. A new member must get a case
             // here and in Read, or writing it throws.
@@ -127,7 +127,7 @@ namespace Client.Unity {
             // Zero is the default and is left off the wire; a reader that sees no field 2 keeps
             // Idx at 0, so the round trip still gives 0.
             if (idx != 0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(((int)(idx)), b);
             }
 
@@ -446,7 +446,7 @@ namespace Client.Unity {
             List<int> ids = (List<int>)a.Ids;
             if (ids != null)
                 foreach (int _id in ids) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                     ProtoBuf.ProtoWriter.WriteInt32(((int)(_id)), b);
                 }
 
@@ -477,7 +477,7 @@ namespace Client.Unity {
                                     // loop reads until that length is used up, and EndSubItem
                                     // checks that the block ended exactly there.
                                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
-                                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b))
+                                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
                                         val.Add((int)(b.ReadInt32()));
                                     ProtoBuf.ProtoReader.EndSubItem(token, b);
                                 }
@@ -512,7 +512,7 @@ namespace Client.Unity {
 
             Message.Module.Authentication.Login.ErrorCode val = default(Message.Module.Authentication.Login.ErrorCode);
             val = a.Result;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
             // The Login result codes are separate from the shared ErrorCode numbering; here 2
             // means FirstLogin and nothing else.
             switch (val) {
@@ -532,7 +532,7 @@ namespace Client.Unity {
 
             Schema.Enums.Platform.Type val2 = default(Schema.Enums.Platform.Type);
             val2 = a.Platform;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
             // Platform values 0 to 11 are consecutive and Default sits apart at 999. A new
             // platform needs an entry here with the same number the other side uses.
             switch (val2) {
@@ -585,7 +585,7 @@ namespace Client.Unity {
             int userNo = a.UserNo;
             // UserNo has no zero check, so 0 is sent explicitly. Negative numbers are written as
             // signed varints, which take ten bytes on the wire.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(((int)(userNo)), b);
             string token = (string)a.Token;
             if (token != null) {
@@ -605,7 +605,7 @@ namespace Client.Unity {
             // is indistinguishable from absent.
             long commitDate = (long)a.CommitDate;
             if (commitDate != default(long)) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt64(((long)(commitDate)), b);
             }
 

@@ -125,7 +125,7 @@ namespace Client.Unity
             int talbeID = a.yardTableID;
             if (talbeID != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(talbeID, b);
             }
             float posx = a.posx;
@@ -333,7 +333,7 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(Schema.Data.RankInfo), a.GetType());
             }
             Schema.Enums.Ranking.Type type = a.Type;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             // Enum members are mapped explicitly to wire numbers 0 to 3, so the wire value does
             // not depend on the enum's own numeric values. A new enum member has to be added here
             // and in Read, or the default branch throws.
@@ -358,15 +358,15 @@ namespace Client.Unity
                     break;
             }
             int rank = a.Rank;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteInt32(rank, b);
             int rate = a.Rate;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(rate, b);
             // Total is an Int64 written as a varint. Read must use ReadInt64 to keep values above
             // the Int32 range.
             long total = a.Total;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt64(total, b);
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -477,7 +477,7 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(Schema.Data.Region), a.GetType());
             }
             int regionId = a.RegionId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(regionId, b);
             System.Collections.Generic.List<Schema.Data.Region.Info> infos = a.Infos;
             // Only the Infos list is conditional: null or empty writes no field 2 at all.
@@ -494,11 +494,11 @@ namespace Client.Unity
                 }
             }
             int pos = a.Pos;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(pos, b);
             // RefreshTime is an Int64, and Read must stay on ReadInt64 to match.
             long refreshTime = a.RefreshTime;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt64(refreshTime, b);
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -599,10 +599,10 @@ namespace Client.Unity
                 TypeModel.ThrowUnexpectedSubtype(typeof(Schema.Data.Region.Info), a.GetType());
             }
             int id = a.Id;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(id, b);
             bool clear = a.Clear;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteBoolean(clear, b);
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -685,16 +685,16 @@ namespace Client.Unity
                 ProtoWriter.EndSubItem(token2, b);
             }
             int id = a.Id;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(id, b);
             int randSeed = a.RandSeed;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt32(randSeed, b);
             int lvPlus = a.LvPlus;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteInt32(lvPlus, b);
             int rankPlus = a.RankPlus;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteInt32(rankPlus, b);
             // Actions keep list order on the wire, and Read appends them in the order they arrive.
             System.Collections.Generic.List<Schema.Data.Replay.Action> actions = a.Actions;
@@ -870,22 +870,22 @@ namespace Client.Unity
             // Type is a plain int here and not an enum. It is written as-is, without the range
             // check that RankInfo applies.
             int type = a.Type;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteInt32(type, b);
             int value = a.Value0;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(value, b);
             int value2 = a.Value1;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt32(value2, b);
             int value3 = a.Value2;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteInt32(value3, b);
             int value4 = a.Value3;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteInt32(value4, b);
             int value5 = a.Value4;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
             ProtoWriter.WriteInt32(value5, b);
             // Unknown fields captured when reading this action are written back after the known
             // ones.
