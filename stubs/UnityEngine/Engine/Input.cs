@@ -1,0 +1,122 @@
+// Stand-in for the Unity engine's Input: the Player presses taps and keys through the StandIn hooks.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum KeyCode
+    {
+        None = 0,
+        Backspace = 8,
+        Return = 13,
+        Escape = 27,
+        Space = 32,
+        Menu = 319
+    }
+
+    public class Input
+    {
+        static Vector3 mouse;
+        static bool button, buttonDown, buttonUp;
+        static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
+        static readonly Queue<object> presses = new Queue<object>();
+        static object pressed;
+
+        public static Vector3 mousePosition
+        {
+            get { return mouse; }
+        }
+
+        public static bool GetMouseButton(int button)
+        {
+            return button == 0 && Input.button;
+        }
+
+        public static bool GetMouseButtonDown(int button)
+        {
+            return button == 0 && buttonDown;
+        }
+
+        public static bool GetMouseButtonUp(int button)
+        {
+            return button == 0 && buttonUp;
+        }
+
+        public static bool GetKey(KeyCode key)
+        {
+            return keys.Contains(key);
+        }
+
+        public static bool GetKeyDown(KeyCode key)
+        {
+            return keysDown.Contains(key);
+        }
+
+        public static bool GetKeyUp(KeyCode key)
+        {
+            return keysUp.Contains(key);
+        }
+
+        /// <summary>Queues a left-button tap at a screen point: down on one frame, up on the next.</summary>
+        public static void StandInTap(Vector2 screenPoint)
+        {
+            presses.Enqueue(screenPoint);
+        }
+
+        /// <summary>Queues a key press: down on one frame, up on the next.</summary>
+        public static void StandInKey(KeyCode key)
+        {
+            presses.Enqueue(key);
+        }
+
+        /// <summary>Called by the runtime at the start of every frame: releases the last press or starts the next,
+        /// and lets the engine parts without an Update of their own (Animator) move on.</summary>
+        public static void StandInNextFrame()
+        {
+            Animator.StandInFrame();
+            buttonDown = false;
+            buttonUp = false;
+            keysDown.Clear();
+            keysUp.Clear();
+            if (pressed != null)
+            {
+                if (pressed is KeyCode)
+                {
+                    keys.Remove((KeyCode)pressed);
+                    keysUp.Add((KeyCode)pressed);
+                }
+                else
+                {
+                    button = false;
+                    buttonUp = true;
+                }
+                pressed = null;
+                return;
+            }
+            if (presses.Count == 0)
+            {
+                return;
+            }
+            pressed = presses.Dequeue();
+            if (pressed is KeyCode)
+            {
+                keys.Add((KeyCode)pressed);
+                keysDown.Add((KeyCode)pressed);
+            }
+            else
+            {
+                Vector2 p = (Vector2)pressed;
+                mouse = new Vector3(p.x, p.y, 0f);
+                button = true;
+                buttonDown = true;
+            }
+        }
+
+        /// <summary>True while a queued tap or key is still waiting or held.</summary>
+        public static bool StandInBusy
+        {
+            get { return pressed != null || presses.Count > 0; }
+        }
+    }
+}

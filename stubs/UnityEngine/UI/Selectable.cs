@@ -1,0 +1,87 @@
+// Stand-in for the Unity engine's UI part: UnityEngine.UI controls (Selectable, Button, Toggle, InputField, Scrollbar).
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+    public class Selectable : UIBehaviour
+    {
+        public bool interactable = true;
+
+        public virtual bool IsInteractable()
+        {
+            return interactable;
+        }
+    }
+
+    public class Button : Selectable, IPointerClickHandler
+    {
+        public class ButtonClickedEvent : UnityEvent { }
+
+        public ButtonClickedEvent onClick = new ButtonClickedEvent();
+
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (eventData.button != PointerEventData.InputButton.Left || !IsActive() || !IsInteractable())
+                return;
+            onClick.Invoke();
+        }
+    }
+
+    public class Toggle : Selectable, IPointerClickHandler
+    {
+        public class ToggleEvent : UnityEvent<bool> { }
+
+        public ToggleEvent onValueChanged = new ToggleEvent();
+        bool on;
+
+        public bool isOn
+        {
+            get { return on; }
+            set
+            {
+                if (on == value)
+                    return;
+                on = value;
+                onValueChanged.Invoke(value);
+            }
+        }
+
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (eventData.button != PointerEventData.InputButton.Left || !IsActive() || !IsInteractable())
+                return;
+            isOn = !isOn;
+        }
+    }
+
+    public class InputField : Selectable
+    {
+        public int characterLimit;
+        string value = "";
+
+        public string text
+        {
+            get { return value; }
+            set
+            {
+                value = value ?? "";
+                this.value = characterLimit > 0 && value.Length > characterLimit ? value.Substring(0, characterLimit) : value;
+            }
+        }
+    }
+
+    public class Scrollbar : Selectable
+    {
+        public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
+
+        public Direction direction;
+        float position;
+
+        public float value
+        {
+            get { return position; }
+            set { position = Mathf.Clamp01(value); }
+        }
+    }
+}
