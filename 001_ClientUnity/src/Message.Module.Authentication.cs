@@ -38,10 +38,10 @@ namespace Message.Module.Authentication
             NONE = 0,
             Duplicated_Login = 1,
             Invalid_Credentials = 2,
-            Success = 3,
-            Fail = 4,
-            FirstLogin = 5,
-            Ok = 6,
+            Success = 0,
+            Fail = 3,
+            FirstLogin = 4,
+            Ok = 0,
         }
     }
     public class SpeedHackDetected : global::ProtoBuf.Extensible

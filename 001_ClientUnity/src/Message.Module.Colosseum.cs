@@ -15,8 +15,8 @@ namespace Message.Module.Colosseum
         {
             SUCCESS = 0,
             FAIL = 1,
-            ERROR_SUCCESS = 2,
-            ERROR_CLEAR = 3,
+            ERROR_SUCCESS = 0,
+            ERROR_CLEAR = 2,
         }
     }
     public class GuildRanking : global::ProtoBuf.Extensible

@@ -15,8 +15,8 @@ namespace Message.Module.Guild
             AlreadyExist = 2,
             DontHaveGold = 3,
             JoinLevelCondition = 4,
-            None = 5,
-            Full = 6,
+            None = 0,
+            Full = 5,
         }
     }
     public class AcceptJoin : global::ProtoBuf.Extensible
@@ -165,6 +165,12 @@ namespace Message.Module.Guild
         public System.Collections.Generic.List<global::Message.Module.Guild.RequestJoinList.Info> Infos { get; set; } = new System.Collections.Generic.List<global::Message.Module.Guild.RequestJoinList.Info>();
         public class Info : global::ProtoBuf.Extensible
         {
+            public int GuildNo { get; set; }
+            public string Name { get; set; }
+            public int Level { get; set; }
+            public int JoinLevel { get; set; }
+            public bool IsPublic { get; set; }
+            public string MasterName { get; set; }
         }
     }
     public class Searching : global::ProtoBuf.Extensible
@@ -173,6 +179,12 @@ namespace Message.Module.Guild
         public System.Collections.Generic.List<global::Message.Module.Guild.Searching.Info> Infos { get; set; } = new System.Collections.Generic.List<global::Message.Module.Guild.Searching.Info>();
         public class Info : global::ProtoBuf.Extensible
         {
+            public int GuildNo { get; set; }
+            public string Name { get; set; }
+            public int Level { get; set; }
+            public int JoinLevel { get; set; }
+            public bool IsPublic { get; set; }
+            public string MasterName { get; set; }
         }
     }
     public class UpdateMemberGrade : global::ProtoBuf.Extensible
@@ -190,6 +202,14 @@ namespace Message.Module.Guild
         public System.Collections.Generic.List<global::Message.Module.Guild.WaitAcceptInviteList.Info> Infos { get; set; } = new System.Collections.Generic.List<global::Message.Module.Guild.WaitAcceptInviteList.Info>();
         public class Info : global::ProtoBuf.Extensible
         {
+            public int GuildNo { get; set; }
+            public string Name { get; set; }
+            public int Level { get; set; }
+            public int JoinLevel { get; set; }
+            public bool IsPublic { get; set; }
+            public string MasterName { get; set; }
+            public string InviterName { get; set; }
+            public global::Schema.Enums.GuildGrade.Type InviterGrade { get; set; }
         }
     }
     public class WaitAcceptJoinList : global::ProtoBuf.Extensible

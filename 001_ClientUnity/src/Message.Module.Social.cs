@@ -18,6 +18,10 @@ namespace Message.Module.Social
         public global::Schema.Enums.Platform.Type Platform { get; set; }
         public class Info : global::ProtoBuf.Extensible
         {
+            public int Idx { get; set; }
+            public string Name { get; set; }
+            public int Level { get; set; }
+            public long LastConnect { get; set; }
         }
     }
     public class RemoveFirend : global::ProtoBuf.Extensible

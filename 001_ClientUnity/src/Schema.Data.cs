@@ -46,9 +46,21 @@ namespace Schema.Data
     }
     public class GuildMember : global::ProtoBuf.Extensible
     {
+        public int Idx { get; set; }
+        public string Name { get; set; }
+        public int Level { get; set; }
+        public global::Schema.Enums.GuildGrade.Type Grade { get; set; }
+        public long LastConnect { get; set; }
+        public int ColosseumScore { get; set; }
     }
     public class GuildRankingItem : global::ProtoBuf.Extensible
     {
+        public int GuildNo { get; set; }
+        public string Name { get; set; }
+        public int Level { get; set; }
+        public string MasterName { get; set; }
+        public int Rank { get; set; }
+        public long Total { get; set; }
     }
     public class Inventory : global::ProtoBuf.Extensible
     {
@@ -69,6 +81,11 @@ namespace Schema.Data
     }
     public class PersanlRankingItem : global::ProtoBuf.Extensible
     {
+        public int Idx { get; set; }
+        public string Name { get; set; }
+        public int Level { get; set; }
+        public int Rank { get; set; }
+        public long Total { get; set; }
     }
     public class Piece : global::ProtoBuf.Extensible
     {

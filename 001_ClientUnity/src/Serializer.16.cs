@@ -934,6 +934,36 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Guild.RequestJoinList.Info value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Guild.RequestJoinList.Info)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Guild.RequestJoinList.Info), value.GetType());
+            if (value.GuildNo != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.GuildNo, writer);
+            }
+            if (value.Name != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(value.Name, writer);
+            }
+            if (value.Level != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Level, writer);
+            }
+            if (value.JoinLevel != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.JoinLevel, writer);
+            }
+            if (value.IsPublic)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.IsPublic, writer);
+            }
+            if (value.MasterName != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.MasterName, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Guild.RequestJoinList.Info Read(global::Message.Module.Guild.RequestJoinList.Info value, ProtoReader reader)
@@ -944,6 +974,36 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        value.GuildNo = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Name = reader.ReadString();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Level = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.JoinLevel = reader.ReadInt32();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.IsPublic = reader.ReadBoolean();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.MasterName = reader.ReadString();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -1001,6 +1061,36 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Guild.Searching.Info value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Guild.Searching.Info)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Guild.Searching.Info), value.GetType());
+            if (value.GuildNo != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.GuildNo, writer);
+            }
+            if (value.Name != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(value.Name, writer);
+            }
+            if (value.Level != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Level, writer);
+            }
+            if (value.JoinLevel != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.JoinLevel, writer);
+            }
+            if (value.IsPublic)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.IsPublic, writer);
+            }
+            if (value.MasterName != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.MasterName, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Guild.Searching.Info Read(global::Message.Module.Guild.Searching.Info value, ProtoReader reader)
@@ -1011,6 +1101,36 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        value.GuildNo = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Name = reader.ReadString();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Level = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.JoinLevel = reader.ReadInt32();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.IsPublic = reader.ReadBoolean();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.MasterName = reader.ReadString();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -1035,13 +1155,11 @@ namespace Client.Unity
                 case global::Schema.Enums.GuildGrade.Type.Captain:
                 case global::Schema.Enums.GuildGrade.Type.Productor:
                 case global::Schema.Enums.GuildGrade.Type.Normal:
-                case global::Schema.Enums.GuildGrade.Type.Member:
                 case global::Schema.Enums.GuildGrade.Type.Supporter:
                 case global::Schema.Enums.GuildGrade.Type.Director:
                 case global::Schema.Enums.GuildGrade.Type.Manager:
                 case global::Schema.Enums.GuildGrade.Type.ViceMaster:
                 case global::Schema.Enums.GuildGrade.Type.Master:
-                case global::Schema.Enums.GuildGrade.Type.Etc:
                 case global::Schema.Enums.GuildGrade.Type.Jr:
                 case global::Schema.Enums.GuildGrade.Type.Senior:
                 case global::Schema.Enums.GuildGrade.Type.Staff:
@@ -1101,13 +1219,11 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.GuildGrade.Type.Captain:
                             case (int)global::Schema.Enums.GuildGrade.Type.Productor:
                             case (int)global::Schema.Enums.GuildGrade.Type.Normal:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Member:
                             case (int)global::Schema.Enums.GuildGrade.Type.Supporter:
                             case (int)global::Schema.Enums.GuildGrade.Type.Director:
                             case (int)global::Schema.Enums.GuildGrade.Type.Manager:
                             case (int)global::Schema.Enums.GuildGrade.Type.ViceMaster:
                             case (int)global::Schema.Enums.GuildGrade.Type.Master:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Etc:
                             case (int)global::Schema.Enums.GuildGrade.Type.Jr:
                             case (int)global::Schema.Enums.GuildGrade.Type.Senior:
                             case (int)global::Schema.Enums.GuildGrade.Type.Staff:
@@ -1221,6 +1337,78 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Guild.WaitAcceptInviteList.Info value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Guild.WaitAcceptInviteList.Info)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Guild.WaitAcceptInviteList.Info), value.GetType());
+            if (value.GuildNo != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.GuildNo, writer);
+            }
+            if (value.Name != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(value.Name, writer);
+            }
+            if (value.Level != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Level, writer);
+            }
+            if (value.JoinLevel != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.JoinLevel, writer);
+            }
+            if (value.IsPublic)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.IsPublic, writer);
+            }
+            if (value.MasterName != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.MasterName, writer);
+            }
+            if (value.InviterName != null)
+            {
+                ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+                ProtoWriter.WriteString(value.InviterName, writer);
+            }
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
+            switch (value.InviterGrade)
+            {
+                case global::Schema.Enums.GuildGrade.Type.Shipowner:
+                case global::Schema.Enums.GuildGrade.Type.Vice:
+                case global::Schema.Enums.GuildGrade.Type.Chief:
+                case global::Schema.Enums.GuildGrade.Type.Captain:
+                case global::Schema.Enums.GuildGrade.Type.Productor:
+                case global::Schema.Enums.GuildGrade.Type.Normal:
+                case global::Schema.Enums.GuildGrade.Type.Supporter:
+                case global::Schema.Enums.GuildGrade.Type.Director:
+                case global::Schema.Enums.GuildGrade.Type.Manager:
+                case global::Schema.Enums.GuildGrade.Type.ViceMaster:
+                case global::Schema.Enums.GuildGrade.Type.Master:
+                case global::Schema.Enums.GuildGrade.Type.Jr:
+                case global::Schema.Enums.GuildGrade.Type.Senior:
+                case global::Schema.Enums.GuildGrade.Type.Staff:
+                case global::Schema.Enums.GuildGrade.Type._Invalid:
+                case global::Schema.Enums.GuildGrade.Type.Captin:
+                case global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
+                case global::Schema.Enums.GuildGrade.Type.FirstCommander:
+                case global::Schema.Enums.GuildGrade.Type.Sailor:
+                case global::Schema.Enums.GuildGrade.Type.FirstTroops:
+                case global::Schema.Enums.GuildGrade.Type.Recruit:
+                case global::Schema.Enums.GuildGrade.Type.Chairman:
+                case global::Schema.Enums.GuildGrade.Type.ViceChairman:
+                case global::Schema.Enums.GuildGrade.Type.Officer:
+                case global::Schema.Enums.GuildGrade.Type.Pirate:
+                case global::Schema.Enums.GuildGrade.Type.NewPirate:
+                case global::Schema.Enums.GuildGrade.Type.GuildMaster:
+                case global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
+                    ProtoWriter.WriteInt32((int)value.InviterGrade, writer);
+                    break;
+                default:
+                    ProtoWriter.ThrowEnumException(writer, value.InviterGrade);
+                    break;
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Guild.WaitAcceptInviteList.Info Read(global::Message.Module.Guild.WaitAcceptInviteList.Info value, ProtoReader reader)
@@ -1231,6 +1419,82 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        value.GuildNo = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Name = reader.ReadString();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Level = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.JoinLevel = reader.ReadInt32();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.IsPublic = reader.ReadBoolean();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.MasterName = reader.ReadString();
+                        break;
+                    }
+                    case 7:
+                    {
+                        value.InviterName = reader.ReadString();
+                        break;
+                    }
+                    case 8:
+                    {
+                        int raw = reader.ReadInt32();
+                        switch (raw)
+                        {
+                            case (int)global::Schema.Enums.GuildGrade.Type.Shipowner:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Vice:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Chief:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Captain:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Productor:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Normal:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Supporter:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Director:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Manager:
+                            case (int)global::Schema.Enums.GuildGrade.Type.ViceMaster:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Master:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Jr:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Senior:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Staff:
+                            case (int)global::Schema.Enums.GuildGrade.Type._Invalid:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Captin:
+                            case (int)global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
+                            case (int)global::Schema.Enums.GuildGrade.Type.FirstCommander:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Sailor:
+                            case (int)global::Schema.Enums.GuildGrade.Type.FirstTroops:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Recruit:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Chairman:
+                            case (int)global::Schema.Enums.GuildGrade.Type.ViceChairman:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Officer:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Pirate:
+                            case (int)global::Schema.Enums.GuildGrade.Type.NewPirate:
+                            case (int)global::Schema.Enums.GuildGrade.Type.GuildMaster:
+                            case (int)global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
+                                value.InviterGrade = (global::Schema.Enums.GuildGrade.Type)raw;
+                                break;
+                            default:
+                                reader.ThrowEnumException(typeof(global::Schema.Enums.GuildGrade.Type), raw);
+                                break;
+                        }
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -6539,7 +6803,6 @@ namespace Client.Unity
                 case global::Schema.Enums.Platform.Type.LINE:
                 case global::Schema.Enums.Platform.Type.GOLINE:
                 case global::Schema.Enums.Platform.Type.UNKNOWN:
-                case global::Schema.Enums.Platform.Type.BlackMarket:
                 case global::Schema.Enums.Platform.Type.GameMaster:
                 case global::Schema.Enums.Platform.Type.Italk:
                 case global::Schema.Enums.Platform.Type.Homepage:
@@ -6552,7 +6815,6 @@ namespace Client.Unity
                 case global::Schema.Enums.Platform.Type.Rank:
                 case global::Schema.Enums.Platform.Type.Setting:
                 case global::Schema.Enums.Platform.Type.Other:
-                case global::Schema.Enums.Platform.Type.CLIENT_Android:
                 case global::Schema.Enums.Platform.Type.CLIENT_iOS:
                 case global::Schema.Enums.Platform.Type.CLIENT_Editor:
                 case global::Schema.Enums.Platform.Type.CLIENT_Linux:
@@ -6565,7 +6827,6 @@ namespace Client.Unity
                 case global::Schema.Enums.Platform.Type.CLIENT_XboxOne:
                 case global::Schema.Enums.Platform.Type.CLIENT_Wii_U:
                 case global::Schema.Enums.Platform.Type.SERVER:
-                case global::Schema.Enums.Platform.Type.Unknown:
                 case global::Schema.Enums.Platform.Type.Android:
                 case global::Schema.Enums.Platform.Type.iOS:
                 case global::Schema.Enums.Platform.Type.Web:
@@ -6629,7 +6890,6 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.Platform.Type.LINE:
                             case (int)global::Schema.Enums.Platform.Type.GOLINE:
                             case (int)global::Schema.Enums.Platform.Type.UNKNOWN:
-                            case (int)global::Schema.Enums.Platform.Type.BlackMarket:
                             case (int)global::Schema.Enums.Platform.Type.GameMaster:
                             case (int)global::Schema.Enums.Platform.Type.Italk:
                             case (int)global::Schema.Enums.Platform.Type.Homepage:
@@ -6642,7 +6902,6 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.Platform.Type.Rank:
                             case (int)global::Schema.Enums.Platform.Type.Setting:
                             case (int)global::Schema.Enums.Platform.Type.Other:
-                            case (int)global::Schema.Enums.Platform.Type.CLIENT_Android:
                             case (int)global::Schema.Enums.Platform.Type.CLIENT_iOS:
                             case (int)global::Schema.Enums.Platform.Type.CLIENT_Editor:
                             case (int)global::Schema.Enums.Platform.Type.CLIENT_Linux:
@@ -6655,7 +6914,6 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.Platform.Type.CLIENT_XboxOne:
                             case (int)global::Schema.Enums.Platform.Type.CLIENT_Wii_U:
                             case (int)global::Schema.Enums.Platform.Type.SERVER:
-                            case (int)global::Schema.Enums.Platform.Type.Unknown:
                             case (int)global::Schema.Enums.Platform.Type.Android:
                             case (int)global::Schema.Enums.Platform.Type.iOS:
                             case (int)global::Schema.Enums.Platform.Type.Web:
@@ -6691,6 +6949,26 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Social.FriendList.Info value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Social.FriendList.Info)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Social.FriendList.Info), value.GetType());
+            if (value.Idx != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Idx, writer);
+            }
+            if (value.Name != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(value.Name, writer);
+            }
+            if (value.Level != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Level, writer);
+            }
+            if (value.LastConnect != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.LastConnect, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Social.FriendList.Info Read(global::Message.Module.Social.FriendList.Info value, ProtoReader reader)
@@ -6701,6 +6979,26 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        value.Idx = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Name = reader.ReadString();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Level = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.LastConnect = reader.ReadInt64();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -7308,7 +7606,6 @@ namespace Client.Unity
                 case global::Schema.Enums.ErrorCode.Type.PlayerNotEnoughMoney:
                 case global::Schema.Enums.ErrorCode.Type.PlayerNotEnoughCoin:
                 case global::Schema.Enums.ErrorCode.Type.NotImplement:
-                case global::Schema.Enums.ErrorCode.Type.None:
                 case global::Schema.Enums.ErrorCode.Type.Unknown:
                 case global::Schema.Enums.ErrorCode.Type.ValidationUndefined:
                 case global::Schema.Enums.ErrorCode.Type.ValidationUnknown:
@@ -7896,6 +8193,68 @@ namespace Client.Unity
         private static void Write(global::Schema.Data.GuildMember value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.GuildMember)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.GuildMember), value.GetType());
+            if (value.Idx != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Idx, writer);
+            }
+            if (value.Name != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(value.Name, writer);
+            }
+            if (value.Level != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Level, writer);
+            }
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+            switch (value.Grade)
+            {
+                case global::Schema.Enums.GuildGrade.Type.Shipowner:
+                case global::Schema.Enums.GuildGrade.Type.Vice:
+                case global::Schema.Enums.GuildGrade.Type.Chief:
+                case global::Schema.Enums.GuildGrade.Type.Captain:
+                case global::Schema.Enums.GuildGrade.Type.Productor:
+                case global::Schema.Enums.GuildGrade.Type.Normal:
+                case global::Schema.Enums.GuildGrade.Type.Supporter:
+                case global::Schema.Enums.GuildGrade.Type.Director:
+                case global::Schema.Enums.GuildGrade.Type.Manager:
+                case global::Schema.Enums.GuildGrade.Type.ViceMaster:
+                case global::Schema.Enums.GuildGrade.Type.Master:
+                case global::Schema.Enums.GuildGrade.Type.Jr:
+                case global::Schema.Enums.GuildGrade.Type.Senior:
+                case global::Schema.Enums.GuildGrade.Type.Staff:
+                case global::Schema.Enums.GuildGrade.Type._Invalid:
+                case global::Schema.Enums.GuildGrade.Type.Captin:
+                case global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
+                case global::Schema.Enums.GuildGrade.Type.FirstCommander:
+                case global::Schema.Enums.GuildGrade.Type.Sailor:
+                case global::Schema.Enums.GuildGrade.Type.FirstTroops:
+                case global::Schema.Enums.GuildGrade.Type.Recruit:
+                case global::Schema.Enums.GuildGrade.Type.Chairman:
+                case global::Schema.Enums.GuildGrade.Type.ViceChairman:
+                case global::Schema.Enums.GuildGrade.Type.Officer:
+                case global::Schema.Enums.GuildGrade.Type.Pirate:
+                case global::Schema.Enums.GuildGrade.Type.NewPirate:
+                case global::Schema.Enums.GuildGrade.Type.GuildMaster:
+                case global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
+                    ProtoWriter.WriteInt32((int)value.Grade, writer);
+                    break;
+                default:
+                    ProtoWriter.ThrowEnumException(writer, value.Grade);
+                    break;
+            }
+            if (value.LastConnect != 0)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.LastConnect, writer);
+            }
+            if (value.ColosseumScore != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.ColosseumScore, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.GuildMember Read(global::Schema.Data.GuildMember value, ProtoReader reader)
@@ -7906,6 +8265,72 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        value.Idx = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Name = reader.ReadString();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Level = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        int raw = reader.ReadInt32();
+                        switch (raw)
+                        {
+                            case (int)global::Schema.Enums.GuildGrade.Type.Shipowner:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Vice:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Chief:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Captain:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Productor:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Normal:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Supporter:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Director:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Manager:
+                            case (int)global::Schema.Enums.GuildGrade.Type.ViceMaster:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Master:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Jr:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Senior:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Staff:
+                            case (int)global::Schema.Enums.GuildGrade.Type._Invalid:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Captin:
+                            case (int)global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
+                            case (int)global::Schema.Enums.GuildGrade.Type.FirstCommander:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Sailor:
+                            case (int)global::Schema.Enums.GuildGrade.Type.FirstTroops:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Recruit:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Chairman:
+                            case (int)global::Schema.Enums.GuildGrade.Type.ViceChairman:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Officer:
+                            case (int)global::Schema.Enums.GuildGrade.Type.Pirate:
+                            case (int)global::Schema.Enums.GuildGrade.Type.NewPirate:
+                            case (int)global::Schema.Enums.GuildGrade.Type.GuildMaster:
+                            case (int)global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
+                                value.Grade = (global::Schema.Enums.GuildGrade.Type)raw;
+                                break;
+                            default:
+                                reader.ThrowEnumException(typeof(global::Schema.Enums.GuildGrade.Type), raw);
+                                break;
+                        }
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.LastConnect = reader.ReadInt64();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.ColosseumScore = reader.ReadInt32();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -7916,6 +8341,36 @@ namespace Client.Unity
         private static void Write(global::Schema.Data.GuildRankingItem value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.GuildRankingItem)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.GuildRankingItem), value.GetType());
+            if (value.GuildNo != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.GuildNo, writer);
+            }
+            if (value.Name != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(value.Name, writer);
+            }
+            if (value.Level != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Level, writer);
+            }
+            if (value.MasterName != null)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
+                ProtoWriter.WriteString(value.MasterName, writer);
+            }
+            if (value.Rank != 0)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Rank, writer);
+            }
+            if (value.Total != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.Total, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.GuildRankingItem Read(global::Schema.Data.GuildRankingItem value, ProtoReader reader)
@@ -7926,6 +8381,36 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        value.GuildNo = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Name = reader.ReadString();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Level = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.MasterName = reader.ReadString();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.Rank = reader.ReadInt32();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.Total = reader.ReadInt64();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8088,6 +8573,31 @@ namespace Client.Unity
         private static void Write(global::Schema.Data.PersanlRankingItem value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.PersanlRankingItem)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.PersanlRankingItem), value.GetType());
+            if (value.Idx != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Idx, writer);
+            }
+            if (value.Name != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(value.Name, writer);
+            }
+            if (value.Level != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Level, writer);
+            }
+            if (value.Rank != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Rank, writer);
+            }
+            if (value.Total != 0)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.Total, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.PersanlRankingItem Read(global::Schema.Data.PersanlRankingItem value, ProtoReader reader)
@@ -8098,6 +8608,31 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        value.Idx = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Name = reader.ReadString();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Level = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.Rank = reader.ReadInt32();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.Total = reader.ReadInt64();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
