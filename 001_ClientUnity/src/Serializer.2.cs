@@ -63,10 +63,14 @@ namespace Client.Unity
                             case 9: platform = PlatformType.CLIENT_XBOX360; break;
                             case 10: platform = PlatformType.CLIENT_XboxOne; break;
                             case 11: platform = PlatformType.CLIENT_Wii_U; break;
+                            case 12: platform = PlatformType.DeviceID; break;
+                            case 13: platform = PlatformType.Facebook; break;
+                            case 14: platform = PlatformType.Google; break;
+                            case 15: platform = PlatformType.Stove; break;
                             // The server value is 999, not 12, so adding a new client platform can
                             // take 12 onward without touching this mapping.
                             case 999: platform = PlatformType.SERVER; break;
-                            // Any number not listed, for example 12 or 998, throws instead of
+                            // Any number not listed, for example 16 or 998, throws instead of
                             // being cast, so both sides must agree on every value.
                             default: reader.ThrowEnumException(typeof(PlatformType), platformValue); platform = default(PlatformType); break;
                         }
