@@ -97,18 +97,40 @@ namespace Schema.Data
         public int CaptainUID { get; set; }
         public System.Collections.Generic.List<global::Schema.Data.Preset.ShipChracter> Characters { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Preset.ShipChracter>();
         public System.Collections.Generic.List<global::Schema.Data.Character> AllCharacters { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Character>();
+        public int Theme { get; set; }
+        public System.Collections.Generic.List<global::Schema.Data.Preset.ShipMapObj> MapObjs { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Preset.ShipMapObj>();
+        public System.Collections.Generic.List<global::Schema.Data.Preset.ShipDeco> ShipDecos { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Preset.ShipDeco>();
+        public System.Collections.Generic.List<global::Schema.Data.Preset.ShipFloor> Floors { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Preset.ShipFloor>();
+        public System.Collections.Generic.List<global::Schema.Data.Preset.ShipMast> Masts { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Preset.ShipMast>();
         public class ShipChracter : global::ProtoBuf.Extensible
         {
             public int uid { get; set; }
+            public int tableID { get; set; }
+            public int lv { get; set; }
+            public float posx { get; set; }
+            public float posy { get; set; }
         }
         public class ShipDeco : global::ProtoBuf.Extensible
         {
+            public int tableID { get; set; }
+            public float posx { get; set; }
+            public float posy { get; set; }
         }
         public class ShipFloor : global::ProtoBuf.Extensible
         {
+            public System.Collections.Generic.List<global::Schema.Data.Preset.ShipChracter> Characters { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Preset.ShipChracter>();
+            public System.Collections.Generic.List<global::Schema.Data.Preset.ShipMapObj> MapObjs { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Preset.ShipMapObj>();
+            public System.Collections.Generic.List<global::Schema.Data.Preset.ShipDeco> ShipDecos { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Preset.ShipDeco>();
         }
         public class ShipMapObj : global::ProtoBuf.Extensible
         {
+            public int tableID { get; set; }
+            public float posx { get; set; }
+            public float posy { get; set; }
+            public int num { get; set; }
+            public float rot { get; set; }
+            public bool reverse { get; set; }
+            public int lv { get; set; }
         }
         public class ShipMast : global::ProtoBuf.Extensible
         {

@@ -8698,6 +8698,51 @@ namespace Client.Unity
                     ProtoWriter.EndSubItem(token, writer);
                 }
             }
+            if (value.Theme != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Theme, writer);
+            }
+            if (value.MapObjs != null)
+            {
+                foreach (var item in value.MapObjs)
+                {
+                    ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            if (value.ShipDecos != null)
+            {
+                foreach (var item in value.ShipDecos)
+                {
+                    ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            if (value.Floors != null)
+            {
+                foreach (var item in value.Floors)
+                {
+                    ProtoWriter.WriteFieldHeader(9, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            if (value.Masts != null)
+            {
+                foreach (var item in value.Masts)
+                {
+                    ProtoWriter.WriteFieldHeader(10, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Preset Read(global::Schema.Data.Preset value, ProtoReader reader)
@@ -8737,6 +8782,39 @@ namespace Client.Unity
                         ProtoReader.EndSubItem(token, reader);
                         break;
                     }
+                    case 6:
+                    {
+                        value.Theme = reader.ReadInt32();
+                        break;
+                    }
+                    case 7:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.MapObjs.Add(Read((global::Schema.Data.Preset.ShipMapObj)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 8:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.ShipDecos.Add(Read((global::Schema.Data.Preset.ShipDeco)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 9:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Floors.Add(Read((global::Schema.Data.Preset.ShipFloor)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 10:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Masts.Add(Read((global::Schema.Data.Preset.ShipMast)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8751,6 +8829,26 @@ namespace Client.Unity
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.uid, writer);
+            }
+            if (value.tableID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.tableID, writer);
+            }
+            if (value.lv != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.lv, writer);
+            }
+            if (value.posx != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
+                ProtoWriter.WriteSingle(value.posx, writer);
+            }
+            if (value.posy != 0)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
+                ProtoWriter.WriteSingle(value.posy, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -8767,6 +8865,26 @@ namespace Client.Unity
                         value.uid = reader.ReadInt32();
                         break;
                     }
+                    case 2:
+                    {
+                        value.tableID = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.lv = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.posx = reader.ReadSingle();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.posy = reader.ReadSingle();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8777,6 +8895,21 @@ namespace Client.Unity
         private static void Write(global::Schema.Data.Preset.ShipDeco value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.Preset.ShipDeco)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.Preset.ShipDeco), value.GetType());
+            if (value.tableID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.tableID, writer);
+            }
+            if (value.posx != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
+                ProtoWriter.WriteSingle(value.posx, writer);
+            }
+            if (value.posy != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
+                ProtoWriter.WriteSingle(value.posy, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Preset.ShipDeco Read(global::Schema.Data.Preset.ShipDeco value, ProtoReader reader)
@@ -8787,6 +8920,21 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        value.tableID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.posx = reader.ReadSingle();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.posy = reader.ReadSingle();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8797,6 +8945,36 @@ namespace Client.Unity
         private static void Write(global::Schema.Data.Preset.ShipFloor value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.Preset.ShipFloor)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.Preset.ShipFloor), value.GetType());
+            if (value.Characters != null)
+            {
+                foreach (var item in value.Characters)
+                {
+                    ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            if (value.MapObjs != null)
+            {
+                foreach (var item in value.MapObjs)
+                {
+                    ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            if (value.ShipDecos != null)
+            {
+                foreach (var item in value.ShipDecos)
+                {
+                    ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Preset.ShipFloor Read(global::Schema.Data.Preset.ShipFloor value, ProtoReader reader)
@@ -8807,6 +8985,27 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Characters.Add(Read((global::Schema.Data.Preset.ShipChracter)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.MapObjs.Add(Read((global::Schema.Data.Preset.ShipMapObj)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.ShipDecos.Add(Read((global::Schema.Data.Preset.ShipDeco)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8817,6 +9016,41 @@ namespace Client.Unity
         private static void Write(global::Schema.Data.Preset.ShipMapObj value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.Preset.ShipMapObj)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.Preset.ShipMapObj), value.GetType());
+            if (value.tableID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.tableID, writer);
+            }
+            if (value.posx != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
+                ProtoWriter.WriteSingle(value.posx, writer);
+            }
+            if (value.posy != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
+                ProtoWriter.WriteSingle(value.posy, writer);
+            }
+            if (value.num != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.num, writer);
+            }
+            if (value.rot != 0)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
+                ProtoWriter.WriteSingle(value.rot, writer);
+            }
+            if (value.reverse)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.reverse, writer);
+            }
+            if (value.lv != 0)
+            {
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.lv, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Preset.ShipMapObj Read(global::Schema.Data.Preset.ShipMapObj value, ProtoReader reader)
@@ -8827,6 +9061,41 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        value.tableID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.posx = reader.ReadSingle();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.posy = reader.ReadSingle();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.num = reader.ReadInt32();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.rot = reader.ReadSingle();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.reverse = reader.ReadBoolean();
+                        break;
+                    }
+                    case 7:
+                    {
+                        value.lv = reader.ReadInt32();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's UI part: UnityEngine.EventSystems (EventSystem, event data, handlers).
 // Nothing is raycast: the Player's taps and clicks come in through the StandIn* methods below.
 using System.Collections.Generic;
+using UnityEngine.StandIn;
 using UnityEngine.UI;
 
 namespace UnityEngine.EventSystems
@@ -8,12 +9,10 @@ namespace UnityEngine.EventSystems
     public abstract class UIBehaviour : MonoBehaviour
     {
         protected virtual void Awake() { }
-        protected virtual void OnEnable() { }
-        protected virtual void OnDisable() { }
 
         public virtual bool IsActive()
         {
-            return enabled && gameObject.activeInHierarchy;
+            return isActiveAndEnabled;
         }
     }
 
@@ -45,8 +44,6 @@ namespace UnityEngine.EventSystems
         public enum InputButton { Left, Right, Middle }
 
         public Vector2 position;
-        public Vector2 pressPosition;
-        public Vector2 delta;
         public Vector2 scrollDelta;
         public InputButton button;
 
@@ -59,38 +56,38 @@ namespace UnityEngine.EventSystems
 
         internal GameObject selected;
 
-        protected override void OnEnable()
+        void OnEnable()
         {
-            base.OnEnable();
             current = this;
         }
 
-        protected override void OnDisable()
+        void OnDisable()
         {
             if (current == this)
                 current = null;
-            base.OnDisable();
         }
 
-        // The stand-in's tap: the top-most raycast target whose rect holds the screen point gets the click.
+        // The stand-in's tap: the top-most active raycast target (a Graphic, or a Selectable, which in Unity
+        // carries its own) whose rect on screen holds the point, then the nearest click handler at or above it.
         public static bool StandInTap(Vector2 screenPoint)
         {
-            Graphic top = null;
+            UIBehaviour top = null;
             List<int> topOrder = null;
-            foreach (var g in FindObjectsOfType<Graphic>())
+            foreach (var b in FindObjectsOfType<UIBehaviour>())
             {
-                if (!g.raycastTarget || !g.IsActive() || !g.StandInScreenRect().Contains(screenPoint))
+                var graphic = b as Graphic;
+                if ((graphic == null ? !(b is Selectable) : !graphic.raycastTarget) || !b.IsActive())
                     continue;
-                var order = DrawOrder(g.transform);
+                if (!ScreenRect(b.transform).Contains(screenPoint))
+                    continue;
+                var order = DrawOrder(b.transform);
                 if (top == null || Compare(order, topOrder) > 0)
                 {
-                    top = g;
+                    top = b;
                     topOrder = order;
                 }
             }
-            if (top == null)
-                return false;
-            for (var t = top.transform; t != null; t = t.parent)
+            for (var t = top != null ? top.transform : null; t != null; t = t.parent)
             {
                 if (t.GetComponent<IPointerClickHandler>() != null)
                     return Deliver(t.gameObject, screenPoint);
@@ -98,7 +95,7 @@ namespace UnityEngine.EventSystems
             return false;
         }
 
-        // The stand-in's click: the object's own click handlers get the click, wherever it is on screen.
+        // The stand-in's click: the object's own click handlers get a left click, wherever it is on screen.
         public static bool StandInClick(GameObject target)
         {
             return Deliver(target, Vector2.zero);
@@ -107,8 +104,12 @@ namespace UnityEngine.EventSystems
         static bool Deliver(GameObject target, Vector2 screenPoint)
         {
             if (current == null)
-                new GameObject("EventSystem").AddComponent<EventSystem>();
-            var data = new PointerEventData(current) { position = screenPoint, pressPosition = screenPoint };
+            {
+                var go = new GameObject("EventSystem");
+                DontDestroyOnLoad(go);
+                go.AddComponent<EventSystem>();
+            }
+            var data = new PointerEventData(current) { position = screenPoint };
             if (target.GetComponent<Selectable>() != null)
                 data.selectedObject = target;
             var handlers = target.GetComponents<IPointerClickHandler>();
@@ -117,12 +118,22 @@ namespace UnityEngine.EventSystems
             return handlers.Length > 0;
         }
 
+        // The world rect of the RectTransform, the canvas being the screen.
+        static Rect ScreenRect(Transform t)
+        {
+            var p = t.position;
+            var s = t.lossyScale;
+            var r = ((RectTransform)t).rect;
+            return new Rect(p.x + r.x * s.x, p.y + r.y * s.y, r.width * s.x, r.height * s.y);
+        }
+
         // Sibling indices from the root: later in this order is drawn later, that is on top.
         static List<int> DrawOrder(Transform t)
         {
             var order = new List<int>();
-            for (; t != null; t = t.parent)
+            for (; t.parent != null; t = t.parent)
                 order.Insert(0, t.GetSiblingIndex());
+            order.Insert(0, Runtime.Roots().IndexOf(t.gameObject));
             return order;
         }
 

@@ -4,7 +4,6 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    [RequireComponent(typeof(RectTransform))]
     public abstract class Graphic : UIBehaviour
     {
         public Color color = Color.white;
@@ -20,19 +19,7 @@ namespace UnityEngine.UI
 
         public RectTransform rectTransform
         {
-            get { return transform as RectTransform; }
-        }
-
-        // The rect on screen: the world rect of the RectTransform, the canvas being the screen.
-        internal Rect StandInScreenRect()
-        {
-            var p = transform.position;
-            var rt = rectTransform;
-            if (rt == null)
-                return new Rect(p.x, p.y, 0, 0);
-            var r = rt.rect;
-            var s = transform.lossyScale;
-            return new Rect(p.x + r.x * s.x, p.y + r.y * s.y, r.width * s.x, r.height * s.y);
+            get { return (RectTransform)transform; }
         }
     }
 
@@ -42,7 +29,7 @@ namespace UnityEngine.UI
 
         public string text = "";
         public TextAnchor alignment = TextAnchor.UpperLeft;
-        int fontSize = 14;
+        const int FontSize = 14;
 
         // Plainly measured: half the font size per character of the longest line, rich-text tags left out.
         public float preferredWidth
@@ -52,7 +39,7 @@ namespace UnityEngine.UI
                 int longest = 0;
                 foreach (var line in richTag.Replace(text ?? "", "").Split('\n'))
                     longest = Mathf.Max(longest, line.Length);
-                return longest * fontSize * 0.5f;
+                return longest * FontSize * 0.5f;
             }
         }
     }

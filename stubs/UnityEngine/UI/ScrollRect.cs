@@ -3,7 +3,6 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    [RequireComponent(typeof(RectTransform))]
     public class ScrollRect : UIBehaviour
     {
         public RectTransform content;
