@@ -76,6 +76,7 @@ namespace Message.Module.Plunder
     {
         public global::Message.Module.Plunder.PlunderStart.ErrorCode Result { get; set; }
         public int NPC { get; set; }
+        public int Idx { get; set; }
         public enum ErrorCode
         {
             Success = 0,
@@ -105,6 +106,7 @@ namespace Message.Module.Plunder
     public class TakeTreasure : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Plunder.TakeTreasure.ErrorCode Result { get; set; }
+        public int Id { get; set; }
         public enum ErrorCode
         {
             Success = 0,

@@ -155,6 +155,8 @@ namespace Message.Module.Port
     }
     public class EquipAccessory : global::ProtoBuf.Extensible
     {
+        public int CharacterUID { get; set; }
+        public int ItemUID { get; set; }
         public global::Message.Module.Port.EquipAccessory.ErrorCode Result { get; set; }
         public enum ErrorCode
         {
@@ -163,6 +165,8 @@ namespace Message.Module.Port
     }
     public class EquipArmor : global::ProtoBuf.Extensible
     {
+        public int CharacterUID { get; set; }
+        public int ItemUID { get; set; }
         public global::Message.Module.Port.EquipArmor.ErrorCode Result { get; set; }
         public enum ErrorCode
         {
@@ -189,6 +193,8 @@ namespace Message.Module.Port
     }
     public class EquipWeapon : global::ProtoBuf.Extensible
     {
+        public int CharacterUID { get; set; }
+        public int ItemUID { get; set; }
         public global::Message.Module.Port.EquipWeapon.ErrorCode Result { get; set; }
         public enum ErrorCode
         {
@@ -352,6 +358,8 @@ namespace Message.Module.Port
     }
     public class UseExpItem : global::ProtoBuf.Extensible
     {
+        public int CharacterUID { get; set; }
+        public int ItemUID { get; set; }
         public global::Message.Module.Port.UseExpItem.ErrorCode Result { get; set; }
         public enum ErrorCode
         {

@@ -3032,6 +3032,11 @@ namespace Client.Unity
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.NPC, writer);
             }
+            if (value.Idx != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Idx, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Plunder.PlunderStart Read(global::Message.Module.Plunder.PlunderStart value, ProtoReader reader)
@@ -3060,6 +3065,11 @@ namespace Client.Unity
                     case 2:
                     {
                         value.NPC = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Idx = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -3314,6 +3324,11 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Plunder.TakeTreasure Read(global::Message.Module.Plunder.TakeTreasure value, ProtoReader reader)
@@ -3337,6 +3352,11 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Plunder.TakeTreasure.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -3684,7 +3704,17 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Port.EquipAccessory value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.EquipAccessory)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.EquipAccessory), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.CharacterUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.CharacterUID, writer);
+            }
+            if (value.ItemUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.ItemUID, writer);
+            }
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
@@ -3705,6 +3735,16 @@ namespace Client.Unity
                 switch (field)
                 {
                     case 1:
+                    {
+                        value.CharacterUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.ItemUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
                     {
                         int raw = reader.ReadInt32();
                         switch (raw)
@@ -3755,7 +3795,17 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Port.EquipArmor value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.EquipArmor)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.EquipArmor), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.CharacterUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.CharacterUID, writer);
+            }
+            if (value.ItemUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.ItemUID, writer);
+            }
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
@@ -3776,6 +3826,16 @@ namespace Client.Unity
                 switch (field)
                 {
                     case 1:
+                    {
+                        value.CharacterUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.ItemUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
                     {
                         int raw = reader.ReadInt32();
                         switch (raw)
@@ -3988,7 +4048,17 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Port.EquipWeapon value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.EquipWeapon)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.EquipWeapon), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.CharacterUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.CharacterUID, writer);
+            }
+            if (value.ItemUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.ItemUID, writer);
+            }
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
@@ -4009,6 +4079,16 @@ namespace Client.Unity
                 switch (field)
                 {
                     case 1:
+                    {
+                        value.CharacterUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.ItemUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
                     {
                         int raw = reader.ReadInt32();
                         switch (raw)
@@ -5496,7 +5576,17 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Port.UseExpItem value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.UseExpItem)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.UseExpItem), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.CharacterUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.CharacterUID, writer);
+            }
+            if (value.ItemUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.ItemUID, writer);
+            }
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
@@ -5517,6 +5607,16 @@ namespace Client.Unity
                 switch (field)
                 {
                     case 1:
+                    {
+                        value.CharacterUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.ItemUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
                     {
                         int raw = reader.ReadInt32();
                         switch (raw)

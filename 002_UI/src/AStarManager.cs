@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-using Util.AStar;
+using static Util.AStar;
 
 public class AStarManager : MonoBehaviour
 {

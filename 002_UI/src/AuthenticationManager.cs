@@ -14,9 +14,9 @@ using Message.Module.Authentication;
 using Schema.Enums;
 using UI;
 using Message.Module.Synchronize;
+using Exception = System.Exception;
 using Message.Module.Tool;
 using Message.Module.Social;
-using Util;
 
 
 
@@ -41,6 +41,7 @@ public class AuthenticationManager : MonoBehaviour
 			Tokening,
 			SignIned,
 			SignOuted,
+			Close,
 		}
 
 		public bool KeepSignIn = true;

@@ -4296,7 +4296,7 @@ public class Character : ObjInterface, Util.AStar.CharacterInterFace
         // 배틀시작하면 지워준다.
         if (Scene.InGameScene.Instance != null)
         {
-            if (Scene.InGameScene.Instance.GetState() != Scene.InGameScene.BattleState.Start)
+            if (Scene.InGameScene.Instance.GetState() != Scene.InGameScene.GameState.Start)
             {
                 if (curFreeAI != null)
                 {

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Scene.InGameScene;
+using static Scene.InGameScene;
 
 /// <summary>
 /// One tier tile that animates between the highlighted look (scale 1, width 120, white) and the

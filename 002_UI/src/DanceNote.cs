@@ -1,6 +1,5 @@
 using UnityEngine;
-using Enums.Pirate;
-using Pirate;
+using static Enums.Pirate;
 using Effect;
 using Scene;
 

@@ -119,7 +119,7 @@ public class DotParabola : MonoBehaviour {
             bool flg = false;
             // In NORMAL mode every step is tested; otherwise only steps past targetPos_P.x are
             // tested.
-            if(ClientOption.Instance.cannonMode == ClientOption.CannonMode.NORMAL ||
+            if(ClientOption.Instance.cannonMode == Enums.Ingame.CannonMode.Normal ||
                     targetPos_P.x < endPos_temp.x)
             {//ホーミングのみ、カーソル判定
                 if (NaviManager.Instance.IsCollideLine(calcStartPos, endPos_temp, ref landingPos_min, myStage)){

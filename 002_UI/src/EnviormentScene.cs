@@ -1,6 +1,5 @@
 using Effect;
-using Enums.Pirate;
-using Pirate;
+using static Enums.Pirate;
 using UnityEngine;
 
 public class EnviormentScene : MonoBehaviour

@@ -670,7 +670,7 @@ public class GlobalSave : MonoBehaviour {
 
     public bool newAchievement;
 
-    public List<Character> listPvpCharacter;
+    public List<Schema.Data.Character> listPvpCharacter;
 
     public string friendExhibitionName;
 
@@ -754,7 +754,7 @@ public class GlobalSave : MonoBehaviour {
     /// Returns the first character with a matching UID. Returns null when the list is unset or
     /// nothing matches.
     /// </summary>
-    public Character GetPvpCharacterData(int uid) {
+    public Schema.Data.Character GetPvpCharacterData(int uid) {
         if (listPvpCharacter == null) return null;
 
         foreach (var data in listPvpCharacter) {

@@ -11,7 +11,6 @@ using System.Xml.Serialization;                         // Object XML Serializer
 
 using Mono.Data.Sqlite;
 using Metadata;
-using Protocols;
 using Client;
 
 using SimpleJSON;

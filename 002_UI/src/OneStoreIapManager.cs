@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using UnityEngine.UI;
 using Metadata;
-using Protocols;
 using Client;
 using SimpleJSON;
 using System.Security.Cryptography;

@@ -1,6 +1,6 @@
 using System;
 using Enums;
-using Enums.Common;
+using static Enums.Common;
 using UnityEngine;
 using UnityEngine.UI;
 using Util;
@@ -42,7 +42,7 @@ public class PirateCoinBuyButton : MonoBehaviour
     /// <summary>
     /// The string overload lets the caller pass an already formatted price, which is shown as is.
     /// </summary>
-    public void Setting(Currency currency, String price)
+    public void Setting(Currency currency, string price)
     {
         if (currency == Currency.Gold)
         {

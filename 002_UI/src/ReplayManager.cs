@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using Scene.Base;
+using static Scene.Base;
 using Scene;
 using Util;
 

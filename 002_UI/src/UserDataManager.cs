@@ -7,9 +7,7 @@ using UnityEngine;
 using Scene;
 using UI;
 
-using Client.Model;
 using Client.Unity;
-using Client.Utility;
 using Schema;
 using AntiCheat = CodeStage.AntiCheat.ObscuredTypes;
 
@@ -1324,7 +1322,7 @@ public class UserDataManager : MonoBehaviour
             case Schema.Enums.ErrorCode.Type.ErrorCodeNotSet:
                 {
                     var popup = UIManager.Instance.Create<UIPopup>();
-                    Popup.DefualtPopupStyle style = popup.Init(UIPopup.PopupStyle.CommonOk);
+                    UI.Popup.DefualtPopupStyle style = popup.Init(UIPopup.PopupStyle.CommonOk);
 
                     style.SetText(0, Enums.TextCategory.System, 330);
                 }
@@ -1332,7 +1330,7 @@ public class UserDataManager : MonoBehaviour
             case Schema.Enums.ErrorCode.Type.NotEnoughCash:
                 {
                     var popup = UIManager.Instance.Create<UIPopup>();
-                    Popup.DefualtPopupStyle style = popup.Init(UIPopup.PopupStyle.CommonOk);
+                    UI.Popup.DefualtPopupStyle style = popup.Init(UIPopup.PopupStyle.CommonOk);
 
                     style.SetText(0, Enums.TextCategory.System, 120);
                 }
@@ -1340,7 +1338,7 @@ public class UserDataManager : MonoBehaviour
             case Schema.Enums.ErrorCode.Type.PcStoreReceiptVerifFail:
                 {
                     var popup = UIManager.Instance.Create<UIPopup>();
-                    Popup.DefualtPopupStyle style = popup.Init(UIPopup.PopupStyle.CommonOk);
+                    UI.Popup.DefualtPopupStyle style = popup.Init(UIPopup.PopupStyle.CommonOk);
 
                     style.SetText(0, Enums.TextCategory.System, 4);
                 }
@@ -1348,7 +1346,7 @@ public class UserDataManager : MonoBehaviour
             case Schema.Enums.ErrorCode.Type.DeprecatedServerApiVersion:
                 {
                     var popup = UIManager.Instance.Create<UIPopup>();
-                    Popup.DefualtPopupStyle style = popup.Init(UIPopup.PopupStyle.CommonOk);
+                    UI.Popup.DefualtPopupStyle style = popup.Init(UIPopup.PopupStyle.CommonOk);
 
                     style.SetText(0, Enums.TextCategory.System, 628);
                 }

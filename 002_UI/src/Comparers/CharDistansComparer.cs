@@ -22,8 +22,8 @@ namespace Comparers
                 return 1;
 
             // Squared distances give the same order as real distances without a square root.
-            float distanceA = (cc - pA.GetWorldPos()).sqrMagnitude;
-            float distanceB = (cc - pB.GetWorldPos()).sqrMagnitude;
+            float distanceA = ((Vector2)cc - pA.GetWorldPos()).sqrMagnitude;
+            float distanceB = ((Vector2)cc - pB.GetWorldPos()).sqrMagnitude;
 
             if (distanceA > distanceB)
                 return 1;

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System;
-using Enums.Ingame;
+using static Enums.Ingame;
 
 namespace Controller
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using UI;
-using Enums.Ingame;
+using static Enums.Ingame;
 using UnityEngine.Events;
 using Enums;
 
@@ -25,7 +25,7 @@ namespace Controller
         private bool isEffectiveCannon;
 
         [SerializeField]
-        private int PriorityValue = 1;
+        private int PriorityValue = 3;
         private float PowerUpTime;
         private Effect.BaseEffect cannonChargeEffect;
 

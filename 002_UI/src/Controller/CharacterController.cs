@@ -1,5 +1,5 @@
 using UnityEngine;
-using Enums.Ingame;
+using static Enums.Ingame;
 
 namespace Controller
 {
@@ -81,7 +81,7 @@ namespace Controller
                 }
                 // Only characters on the My team can be selected; the scene decides whether the
                 // selection is accepted.
-                if (toChar.GetCurTeam() != Enums.Ingame.TeamType.My)
+                if (toChar.GetCurTeam() != Enums.Pirate.Team.My)
                 {
                     return false;
                 }

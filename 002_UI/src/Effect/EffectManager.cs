@@ -330,7 +330,7 @@ namespace Effect
 		/// Pre-fills pools for all four skill effect prefabs. Null prefabs are skipped by
 		/// instantiate.
 		/// </summary>
-		internal void PrepareEffect(Skill skill)
+		internal void PrepareEffect(Metadata.Skill skill)
 		{
 			if (skill == null)
 			{

@@ -60,6 +60,7 @@ namespace Enums
             Skin,
             Ticket,
             Unknown,
+            None = Unknown,
         }
 
         /// <summary>
@@ -309,6 +310,13 @@ namespace Enums
         {
             Normal,
             Point,
+        }
+
+        /// <summary>
+        /// Outcome of a PvP fight told by mail.
+        /// </summary>
+        public enum PVPResultType
+        {
         }
 
         public enum Situation 

@@ -49,12 +49,18 @@ namespace Enums
             Hit,
         }
 
+        /// <summary>
+        /// Player, My and Team1 are the battle code's names for the player's side, Ally.
+        /// </summary>
         public enum Team
         {
             Ally,
             Enemy,
             All,
             Neutral,
+            Player = Ally,
+            My = Ally,
+            Team1 = Ally,
         }
 
         /// <summary>

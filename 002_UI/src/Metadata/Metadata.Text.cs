@@ -142,7 +142,7 @@ namespace Metadata
         /// <summary>
         /// 재화 단위 데이터 태이블 텍스트를 돌려준다.
         /// </summary>
-        public static Metadata.Text GetEnumMetatext(Enums.Common.Currency value)
+        public static Text GetEnumMetatext(Enums.Common.Currency value)
         {            
             // 10 is the default entry for currencies without their own label, such as None and
             // MagicBeer.
@@ -154,10 +154,10 @@ namespace Metadata
                 case Enums.Common.Currency.Cash: key = 128; break;
                 case Enums.Common.Currency.Rudder: key = 129; break;
             }
-            return TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, key));
+            return TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, key));
         }
 
-        public static Metadata.Text GetEnumMetatext(GuildGrade.Type value)
+        public static Text GetEnumMetatext(GuildGrade.Type value)
         {
             int key = 10;
 
@@ -171,15 +171,15 @@ namespace Metadata
                 case GuildGrade.Type.NewPirate: key = 354; break;
             }
 
-            return TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, key));
+            return TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, key));
         }
 
-        public static Metadata.Text GetMetadataMetatext(Metadata.Colosseum metadata)
+        public static Text GetMetadataMetatext(Colosseum metadata)
         {
             int key = 10;
 
             if(metadata == null)
-                return TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, key));
+                return TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, key));
 
             // Ids 0 to 8 map in order to entries 447 to 455, for example Id 3 gives 450. Any other
             // Id, or a null row, falls back to entry 10.
@@ -195,7 +195,7 @@ namespace Metadata
                 case 7: key = 454; break;
                 case 8: key = 455; break;
             }
-            return TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, key));
+            return TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, key));
         }
 
         public static string GetDDayString(DateTime dDayDate, TimeTextType type)
@@ -213,25 +213,25 @@ namespace Metadata
                 case TimeTextType.NORMAL:
                     if (remainTimeSpan >= new TimeSpan(1, 0, 0, 0))
                     {
-                        Metadata.Text dayText = TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, 457));
+                        Text dayText = TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, 457));
                         if (dayText != null)
                             timeText = dayText.GetSubstituteText(remainTimeSpan.Days);
                     }
                     else if (remainTimeSpan >= new TimeSpan(0, 1, 0, 0))
                     {
-                        Metadata.Text hourText = TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, 458));
+                        Text hourText = TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, 458));
                         if (hourText != null)
                             timeText = hourText.GetSubstituteText(remainTimeSpan.Hours);
                     }
                     else if (remainTimeSpan >= new TimeSpan(0, 0, 1, 0))
                     {
-                        Metadata.Text minuteText = TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, 459));
+                        Text minuteText = TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, 459));
                         if (minuteText != null)
                             timeText = minuteText.GetSubstituteText(remainTimeSpan.Minutes);
                     }
                     else
                     {
-                        Metadata.Text sencondText = TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, 460));
+                        Text sencondText = TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, 460));
                         if (sencondText != null)
                             timeText = sencondText.GetSubstituteText(remainTimeSpan.Seconds);
                     }
@@ -252,17 +252,17 @@ namespace Metadata
             // the whole day count, for example 3 for 3.5 days.
             if (timeSpan < new TimeSpan(1, 0, 0, 0))
             {
-                var textData = TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, 565));
+                var textData = TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, 565));
                 timeText = textData.GetText();
             }
             else if (timeSpan < new TimeSpan(2, 0, 0, 0))
             {
-                var textData = TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, 564));
+                var textData = TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, 564));
                 timeText = textData.GetText();
             }
             else
             {
-                var textData = TableDataManager.GetMetadata<Metadata.Text>(new Key(TextCategory.System, 552));
+                var textData = TableDataManager.GetMetadata<Text>(new Key(TextCategory.System, 552));
                 timeText = textData.GetSubstituteText(timeSpan.Days);
             }
 
@@ -292,11 +292,11 @@ namespace Metadata
         /// </summary>
         public class TextTableAtt : Metadata.BaseAttribute
         {
-            Metadata.Enums.TextCategory category;
+            Enums.TextCategory category;
             string indexFiedName;
             
 
-            public TextTableAtt(Metadata.Enums.TextCategory category, string indexFiedName = null)
+            public TextTableAtt(Enums.TextCategory category, string indexFiedName = null)
             {
                 this.category = category;
                 this.indexFiedName = indexFiedName;

@@ -14,12 +14,12 @@ namespace Metadata
         [Metadata.Key] 
         public readonly int Id;
         public readonly int Nametext;
-        [Metadata.Text.TextTableAtt(Metadata.Enums.TextCategory.System, "Nametext")]
-        public readonly Metadata.Text Name;
+        [Text.TextTableAtt(Enums.TextCategory.System, "Nametext")]
+        public readonly Text Name;
         public readonly int WantedPoint;
         public readonly int Rate;
         [ResourceManagerNew.LoadResource]
-        public readonly Metadata.Card EndReward;
+        public readonly Card EndReward;
         public readonly string Icon;
         [ResourceManagerNew.AssetBundle("2d_common.unity3d", "Icon", true)]
         public Sprite IconAsset;

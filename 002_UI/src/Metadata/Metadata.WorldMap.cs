@@ -19,13 +19,13 @@ namespace Metadata
         public readonly int EnemyMinLv;
         public readonly int EnemyMaxLv;
         public readonly string SeaPrefab;
-        public readonly Metadata.Text mName;
+        public readonly Text mName;
         /// <summary>
         /// The region name is looked up in the RegionName category using the Region column as its
         /// index.
         /// </summary>
-        [Metadata.Text.TextTableAtt(Metadata.Enums.TextCategory.RegionName, "Region")]
-        public readonly Metadata.Text RegionName;
+        [Text.TextTableAtt(Enums.TextCategory.RegionName, "Region")]
+        public readonly Text RegionName;
         public GameObject BundleSeaPrefab;
         #endregion
 

@@ -1,6 +1,7 @@
 using Enums;
-using Enums.MapObj;
+using static Enums.MapObj;
 using Enums.Skill;
+using DamageType = Enums.Pirate.DamageType;
 
 namespace Metadata {
   public class MapObject : Metadata {

@@ -3,7 +3,6 @@ using UnityEngine;
 using DG.Tweening;
 using Effect;
 using UnityEngine.UI;
-using Pirate;
 using Enums;
 using UnityEngine.SceneManagement;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using Effect;
 using UnityEngine.UI;
-using Pirate;
 using Enums;
 using UnityEngine.SceneManagement;
 

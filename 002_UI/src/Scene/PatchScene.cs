@@ -8,16 +8,13 @@ namespace Scene
 	using Galrolio;
 	using Effect;
 	using Facebook.Unity;
-	using LimitLoginControl;
-	using Message.Game.Credit;
-	using Message.Match.Common;
     using Message.Module.Authentication;
     using Metadata;
-    using Module.Log;
     using UI;
 	using UI.PiratesManage;
 	using UnityEngine;
 	using UnityEngine.UI;
+	using Text = UnityEngine.UI.Text;
 	using Util;
 	using Debug = Util.Debug;
 
@@ -122,7 +119,7 @@ namespace Scene
 		{
 			// Button 0 sends a withdraw cancellation to the server. Button 1 logs out of the
 			// platform.
-			Popup.DefualtPopupStyle defualtPopup = UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk);
+			var defualtPopup = UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk);
 			defualtPopup.AddButtonEvent(0, CancelWithdraw);
 			defualtPopup.AddButtonEvent(1, ReturnApplication);
 			defualtPopup.SetText(0, Enums.TextCategory.System, 616);
@@ -366,7 +363,7 @@ namespace Scene
 			Debug.Log("ResLoad - Start");
 
 			int maxLoadFileCount = ResourceManagerNew.Instance.m_InProgressOperations.Count;
-			ResourceManagerNew.Instance.LoadAsync(TableDataManager.GetMetadatas<Metadata.Card>(), null, (uint)1);
+			ResourceManagerNew.Instance.LoadAsync(TableDataManager.GetMetadatas<global::Metadata.Card>(), null, (uint)1);
 
 			while (!ResourceManagerNew.Instance.IsDone())
 			{
@@ -383,7 +380,7 @@ namespace Scene
 			}
 			Debug.Log("ResLoad - card");
 			
-			ResourceManagerNew.Instance.LoadAsync(TableDataManager.GetMetadatas<Metadata.Skill>(), null, (uint)1);
+			ResourceManagerNew.Instance.LoadAsync(TableDataManager.GetMetadatas<global::Metadata.Skill>(), null, (uint)1);
 			
 			maxLoadFileCount = ResourceManagerNew.Instance.m_InProgressOperations.Count;
 			while (!ResourceManagerNew.Instance.IsDone())
@@ -402,7 +399,7 @@ namespace Scene
 			}
 			Debug.Log("ResLoad - skill");
 
-			ResourceManagerNew.Instance.LoadAsync(TableDataManager.GetMetadatas<Metadata.MapObject>(), null, (uint)99);
+			ResourceManagerNew.Instance.LoadAsync(TableDataManager.GetMetadatas<global::Metadata.MapObject>(), null, (uint)99);
 			
 			maxLoadFileCount = ResourceManagerNew.Instance.m_InProgressOperations.Count;
 			while (!ResourceManagerNew.Instance.IsDone())
@@ -420,7 +417,7 @@ namespace Scene
 				yield return new WaitForEndOfFrame();
 			}
 			Debug.Log("ResLoad - MapObj");
-			ResourceManagerNew.Instance.LoadAsync(TableDataManager.GetMetadatas<Metadata.WantedRank>(), null, (uint)99);
+			ResourceManagerNew.Instance.LoadAsync(TableDataManager.GetMetadatas<global::Metadata.WantedRank>(), null, (uint)99);
 			
 			maxLoadFileCount = ResourceManagerNew.Instance.m_InProgressOperations.Count;
 			while (!ResourceManagerNew.Instance.IsDone())

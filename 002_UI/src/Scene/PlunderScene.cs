@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Enums;
 using Message.Module.Plunder;
 using Metadata;
-using ResourceManagerNew;
+using static ResourceManagerNew;
 using UI;
 using UnityEngine;
 using Util;

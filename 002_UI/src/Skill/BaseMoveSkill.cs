@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Metadata = CSDatas.Skill;
-using Enums = CSProtocol.EnumsDef;
 
 namespace Skill
 {
@@ -49,7 +47,7 @@ namespace Skill
             var sector = Owner.GetCurSector();
 			// A Team1 owner in a sector of the local ship's navigation stage cannot use this
 			// skill.
-			if(sector != null && Owner.GetCurTeam() == Enums.Team.Team1 && Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.myShip != null &&
+			if(sector != null && Owner.GetCurTeam() == Enums.Pirate.Team.Team1 && Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.myShip != null &&
 			   Scene.InGameScene.Instance.myShip.naviStage == sector.parentStage)
 			{
 				return false;

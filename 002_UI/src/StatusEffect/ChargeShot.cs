@@ -1,4 +1,4 @@
-using Enums.Pirate;
+using static Enums.Pirate;
 using UnityEngine;
 using StatusEffect;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Enums.Pirate;
+using static Enums.Pirate;
 using System.Collections.Generic;
 
 namespace StatusEffect

@@ -1,6 +1,6 @@
 using UnityEngine;
 using Enums;
-using Enums.Pirate;
+using static Enums.Pirate;
 
 namespace StatusEffect
 {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Enums.Pirate;
+using static Enums.Pirate;
 
 namespace StatusEffect
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Scene;
-using Scene.InGameScene;
+using static Scene.InGameScene;
 using Effect;
 using Skill;
 using Metadata;

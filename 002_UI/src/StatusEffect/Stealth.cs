@@ -1,6 +1,6 @@
 using UnityEngine;
-using Enums.CardMeta;
-using Enums.Ingame;
+using static Enums.CardMeta;
+using static Enums.Ingame;
 using UI;
 
 namespace StatusEffect
@@ -45,12 +45,12 @@ namespace StatusEffect
 			{
 				// Mode 0 swaps the AI while hidden; Destroy restores AI.Search.
 				owner.SetCurAi(AI.SearchAdvantage);
-				owner.SetTarget();
+				owner.SetTarget(null);
 			}
 			else if(type == 1)
 			{
 				AIDisable = true;
-				owner.SetTarget();
+				owner.SetTarget(null);
 				// A percent becomes a fraction: values[2]=20 gives 0.2, healing 20% of MaxHp when
 				// the effect ends.
 				hpRegen = values[2]*0.01f;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Enums.CardMeta;
+using static Enums.CardMeta;
 
 namespace StatusEffect
 {

@@ -1,8 +1,5 @@
 using UnityEngine;
-using Character;
-using Range;
 using Effect;
-using Audio;
 
 namespace StatusEffect
 {
@@ -10,13 +7,13 @@ namespace StatusEffect
     /// Status effect that stops the owner from acting: AI and skills are switched off and the spine
     /// animation is held on "Stay".
     /// </summary>
-    public class Stun : Client.Unity.StatusEffect.StatusEffect
+    public class Stun : StatusEffect
     {
         public Stun()
         {
         }
 
-        public override void Init(Character.Character owner, float duration, int[] values, Character.Character caster, Skill.BaseSkill castSkill)
+        public override void Init(Character owner, float duration, int[] values, Character caster, Skill.BaseSkill castSkill)
         {
             base.Init(owner, duration, values, caster, castSkill);
             this.AIDisable = true;

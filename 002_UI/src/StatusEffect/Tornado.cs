@@ -1,13 +1,12 @@
 using UnityEngine;
-using Character;
 
 namespace StatusEffect
 {
     /// <summary>
     /// Limits the type to one per unit.
     /// </summary>
-    [Client.Unity.StatusEffect.StatusEffectTypeLimit(1, false)]
-    public class Tornado : Client.Unity.StatusEffect.StatusEffect
+    [StatusEffectTypeLimit(1, false)]
+    public class Tornado : StatusEffect
     {
         private float period;
         private float timer;
@@ -16,7 +15,7 @@ namespace StatusEffect
         {
         }
 
-        public override void Init(Character.Character owner, float duration, int[] values, Character.Character caster, Skill.BaseSkill castSkill)
+        public override void Init(Character owner, float duration, int[] values, Character caster, Skill.BaseSkill castSkill)
         {
             base.Init(owner, duration, values, caster, castSkill);
 

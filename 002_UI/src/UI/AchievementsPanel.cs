@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Contents;
 using Schema;
 using Override.Achievements;
 using Debug = UnityEngine.Debug;

@@ -3,10 +3,8 @@ using UnityEngine;
 namespace UI
 {
     using Util;
-    using Extension;
     using Data;
     using Enums;
-    using Debug = Log.Log;
 
     public class BookInfoPanel : UI
     {

@@ -1,18 +1,14 @@
 using Data;
-using GameLog;
 using Message.Module.Shop;
 using Metadata;
-using PageDefinitions;
-using Support;
 using UI;
 using UI.Popup;
-using UIManager;
 using UnityEngine;
 using UnityEngine.UI;
 
 namespace UI
 {
-    [UIAtt("CashReward")]
+    [UIManager.UIAtt("CashReward")]
     public class CashReward : global::UI.UI
     {
         [SerializeField]
@@ -48,9 +44,9 @@ namespace UI
 
             GameObject CoinObj = null;
 
-            if (todayPurchaseReward.Reward.CharType == Enums.CharType.Card)
+            if (todayPurchaseReward.Reward.CharType == Enums.CardMeta.CardType.Pirate)
             {
-                UICoin2D coin = UIManager.UIManager.Instance.Create<UICoin2D>(this.coinPos.transform);
+                UICoin2D coin = UIManager.Instance.Create<UICoin2D>(this.coinPos.transform);
                 Data.Card card = Data.Card.GenerateDataWithSchemaData(todayPurchaseReward.Reward.Id, 1, 0);
                 coin.Init(card, true);
                 coin.LoadAsset();
@@ -63,7 +59,7 @@ namespace UI
             }
             else
             {
-                UICoinItem item = UIManager.UIManager.Instance.Create<UICoinItem>(this.coinPos.transform);
+                UICoinItem item = UIManager.Instance.Create<UICoinItem>(this.coinPos.transform);
                 Data.Item itemData = Data.Item.GenerateDataWithSchemaData(todayPurchaseReward.Reward.Id, -1, -1, null);
                 item.Init(itemData, true);
                 item.LoadAsset();
@@ -88,7 +84,7 @@ namespace UI
 
         public void CallbackBackBtn()
         {
-            UIManager.UIManager.Instance.Hide<CashReward>();
+            UIManager.Instance.Hide<CashReward>();
         }
     }
 }

@@ -6,13 +6,9 @@ namespace UI
     using Util;
     using Metadata;
     using Scene;
-    using Scene.Worldmap.Configured;
-    using Scene.Ingame.Configured;
-    using Scene.Result;
     using UnityEngine.UI;
     using Data;
     using PathologicalGames;
-    using Debug = Log.Log;
 
     /// <summary>
     /// 리전 정보 보여주는 cs

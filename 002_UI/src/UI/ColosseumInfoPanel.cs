@@ -10,6 +10,7 @@ using System.IO;
 using Schema.Data;
 using Message.Module.Colosseum;
 using Message.Module.Synchronize;
+using Preset = Schema.Data.Preset;
 
 namespace UI
 {

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using Util;
 using Enums;
 using Message.Module.Colosseum;
-using Message.Module.Character;
 
 namespace UI
 {
@@ -24,7 +23,7 @@ namespace UI
 
 			this.metadata = metadata;
 
-			if (metadata.CharType == Enums.CardType.Character)
+			if (metadata.CharType == Enums.CardMeta.CardType.Pirate)
 			{
 				var coin = UIManager.Instance.Create<UICoin2D>(transform);
 				// Characters are shown as a level 1 card built only from table data, not from a
@@ -44,7 +43,7 @@ namespace UI
 
 		public void OnClick()
 		{
-			if (metadata.CharType == Enums.CardType.Character)
+			if (metadata.CharType == Enums.CardMeta.CardType.Pirate)
 			{
 				UIManager.Instance.Show<SimpleCardInfoPanel>().InitClientPirate(metadata, SimpleCardInfoPanel.CloseTypeEnum.All, SimpleCardInfoPanel.PosType.Center);
 			}

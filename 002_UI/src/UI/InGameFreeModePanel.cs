@@ -1,14 +1,9 @@
 using Data;
 using Enums;
-using Enums.Item;
 using Metadata;
 using Scene;
-using Scene.Worldmap.Configured;
-using Scene.Result;
 using UnityEngine;
 using UnityEngine.UI;
-using UI.Common;
-using Debug = Log.Log;
 using System;
 using Random = UnityEngine.Random;
 using Util;

@@ -1,20 +1,12 @@
 using Effect;
 using Enums;
-using Enums.Card;
-using Enums.Ingame;
-using Enums.Ingame.HighkurdGameResult;
-using Enums.Item;
 using Metadata;
 using Scene;
-using Scene.Skill;
-using Scene.Worldmap.Configured;
 using System;
 using System.Collections.Generic;
-using UI.Common;
 using UnityEngine;
 using UnityEngine.UI;
 using Data;
-using Debug = Log.Log;
 using Random = UnityEngine.Random;
 using Util;
 

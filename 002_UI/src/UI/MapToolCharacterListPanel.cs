@@ -56,7 +56,7 @@ namespace UI
             if (SceneManager.Instance.StartedScene == typeof(Scene.MapToolScene))
                 return;
 
-            foreach (KeyValuePair<int, Client.Unity.SchemaDataMatch<Schema.Data.Character, Data.Card>> cardData in UserDataManager.Instance.CharacterDatas)
+            foreach (KeyValuePair<int, SchemaDataMatch<Schema.Data.Character, Data.Card>> cardData in UserDataManager.Instance.CharacterDatas)
                 Add(cardData.Value.Data);
 
             // Slots are sorted by power and the sibling order is set to match, so the layout

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Galrolio.UI;
-using Message.Data.User;
 
 namespace UI
 {

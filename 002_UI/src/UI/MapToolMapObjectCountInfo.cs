@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using UnityEngine.UI;
-using Galrolio.UI;
-using Message.Data.User;
 
 namespace UI
 {

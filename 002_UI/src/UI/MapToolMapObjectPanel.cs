@@ -2,16 +2,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
 using System.Collections.Generic;
-using Galrolio.Protohacker;
-using Galrolio.UI;
-using Message.Data;
-using Message.Data.User;
 using Scene;
-using Schema.Data.Ship;
 using Schema.Data;
 using Metadata;
 using Util;
-using Database;
 
 namespace UI
 {

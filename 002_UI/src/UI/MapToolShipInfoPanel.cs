@@ -1,14 +1,11 @@
 using System;
 using System.Linq;
-using Galrolio.Network;
-using Galrolio.UI;
 using Enums;
-using Message.Data.User;
 using Message.Module.Shop;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using Metadata;
-using Database;
 using UI.Popup;
 using Scene;
 

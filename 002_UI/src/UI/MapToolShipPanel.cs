@@ -3,16 +3,10 @@ using UnityEngine.UI;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using Galrolio.Protohacker;
-using Galrolio.UI;
-using Message.Data;
-using Message.Data.User;
 using Scene;
-using Schema.Data.Ship;
 using Schema.Data;
 using Metadata;
 using Util;
-using Database;
 // SortUp, SortDn : Automatically Mapping(Name Base)
 
 namespace UI

@@ -1,13 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Galrolio.Protohacker;
-using Galrolio.UI;
-using Message.Data;
-using Message.Data.User;
-using Schema.Data.Ship;
 using Schema.Data;
 using Metadata;
-using Database;
 using Util;
 using Scene;
 

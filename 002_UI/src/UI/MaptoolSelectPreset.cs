@@ -1,6 +1,4 @@
 using UnityEngine;
-using Message.Data.User;
-using Galrolio.UI;
 using Metadata;
 using Util;
 
@@ -57,7 +55,7 @@ namespace UI
                 if (!UserDataManager.Instance.SeletPreset(deckNum + 1))
                 {
                     UIPopup pop = UIManager.Instance.Create<UIPopup>();
-                    UIPopup.DefualtPopupStyle popStyle = pop.Init(UIPopup.PopupStyle.CommonOk);
+                    Popup.DefualtPopupStyle popStyle = pop.Init(UIPopup.PopupStyle.CommonOk);
                     popStyle.SetText(0, Enums.TextCategory.System, 446);
                     return;
                 }
@@ -65,7 +63,7 @@ namespace UI
                 if (UserDataManager.Instance.ShipDeployData.AllCharacters.Count <= 0)
                 {
                     UIPopup pop = UIManager.Instance.Create<UIPopup>();
-                    UIPopup.DefualtPopupStyle popStyle = pop.Init(UIPopup.PopupStyle.CommonOk);
+                    Popup.DefualtPopupStyle popStyle = pop.Init(UIPopup.PopupStyle.CommonOk);
                     popStyle.SetText(0, Enums.TextCategory.System, 446);
                     UserDataManager.Instance.SeletPreset(originalNum);
                     return;

@@ -2,9 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UI;
 using UI.Popup;
-using Shared;
 using Authentication;
-using Schema.EnumExtension;
 using Instagram;
 
 namespace UI

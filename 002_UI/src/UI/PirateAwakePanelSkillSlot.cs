@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
+using PirateAwakePanel = UI.PirateAwakePanel_New;
 
 namespace UI{
 	/// <summary>

@@ -34,6 +34,9 @@ namespace UI {
 		private bool awaked;
 		private PirateAwakePirateSlot_New curPirateSlot;
 
+		public delegate void Calback();
+		private Calback calback;
+
 		public override bool IsStackable() {
 			return true;
 		}
@@ -91,6 +94,14 @@ namespace UI {
 
 			rollbackButton.SetActive(false);
 			needMaterialButton.SetActive(false);
+		}
+
+		/// <summary>
+		/// Opened from the crew screen's awake state; calback runs when the panel closes.
+		/// </summary>
+		public void Init(Data.Card curPirate, Calback calback){
+			this.calback = calback;
+			Init(curPirate);
 		}
 
 		public void SelectPirateSlot(PirateAwakePirateSlot_New curPirateSlot){
@@ -342,6 +353,9 @@ namespace UI {
 			if (UIManager.Instance.TryGetPanel(out pmp)) {
 				// Returns the manage panel to the info state for the same pirate.
 				pmp.ChangeState(typeof(PirateInfoState), curData, false);
+			}
+			if (calback != null) {
+				calback();
 			}
 			UIManager.Instance.Hide<PirateAwakePanel_New>();
 		}

@@ -23,7 +23,7 @@ namespace UI
 		private bool isOn;
 
 
-		public void Init(Skill skillMeta, PirateAwakePanel_New mainPanel)
+		public void Init(Metadata.Skill skillMeta, PirateAwakePanel_New mainPanel)
 		{
 			this.mainPanel = mainPanel;
 			skillInfo.Init(skillMeta, Enums.Skill.SkillSourceType.Awake, false);

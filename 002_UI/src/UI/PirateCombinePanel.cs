@@ -1,11 +1,12 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UI.Tooltip;
 using UI.PiratesManage;
 using Metadata;
 using Data;
+using Card = Data.Card;
 using Util;
+using Random = UnityEngine.Random;
 using Enums;
 using Effect;
 

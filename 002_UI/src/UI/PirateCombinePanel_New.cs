@@ -232,7 +232,7 @@ namespace UI
 			selectedSlot = null;	//手動選擇的海賊王清空
 
 			//取得serve回傳來的海賊王資料(要以反查的方式，因為是海賊王提升的資訊)
-			SchemaDataMatch<Character, Data.Card> resultDataMatch = UserDataManager.Instance.GetCharacterData(resultUid);
+			SchemaDataMatch<Schema.Data.Character, Data.Card> resultDataMatch = UserDataManager.Instance.GetCharacterData(resultUid);
 			// If the result card is not found locally, the coroutine stops after the list is
 			// hidden, leaving the cover on.
 			if (resultDataMatch == null || resultDataMatch.Data == null)

@@ -3,15 +3,15 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Galrolio;
-using Constant;
 using Enums;
-using Global;
 using Schema.Enums;
 using Util;
 using Metadata;
-using Message.Module.Local;
 using Data;
 using Message.Module.Port;
+using Card = Data.Card;
+using Evolution = Metadata.Evolution;
+using Random = UnityEngine.Random;
 
 namespace UI
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Metadata;
+using Text = UnityEngine.UI.Text;
 
 namespace UI
 {

@@ -8,6 +8,7 @@ using Util;
 using Metadata;
 using UnityEngine;
 using UnityEngine.UI;
+using Card = Data.Card;
 namespace UI
 {
 	[UIManager.UIAtt("PirateItemEquipPanel_New")]

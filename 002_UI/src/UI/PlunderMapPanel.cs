@@ -1,11 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Message.User;
 using Metadata;
 using Data;
-using GameGlobal;
-using Tutorial;
 using UnityEngine;
 using UnityEngine.UI;
 

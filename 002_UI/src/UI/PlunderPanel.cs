@@ -1,14 +1,10 @@
 using System;
 using Data;
 using Enums;
-using GameGlobal;
-using Message.User;
 using Metadata;
 using Scene;
 using Effect;
-using UI.Common;
 using UI.Communication;
-using UI.Daily;
 using UI.Popup;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using Effect;
 using Metadata;
-using Message.User;
 using Data;
-using GameGlobal;
-using Tutorial;
 using UnityEngine;
 using UnityEngine.UI;
 

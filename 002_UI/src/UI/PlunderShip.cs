@@ -1,6 +1,6 @@
 using Data;
 using SerialData;
-using Message.Module.Plunder.Search;
+using Ship = SerialData.Ship;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -54,7 +54,7 @@ namespace UI {
           continue;
         // Pirate cards show as UICoin2D and anything else as UICoinItem; each gets an added Button
         // that opens its information view.
-        if (metadata.CharType == Enums.CharacterType.Pirate) {
+        if (metadata.CharType == Enums.CardMeta.CardType.Pirate) {
           Data.Card card = Data.Card.GenerateDataWithSchemaData(metadata.Id, 1, 0);
           UICoin2D _CardPopup = UIManager.Instance.Create<UICoin2D>(listPos[i].transform);
           _CardPopup.Init(card, true);

@@ -31,7 +31,7 @@ namespace UI {
     public void OnClick() {
       // Pirates open the client pirate info panel; other cards open item info built from a fresh
       // item with count -1.
-      if (metadata.CharType == Enums.CharacterType.Pirate) {
+      if (metadata.CharType == Enums.CardMeta.CardType.Pirate) {
         UIManager.Instance.Show<SimpleCardInfoPanel>().InitClientPirate(metadata,SimpleCardInfoPanel.CloseTypeEnum.All, SimpleCardInfoPanel.PosType.Center);
       } else {
         Data.Item item = Data.Item.GenerateDataWithSchemaData(metadata.Id, -1, -1, null);

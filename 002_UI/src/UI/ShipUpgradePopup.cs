@@ -3,6 +3,8 @@ using Metadata;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
+using Ship = Data.Ship;
 
 namespace UI
 {

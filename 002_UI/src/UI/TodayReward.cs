@@ -1,20 +1,16 @@
 using Data;
-using GameLog;
 using Message.Module.Shop;
 using Metadata;
-using PageDefinitions;
-using Support;
 using System;
 using System.Collections.Generic;
 using UI;
 using UI.Popup;
-using UIManager;
 using UnityEngine;
 using UnityEngine.UI;
 
 namespace UI
 {
-    [UIAtt("TodayReward")]
+    [UIManager.UIAtt("TodayReward")]
     public class TodayReward : global::UI.UI
     {
         [SerializeField]
@@ -105,9 +101,9 @@ namespace UI
 
                 GameObject CoinObj = null;
 
-                if (reward.CharType == Enums.CharType.Card)
+                if (reward.CharType == Enums.CardMeta.CardType.Pirate)
                 {
-                    UICoin2D coin = UIManager.UIManager.Instance.Create<UICoin2D>(slot.CoinPos.transform);
+                    UICoin2D coin = UIManager.Instance.Create<UICoin2D>(slot.CoinPos.transform);
                     Data.Card card = Data.Card.GenerateDataWithSchemaData(reward.Id, 1, 0);
                     coin.Init(card, true);
                     coin.LoadAsset();
@@ -118,7 +114,7 @@ namespace UI
                 }
                 else
                 {
-                    UICoinItem item = UIManager.UIManager.Instance.Create<UICoinItem>(slot.CoinPos.transform);
+                    UICoinItem item = UIManager.Instance.Create<UICoinItem>(slot.CoinPos.transform);
                     Data.Item itemData = Data.Item.GenerateDataWithSchemaData(reward.Id, -1, -1, null);
                     item.Init(itemData, true);
                     item.LoadAsset();
@@ -144,7 +140,7 @@ namespace UI
 
         public void OnAllGetBtn()
         {
-            UIPopup popup = UIManager.UIManager.Instance.Create<UIPopup>(null);
+            UIPopup popup = UIManager.Instance.Create<UIPopup>(null);
 
             DefualtPopupStyle popupStyle = popup.Init(UIPopup.PopupStyle.CommonOkCancel);
 
@@ -161,7 +157,7 @@ namespace UI
 
         public void CallbackBackBtn()
         {
-            UIManager.UIManager.Instance.Hide<TodayReward>();
+            UIManager.Instance.Hide<TodayReward>();
         }
 
         public void AllGet()

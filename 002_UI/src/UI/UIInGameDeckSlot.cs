@@ -118,7 +118,7 @@ namespace UI
 
             // In auto cannon mode the camera is moved toward the line of fire when the enemy point
             // is off screen.
-            if (ClientOption.Instance.cannonMode == ClientOption.eCannonMode.AUTO)
+            if (ClientOption.Instance.cannonMode == Enums.Ingame.CannonMode.Point)
             {
                 UnityEngine.Camera cam = CameraManager.Instance.CameraGO;
                 ShipMap opponentShip = Scene.InGameScene.Instance.enemyShip;

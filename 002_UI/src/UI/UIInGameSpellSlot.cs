@@ -6,7 +6,7 @@ namespace UI
     using Metadata;
     using UnityEngine.UI;
     using Scene;
-    using Enums.Ingame;
+    using static Enums.Ingame;
 
     public class UIInGameSpellSlot : UICoinSlot
     {
@@ -18,7 +18,7 @@ namespace UI
 
         float pressCounter;
 
-        Metadata.Spell spellMetadata;
+        global::Metadata.Spell spellMetadata;
 
         [SerializeField]
         GameObject Selected;
@@ -33,7 +33,7 @@ namespace UI
             pivot.name = name;
         }
 
-        public void Init(Metadata.Spell spellData)
+        public void Init(global::Metadata.Spell spellData)
         {
             // The deck panel is looked up once, here, and not checked; OnClick needs it to exist.
             UIManager.Instance.TryGetPanel(out inGameDeckPanel);

@@ -1,4 +1,4 @@
-using Enums.Ingame;
+using static Enums.Ingame;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -6,13 +6,10 @@ namespace UI
 {
     using Data;
     using Metadata;
-    using Scene.Worldmap.Configured;
     using Util;
     using Effect;
     using Enums;
-    using Enums.Item;
     using Scene;
-    using Title;
 
     [UIManager.UIAtt("UILose")]
     public class UILose : UI
@@ -136,7 +133,7 @@ namespace UI
                     TipText.Init(TextCategory.System, 263);
                     // The recharge cost shown comes from the UserLevel row for the player's
                     // current level.
-                    var curUserLevelMax = TableDataManager.GetMetadata<Metadata.UserLevel>(UserDataManager.Instance.UserLevel);
+                    var curUserLevelMax = TableDataManager.GetMetadata<global::Metadata.UserLevel>(UserDataManager.Instance.UserLevel);
                     var gunpowderCost = curUserLevelMax.GunpowderRecharge;
                     var curGunpowderCost = gunpowderCost;
                     GunpowderCost.SetNum(curGunpowderCost);
@@ -166,7 +163,7 @@ namespace UI
 
 
             // 현재 랭크 정보 설정 초기화
-            Metadata.WantedRank curWantedRank = Metadata.WantedRank.CurWantedRank((int)nowWantedPoint);
+            global::Metadata.WantedRank curWantedRank = global::Metadata.WantedRank.CurWantedRank((int)nowWantedPoint);
             {
                 if (curWantedRank != null)
                 {
@@ -180,7 +177,7 @@ namespace UI
                 }
             }
 
-            Metadata.WantedRank nextWantedRank = Metadata.WantedRank.NextWantedRank((int)nowWantedPoint);
+            global::Metadata.WantedRank nextWantedRank = global::Metadata.WantedRank.NextWantedRank((int)nowWantedPoint);
             {
                 if (nextWantedRank != null)
                 {
@@ -241,7 +238,7 @@ namespace UI
 
 
                 // 현재 랭크 정보 설정 초기화
-                Metadata.WantedRank curWantedRank = Metadata.WantedRank.CurWantedRank((int)nowWantedPoint);
+                global::Metadata.WantedRank curWantedRank = global::Metadata.WantedRank.CurWantedRank((int)nowWantedPoint);
                 {
                     if (curWantedRank != null)
                     {
@@ -255,7 +252,7 @@ namespace UI
                     }
                 }
 
-                Metadata.WantedRank nextWantedRank = Metadata.WantedRank.NextWantedRank((int)nowWantedPoint);
+                global::Metadata.WantedRank nextWantedRank = global::Metadata.WantedRank.NextWantedRank((int)nowWantedPoint);
                 {
                     if (nextWantedRank != null)
                     {

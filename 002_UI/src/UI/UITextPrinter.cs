@@ -1,12 +1,10 @@
 using UnityEngine;
 using Util;
-using DataManager;
 using Metadata;
-using UIManager;
 using UnityEngine.UI;
 
 namespace UI {
-    [UIAtt("UITextPrinter")]
+    [UIManager.UIAtt("UITextPrinter")]
     public class UITextPrinter : UI {
         [SerializeField]
         protected TableText DialogText;  // 대화창 텍스트

@@ -55,19 +55,19 @@ namespace UI
             // before Init fails on an empty list.
             if (coins[i] is UICoin2D)
             {
-                UI.SimpleCardInfoPanel panel = UIManager.Instance.Show<SimpleCardInfoPanel>();
+                SimpleCardInfoPanel panel = UIManager.Instance.Show<SimpleCardInfoPanel>();
                 panel.InitClientPirate(
                     (coins[i] as UICoin2D).Data,
-                    UI.SimpleCardInfoPanel.CloseTypeEnum.All,
-                    UI.SimpleCardInfoPanel.PosType.Center);
+                    SimpleCardInfoPanel.CloseTypeEnum.All,
+                    SimpleCardInfoPanel.PosType.Center);
             }
             else
             {
-                UI.SimpleCardInfoPanel panel = UIManager.Instance.Show<SimpleCardInfoPanel>();
+                SimpleCardInfoPanel panel = UIManager.Instance.Show<SimpleCardInfoPanel>();
                 panel.Init(
                     (coins[i] as UICoinItem).Data,
-                    UI.SimpleCardInfoPanel.CloseTypeEnum.All,
-                    UI.SimpleCardInfoPanel.PosType.Center);
+                    SimpleCardInfoPanel.CloseTypeEnum.All,
+                    SimpleCardInfoPanel.PosType.Center);
             }
         }
 		public void OnClickClose()

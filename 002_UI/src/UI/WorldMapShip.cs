@@ -3,8 +3,6 @@ using Metadata;
 using Enums.Region;
 using Enums;
 using Schema.Data;
-using Client.Data;
-using Client.UI;
 using Message.Module;
 using Util;
 
@@ -18,7 +16,7 @@ namespace UI
     /// <summary>
     /// 월드맵에 배떠있는 UI
     /// </summary>
-    public class WorldMapShip : Client.UI.UI
+    public class WorldMapShip : UI
     {
         #region [UIFiled] 
 

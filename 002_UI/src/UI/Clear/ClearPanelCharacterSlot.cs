@@ -1,5 +1,4 @@
 using UI;
-using UI.Normal;
 using UnityEngine;
 using UnityEngine.UI;
 

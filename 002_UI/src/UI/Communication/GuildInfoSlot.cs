@@ -4,8 +4,8 @@ using UnityEngine.UI;
 using Message.Module.Guild;
 using Message;
 using System;
-using Message.Module.Ranking;
 using Galrolio;
+using Util;
 
 namespace UI.Communication
 {
@@ -14,7 +14,7 @@ namespace UI.Communication
     /// OnClickButton sends. Init must run before RefreshUI or OnClickButton, since both read
     /// GuildData.
     /// </summary>
-    public class GuildInfoSlot : global::UI
+    public class GuildInfoSlot : global::UI.UI
     {
         public enum SlotType
         {

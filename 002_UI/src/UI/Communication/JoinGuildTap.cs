@@ -1,3 +1,4 @@
+using Enums;
 using Galrolio;
 using Message.Module.Guild;
 using Metadata;
@@ -125,7 +126,7 @@ namespace UI.Communication
 			case RequestJoin.ErrorCode.AlreadyJoinGuild:
 				mainPanel.RemoveTap<JoinGuildTap>();
 				mainPanel.OnClickGuildTap(true);
-				UIManager.Instance.Create<UIPopup>().Init(global::UI.Popup.DefualtPopupStyle.PopupStyle.CommonOk).SetText(0, TextCategory.System, 577);
+				UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, TextCategory.System, 577);
 				break;
 			case RequestJoin.ErrorCode.None:
 			{
@@ -208,7 +209,7 @@ namespace UI.Communication
 			case AcceptInvite.ErrorCode.None:
 				mainPanel.RemoveTap<JoinGuildTap>();
 				mainPanel.OnClickGuildTap(true);
-				UIManager.Instance.Create<UIPopup>().Init(global::UI.Popup.DefualtPopupStyle.PopupStyle.CommonOk).SetText(0, TextCategory.System, 577);
+				UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, TextCategory.System, 577);
 				break;
 			// Full: the invitation slot is removed and the guild is shown under pending requests
 			// instead, reusing an existing pending slot for the same guild if one exists.
@@ -241,10 +242,9 @@ namespace UI.Communication
 						if (guildInfoSlot3 == null)
 						{
 							guildInfoSlot3 = mainPanel.CreateGuildInfoTap(waitJoinListState.ListParent);
+							waitJoinSlots.Add(guildInfoSlot3);
 						}
 						guildInfoSlot3.Init(GuildInfoSlot.SlotType.WaitJoin, guildInfoSlot2.GuildData);
-						// An existing slot found above is added to the list a second time here.
-						waitJoinSlots.Add(guildInfoSlot3);
 					}
 					inviteGuildSlots.Remove(guildInfoSlot2);
 					UnityEngine.Object.Destroy(guildInfoSlot2.gameObject);
@@ -281,15 +281,13 @@ namespace UI.Communication
 					UserDataManager.Instance.GuildMemberGrade = GuildGrade.Type.FirstTroops;
 					mainPanel.RemoveTap<JoinGuildTap>();
 					mainPanel.OnClickGuildTap(true);
-					UIManager.Instance.Create<UIPopup>().Init(global::UI.Popup.DefualtPopupStyle.PopupStyle.CommonOk).SetText(0, TextCategory.System, 577);
+					UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, TextCategory.System, 577);
 				}
 				else
 				{
-					// The slot came from the invitation list, so removing it from the pending list
-					// leaves its entry in the invitation list.
-					waitJoinSlots.Remove(guildInfoSlot);
+					inviteGuildSlots.Remove(guildInfoSlot);
 					UnityEngine.Object.Destroy(guildInfoSlot.gameObject);
-					UIManager.Instance.Create<UIPopup>().Init(global::UI.Popup.DefualtPopupStyle.PopupStyle.CommonOk).SetText(0, TextCategory.System, 576);
+					UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, TextCategory.System, 576);
 				}
 			}
 		}
@@ -336,7 +334,7 @@ namespace UI.Communication
 			{
 				waitJoinSlots.Remove(guildInfoSlot);
 				UnityEngine.Object.Destroy(guildInfoSlot.gameObject);
-				UIManager.Instance.Create<UIPopup>().Init(global::UI.Popup.DefualtPopupStyle.PopupStyle.CommonOk).SetText(0, TextCategory.System, 572);
+				UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, TextCategory.System, 572);
 			}
 		}
 

@@ -1,3 +1,4 @@
+using Enums;
 using Galrolio;
 using Message.Module.Guild;
 using Metadata;
@@ -211,7 +212,7 @@ namespace UI.Communication
 					// first.
 					PlayerInfoSlot playerInfoSlot2 = mainPanel.CreatePlayerInfoTap(guildMemberListState.ListParent);
 					playerInfoSlot2.Init(PlayerInfoSlot.SlotType.GulidMember, playerInfoSlot.UserData);
-					UIManager.Instance.Create<UIPopup>().Init(global::UI.Popup.DefualtPopupStyle.PopupStyle.CommonOk).SetText(0, TextCategory.System, 573);
+					UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, TextCategory.System, 573);
 				}
 				waitJoinSlots.Remove(playerInfoSlot);
 				UnityEngine.Object.Destroy(playerInfoSlot.gameObject);
@@ -238,7 +239,7 @@ namespace UI.Communication
 			{
 				waitJoinSlots.Remove(playerInfoSlot);
 				UnityEngine.Object.Destroy(playerInfoSlot.gameObject);
-				UIManager.Instance.Create<UIPopup>().Init(global::UI.Popup.DefualtPopupStyle.PopupStyle.CommonOk).SetText(0, TextCategory.System, 574);
+				UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, TextCategory.System, 574);
 			}
 		}
 

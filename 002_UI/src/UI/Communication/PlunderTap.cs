@@ -1,3 +1,4 @@
+using Enums;
 using Metadata;
 using Schema.Enums;
 using UnityEngine;

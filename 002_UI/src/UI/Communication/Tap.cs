@@ -103,10 +103,6 @@ namespace UI.Communication
             }
         }
 
-        /// <summary>
-        /// Destroys only the State component, not its GameObject, while button GameObjects are
-        /// destroyed whole.
-        /// </summary>
         public virtual void Remove()
         {
             foreach (var button in buttons)
@@ -116,7 +112,7 @@ namespace UI.Communication
 
             foreach (var state in states)
             {
-                GameObject.Destroy(state);
+                GameObject.Destroy(state.gameObject);
             }
         }
 

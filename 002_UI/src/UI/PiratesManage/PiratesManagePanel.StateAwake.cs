@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using Data;
 using Schema;
+using PirateAwakePanel = UI.PirateAwakePanel_New;
 
 namespace UI.PiratesManage
 {
@@ -59,7 +60,7 @@ namespace UI.PiratesManage
             }
             else
             {
-                UI.Popup.NeedMaterial popup = UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.NeedMaterial) as UI.Popup.NeedMaterial;
+                global::UI.Popup.NeedMaterial popup = UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.NeedMaterial) as global::UI.Popup.NeedMaterial;
                 // If the popup cannot be created as a NeedMaterial popup, the method still returns
                 // false, just without telling the user.
                 if (popup == null)
@@ -92,7 +93,7 @@ namespace UI.PiratesManage
             // Kept so that the chosen slot is known while the awake sub-panel is open. The
             // character spine is hidden under the sub-panel and shown again by its callback.
             this.awakeSlot = slot;
-            UI.PiratesManage.PirateAwakePanel awakepanel = UIManager.Instance.Show<PirateAwakePanel>();
+            PirateAwakePanel awakepanel = UIManager.Instance.Show<PirateAwakePanel>();
             awakepanel.Init(slot.Data, new PirateAwakePanel.Calback(this.SubPanelCallBack));
             this.mainPanel.leftCurrentCharacterInfoTap.SpineCharacterForUI.gameObject.SetActive(false);
         }
@@ -334,7 +335,7 @@ namespace UI.PiratesManage
             }
             else
             {
-                UI.Popup.NeedMaterial panel = UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.NeedMaterial) as UI.Popup.NeedMaterial;
+                global::UI.Popup.NeedMaterial panel = UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.NeedMaterial) as global::UI.Popup.NeedMaterial;
                 if (panel == null)
                 {
                     return false;
@@ -541,7 +542,7 @@ namespace UI.PiratesManage
 
         public static void LimitPopup()
         {
-            UI.Popup.DefualtPopupStyle panel = UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk);
+            global::UI.Popup.DefualtPopupStyle panel = UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk);
             panel.SetText(0, Enums.TextCategory.System, 121);
         }
     }
@@ -583,7 +584,7 @@ namespace UI.PiratesManage
             // unmark request.
             foreach (var character in UserDataManager.Instance.FavoriteCharacterDatas)
             {
-                UI.PiratesManage.UIPiratesManagePirateSlot slot = mainPanel.rightCharacterListTap.GetSlot(character.Value.Data.schemadata.UID);
+                global::UI.PiratesManage.UIPiratesManagePirateSlot slot = mainPanel.rightCharacterListTap.GetSlot(character.Value.Data.schemadata.UID);
                 if (slot == null)
                 {
                     continue;

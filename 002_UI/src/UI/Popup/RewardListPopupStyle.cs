@@ -29,8 +29,8 @@ namespace UI.Popup
 	    if( metadata == null )
 		return;
 
-	    // Any type other than CHARACTER is shown as an item.
-	    if( metadata.CharType == CommonEnum.CHAR_TYPE.CHARACTER )
+	    // Any type other than Pirate is shown as an item.
+	    if( metadata.CharType == Enums.CardMeta.CardType.Pirate )
 	    {
 		UICoin2D coin = UIManager.Instance.Create<UICoin2D>(uiParent);
 		// Character rewards are shown at level 1.

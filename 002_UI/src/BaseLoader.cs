@@ -1,0 +1,44 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Starts the asset bundle manager and drives its downloads every frame.
+/// </summary>
+public class BaseLoader : MonoBehaviour
+{
+    static BaseLoader instance;
+
+    public static BaseLoader Instance
+    {
+        get
+        {
+            if (instance == null)
+            {
+                var go = new GameObject("BaseLoader");
+                DontDestroyOnLoad(go);
+                instance = go.AddComponent<BaseLoader>();
+            }
+            return instance;
+        }
+    }
+
+    void Awake()
+    {
+        instance = this;
+    }
+
+    /// <summary>
+    /// Ends once the manifest is in.
+    /// </summary>
+    public IEnumerator Initialize()
+    {
+        AssetBundleManager.Initialize();
+        while (!AssetBundleManager.IsManifestLoaded())
+            yield return null;
+    }
+
+    void Update()
+    {
+        AssetBundleManager.Update();
+    }
+}

@@ -1,0 +1,41 @@
+using Engine.Framework;
+using Message.Module.Guild;
+
+namespace Galrolio
+{
+    /// <summary>
+    /// Guild replies go to the open communication tabs and to the open player profile.
+    /// </summary>
+    public class Guild : Schema.Module.Guild
+    {
+        protected override void OnSearching(Notifier notifier, Searching msg) { Relay(msg); }
+        protected override void OnRequestJoin(Notifier notifier, RequestJoin msg) { Relay(msg); }
+        protected override void OnCancelJoinGuild(Notifier notifier, CancelJoinGuild msg) { Relay(msg); }
+        protected override void OnAcceptInvite(Notifier notifier, AcceptInvite msg) { Relay(msg); }
+        protected override void OnRejectInvite(Notifier notifier, RejectInvite msg) { Relay(msg); }
+        protected override void OnWaitAcceptInviteList(Notifier notifier, WaitAcceptInviteList msg) { Relay(msg); }
+        protected override void OnRequestJoinList(Notifier notifier, RequestJoinList msg) { Relay(msg); }
+        protected override void OnCreateGuild(Notifier notifier, CreateGuild msg) { Relay(msg); }
+        protected override void OnGuildMembers(Notifier notifier, GuildMembers msg) { Relay(msg); }
+        protected override void OnUpdateMemberGrade(Notifier notifier, UpdateMemberGrade msg) { Relay(msg); }
+        protected override void OnMandate(Notifier notifier, Mandate msg) { Relay(msg); }
+        protected override void OnDropMember(Notifier notifier, DropMember msg) { Relay(msg); }
+        protected override void OnAcceptJoin(Notifier notifier, AcceptJoin msg) { Relay(msg); }
+        protected override void OnRejectJoin(Notifier notifier, RejectJoin msg) { Relay(msg); }
+        protected override void OnWaitAcceptJoinList(Notifier notifier, WaitAcceptJoinList msg) { Relay(msg); }
+        protected override void OnLeaveGuild(Notifier notifier, LeaveGuild msg) { Relay(msg); }
+        protected override void OnRequestInvite(Notifier notifier, RequestInvite msg) { Relay(msg); }
+
+        protected override void OnNameChange(Notifier notifier, NameChange msg)
+        {
+            UserDataManager.Instance.GuildData.Name = msg.GuildName;
+            UserDataManager.Instance.OnRefreshUserName();
+        }
+
+        void Relay(object msg)
+        {
+            global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);
+            global::UI.PlayerInfoPanel.OnRecieveMsg(msg);
+        }
+    }
+}

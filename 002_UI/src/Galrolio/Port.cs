@@ -1,0 +1,144 @@
+using Engine.Framework;
+using Message.Module.Port;
+using UI;
+
+namespace Galrolio
+{
+    public class Port : Schema.Module.Port
+    {
+        protected override void OnCombine(Notifier notifier, Combine msg)
+        {
+            if (msg.Result != Combine.ErrorCode.Ok)
+            {
+                return;
+            }
+
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            foreach (int uid in msg.Materials)
+            {
+                user.RemoveCard(uid, false);
+            }
+            var card = user.AddCard(msg.Character) as Data.Card;
+            PirateCombinePanel.PiratesCombieSucceed(card);
+        }
+
+        //첫 재료가 결과, 나머지는 소모된다.
+        protected override void OnCombineEx(Notifier notifier, CombineEx msg)
+        {
+            if (msg.Character == null)
+            {
+                return;
+            }
+
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            foreach (int uid in msg.Materials)
+            {
+                user.RemoveCard(uid, false);
+            }
+            user.AddCard(msg.Character);
+            PirateCombinePanel_New.OnReciveMsg(msg.Character.UID);
+        }
+
+        protected override void OnEvolutionEx(Notifier notifier, EvolutionEx msg)
+        {
+            var user = UserDataManager.Instance;
+            foreach (int uid in msg.Materials)
+            {
+                user.RemoveCard(uid, false);
+            }
+            var pirate = user.GetCharacterData(msg.UID);
+            if (pirate != null)
+            {
+                pirate.SchemaData.Rank++;
+                pirate.Refresh();
+            }
+            user.OnRefreshCharacterData();
+
+            PirateEvolutionPanel_New.OnReciveMsg();
+            PirateEvolutionPanel.PiratesEvoutionSucceed();
+        }
+
+        protected override void OnAwake(Notifier notifier, Awake msg)
+        {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            var pirate = user.GetCharacterData(msg.UID);
+            if (pirate != null)
+            {
+                pirate.SchemaData.Awake = msg.CurAwake;
+                pirate.Refresh();
+            }
+            PirateAwakePanel_New.OnReciveAwakeMsg();
+        }
+
+        protected override void OnRollbackAwake(Notifier notifier, RollbackAwake msg)
+        {
+            var pirate = UserDataManager.Instance.GetCharacterData(msg.UID);
+            if (pirate != null)
+            {
+                pirate.SchemaData.Awake = 0;
+                pirate.Refresh();
+            }
+            PirateAwakePanel_New.OnReciveRollbackMsg();
+        }
+
+        protected override void OnEquipEvolution(Notifier notifier, EquipEvolution msg)
+        {
+            if (msg.Result != EquipEvolution.ErrorCode.Ok)
+            {
+                ItemEvolutionPanel.Err();
+                return;
+            }
+
+            UserDataManager.Instance.RemoveCard(msg.MaterialUID);
+            ItemEvolutionPanel.OnReciveMsg();
+        }
+
+        protected override void OnToggleFavorite(Notifier notifier, ToggleFavorite msg)
+        {
+            var user = UserDataManager.Instance;
+            var pirate = user.GetCharacterData(msg.CharacterUID);
+            if (pirate == null)
+            {
+                return;
+            }
+
+            pirate.SchemaData.Favorite = msg.Favorite;
+            user.FavoriteCharacterDatas.Remove(msg.CharacterUID);
+            if (msg.Favorite)
+            {
+                user.FavoriteCharacterDatas.Add(msg.CharacterUID, pirate);
+            }
+
+            if (UIManager.Instance.TryGetPanel<global::UI.PiratesManage.PiratesManagePanel>(out var panel) && panel.NetworkCalback != null)
+            {
+                panel.MessegeData = pirate.Data;
+                panel.NetworkCalback();
+            }
+        }
+
+        protected override void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg)
+        {
+            var ship = UserDataManager.Instance.CurrentShipMatchDatas;
+            ship.SchemaData.AccuracyLevel = msg.Accuracy;
+            ship.SchemaData.ImpactLevel = msg.Impact;
+            ship.SchemaData.PowerLevel = msg.Power;
+            ship.Refresh();
+            UserDataManager.Instance.OnRefreshShipStatData();
+        }
+
+        protected override void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg)
+        {
+            var user = UserDataManager.Instance;
+            user.SetTrapLv(msg.Id, user.GetTrapLv(msg.Id) + 1);
+
+            if (UIManager.Instance.TryGetPanel<ObjUpgradePanel>(out var panel))
+            {
+                panel.OnUpgrade();
+                panel.RefreshUI();
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+namespace Metadata
+{
+    /// <summary>
+    /// Achievement row: its kind, icon, the level that shows it and its two values.
+    /// </summary>
+    public class Achievement : Metadata
+    {
+        [Metadata.Key]
+        public readonly int Id;
+        public readonly Schema.Enums.Achievement.Type Type;
+        public readonly string Icon;
+        [ResourceManagerNew.AssetBundle("2d_common.unity3d", "Icon", true)]
+        public Sprite IconAsset;
+        public readonly int LvLock;
+        public readonly int Value0;
+        public readonly int Value1;
+    }
+}

@@ -1,0 +1,27 @@
+namespace Metadata
+{
+    /// <summary>
+    /// Colosseum grade row: Promotion is the score that reaches the grade. Rows go up by score.
+    /// </summary>
+    public class Colosseum : Metadata
+    {
+        [Metadata.Key]
+        public readonly int Id;
+        public readonly int Promotion;
+
+        /// <summary>
+        /// The highest grade the score reaches; the first grade below every threshold.
+        /// </summary>
+        public static Colosseum GetGradeByScore(int score)
+        {
+            Colosseum grade = null;
+            foreach (Colosseum row in TableDataManager.GetMetadatas<Colosseum>())
+            {
+                if (grade != null && row.Promotion > score)
+                    break;
+                grade = row;
+            }
+            return grade;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Metadata
+{
+    /// <summary>
+    /// Extension battle row.
+    /// </summary>
+    public class Extension : Metadata
+    {
+        [Metadata.Key]
+        public readonly int Id;
+    }
+}

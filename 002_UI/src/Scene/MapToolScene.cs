@@ -1,0 +1,333 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UI;
+
+namespace Scene
+{
+    /// <summary>
+    /// Ship editor: the player's ship stands still (nothing on it acts) while crew, traps,
+    /// decorations, masts and yards are placed, picked and moved. A run from the client returns to
+    /// PrevScene; the editor build starts here directly.
+    /// </summary>
+    public class MapToolScene : Base
+    {
+        public enum ApllicationRunType
+        {
+            EditorMode,
+            ClientMode,
+        }
+
+        public enum SceneStateType
+        {
+            Menu,
+            CreateMode,
+            EditMode,
+        }
+
+        public enum CreateType
+        {
+            Character,
+            MapObject,
+            MastYard,
+            Deco,
+        }
+
+        public static MapToolScene Instance;
+        public static Option SceneOption = null;
+        public static ApllicationRunType RunType = ApllicationRunType.EditorMode;
+        public static Type PrevScene = typeof(PortScene);
+
+        [SerializeField]
+        private ShipMap myShip;
+
+        public SceneStateType SceneState = SceneStateType.Menu;
+        public CreateType curCreateType = CreateType.Character;
+
+        private MapToolPrepareObj prepareObj;
+
+        public MapToolScene()
+        {
+            Instance = this;
+        }
+
+        void Awake()
+        {
+            InGameScene.MakeManagers(transform);
+        }
+
+        void OnDestroy()
+        {
+            if (Instance == this)
+            {
+                Instance = null;
+            }
+        }
+
+        public class Option : Base.Option
+        {
+            public Enums.Ingame.FailType failType = Enums.Ingame.FailType.NotFail;
+        }
+
+        public override void Init(Base.Option option, Resource resource)
+        {
+            if (option is Option)
+            {
+                SceneOption = (Option)option;
+            }
+        }
+
+        public override void OnSceneStart()
+        {
+            base.OnSceneStart();
+            BuildShip();
+            UIManager.Instance.Show<MaptoolMainPanel>();
+        }
+
+        public override void PreSceneExit(Type nextScene, Base.Option nextSceneOption)
+        {
+            OffPickObj();
+            myShip.Terminate();
+            MapObjectManager.Instance.TerminateAllMapObject();
+            CharacterManager.Instance.TerminateAllCharacter();
+        }
+
+        /// <summary>
+        /// Escape leaves for the scene the map tool was opened from.
+        /// </summary>
+        public override void TouchEscape()
+        {
+            if (RunType == ApllicationRunType.ClientMode && PrevScene != null)
+            {
+                SceneManager.Instance.LoadScene(PrevScene, null);
+            }
+        }
+
+        public ShipMap GetMyShip()
+        {
+            return myShip;
+        }
+
+        public MapToolPrepareObj GetPrepareObj()
+        {
+            return prepareObj;
+        }
+
+        // The current preset's ship, frozen for editing, the camera on it.
+        private void BuildShip()
+        {
+            OffPickObj();
+            myShip.CreateShip(UserDataManager.Instance.ShipDeploySerialData, true);
+            if (UserDataManager.Instance.CurrentShipMatchDatas != null && myShip.CharacterCannon != null)
+            {
+                myShip.CharacterCannon.Init(UserDataManager.Instance.CurrentShipMatchDatas.Data);
+            }
+            foreach (Character c in myShip.GetCharactersInShip())
+            {
+                c.isMaptool = true;
+            }
+            foreach (MapObject m in myShip.GetObjectInShip())
+            {
+                m.isMaptool = true;
+            }
+            NaviManager.Instance.BuildQuadTree();
+            CameraManager.Instance.SetPos(myShip.GetPos());
+            CameraManager.Instance.SetOrthoSize(10f);
+        }
+
+        /// <summary>
+        /// Rebuilds the ship from the selected preset.
+        /// </summary>
+        public void PresetChange()
+        {
+            UserDataManager.Instance.OnRefreshShipDeployData();
+            BuildShip();
+            UIManager.Instance.Hide<MiniWaitPanel>();
+        }
+
+        /// <summary>
+        /// Boards the strongest pirates not aboard until the ship's crew limit.
+        /// </summary>
+        public void AutoBoarding()
+        {
+            SerialData.Ship layout = UserDataManager.Instance.ShipDeploySerialData;
+            Metadata.Ship meta = TableDataManager.GetMetadata<Metadata.Ship>(myShip.GetBaseShipTable());
+            if (layout == null || meta == null)
+            {
+                return;
+            }
+            List<Data.Card> cards = new List<Data.Card>();
+            foreach (var pair in UserDataManager.Instance.CharacterDatas)
+            {
+                if (!UserDataManager.Instance.BoardingCharacterDatas.ContainsKey(pair.Key))
+                {
+                    cards.Add(pair.Value.Data);
+                }
+            }
+            cards.Sort((a, b) => (b.GetDisplayAttack() + b.GetDisplayHP()).CompareTo(a.GetDisplayAttack() + a.GetDisplayHP()));
+
+            int free = meta.PiratesLimit - layout.GetShipChracterList().Count;
+            for (int i = 0; i < cards.Count && i < free; i++)
+            {
+                layout.Characters.Add(new SerialData.Ship.ShipChracter { tableID = cards[i].metadata.Id, lv = cards[i].Level, uid = cards[i].schemadata.UID });
+            }
+            BuildShip();
+            UserDataManager.Instance.AutoRefreshBoardingDataCharacter(myShip);
+        }
+
+        /// <summary>
+        /// Puts a new object of the kind on the ship and picks it.
+        /// </summary>
+        public void PrepareObject(int tableId, MapToolPrepareObj.MapToolObj type, int index)
+        {
+            OffPickObj();
+            ObjInterface target = null;
+            switch (type)
+            {
+                case MapToolPrepareObj.MapToolObj.Deco:
+                    target = DecoManager.AddDeco(tableId);
+                    break;
+                case MapToolPrepareObj.MapToolObj.MapObject:
+                    MapObject m = MapObjectManager.AddMapObject(tableId);
+                    if (m != null)
+                    {
+                        m.isMaptool = true;
+                    }
+                    target = m;
+                    break;
+            }
+
+            GameObject holder = new GameObject("PrepareObj");
+            holder.transform.SetParent(myShip.naviStage.transform, false);
+            prepareObj = holder.AddComponent<MapToolPrepareObj>();
+            prepareObj.Init(type, tableId, index, target);
+            if (target != null)
+            {
+                target.transform.SetParent(holder.transform, false);
+            }
+            SceneState = SceneStateType.EditMode;
+        }
+
+        /// <summary>
+        /// The picked object to the middle of the view, on the ship's deck height.
+        /// </summary>
+        public void PrepareObjectCenterPos()
+        {
+            if (prepareObj == null)
+            {
+                return;
+            }
+            Vector3 cam = CameraManager.Instance.GetPos();
+            prepareObj.transform.position = new Vector3(cam.x, myShip.GetPos().y + 1f, prepareObj.transform.position.z);
+        }
+
+        /// <summary>
+        /// The picked object under the finger.
+        /// </summary>
+        public void PrepareObjectMousePos()
+        {
+            if (prepareObj == null)
+            {
+                return;
+            }
+            Vector3 pos = CameraManager.GetMainCamera().ScreenToWorldPoint(Input.mousePosition);
+            prepareObj.transform.position = new Vector3(pos.x, pos.y, prepareObj.transform.position.z);
+        }
+
+        /// <summary>
+        /// Shows the card of the picked pirate.
+        /// </summary>
+        public void Information()
+        {
+            if (prepareObj == null)
+            {
+                return;
+            }
+            Character c = prepareObj.Target as Character;
+            if (c != null)
+            {
+                UIManager.Instance.Show<SimpleCardInfoPanel>().Init(c.Data, SimpleCardInfoPanel.CloseTypeEnum.All, SimpleCardInfoPanel.PosType.Center);
+            }
+        }
+
+        /// <summary>
+        /// In edit mode a tap picks the pirate under it (within a unit).
+        /// </summary>
+        void Update()
+        {
+            if (SceneState != SceneStateType.EditMode || !Input.GetMouseButtonDown(0) || CameraManager.Instance == null)
+            {
+                return;
+            }
+            Vector2 pos = CameraManager.GetMainCamera().ScreenToWorldPoint(Input.mousePosition);
+            foreach (Character c in myShip.GetCharactersInShip())
+            {
+                if ((c.GetWorldPos() - pos).sqrMagnitude < 1f)
+                {
+                    OffPickObj();
+                    GameObject holder = new GameObject("PickObj");
+                    holder.transform.SetParent(myShip.naviStage.transform, false);
+                    prepareObj = holder.AddComponent<MapToolPrepareObj>();
+                    prepareObj.Init(MapToolPrepareObj.MapToolObj.Character, c.metadata.Id, c.GetUID(), c);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Drops the pick; an object placed by the pick stays where it is on the ship.
+        /// </summary>
+        public void OffPickObj()
+        {
+            if (prepareObj == null)
+            {
+                return;
+            }
+            if (prepareObj.Target != null && prepareObj.Target.transform.parent == prepareObj.transform)
+            {
+                prepareObj.Target.transform.SetParent(myShip.naviStage.transform, true);
+            }
+            MapToolPrepareObj dropped = prepareObj;
+            prepareObj = null;
+            Destroy(dropped.gameObject);
+            if (dropped.ObjType == MapToolPrepareObj.MapToolObj.Mast || dropped.ObjType == MapToolPrepareObj.MapToolObj.Yard)
+            {
+                AddMastYard(dropped.ObjType, dropped.TableId, dropped.transform.localPosition);
+            }
+        }
+
+        // A dropped mast stands where it was dropped; a yard goes on the nearest mast. The ship is
+        // then rebuilt with it.
+        private void AddMastYard(MapToolPrepareObj.MapToolObj type, int tableId, Vector2 local)
+        {
+            SerialData.Ship layout = UserDataManager.Instance.ShipDeploySerialData;
+            if (layout == null || layout.Masts == null)
+            {
+                return;
+            }
+            if (type == MapToolPrepareObj.MapToolObj.Mast)
+            {
+                layout.Masts.Add(new SerialData.Ship.ShipMast { talbeID = tableId, posx = local.x, posy = 0f, Yards = new List<SerialData.Ship.ShipYard>() });
+            }
+            else
+            {
+                SerialData.Ship.ShipMast nearest = null;
+                foreach (SerialData.Ship.ShipMast mast in layout.Masts)
+                {
+                    if (nearest == null || Mathf.Abs(mast.posx - local.x) < Mathf.Abs(nearest.posx - local.x))
+                        nearest = mast;
+                }
+                if (nearest == null)
+                {
+                    return;
+                }
+                nearest.Yards.Add(new SerialData.Ship.ShipYard
+                {
+                    yardTableID = tableId, posx = nearest.posx, posy = Mathf.Max(1f, local.y),
+                    Characters = new List<SerialData.Ship.ShipChracter>(), MapObjs = new List<SerialData.Ship.ShipMapObj>(), DecoObjs = new List<SerialData.Ship.ShipDeco>(),
+                });
+            }
+            BuildShip();
+        }
+    }
+}

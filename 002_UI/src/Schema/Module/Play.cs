@@ -1,0 +1,18 @@
+using Engine.Framework;
+using Message.Module.Play;
+
+namespace Schema.Module
+{
+    /// <summary>
+    /// The Play messages the client reads; a subclass overrides the handlers it needs.
+    /// </summary>
+    public abstract class Play : Engine.Framework.Module
+    {
+        protected Play()
+        {
+            Bind<TutorialNickName>(OnTutorialNickName);
+        }
+
+        protected virtual void OnTutorialNickName(Notifier notifier, TutorialNickName msg) { }
+    }
+}

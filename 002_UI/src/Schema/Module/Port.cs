@@ -1,0 +1,34 @@
+using Engine.Framework;
+using Message.Module.Port;
+
+namespace Schema.Module
+{
+    /// <summary>
+    /// The Port messages the client reads; a subclass overrides the handlers it needs.
+    /// </summary>
+    public abstract class Port : Engine.Framework.Module
+    {
+        protected Port()
+        {
+            Bind<Combine>(OnCombine);
+            Bind<CombineEx>(OnCombineEx);
+            Bind<EvolutionEx>(OnEvolutionEx);
+            Bind<Awake>(OnAwake);
+            Bind<RollbackAwake>(OnRollbackAwake);
+            Bind<EquipEvolution>(OnEquipEvolution);
+            Bind<ToggleFavorite>(OnToggleFavorite);
+            Bind<UpgradeCannon>(OnUpgradeCannon);
+            Bind<UpgradeTrap>(OnUpgradeTrap);
+        }
+
+        protected virtual void OnCombine(Notifier notifier, Combine msg) { }
+        protected virtual void OnCombineEx(Notifier notifier, CombineEx msg) { }
+        protected virtual void OnEvolutionEx(Notifier notifier, EvolutionEx msg) { }
+        protected virtual void OnAwake(Notifier notifier, Awake msg) { }
+        protected virtual void OnRollbackAwake(Notifier notifier, RollbackAwake msg) { }
+        protected virtual void OnEquipEvolution(Notifier notifier, EquipEvolution msg) { }
+        protected virtual void OnToggleFavorite(Notifier notifier, ToggleFavorite msg) { }
+        protected virtual void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg) { }
+        protected virtual void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg) { }
+    }
+}

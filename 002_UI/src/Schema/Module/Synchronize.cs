@@ -1,0 +1,26 @@
+using Engine.Framework;
+using Message.Module.Synchronize;
+
+namespace Schema.Module
+{
+    /// <summary>
+    /// The Synchronize messages the client reads; a subclass overrides the handlers it needs.
+    /// </summary>
+    public abstract class Synchronize : Engine.Framework.Module
+    {
+        protected Synchronize()
+        {
+            Bind<RefreshRudder>(OnRefreshRudder);
+            Bind<RefreshTicket>(OnRefreshTicket);
+            Bind<RefreshBlackRudder>(OnRefreshBlackRudder);
+            Bind<PersnalWantedRanking>(OnPersnalWantedRanking);
+            Bind<PackageReward>(OnPackageReward);
+        }
+
+        protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
+        protected virtual void OnRefreshTicket(Notifier notifier, RefreshTicket msg) { }
+        protected virtual void OnRefreshBlackRudder(Notifier notifier, RefreshBlackRudder msg) { }
+        protected virtual void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg) { }
+        protected virtual void OnPackageReward(Notifier notifier, PackageReward msg) { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace StatusEffect
+{
+    /// <summary>
+    /// Carries stat bonuses that its creator sets after adding it (Illusion's weaker copies).
+    /// </summary>
+    public class MultiplyedStatusBuff : StatusEffect
+    {
+    }
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace UI
+{
+    /// <summary>
+    /// One line of the achievements panel: the rule's current step with its icon, its score out of
+    /// the step's goal and the mark of a finished step. A daily mission line shows no score.
+    /// </summary>
+    public class AchievementInfo : MonoBehaviour
+    {
+        [SerializeField]
+        private Image iconImage;
+        [SerializeField]
+        private Text scoreText;
+        [SerializeField]
+        private Image gaugeImage;
+        [SerializeField]
+        private GameObject completeMark;
+
+        private Override.Achievements.Achievement achievement;
+
+        public void Init(Metadata.Achievement metadata)
+        {
+            achievement = Override.Achievements.Achievement.Find(metadata);
+            Refresh();
+        }
+
+        public void InitDaily(Metadata.Mission metadata)
+        {
+            achievement = null;
+            Refresh();
+        }
+
+        public void Refresh()
+        {
+            if (achievement == null || achievement.Metadata == null)
+            {
+                scoreText.text = string.Empty;
+                gaugeImage.fillAmount = 0f;
+                completeMark.SetActive(false);
+                return;
+            }
+
+            Metadata.Achievement step = achievement.Metadata;
+            ResourceManagerNew.Instance.Load(step);
+            iconImage.sprite = step.IconAsset;
+
+            int score = achievement.GetSmartScore();
+            int max = achievement.GetSmartMaxScore();
+            scoreText.text = Mathf.Min(score, max) + " / " + max;
+            gaugeImage.fillAmount = max > 0 ? Mathf.Clamp01((float)score / max) : 1f;
+            completeMark.SetActive(achievement.Completes.Contains(step));
+        }
+    }
+}

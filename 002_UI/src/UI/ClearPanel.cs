@@ -1,0 +1,36 @@
+using UnityEngine;
+
+namespace UI
+{
+    /// <summary>
+    /// The victory screen. Its crew slots play levelUpEffectPrefap on a level up; ok goes back to
+    /// where the mode was entered from, as the defeat screen does.
+    /// </summary>
+    [UIManager.UIAtt("ClearPanel")]
+    public class ClearPanel : UI
+    {
+        public Transform levelUpEffectPrefap;
+
+        public void OnClickOk()
+        {
+            Enums.Ingame.GameMode mode = Scene.InGameScene.Instance.CurMode;
+            if (mode == Enums.Ingame.GameMode.Hgihkurd || mode == Enums.Ingame.GameMode.Colosseum)
+            {
+                SceneManager.Instance.LoadScene<Scene.PortScene>(new Scene.PortScene.Option());
+            }
+            else if (mode == Enums.Ingame.GameMode.PlunderSearch || mode == Enums.Ingame.GameMode.PlunderTreasure)
+            {
+                Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
+                Scene.InGameScene.SceneOption.PlunderFree = new Scene.InGameScene.Option.PlunderFreeOption();
+                Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.PlunderFree;
+                Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.PlunderFreeInietr);
+                SceneManager.Instance.LoadScene<Scene.InGameScene>();
+            }
+            else
+            {
+                Scene.WorldmapScene.SceneOption = new Scene.WorldmapScene.Option();
+                SceneManager.Instance.LoadScene<Scene.WorldmapScene>();
+            }
+        }
+    }
+}

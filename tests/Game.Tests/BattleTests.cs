@@ -1,0 +1,157 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The battle: sector A* on a ship's navigation, and a region battle run by the engine stand-in.
+    [Collection("StandIn")]
+    public class BattleTests
+    {
+        class Walker : Util.AStar.CharacterInterFace
+        {
+            readonly List<Util.AStar.SAStarData> opened = new List<Util.AStar.SAStarData>();
+            readonly List<Util.AStar.SAStarData> closed = new List<Util.AStar.SAStarData>();
+            public List<Util.AStar.SAStarData> GetOpenedList() { return opened; }
+            public List<Util.AStar.SAStarData> GetClosedList() { return closed; }
+        }
+
+        static string AssetBundlesDir([CallerFilePath] string source = "")
+        {
+            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
+            {
+                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
+                if (Directory.Exists(path))
+                    return path;
+            }
+            throw new DirectoryNotFoundException("002_UI/AssetBundles");
+        }
+
+        // A deck, a ladder at x -5 and a quarterdeck at its top; the ladder splits the deck.
+        static NaviStage Ship(out NaviSector ladder)
+        {
+            var stage = new GameObject("Stage").AddComponent<NaviStage>();
+            stage.transform.position = new Vector3(30, 2, 0);
+            stage.AddSector(new Vector2(-10, 0), new Vector2(10, 0), Enums.Navi.MoveType.SIDE);
+            stage.AddSector(new Vector2(-10, 3), new Vector2(-5, 3), Enums.Navi.MoveType.SIDE);
+            ladder = stage.AddSector(new Vector2(-5, 0), new Vector2(-5, 3), Enums.Navi.MoveType.CROSS);
+            return stage;
+        }
+
+        static NaviSector Under(NaviStage stage, float x, float y)
+        {
+            Vector2 ground = new Vector2();
+            Vector2 from = stage.GetWorldPos() + new Vector2(x, y);
+            return stage.GetCurMySector(from, from + Vector2.down * 100f, ref ground, false);
+        }
+
+        [Fact]
+        public void AStarFindsThePathUpTheLadder()
+        {
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleTests"), null, 0.04f);
+            new GameObject("AStar").AddComponent<AStarManager>();
+            NaviSector ladder;
+            NaviStage stage = Ship(out ladder);
+            NaviSector start = Under(stage, 6, 0.5f);
+            NaviSector goal = Under(stage, -8, 3.5f);
+            Assert.Equal(4, stage.GetNaviSectors().Count);
+            Assert.NotSame(start, goal);
+            Assert.True(NaviSector.IsNeighborSector(ladder, goal));
+
+            var walker = new Walker();
+            Util.AStar.CleanList(walker);
+            Assert.Same(goal, Util.AStar.AStar_Sector(start, goal, walker, goal.GetCenterWorldPos(), 200));
+
+            var path = new List<NaviSector>();
+            for (var step = Util.AStar.GetResult(goal, walker); step != null; step = step.pParent)
+                path.Add(step.pSector);
+            path.Reverse();
+            Assert.Same(start, path[0]);
+            Assert.Same(ladder, path[path.Count - 2]);
+            Assert.Same(goal, path[path.Count - 1]);
+            Assert.Equal(Enums.Navi.MoveType.CROSS, path[path.Count - 2].GetMoveType());
+            // Each step is to a linked sector, through the point they share.
+            for (int i = 1; i < path.Count; i++)
+                Assert.NotNull(path[i - 1].GetNextPoint(path[i]));
+        }
+
+        [Fact]
+        public void AStarRefusesAPathWhenTheLadderIsGone()
+        {
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleTests"), null, 0.04f);
+            new GameObject("AStar").AddComponent<AStarManager>();
+            NaviSector ladder;
+            NaviStage stage = Ship(out ladder);
+            NaviSector start = Under(stage, 6, 0.5f);
+            NaviSector goal = Under(stage, -8, 3.5f);
+
+            stage.RemoveSector(ladder);
+            var walker = new Walker();
+            Util.AStar.CleanList(walker);
+            Assert.Null(Util.AStar.AStar_Sector(start, goal, walker, goal.GetCenterWorldPos(), 200));
+            Assert.Null(Util.AStar.GetResult(goal, walker));
+            // Within the deck the walk is still open.
+            Util.AStar.CleanList(walker);
+            NaviSector deckLeft = Under(stage, -8, 0.5f);
+            Assert.Same(deckLeft, Util.AStar.AStar_Sector(start, deckLeft, walker, deckLeft.GetCenterWorldPos(), 200));
+        }
+
+        [Fact]
+        public void RegionBattleFiresAPirateThatLandsAndFightsToTheEnd()
+        {
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleTests"), AssetBundlesDir(), 0.04f);
+            Time.fixedDeltaTime = 0.04f;
+            TableDataManager.Load();
+            var resources = ResourceManagerNew.Instance;
+            resources.GlobalCharacter = resources.Load("prefabs.unity3d", "Character") as GameObject;
+            resources.GlobalCharacter_Fly = resources.Load("prefabs.unity3d", "Character_Fly") as GameObject;
+            resources.GlobalMapObjGuage = resources.Load("prefabs.unity3d", "MapOjbectGuageUI") as GameObject;
+            new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            var user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
+            user.UserLevel = 5;
+            for (int uid = 1; uid <= 2; uid++)
+                user.CharacterDatas.Add(uid, new Schema.Data.Character { UID = uid, Id = 100 + uid });
+            user.ShipDeploySerialData = ShipMap.LoadShipMap("myship");
+
+            // As PortScene starts a battle: the option first, then the scene.
+            Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
+            Scene.InGameScene.SceneOption.RegionBattleNormal = new Scene.InGameScene.Option.RegionBattleOption();
+            Scene.InGameScene.SceneOption.RegionBattleNormal.CurrentRegionEnemy = TableDataManager.GetMetadata<Metadata.RegionEnemy>(1);
+            Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattleNormal;
+            Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.RegionEnemyIniter);
+            SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
+            for (int i = 0; i < 3; i++)
+                Runtime.Frame();
+
+            var scene = Scene.InGameScene.Instance;
+            Assert.NotNull(scene);
+            Assert.Equal(Scene.InGameScene.GameState.Battle, scene.GetState());
+            Assert.Equal(2, scene.myShip.GetCharactersInShip().Count);
+            Assert.Equal(2, scene.enemyShip.GetCharactersInShip().Count);
+
+            scene.SetAutoPlay(true);
+            bool fired = false, landed = false;
+            for (int i = 0; i < 90 * 25 && scene.GetState() == Scene.InGameScene.GameState.Battle; i++)
+            {
+                Runtime.Frame();
+                foreach (Character c in CharacterManager.Instance.CharacterList)
+                {
+                    if (c == null || c.GetCurTeam() != Enums.Pirate.Team.Player)
+                        continue;
+                    fired |= c.GetIsFiring();
+                    landed |= !c.GetIsFiring() && c.GetCurSector() != null && c.GetCurSector().parentStage == scene.enemyShip.naviStage;
+                }
+            }
+
+            Assert.True(fired);
+            Assert.True(landed);
+            Assert.Equal(Scene.InGameScene.GameState.End, scene.GetState());
+            UI.ClearPanel clear;
+            UI.UILose lose;
+            Assert.True(UIManager.Instance.TryGetPanel(out clear) || UIManager.Instance.TryGetPanel(out lose));
+        }
+    }
+}

@@ -1,0 +1,263 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The game panels, driven through their own handlers as a player's clicks would.
+    [Collection("StandIn")]
+    public class PanelTests
+    {
+        // The repository's 002_UI/AssetBundles, found from this source file.
+        static string AssetBundlesDir([CallerFilePath] string source = "")
+        {
+            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
+            {
+                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
+                if (Directory.Exists(path))
+                    return path;
+            }
+            throw new DirectoryNotFoundException("002_UI/AssetBundles");
+        }
+
+        static UserDataManager Boot()
+        {
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "PanelTests"), AssetBundlesDir(), 1f / 30f);
+            TableDataManager.Load();
+            var root = new GameObject("PanelTestsRoot");
+            root.AddComponent<GlobalSave>();
+            return root.AddComponent<UserDataManager>();
+        }
+
+        static int Popups()
+        {
+            return UnityEngine.Object.FindObjectsOfType<UI.UIPopup>().Length;
+        }
+
+        // The far end of Galrolio.Network: reads the frames the client writes, in order.
+        sealed class Wire : IDisposable
+        {
+            readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            readonly TcpClient client;
+
+            public Wire()
+            {
+                listener.Start();
+                Galrolio.Network.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+                client = listener.AcceptTcpClient();
+                client.ReceiveTimeout = 5000;
+            }
+
+            static uint Hash(string name)
+            {
+                uint hash = 2166136261;
+                foreach (char c in name)
+                {
+                    hash ^= c;
+                    hash *= 16777619;
+                }
+                return hash;
+            }
+
+            byte[] Bytes(int count)
+            {
+                var bytes = new byte[count];
+                for (int read = 0; read < count;)
+                {
+                    int n = client.GetStream().Read(bytes, read, count - read);
+                    Assert.True(n > 0, "the connection ended");
+                    read += n;
+                }
+                return bytes;
+            }
+
+            // The next message the client wrote, which must be a T.
+            public T Next<T>()
+            {
+                var head = new BinaryReader(new MemoryStream(Bytes(12)));
+                int length = head.ReadInt32();
+                head.ReadUInt32();
+                Assert.Equal(Hash(typeof(T).FullName), head.ReadUInt32());
+                return (T)new Client.Unity.Serializer().Deserialize(new MemoryStream(Bytes(length)), null, typeof(T));
+            }
+
+            public void Dispose()
+            {
+                Galrolio.Network.Clear();
+                client.Close();
+                listener.Stop();
+            }
+        }
+
+        static Schema.Data.Preset Crew()
+        {
+            var preset = new Schema.Data.Preset();
+            preset.AllCharacters.Add(new Schema.Data.Character { Id = 101, UID = 1 });
+            return preset;
+        }
+
+        [Fact]
+        public void BattleStartIsRefusedWithoutCrewOrRuddersThenSendsTheRival()
+        {
+            UserDataManager user = Boot();
+            Config.Key.PVP = 2;
+            GlobalSave.Instance.pvpRegion = 7;
+            var rival = new Schema.Data.WorldPvP.Info { Idx = 42, Name = "Rival", Level = 3 };
+
+            using (var wire = new Wire())
+            {
+                int popups = Popups();
+                var panel = UIManager.Instance.Show<UI.BattleInfoPanel>();
+                panel.Init(new Schema.Data.Preset(), rival);
+                panel.OnClickStart();
+                Assert.Equal(popups + 1, Popups());
+
+                user.Rudder = 1;
+                panel.Init(Crew(), rival);
+                panel.OnClickStart();
+                Assert.Equal(popups + 2, Popups());
+                UI.BattleInfoPanel shown;
+                Assert.True(UIManager.Instance.TryGetPanel(out shown));
+
+                user.Rudder = 2;
+                panel.OnClickStart();
+                Assert.False(UIManager.Instance.TryGetPanel(out shown));
+
+                // the refusals sent nothing: the start is the first message
+                var start = wire.Next<Message.Module.Play.WorldPvPStart>();
+                Assert.Equal(42, start.Idx);
+                Assert.Equal(7, start.Region);
+            }
+        }
+
+        [Fact]
+        public void PlunderTargetsStartWithoutRudders()
+        {
+            UserDataManager user = Boot();
+            user.Rudder = 0;
+            using (var wire = new Wire())
+            {
+                var panel = UIManager.Instance.Show<UI.BattleInfoPanel>();
+                panel.Init(Crew(), new Message.Module.Plunder.Search.Info { Idx = 9, Name = "Target", Preset = Crew() });
+                panel.OnClickStart();
+                Assert.Equal(9, wire.Next<Message.Module.Plunder.PlunderStart>().Idx);
+            }
+        }
+
+        [Fact]
+        public void EquipSendsThePirateAndTheItemOfItsPart()
+        {
+            Boot();
+            var pirate = Data.Card.GenerateDataWithSchemaData(101, 1, 0);
+            pirate.schemadata.UID = 5;
+            var sword = Data.Item.GenerateDataWithSchemaData(201, 1, 1);
+            sword.schemadata.UID = 9;
+
+            using (var wire = new Wire())
+            {
+                var panel = UIManager.Instance.Show<UI.SimpleCardInfoPanel>();
+                panel.Init(sword, UI.SimpleCardInfoPanel.CloseTypeEnum.All, UI.SimpleCardInfoPanel.PosType.Center);
+                // no pirate to equip yet
+                panel.OnClickEquip();
+                panel.ActivatePirateItemEquipButton(pirate);
+                panel.OnClickEquip();
+
+                var equip = wire.Next<Message.Module.Port.EquipWeapon>();
+                Assert.Equal(5, equip.CharacterUID);
+                Assert.Equal(9, equip.ItemUID);
+            }
+        }
+
+        [Fact]
+        public void CardInfoClosesOnlyWhenThePlayerMayCloseIt()
+        {
+            Boot();
+            var pirate = Data.Card.GenerateDataWithSchemaData(101, 1, 0);
+            var panel = UIManager.Instance.Show<UI.SimpleCardInfoPanel>();
+            UI.SimpleCardInfoPanel shown;
+
+            panel.InitClientPirate(pirate, UI.SimpleCardInfoPanel.CloseTypeEnum.Nothing, UI.SimpleCardInfoPanel.PosType.Right);
+            panel.OnClickClose();
+            Assert.True(UIManager.Instance.TryGetPanel(out shown));
+
+            panel.Init(pirate, UI.SimpleCardInfoPanel.CloseTypeEnum.All, UI.SimpleCardInfoPanel.PosType.Center);
+            panel.OnClickClose();
+            Assert.False(UIManager.Instance.TryGetPanel(out shown));
+        }
+
+        [Fact]
+        public void SkipLastsWhileTheSkipPanelIsShown()
+        {
+            Boot();
+            var skip = UIManager.Instance.Show<UI.SkipPanel>();
+            Assert.False(UI.SkipPanel.GetIsSkiping());
+            skip.OnClickSkip();
+            Assert.True(UI.SkipPanel.GetIsSkiping());
+
+            UIManager.Instance.Hide<UI.SkipPanel>();
+            Runtime.Frame();
+            Assert.False(UI.SkipPanel.GetIsSkiping());
+        }
+
+        [Fact]
+        public void FadeTextHidesItselfAfterItsTime()
+        {
+            Boot();
+            var panel = UIManager.Instance.Show<UI.FadeTextPanel>();
+            panel.Init(TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(Enums.TextCategory.System, 10)));
+            UI.FadeTextPanel shown;
+
+            // 1.5 s shown and 0.5 s fading, at 30 frames a second
+            for (int i = 0; i < 40; i++)
+                Runtime.Frame();
+            Assert.True(UIManager.Instance.TryGetPanel(out shown));
+
+            for (int i = 0; i < 40; i++)
+                Runtime.Frame();
+            Assert.False(UIManager.Instance.TryGetPanel(out shown));
+        }
+
+        [Fact]
+        public void TheCoinShopOpensTheCashPageForTabZero()
+        {
+            Boot();
+            var shop = UIManager.Instance.Show<UI.PirateCoinShopPanel>();
+            shop.InitNormalShop(0, 1);
+            Assert.Equal(Enums.Common.Shop.Cash, shop.CurrentTab);
+            shop.InitNormalShop(3, 1);
+            Assert.Equal(Enums.Common.Shop.Rudder, shop.CurrentTab);
+        }
+
+        [Fact]
+        public void TheTrainingPanelFollowsTheGold()
+        {
+            UserDataManager user = Boot();
+            var panel = UIManager.Instance.Show<UI.PirateTrainingPanel>();
+            user.SetGameMoney(1234);
+            Assert.Contains(panel.GetComponentsInChildren<UnityEngine.UI.Text>(), text => text.text == "1234");
+        }
+
+        [Fact]
+        public void AChapterIsClearOnceALaterOneIsHeld()
+        {
+            UserDataManager user = Boot();
+            user.AddLogbook(new SchemaData.Logbook { Uid = 1, Id = 1000, DifficultLevel = 0, Chapter = 1 });
+            var panel = UIManager.Instance.Show<UI.LogbookPanel>();
+            // as on the prefab, each table text sits on its own Text
+            foreach (var text in panel.GetComponentsInChildren<Util.TableText>())
+                text.Text = text.gameObject.AddComponent<UnityEngine.UI.Text>();
+            panel.RefreshUI();
+            Assert.Equal(0, panel.CurrentDifficult);
+            Assert.False(panel.IsClear);
+
+            user.AddLogbook(new SchemaData.Logbook { Uid = 2, Id = 1000, DifficultLevel = 0, Chapter = 2 });
+            user.AddLogbook(new SchemaData.Logbook { Uid = 3, Id = 1000, DifficultLevel = 0, Chapter = 1 });
+            Assert.True(panel.IsClear);
+        }
+    }
+}

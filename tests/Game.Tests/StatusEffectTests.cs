@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The rules a battle rests on, through Character: a status effect's type limit, and class advantage in damage.
+    [Collection("StandIn")]
+    public class StatusEffectTests
+    {
+        static string AssetBundlesDir([CallerFilePath] string source = "")
+        {
+            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
+            {
+                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
+                if (Directory.Exists(path))
+                    return path;
+            }
+            throw new DirectoryNotFoundException("002_UI/AssetBundles");
+        }
+
+        static void Boot()
+        {
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "StatusEffectTests"), AssetBundlesDir(), 1f / 30f);
+            TableDataManager.Load();
+        }
+
+        // A pirate of a shipped card, as Character.Init leaves its stats, without the display.
+        static Character Pirate(int cardId, Enums.Pirate.Team team)
+        {
+            var pirate = new GameObject("Pirate" + cardId).AddComponent<Character>();
+            var gauge = new GameObject("guage").AddComponent<Guage>();
+            gauge.GuageTransform = gauge.transform;
+            pirate.guage = gauge;
+
+            pirate.Data = Data.Card.GenerateDataWithSchemaData(cardId, 1, 0);
+            pirate.metadata = pirate.Data.metadata;
+            pirate.schemaData = pirate.Data.schemadata;
+            pirate.MaxHp = pirate.CurHp = 1000f;
+            pirate.Attack = 40f;
+            pirate.SetCurTeam(team);
+            return pirate;
+        }
+
+        // A status effect table row of that class.
+        static Metadata.StatusEffect Row(int id, Type type)
+        {
+            var row = new Metadata.StatusEffect();
+            Set(row, "Id", id);
+            Set(row, "Type", type);
+            Set(row, "Duration", 10f);
+            Set(row, "Values", new[] { 100, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
+            return row;
+        }
+
+        static void Set(object row, string field, object value)
+        {
+            row.GetType().GetField(field).SetValue(row, value);
+        }
+
+        [Fact]
+        public void TypeLimitRefusesASecondEffectUnlessItOverrides()
+        {
+            Boot();
+            Character pirate = Pirate(101, Enums.Pirate.Team.Ally);
+
+            // Tornado: [StatusEffectTypeLimit(1, false)]. Another row of the same kind is refused.
+            var tornado = pirate.AddStatusEffect(Row(9101, typeof(StatusEffect.Tornado)), pirate);
+            Assert.IsType<StatusEffect.Tornado>(tornado);
+            Assert.Null(pirate.AddStatusEffect(Row(9102, typeof(StatusEffect.Tornado)), pirate));
+            Assert.Single(pirate.StatusEffectList, e => e is StatusEffect.Tornado);
+            Assert.True(pirate.IsState(typeof(StatusEffect.Tornado)));
+
+            // Added by type, BackJump (limit 1) is refused the same way.
+            Assert.NotNull(pirate.AddStatusEffect(typeof(StatusEffect.BackJump), 0f, new[] { 0, 30, 10 }));
+            Assert.Null(pirate.AddStatusEffect(typeof(StatusEffect.BackJump), 0f, new[] { 0, 30, 10 }));
+
+            // Stun has no limit: a second one is added.
+            Assert.NotNull(pirate.AddStatusEffect(Row(9201, typeof(StatusEffect.Stun)), pirate));
+            Assert.NotNull(pirate.AddStatusEffect(Row(9202, typeof(StatusEffect.Stun)), pirate));
+
+            // Polymorph: [StatusEffectTypeLimit(1, true)]. The second replaces the first.
+            var first = pirate.AddStatusEffect(Row(9301, typeof(StatusEffect.Polymorph)), pirate);
+            var second = pirate.AddStatusEffect(Row(9302, typeof(StatusEffect.Polymorph)), pirate);
+            Assert.IsType<StatusEffect.Polymorph>(first);
+            Assert.IsType<StatusEffect.Polymorph>(second);
+            Assert.NotSame(first, second);
+            Assert.True(first.Destroyed);
+            Assert.Contains(first, pirate.RemovedStatusEffects);
+            Assert.False(second.Destroyed);
+        }
+
+        [Fact]
+        public void ClassAdvantageChangesMeleeDamage()
+        {
+            Boot();
+            Character lancer = Pirate(103, Enums.Pirate.Team.Ally);
+            Character swordsman = Pirate(101, Enums.Pirate.Team.Enemy);
+            Character otherSwordsman = Pirate(101, Enums.Pirate.Team.Ally);
+            Assert.True(Config.Pirates.ClassAdvantage > 1f);
+            Assert.True(Config.Pirates.ClassDisadvantage < 1f);
+
+            // Lance beats Sword: 40 * ClassAdvantage.
+            swordsman.Hit(lancer).Process();
+            Assert.Equal(1000f - (int)(40f * Config.Pirates.ClassAdvantage), swordsman.CurHp);
+
+            // Sword loses to Lance: 40 * ClassDisadvantage.
+            lancer.Hit(swordsman).Process();
+            Assert.Equal(1000f - (int)(40f * Config.Pirates.ClassDisadvantage), lancer.CurHp);
+
+            // Same class: the full 40.
+            swordsman.CurHp = 1000f;
+            swordsman.Hit(otherSwordsman).Process();
+            Assert.Equal(960f, swordsman.CurHp);
+        }
+    }
+}

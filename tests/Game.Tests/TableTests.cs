@@ -1,0 +1,46 @@
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Game.Tests
+{
+    // TableDataManager: a row of the shipped data_tables bundle, its fields filled as their attributes say.
+    [Collection("StandIn")]
+    public class TableTests
+    {
+        // The repository's 002_UI/AssetBundles, found from this source file.
+        static string AssetBundlesDir([CallerFilePath] string source = "")
+        {
+            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
+            {
+                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
+                if (Directory.Exists(path))
+                    return path;
+            }
+            throw new DirectoryNotFoundException("002_UI/AssetBundles");
+        }
+
+        [Fact]
+        public void RowAttributesFillFieldsFromXml()
+        {
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "TableTests"), AssetBundlesDir(), 1f / 30f);
+            TableDataManager.Load();
+
+            // [Key] Id="1"
+            var barrel = TableDataManager.GetMetadata<Metadata.MapObject>(1);
+            Assert.NotNull(barrel);
+            // [Text.TextTableAtt(TextCategory.MapObj, "Id")]: the Text row (MapObj, 1)
+            Assert.Equal("Barrel", barrel.Name.GetText(SystemLanguage.English));
+            // [List] Value1..Value10, the missing columns 0
+            Assert.Equal(100, barrel.Values[0]);
+            Assert.Equal(0, barrel.Values[9]);
+            // [MultiPly(0.01f)] CountUp="50"
+            Assert.Equal(0.5f, barrel.CountUp, 3);
+            // a plain column, and CustomLoad's list from ValuesUpTemp
+            Assert.Equal(Enums.MapObj.DisposeType.Bottom, barrel.Dispose);
+            Assert.Equal(0.1f, barrel.ValuesUp[0], 3);
+        }
+    }
+}
