@@ -88,8 +88,16 @@ static class Player
         {
             case "wait":
                 int frames = (int)Math.Ceiling(float.Parse(parts[1], CultureInfo.InvariantCulture) / Step - 1e-4);
+                // Frames keep pace with the clock, as the player's do, so replies from the server
+                // arrive after as many frames as they would on a device.
+                var clock = System.Diagnostics.Stopwatch.StartNew();
                 for (int i = 0; i < frames && !Runtime.QuitRequested; i++)
+                {
                     Runtime.Frame();
+                    int ahead = (int)((i + 1) * Step * 1000 - clock.ElapsedMilliseconds);
+                    if (ahead > 0)
+                        System.Threading.Thread.Sleep(ahead);
+                }
                 return true;
             case "tap":
                 var point = new Vector2(float.Parse(parts[1], CultureInfo.InvariantCulture), float.Parse(parts[2], CultureInfo.InvariantCulture));

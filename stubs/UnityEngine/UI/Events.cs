@@ -10,6 +10,19 @@ namespace UnityEngine.Events
     {
         internal readonly List<System.Delegate> listeners = new List<System.Delegate>();
 
+        // The calls a prefab wires in the inspector: a method of a component, with an optional
+        // argument. Unlike listeners added at run time, Instantiate keeps them, re-pointed to the copy.
+        internal readonly List<KeyValuePair<Object, System.Reflection.MethodInfo>> persistent = new List<KeyValuePair<Object, System.Reflection.MethodInfo>>();
+        internal readonly List<object[]> persistentArgs = new List<object[]>();
+
+        // A call with no argument of its own takes the event's (a dynamic call).
+        internal void InvokePersistent(params object[] dynamicArgs)
+        {
+            for (int i = 0; i < persistent.Count; i++)
+                if (persistent[i].Key != null)
+                    persistent[i].Value.Invoke(persistent[i].Key, persistentArgs[i] ?? dynamicArgs);
+        }
+
         // Listeners may add listeners while being called: call a copy.
         internal System.Delegate[] Current()
         {
@@ -26,6 +39,7 @@ namespace UnityEngine.Events
 
         public void Invoke()
         {
+            InvokePersistent();
             foreach (var d in Current())
                 ((UnityAction)d)();
         }
@@ -40,6 +54,7 @@ namespace UnityEngine.Events
 
         public void Invoke(T0 arg0)
         {
+            InvokePersistent(arg0);
             foreach (var d in Current())
                 ((UnityAction<T0>)d)(arg0);
         }
