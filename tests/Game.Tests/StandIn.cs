@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Game.Tests
+{
+    // What the tests share: the stand-in engine booted on the repository's data, and the far end
+    // of the client's socket.
+    static class StandIn
+    {
+        // The repository's 002_UI/AssetBundles, found from this source file.
+        public static string AssetBundlesDir([CallerFilePath] string source = "")
+        {
+            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
+            {
+                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
+                if (Directory.Exists(path))
+                    return path;
+            }
+            throw new DirectoryNotFoundException("002_UI/AssetBundles");
+        }
+
+        // A fresh stand-in (no objects left from an earlier test) on the repository's data, with the
+        // tables loaded.
+        public static void Boot(string name, float step = 1f / 30f)
+        {
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), name), AssetBundlesDir(), step);
+            foreach (var root in Runtime.Roots())
+                UnityEngine.Object.Destroy(root);
+            Runtime.Frame();
+            TableDataManager.Load();
+        }
+
+        public static void Frames(int count)
+        {
+            for (int i = 0; i < count; i++)
+                Runtime.Frame();
+        }
+
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public static int Popups() => UnityEngine.Object.FindObjectsOfType<UI.UIPopup>().Length;
+    }
+
+    // What the client writes, read back from the socket as the server would.
+    sealed class Wire : IDisposable
+    {
+        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly TcpClient client;
+        readonly NetworkStream stream;
+
+        public Wire()
+        {
+            Galrolio.Network.Clear();
+            listener.Start();
+            Galrolio.Network.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            client = listener.AcceptTcpClient();
+            stream = client.GetStream();
+            stream.ReadTimeout = 5000;
+        }
+
+        static uint Hash(string name)
+        {
+            uint hash = 2166136261;
+            foreach (char c in name)
+            {
+                hash ^= c;
+                hash *= 16777619;
+            }
+            return hash;
+        }
+
+        byte[] Read(int count)
+        {
+            var bytes = new byte[count];
+            for (int read = 0; read < count;)
+            {
+                int n = stream.Read(bytes, read, count - read);
+                Assert.True(n > 0, "the connection ended");
+                read += n;
+            }
+            return bytes;
+        }
+
+        uint ReadFrame(out byte[] body)
+        {
+            var head = new BinaryReader(new MemoryStream(Read(12)));
+            int length = head.ReadInt32();
+            head.ReadUInt32();
+            uint id = head.ReadUInt32();
+            body = Read(length);
+            return id;
+        }
+
+        // The next message of this type, skipping the others.
+        public T Next<T>()
+        {
+            byte[] body;
+            while (ReadFrame(out body) != Hash(typeof(T).FullName))
+            {
+            }
+            return (T)new Client.Unity.Serializer().Deserialize(new MemoryStream(body), null, typeof(T));
+        }
+
+        // Whether a message of this type went out before now (a marker message ends the look).
+        public bool Sent<T>()
+        {
+            Galrolio.Network.Write(new Message.Module.Guild.IsGuildMember(), true);
+            bool sent = false;
+            byte[] body;
+            for (uint id; (id = ReadFrame(out body)) != Hash(typeof(Message.Module.Guild.IsGuildMember).FullName);)
+                sent |= id == Hash(typeof(T).FullName);
+            return sent;
+        }
+
+        public void Dispose()
+        {
+            Galrolio.Network.Clear();
+            client.Close();
+            listener.Stop();
+        }
+    }
+}
