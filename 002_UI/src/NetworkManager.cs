@@ -39,6 +39,7 @@ public class NetworkManager : MonoBehaviour
         entity.AddModule<Schema.Module.Play>(new Galrolio.Play());
         entity.AddModule<Schema.Module.Plunder>(new Galrolio.Plunder());
         entity.AddModule<Schema.Module.Port>(new Galrolio.Port());
+        entity.AddModule<Schema.Module.PostBox>(new Galrolio.PostBox());
         entity.AddModule<Schema.Module.Shop>(new Galrolio.Shop());
         entity.AddModule<Schema.Module.Social>(new Galrolio.Social());
         entity.AddModule<Schema.Module.Synchronize>(new Galrolio.Synchronize());

@@ -99,7 +99,8 @@ public class ShipMap : MonoBehaviour
     }
 
     /// <summary>
-    /// The server form of a layout: ship, captain and crew uids.
+    /// The server form of a layout: ship, captain and crew uids, with the records of the crew the
+    /// player owns, and the traps and decorations on the deck.
     /// </summary>
     public static Schema.Data.Preset ConvertShipSerialDataToServer(SerialData.Ship ship)
     {
@@ -111,11 +112,24 @@ public class ShipMap : MonoBehaviour
         preset.Id = ship.Id;
         preset.CaptainUID = ship.CaptainUID;
         FillLists(ship);
+        foreach (SerialData.Ship.ShipMapObj m in ship.MapObjs)
+        {
+            preset.MapObjs.Add(new Schema.Data.Preset.ShipMapObj { tableID = m.tableID, posx = m.posx, posy = m.posy, num = m.num, rot = m.rot, reverse = m.reverse, lv = m.lv });
+        }
+        foreach (SerialData.Ship.ShipDeco d in ship.DecoObjs)
+        {
+            preset.ShipDecos.Add(new Schema.Data.Preset.ShipDeco { tableID = d.tableID, posx = d.posx, posy = d.posy });
+        }
         foreach (SerialData.Ship.ShipChracter c in ship.GetShipChracterList())
         {
             if (c.uid != 0)
             {
                 preset.Characters.Add(new Schema.Data.Preset.ShipChracter { uid = c.uid });
+                SchemaDataMatch<Schema.Data.Character, Data.Card> owned;
+                if (UserDataManager.Instance != null && UserDataManager.Instance.CharacterDatas.TryGetValue(c.uid, out owned))
+                {
+                    preset.AllCharacters.Add(owned.SchemaData);
+                }
             }
         }
         return preset;
@@ -136,6 +150,14 @@ public class ShipMap : MonoBehaviour
         }
         ship.Id = preset.Id;
         ship.CaptainUID = preset.CaptainUID;
+        foreach (Schema.Data.Preset.ShipMapObj m in preset.MapObjs)
+        {
+            ship.MapObjs.Add(new SerialData.Ship.ShipMapObj { tableID = m.tableID, posx = m.posx, posy = m.posy, num = m.num, rot = m.rot, reverse = m.reverse, lv = m.lv });
+        }
+        foreach (Schema.Data.Preset.ShipDeco d in preset.ShipDecos)
+        {
+            ship.DecoObjs.Add(new SerialData.Ship.ShipDeco { tableID = d.tableID, posx = d.posx, posy = d.posy });
+        }
         foreach (Schema.Data.Preset.ShipChracter c in preset.Characters)
         {
             SerialData.Ship.ShipChracter serial = new SerialData.Ship.ShipChracter { uid = c.uid, lv = 1 };
@@ -576,7 +598,7 @@ public class ShipMap : MonoBehaviour
     }
 
     /// <summary>
-    /// The current layout with the crew where they stand now, in server form.
+    /// The current layout with the crew where they stand now, and its traps and decorations, in server form.
     /// </summary>
     public Schema.Data.Preset SaveShipNetwork()
     {
@@ -590,10 +612,15 @@ public class ShipMap : MonoBehaviour
             Vector3 local = naviStage.transform.InverseTransformPoint(c.transform.position);
             ship.Characters.Add(new SerialData.Ship.ShipChracter { tableID = c.metadata.Id, lv = c.Level, uid = c.GetUID(), posx = local.x * dir, posy = local.y });
         }
+        if (shipData != null)
+        {
+            ship.MapObjs.AddRange(shipData.MapObjs);
+            ship.DecoObjs.AddRange(shipData.DecoObjs);
+        }
         Schema.Data.Preset preset = ConvertShipSerialDataToServer(ship);
         foreach (Character c in GetCharactersInShip())
         {
-            if (c.schemaData != null)
+            if (c.schemaData != null && !preset.AllCharacters.Exists(a => a.UID == c.schemaData.UID))
                 preset.AllCharacters.Add(c.schemaData);
         }
         return preset;

@@ -18,7 +18,7 @@ using Message.Module.Tool;
 
 namespace GameServer
 {
-    public class Server
+    public partial class Server
     {
         static readonly Dictionary<uint, Type> messages = new Dictionary<uint, Type>();
         static readonly string[] successNames = { "Success", "SUCCESS", "Ok", "Done", "None", "ERROR_SUCCESS" };
@@ -144,10 +144,12 @@ namespace GameServer
             }
         }
 
-        static List<object> Answer(User user, object msg)
+        List<object> Answer(User user, object msg)
         {
             var replies = new List<object> { msg };
             Succeed(msg);
+            if (user != null && AnswerSocial(user, msg, replies))
+                return replies;
             switch (msg)
             {
                 case Login m:
@@ -156,6 +158,11 @@ namespace GameServer
                     // 999, which the client's reader takes for the server
                     m.Platform = Schema.Enums.Platform.Type.Default;
                     replies.Add(user.Info());
+                    replies.Add(SelfInfo(user));
+                    var missions = new Mission();
+                    foreach (int id in user.Missions)
+                        missions.Missions.Add(new Schema.Data.Mission { Id = id });
+                    replies.Add(missions);
                     break;
                 case ErrorLog m:
                     Console.WriteLine("Client error: " + m.Text + "\n" + m.Stack);
@@ -217,13 +224,6 @@ namespace GameServer
                 case Message.Module.Shop.RetryBoost m:
                     m.Currency = user.Currency;
                     break;
-                case Message.Module.Plunder.Search m:
-                    m.Currency = user.Currency;
-                    break;
-                case Message.Module.Colosseum.Search m:
-                    m.Currency = user.Currency;
-                    m.Name = user.Name;
-                    break;
 
                 case UpgradeCannon m:
                     user.CannonPower = m.Power;
@@ -256,13 +256,38 @@ namespace GameServer
                     m.Currency = user.Currency;
                     break;
                 case RollbackAwake m:
-                    user.Pirate(m.UID).Awake = 0;
+                    // back to the awakening before the last (each one goes a step up)
+                    user.Pirate(m.UID).Awake = Math.Max(0, user.Pirate(m.UID).Awake - 1);
                     break;
                 case EquipEvolution m:
                     user.RemovePirates(new[] { m.MaterialUID });
                     break;
+                case EquipWeapon m:
+                    Schema.Data.Character weapon = user.Pirate(m.ItemUID);
+                    user.Pirate(m.CharacterUID).Weapon = weapon.Id;
+                    user.Pirate(m.CharacterUID).WeaponLv = weapon.Exp;
+                    user.Pirate(m.CharacterUID).WeaponRank = weapon.Rank;
+                    user.RemovePirates(new[] { m.ItemUID });
+                    break;
+                case EquipArmor m:
+                    Schema.Data.Character armor = user.Pirate(m.ItemUID);
+                    user.Pirate(m.CharacterUID).Armor = armor.Id;
+                    user.Pirate(m.CharacterUID).ArmorLv = armor.Exp;
+                    user.Pirate(m.CharacterUID).ArmorRank = armor.Rank;
+                    user.RemovePirates(new[] { m.ItemUID });
+                    break;
+                case EquipAccessory m:
+                    Schema.Data.Character accessory = user.Pirate(m.ItemUID);
+                    user.Pirate(m.CharacterUID).Accessory = accessory.Id;
+                    user.Pirate(m.CharacterUID).AccLv = accessory.Exp;
+                    user.RemovePirates(new[] { m.ItemUID });
+                    break;
                 case ToggleFavorite m:
                     user.Pirate(m.CharacterUID).Favorite = m.Favorite;
+                    break;
+
+                case Message.Module.WorldMap.RegionInfo m:
+                    m.Info = user.Region(m.Region);
                     break;
             }
             return replies;

@@ -1,6 +1,7 @@
 // Stand-in for the Unity player: boots the engine stand-in like the player starts the game's first scene
 // (TitleScene, with the persistent Root), runs frames at a fixed step and reads typed commands, one a line,
-// from a script file or standard input: wait S, tap X Y, click NAME|PATH, type NAME|PATH TEXT, key KEYCODE, screen, quit.
+// from a script file or standard input: wait S, tap X Y, drag X1 Y1 X2 Y2, click NAME|PATH, type NAME|PATH TEXT,
+// key KEYCODE, screen, quit.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -111,6 +112,13 @@ static class Player
                     else
                         EventSystem.StandInClick(hit);
                 }
+                RunWhileBusy();
+                return true;
+            case "drag":
+                // A press at the first point moved to the second over half a second, released there.
+                var xy = arg.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                Func<int, float> at = i => float.Parse(xy[i], CultureInfo.InvariantCulture);
+                Input.StandInDrag(new Vector2(at(0), at(1)), new Vector2(at(2), at(3)), (int)(0.5f / Step));
                 RunWhileBusy();
                 return true;
             case "click":

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -19,25 +18,19 @@ namespace Game.Tests
             public List<Util.AStar.SAStarData> GetClosedList() { return closed; }
         }
 
-        static string AssetBundlesDir([CallerFilePath] string source = "")
+        // On a fresh stand-in with the A* manager: a deck, a ladder at x -5 and a quarterdeck at its top;
+        // the ladder splits the deck. The walk starts on the deck's right and ends on the quarterdeck.
+        static NaviStage Ship(out NaviSector ladder, out NaviSector start, out NaviSector goal)
         {
-            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
-            {
-                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
-                if (Directory.Exists(path))
-                    return path;
-            }
-            throw new DirectoryNotFoundException("002_UI/AssetBundles");
-        }
-
-        // A deck, a ladder at x -5 and a quarterdeck at its top; the ladder splits the deck.
-        static NaviStage Ship(out NaviSector ladder)
-        {
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleTests"), null, 0.04f);
+            new GameObject("AStar").AddComponent<AStarManager>();
             var stage = new GameObject("Stage").AddComponent<NaviStage>();
             stage.transform.position = new Vector3(30, 2, 0);
             stage.AddSector(new Vector2(-10, 0), new Vector2(10, 0), Enums.Navi.MoveType.SIDE);
             stage.AddSector(new Vector2(-10, 3), new Vector2(-5, 3), Enums.Navi.MoveType.SIDE);
             ladder = stage.AddSector(new Vector2(-5, 0), new Vector2(-5, 3), Enums.Navi.MoveType.CROSS);
+            start = Under(stage, 6, 0.5f);
+            goal = Under(stage, -8, 3.5f);
             return stage;
         }
 
@@ -51,12 +44,7 @@ namespace Game.Tests
         [Fact]
         public void AStarFindsThePathUpTheLadder()
         {
-            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleTests"), null, 0.04f);
-            new GameObject("AStar").AddComponent<AStarManager>();
-            NaviSector ladder;
-            NaviStage stage = Ship(out ladder);
-            NaviSector start = Under(stage, 6, 0.5f);
-            NaviSector goal = Under(stage, -8, 3.5f);
+            NaviStage stage = Ship(out NaviSector ladder, out NaviSector start, out NaviSector goal);
             Assert.Equal(4, stage.GetNaviSectors().Count);
             Assert.NotSame(start, goal);
             Assert.True(NaviSector.IsNeighborSector(ladder, goal));
@@ -81,12 +69,7 @@ namespace Game.Tests
         [Fact]
         public void AStarRefusesAPathWhenTheLadderIsGone()
         {
-            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleTests"), null, 0.04f);
-            new GameObject("AStar").AddComponent<AStarManager>();
-            NaviSector ladder;
-            NaviStage stage = Ship(out ladder);
-            NaviSector start = Under(stage, 6, 0.5f);
-            NaviSector goal = Under(stage, -8, 3.5f);
+            NaviStage stage = Ship(out NaviSector ladder, out NaviSector start, out NaviSector goal);
 
             stage.RemoveSector(ladder);
             var walker = new Walker();
@@ -102,7 +85,7 @@ namespace Game.Tests
         [Fact]
         public void RegionBattleFiresAPirateThatLandsAndFightsToTheEnd()
         {
-            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleTests"), AssetBundlesDir(), 0.04f);
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleTests"), StandIn.AssetBundlesDir(), 0.04f);
             Time.fixedDeltaTime = 0.04f;
             TableDataManager.Load();
             var resources = ResourceManagerNew.Instance;
@@ -123,8 +106,7 @@ namespace Game.Tests
             Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattleNormal;
             Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.RegionEnemyIniter);
             SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
-            for (int i = 0; i < 3; i++)
-                Runtime.Frame();
+            StandIn.Frames(3);
 
             var scene = Scene.InGameScene.Instance;
             Assert.NotNull(scene);

@@ -12,8 +12,7 @@ namespace Game.Tests
         static void Press(KeyCode key)
         {
             Input.StandInKey(key);
-            Runtime.Frame();
-            Runtime.Frame();
+            StandIn.Frames(2);
         }
 
         [Fact]

@@ -21,15 +21,6 @@ namespace Game.Tests
             public override Schema.Enums.Platform.Type PlatformType() => Schema.Enums.Platform.Type.Android;
         }
 
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         static void RunFramesUntil(Func<bool> done)
         {
             for (int i = 0; i < 500 && !done(); i++)
@@ -43,7 +34,7 @@ namespace Game.Tests
         public void LoginReachesTheAuthenticationHandler()
         {
             Runtime.Boot(Path.Combine(Path.GetTempPath(), "NetworkTests"), null, 1f / 30f);
-            int port = FreePort();
+            int port = StandIn.FreePort();
             var server = new GameServer.Server(port);
             server.Start();
             try

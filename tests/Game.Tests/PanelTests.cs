@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -13,30 +12,13 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class PanelTests
     {
-        // The repository's 002_UI/AssetBundles, found from this source file.
-        static string AssetBundlesDir([CallerFilePath] string source = "")
-        {
-            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
-            {
-                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
-                if (Directory.Exists(path))
-                    return path;
-            }
-            throw new DirectoryNotFoundException("002_UI/AssetBundles");
-        }
-
         static UserDataManager Boot()
         {
-            Runtime.Boot(Path.Combine(Path.GetTempPath(), "PanelTests"), AssetBundlesDir(), 1f / 30f);
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "PanelTests"), StandIn.AssetBundlesDir(), 1f / 30f);
             TableDataManager.Load();
             var root = new GameObject("PanelTestsRoot");
             root.AddComponent<GlobalSave>();
             return root.AddComponent<UserDataManager>();
-        }
-
-        static int Popups()
-        {
-            return UnityEngine.Object.FindObjectsOfType<UI.UIPopup>().Length;
         }
 
         // The far end of Galrolio.Network: reads the frames the client writes, in order.
@@ -111,16 +93,16 @@ namespace Game.Tests
 
             using (var wire = new Wire())
             {
-                int popups = Popups();
+                int popups = StandIn.Popups();
                 var panel = UIManager.Instance.Show<UI.BattleInfoPanel>();
                 panel.Init(new Schema.Data.Preset(), rival);
                 panel.OnClickStart();
-                Assert.Equal(popups + 1, Popups());
+                Assert.Equal(popups + 1, StandIn.Popups());
 
                 user.Rudder = 1;
                 panel.Init(Crew(), rival);
                 panel.OnClickStart();
-                Assert.Equal(popups + 2, Popups());
+                Assert.Equal(popups + 2, StandIn.Popups());
                 UI.BattleInfoPanel shown;
                 Assert.True(UIManager.Instance.TryGetPanel(out shown));
 
@@ -213,12 +195,10 @@ namespace Game.Tests
             UI.FadeTextPanel shown;
 
             // 1.5 s shown and 0.5 s fading, at 30 frames a second
-            for (int i = 0; i < 40; i++)
-                Runtime.Frame();
+            StandIn.Frames(40);
             Assert.True(UIManager.Instance.TryGetPanel(out shown));
 
-            for (int i = 0; i < 40; i++)
-                Runtime.Frame();
+            StandIn.Frames(40);
             Assert.False(UIManager.Instance.TryGetPanel(out shown));
         }
 

@@ -1,14 +1,9 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using UI.Communication;
 using UI.PiratesManage;
 using UnityEngine;
-using UnityEngine.StandIn;
 using Xunit;
 
 namespace Game.Tests
@@ -17,92 +12,6 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class PiratesAndCommunityTests
     {
-        static string AssetBundlesDir([CallerFilePath] string source = "")
-        {
-            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
-            {
-                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
-                if (Directory.Exists(path))
-                    return path;
-            }
-            throw new DirectoryNotFoundException("002_UI/AssetBundles");
-        }
-
-        // What the client writes, read back from the socket as the server would.
-        sealed class Wire : IDisposable
-        {
-            readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            readonly TcpClient client;
-            readonly NetworkStream stream;
-
-            public Wire()
-            {
-                Galrolio.Network.Clear();
-                listener.Start();
-                Galrolio.Network.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-                client = listener.AcceptTcpClient();
-                stream = client.GetStream();
-                stream.ReadTimeout = 5000;
-            }
-
-            static uint Hash(string name)
-            {
-                uint hash = 2166136261;
-                foreach (char c in name)
-                {
-                    hash ^= c;
-                    hash *= 16777619;
-                }
-                return hash;
-            }
-
-            byte[] Read(int count)
-            {
-                var bytes = new byte[count];
-                for (int read = 0; read < count;)
-                    read += stream.Read(bytes, read, count - read);
-                return bytes;
-            }
-
-            uint ReadFrame(out byte[] body)
-            {
-                var head = new BinaryReader(new MemoryStream(Read(12)));
-                int length = head.ReadInt32();
-                head.ReadUInt32();
-                uint id = head.ReadUInt32();
-                body = Read(length);
-                return id;
-            }
-
-            // The next message of this type, skipping the others.
-            public T Next<T>()
-            {
-                byte[] body;
-                while (ReadFrame(out body) != Hash(typeof(T).FullName))
-                {
-                }
-                return (T)new Client.Unity.Serializer().Deserialize(new MemoryStream(body), null, typeof(T));
-            }
-
-            // Whether a message of this type went out before now.
-            public bool Sent<T>()
-            {
-                Galrolio.Network.Write(new Message.Module.Guild.IsGuildMember(), true);
-                bool sent = false;
-                byte[] body;
-                for (uint id; (id = ReadFrame(out body)) != Hash(typeof(Message.Module.Guild.IsGuildMember).FullName);)
-                    sent |= id == Hash(typeof(T).FullName);
-                return sent;
-            }
-
-            public void Dispose()
-            {
-                Galrolio.Network.Clear();
-                client.Close();
-                listener.Stop();
-            }
-        }
-
         // A serialized field the prefab would have filled.
         static void SetField(object target, string name, object value)
         {
@@ -119,11 +28,7 @@ namespace Game.Tests
 
         static UserDataManager Boot()
         {
-            Runtime.Boot(Path.Combine(Path.GetTempPath(), "PiratesAndCommunityTests"), AssetBundlesDir(), 1f / 30f);
-            foreach (var root in Runtime.Roots())
-                UnityEngine.Object.Destroy(root);
-            Runtime.Frame();
-            TableDataManager.Load();
+            StandIn.Boot("PiratesAndCommunityTests");
             new GameObject("Config").AddComponent<Config>().Load();
             var user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
             UserDataManager.Instance = user;

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -11,20 +10,9 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class StatusEffectTests
     {
-        static string AssetBundlesDir([CallerFilePath] string source = "")
-        {
-            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
-            {
-                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
-                if (Directory.Exists(path))
-                    return path;
-            }
-            throw new DirectoryNotFoundException("002_UI/AssetBundles");
-        }
-
         static void Boot()
         {
-            Runtime.Boot(Path.Combine(Path.GetTempPath(), "StatusEffectTests"), AssetBundlesDir(), 1f / 30f);
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "StatusEffectTests"), StandIn.AssetBundlesDir(), 1f / 30f);
             TableDataManager.Load();
         }
 

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -10,22 +9,10 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class TableTests
     {
-        // The repository's 002_UI/AssetBundles, found from this source file.
-        static string AssetBundlesDir([CallerFilePath] string source = "")
-        {
-            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
-            {
-                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
-                if (Directory.Exists(path))
-                    return path;
-            }
-            throw new DirectoryNotFoundException("002_UI/AssetBundles");
-        }
-
         [Fact]
         public void RowAttributesFillFieldsFromXml()
         {
-            Runtime.Boot(Path.Combine(Path.GetTempPath(), "TableTests"), AssetBundlesDir(), 1f / 30f);
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "TableTests"), StandIn.AssetBundlesDir(), 1f / 30f);
             TableDataManager.Load();
 
             // [Key] Id="1"

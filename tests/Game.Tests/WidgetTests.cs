@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -12,18 +11,6 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class WidgetTests
     {
-        // The repository's 002_UI/AssetBundles, found from this source file.
-        static string AssetBundlesDir([CallerFilePath] string source = "")
-        {
-            for (var dir = new DirectoryInfo(Path.GetDirectoryName(source)); dir != null; dir = dir.Parent)
-            {
-                string path = Path.Combine(dir.FullName, "002_UI", "AssetBundles");
-                if (Directory.Exists(path))
-                    return path;
-            }
-            throw new DirectoryNotFoundException("002_UI/AssetBundles");
-        }
-
         // AssetBundleManager keeps the bundles it opened; they are dropped so each test reads its own folder.
         static void Boot(string name, string bundles)
         {
@@ -49,7 +36,7 @@ namespace Game.Tests
         [Fact]
         public void CoinsShowTheLevelAndSlotsSortStrongestFirst()
         {
-            Boot("WidgetTests", AssetBundlesDir());
+            Boot("WidgetTests", StandIn.AssetBundlesDir());
 
             var weak = Data.Card.GenerateDataWithSchemaData(101, 1, 0);
             var strong = Data.Card.GenerateDataWithSchemaData(103, 5, 1);
@@ -87,7 +74,7 @@ namespace Game.Tests
         [Fact]
         public void ShipSlotsLockAboveTheUserLevelAndSortByIt()
         {
-            Boot("WidgetTests", AssetBundlesDir());
+            Boot("WidgetTests", StandIn.AssetBundlesDir());
             var user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
             user.UserLevel = 1;
 
@@ -112,7 +99,7 @@ namespace Game.Tests
         [Fact]
         public void AnApplicantsSlotAcceptsAndRejectsByTheirIdx()
         {
-            Boot("WidgetTests", AssetBundlesDir());
+            Boot("WidgetTests", StandIn.AssetBundlesDir());
             Galrolio.Network.Clear();
             var user = new Data.User();
             user.Init(new Schema.Data.GuildMember { Idx = 42, Name = "Anne", Level = 7 });
@@ -135,7 +122,7 @@ namespace Game.Tests
         [Fact]
         public void ASkillSlotShowsItsSkillAndLock()
         {
-            Boot("WidgetTests", AssetBundlesDir());
+            Boot("WidgetTests", StandIn.AssetBundlesDir());
             var skill = TableDataManager.GetMetadata<Metadata.Skill>(1);
 
             var info = UIManager.Instance.Create<UI.SkillInfo>();
@@ -157,7 +144,7 @@ namespace Game.Tests
             string bundles = Path.Combine(Path.GetTempPath(), "WidgetTestsBundles");
             string tables = Path.Combine(bundles, "data_tables.unity3d");
             Directory.CreateDirectory(tables);
-            foreach (string file in Directory.GetFiles(Path.Combine(AssetBundlesDir(), "data_tables.unity3d")))
+            foreach (string file in Directory.GetFiles(Path.Combine(StandIn.AssetBundlesDir(), "data_tables.unity3d")))
                 File.Copy(file, Path.Combine(tables, Path.GetFileName(file)), true);
             File.WriteAllText(Path.Combine(tables, "Achievement.xml"),
                 "<Achievement>" +

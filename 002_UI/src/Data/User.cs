@@ -79,9 +79,17 @@ namespace Data
             LastConnect = info.LastConnect;
         }
 
+        /// <summary>
+        /// A member of the player's own guild (the only roster the server sends).
+        /// </summary>
         public void Init(Schema.Data.GuildMember member)
         {
             Set(member.Idx, member.Name, member.Level);
+            if (UserDataManager.Instance != null)
+            {
+                GuildNo = UserDataManager.Instance.GuildData.No;
+                GuildName = UserDataManager.Instance.GuildData.Name;
+            }
             GuildMemberGrade = member.Grade;
             LastConnect = member.LastConnect;
             ColoScore = member.ColosseumScore;

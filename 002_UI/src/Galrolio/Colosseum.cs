@@ -1,5 +1,7 @@
+using System;
 using Engine.Framework;
 using Message.Module.Colosseum;
+using Scene;
 using UI;
 
 namespace Galrolio
@@ -8,7 +10,13 @@ namespace Galrolio
     {
         protected override void OnPersnalInfo(Notifier notifier, PersnalInfo msg)
         {
-            UserDataManager.Instance.ColosseumPersnalInfo = msg;
+            var user = UserDataManager.Instance;
+            user.ColosseumPersnalInfo = msg;
+            user.ColosseumScore = UserDataManager.ScoreInfo.GetScore(msg.Total);
+            user.ColosseumWin = UserDataManager.ScoreInfo.GetWin(msg.Total);
+            user.ColosseumLose = UserDataManager.ScoreInfo.GetLose(msg.Total);
+            user.ColosseumRate = msg.Rate;
+            user.ColosseumFinishTime = new DateTime(msg.EndSeason).ToLocalTime();
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);
             ColosseumInfoPanel.ReciveMessege();
         }
@@ -23,9 +31,32 @@ namespace Galrolio
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);
         }
 
+        /// <summary>
+        /// The match found: the rival's pirates aboard a ship like the player's, fought as a
+        /// colosseum battle.
+        /// </summary>
         protected override void OnSearch(Notifier notifier, Search msg)
         {
             UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result != Search.ErrorCode.SUCCESS)
+            {
+                return;
+            }
+
+            var rival = new Schema.Data.Preset { Id = UserDataManager.Instance.ShipDeployData.Id };
+            rival.AllCharacters.AddRange(msg.Characters);
+            foreach (var pirate in msg.Characters)
+            {
+                rival.Characters.Add(new Schema.Data.Preset.ShipChracter { uid = pirate.UID, tableID = pirate.Id, lv = 1 });
+            }
+
+            InGameScene.SceneOption = new InGameScene.Option();
+            InGameScene.SceneOption.PVP = new InGameScene.Option.PVPOption();
+            InGameScene.SceneOption.PVP.pvpEnemyPreset = rival;
+            InGameScene.SceneOption.colo = new InGameScene.Option.ColosseumOption();
+            InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.Colosseum;
+            InGameScene.SceneOption.IniterType = typeof(InGameScene.PVPSchemaIniter);
+            SceneManager.Instance.LoadScene<InGameScene>(null);
         }
     }
 }

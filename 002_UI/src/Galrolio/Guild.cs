@@ -16,7 +16,18 @@ namespace Galrolio
         protected override void OnWaitAcceptInviteList(Notifier notifier, WaitAcceptInviteList msg) { Relay(msg); }
         protected override void OnRequestJoinList(Notifier notifier, RequestJoinList msg) { Relay(msg); }
         protected override void OnCreateGuild(Notifier notifier, CreateGuild msg) { Relay(msg); }
-        protected override void OnGuildMembers(Notifier notifier, GuildMembers msg) { Relay(msg); }
+
+        /// <summary>
+        /// The player's own line in the member list tells their grade.
+        /// </summary>
+        protected override void OnGuildMembers(Notifier notifier, GuildMembers msg)
+        {
+            var own = msg.Members.Find(member => member.Idx == UserDataManager.Instance.UserIdx);
+            if (own != null)
+                UserDataManager.Instance.GuildMemberGrade = own.Grade;
+            Relay(msg);
+        }
+
         protected override void OnUpdateMemberGrade(Notifier notifier, UpdateMemberGrade msg) { Relay(msg); }
         protected override void OnMandate(Notifier notifier, Mandate msg) { Relay(msg); }
         protected override void OnDropMember(Notifier notifier, DropMember msg) { Relay(msg); }

@@ -10,5 +10,15 @@ namespace Galrolio
             UserDataManager.Instance.UserName = msg.Name;
             UserDataManager.Instance.OnRefreshUserName();
         }
+
+        // The recharge bought on the defeat screen: full gunpowder, and the battle goes on.
+        protected override void OnGunpowerRecharge(Notifier notifier, GunpowerRecharge msg)
+        {
+            UserDataManager.Instance.IncGunpowder(UserDataManager.Instance.MaxGunpowder);
+            if (Scene.InGameScene.Instance != null)
+            {
+                Scene.InGameScene.Instance.ResumeBattle();
+            }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Engine.Framework;
 using Message.Module.Port;
 using UI;
@@ -60,6 +61,9 @@ namespace Galrolio
             PirateEvolutionPanel.PiratesEvoutionSucceed();
         }
 
+        // The awakening each pirate had before its last one, which a roll back returns to.
+        static readonly Dictionary<int, int> preAwakes = new Dictionary<int, int>();
+
         protected override void OnAwake(Notifier notifier, Awake msg)
         {
             var user = UserDataManager.Instance;
@@ -67,6 +71,7 @@ namespace Galrolio
             var pirate = user.GetCharacterData(msg.UID);
             if (pirate != null)
             {
+                preAwakes[msg.UID] = msg.PreAwake;
                 pirate.SchemaData.Awake = msg.CurAwake;
                 pirate.Refresh();
             }
@@ -78,7 +83,8 @@ namespace Galrolio
             var pirate = UserDataManager.Instance.GetCharacterData(msg.UID);
             if (pirate != null)
             {
-                pirate.SchemaData.Awake = 0;
+                int preAwake;
+                pirate.SchemaData.Awake = preAwakes.TryGetValue(msg.UID, out preAwake) ? preAwake : 0;
                 pirate.Refresh();
             }
             PirateAwakePanel_New.OnReciveRollbackMsg();
@@ -92,8 +98,71 @@ namespace Galrolio
                 return;
             }
 
+            RankUp(msg.SourceUID, msg.MaterialUID);
             UserDataManager.Instance.RemoveCard(msg.MaterialUID);
             ItemEvolutionPanel.OnReciveMsg();
+        }
+
+        // The source is an item of the inventory, or a pirate whose worn item of the material's id
+        // goes one rank up.
+        static void RankUp(int sourceUid, int materialUid)
+        {
+            var user = UserDataManager.Instance;
+            SchemaDataMatch<Schema.Data.Character, Data.Item> item;
+            if (user.ItemDatas.TryGetValue(sourceUid, out item))
+            {
+                item.Data.SetRank(item.Data.GetRank() + 1);
+                return;
+            }
+
+            var pirate = user.GetCharacterData(sourceUid);
+            if (pirate == null || !user.ItemDatas.TryGetValue(materialUid, out item))
+            {
+                return;
+            }
+            Data.Card card = pirate.Data;
+            if (card.Weaphon != null && card.Weaphon.schemadata.Id == item.SchemaData.Id)
+            {
+                card.Weaphon.SetRank(card.Weaphon.GetRank() + 1);
+                pirate.SchemaData.WeaponRank = card.Weaphon.GetRank();
+            }
+            else if (card.Armor != null && card.Armor.schemadata.Id == item.SchemaData.Id)
+            {
+                card.Armor.SetRank(card.Armor.GetRank() + 1);
+                pirate.SchemaData.ArmorRank = card.Armor.GetRank();
+            }
+        }
+
+        protected override void OnEquipWeapon(Notifier notifier, EquipWeapon msg)
+        {
+            if (msg.Result == EquipWeapon.ErrorCode.Ok)
+            {
+                Equiped(msg.CharacterUID, msg.ItemUID);
+            }
+        }
+
+        protected override void OnEquipArmor(Notifier notifier, EquipArmor msg)
+        {
+            if (msg.Result == EquipArmor.ErrorCode.Ok)
+            {
+                Equiped(msg.CharacterUID, msg.ItemUID);
+            }
+        }
+
+        protected override void OnEquipAccessory(Notifier notifier, EquipAccessory msg)
+        {
+            if (msg.Result == EquipAccessory.ErrorCode.Ok)
+            {
+                Equiped(msg.CharacterUID, msg.ItemUID);
+            }
+        }
+
+        static void Equiped(int characterUid, int itemUid)
+        {
+            if (UserDataManager.Instance.EquipItem(characterUid, itemUid) != null)
+            {
+                PirateItemEquipPanel_New.OnReciveMsg();
+            }
         }
 
         protected override void OnToggleFavorite(Notifier notifier, ToggleFavorite msg)

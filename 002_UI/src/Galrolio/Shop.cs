@@ -40,5 +40,12 @@ namespace Galrolio
             UIManager.Instance.Hide<NetworkPreWaitPanel>();
             UserDataManager.Instance.SetCurrency(msg.Currency);
         }
+
+        protected override void OnDailyRewardTimeLeap(Notifier notifier, DailyRewardTimeLeap msg)
+        {
+            TodayReward panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+                panel.AllGet();
+        }
     }
 }

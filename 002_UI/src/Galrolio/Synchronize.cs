@@ -34,5 +34,25 @@ namespace Galrolio
         {
             UnityEngine.PlayerPrefs.SetString(msg.Package, "1");
         }
+
+        /// <summary>
+        /// The player's own guild, sent at login and when it changes (the grade comes with the
+        /// guild's member list).
+        /// </summary>
+        protected override void OnGetUserInfo(Notifier notifier, GetUserInfo msg)
+        {
+            var user = UserDataManager.Instance;
+            if (msg.Idx != user.UserIdx)
+                return;
+            if (user.GuildData.No != msg.GuildNo)
+                user.GuildData = new Data.Guild { No = msg.GuildNo };
+            user.GuildData.Name = msg.GuildName ?? string.Empty;
+            user.IsGuildDataReceived = true;
+        }
+
+        protected override void OnMission(Notifier notifier, Mission msg)
+        {
+            UserDataManager.Instance.Missions = msg.Missions;
+        }
     }
 }

@@ -182,6 +182,11 @@ namespace Scene
             UIManager.Instance.Show<ControllPanel>();
             InGameDeckPanel deckPanel = UIManager.Instance.Show<InGameDeckPanel>();
             deckPanel.Init(myShip);
+            // A replay plays the record by itself: its panel sets the pace and leaves it.
+            if (CurMode == Enums.Ingame.GameMode.RegionReplayPVP)
+            {
+                UIManager.Instance.Show<UIReplayPanel>();
+            }
 
             LoadComplete = true;
             IsActivateBattle = true;
@@ -452,6 +457,22 @@ namespace Scene
             {
                 UIManager.Instance.Show<UILose>().InitFail(failType);
             }
+        }
+
+        /// <summary>
+        /// After a defeat for want of gunpowder, once it is recharged: the deck again, and the
+        /// fight on.
+        /// </summary>
+        public void ResumeBattle()
+        {
+            if (state != GameState.End)
+            {
+                return;
+            }
+            UIManager.Instance.Hide<UILose>();
+            state = GameState.Battle;
+            IsActivateBattle = true;
+            UIManager.Instance.Show<InGameDeckPanel>().Init(myShip);
         }
         #endregion
 

@@ -81,12 +81,28 @@ namespace Scene
         {
             base.OnSceneStart();
             BuildShip();
+            // The list panels switch the bar between the profile alone and profile, gold and gem.
+            ResourcePanel resourcePanel = UIManager.Instance.Show<ResourcePanel>();
+            resourcePanel.AddResourcePanel(ResourcePanel.ResourceType.Profile);
+            resourcePanel.AddResourcePanel(ResourcePanel.ResourceType.Gold);
+            resourcePanel.AddResourcePanel(ResourcePanel.ResourceType.Gem);
+            resourcePanel.Init(ResourcePanel.StateType.Closed);
+            UIManager.Instance.Show<ControllPanel>();
             UIManager.Instance.Show<MaptoolMainPanel>();
         }
 
+        /// <summary>
+        /// Leaving saves the ship as edited into the selected preset, which becomes the deployed
+        /// one.
+        /// </summary>
         public override void PreSceneExit(Type nextScene, Base.Option nextSceneOption)
         {
             OffPickObj();
+            int slot = UserDataManager.Instance.SelectedPresetSlot;
+            Schema.Data.Preset edited = myShip.SaveShipNetwork();
+            edited.Slot = slot;
+            UserDataManager.Instance.SetPreset(slot, edited);
+            UserDataManager.Instance.SeletPreset(slot);
             myShip.Terminate();
             MapObjectManager.Instance.TerminateAllMapObject();
             CharacterManager.Instance.TerminateAllCharacter();
@@ -172,7 +188,7 @@ namespace Scene
                 layout.Characters.Add(new SerialData.Ship.ShipChracter { tableID = cards[i].metadata.Id, lv = cards[i].Level, uid = cards[i].schemadata.UID });
             }
             BuildShip();
-            UserDataManager.Instance.AutoRefreshBoardingDataCharacter(myShip);
+            UserDataManager.Instance.OnRefreshBordingCharacters();
         }
 
         /// <summary>
@@ -206,6 +222,7 @@ namespace Scene
                 target.transform.SetParent(holder.transform, false);
             }
             SceneState = SceneStateType.EditMode;
+            UIManager.Instance.Show<MapToolEditPanel>();
         }
 
         /// <summary>
@@ -275,7 +292,7 @@ namespace Scene
         }
 
         /// <summary>
-        /// Drops the pick; an object placed by the pick stays where it is on the ship.
+        /// Drops the pick (and its move handle); an object placed by the pick stays where it is on the ship.
         /// </summary>
         public void OffPickObj()
         {
@@ -283,6 +300,7 @@ namespace Scene
             {
                 return;
             }
+            UIManager.Instance.Hide<UIObjectMove>();
             if (prepareObj.Target != null && prepareObj.Target.transform.parent == prepareObj.transform)
             {
                 prepareObj.Target.transform.SetParent(myShip.naviStage.transform, true);
@@ -294,6 +312,33 @@ namespace Scene
             {
                 AddMastYard(dropped.ObjType, dropped.TableId, dropped.transform.localPosition);
             }
+            else if (dropped.ObjType == MapToolPrepareObj.MapToolObj.MapObject || dropped.ObjType == MapToolPrepareObj.MapToolObj.Deco)
+            {
+                AddObject(dropped);
+            }
+        }
+
+        // A dropped trap or decoration joins the layout where it stands; the ship is then rebuilt
+        // with it.
+        private void AddObject(MapToolPrepareObj dropped)
+        {
+            SerialData.Ship layout = UserDataManager.Instance.ShipDeploySerialData;
+            if (layout == null || dropped.Target == null)
+            {
+                return;
+            }
+            Vector3 local = myShip.naviStage.transform.InverseTransformPoint(dropped.Target.transform.position);
+            Destroy(dropped.Target.gameObject);
+            if (dropped.ObjType == MapToolPrepareObj.MapToolObj.MapObject)
+            {
+                layout.MapObjs.Add(new SerialData.Ship.ShipMapObj { tableID = dropped.TableId, posx = local.x, posy = local.y, num = dropped.GetUID(), lv = UserDataManager.Instance.GetTrapLv(dropped.TableId) });
+            }
+            else
+            {
+                layout.DecoObjs.Add(new SerialData.Ship.ShipDeco { tableID = dropped.TableId, posx = local.x, posy = local.y });
+                UserDataManager.Instance.IncBoardingDecoCount(dropped.TableId);
+            }
+            BuildShip();
         }
 
         // A dropped mast stands where it was dropped; a yard goes on the nearest mast. The ship is

@@ -93,10 +93,11 @@ namespace Scene
 
             UIManager.Instance.Show<ControllPanel>();
             UIManager.Instance.Show<WorldMapPanel>();
+            UIManager.Instance.Show<RegionPanel>();
             RequestRegion(curWorldmapNum);
         }
 
-        // A page with its ship slots spread over it.
+        // A page with its ship slots spread over the view.
         private GameObject CreateWorldmap(int num)
         {
             GameObject page = new GameObject();
@@ -108,7 +109,7 @@ namespace Scene
             {
                 GameObject slot = new GameObject("ShipPos" + i);
                 slot.transform.SetParent(page.transform, false);
-                slot.transform.localPosition = new Vector3((i % 3 - 1) * gapWorldmap * 0.25f, (i / 3) * 8f - 4f, 0f);
+                slot.transform.localPosition = new Vector3((i % 3 - 1) * gapWorldmap * 0.12f, (i / 3) * 8f - 4f, 0f);
                 sector.listShipPos.Add(slot);
             }
             return page;

@@ -4,7 +4,7 @@ namespace UI
 {
     /// <summary>
     /// The victory screen. Its crew slots play levelUpEffectPrefap on a level up; ok goes back to
-    /// where the mode was entered from, as the defeat screen does.
+    /// where the mode was entered from, as the defeat screen does (a raid through the server).
     /// </summary>
     [UIManager.UIAtt("ClearPanel")]
     public class ClearPanel : UI
@@ -20,11 +20,8 @@ namespace UI
             }
             else if (mode == Enums.Ingame.GameMode.PlunderSearch || mode == Enums.Ingame.GameMode.PlunderTreasure)
             {
-                Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
-                Scene.InGameScene.SceneOption.PlunderFree = new Scene.InGameScene.Option.PlunderFreeOption();
-                Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.PlunderFree;
-                Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.PlunderFreeInietr);
-                SceneManager.Instance.LoadScene<Scene.InGameScene>();
+                // The server's reply sails on with the plunder (Galrolio.Plunder.OnPlunderClear).
+                Galrolio.Network.Write(new Message.Module.Plunder.PlunderClear(), true);
             }
             else
             {

@@ -43,9 +43,8 @@ namespace UI {
 
 		public override void OnClickEscape() {
 			
-			// Escape is ignored unless buttonCorver is active, so closing through Escape is
-			// refused while it is hidden.
-			if(!buttonCorver.activeSelf){
+			// Escape is ignored while buttonCorver is active (a request is in progress).
+			if(buttonCorver.activeSelf){
 				return;
 			}
 			

@@ -62,11 +62,11 @@ namespace UI
 		}
 
 		/// <summary>
-		/// Escape only closes while the cover object is active.
+		/// Escape closes unless the cover object (a request in progress) is active.
 		/// </summary>
 		public override void OnClickEscape()
 		{
-			if(buttonCorver.activeSelf)
+			if(!buttonCorver.activeSelf)
 				OnClickClose();
 		}
 

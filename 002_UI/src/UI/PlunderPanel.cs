@@ -176,7 +176,7 @@ namespace UI
             PortLeftMark.transform.localPosition = pos;
             PortLeftGuage.fillAmount = (float)(sec / sec2);
             PlunderTotalTime.text = TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(TextCategory.System, 456)).GetText()
-                + TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(TextCategory.System, 469)).GetSubstituteText(99, 99, 99);
+                + TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(TextCategory.System, 469)).GetSubstituteText(timeSpan2.Hours, timeSpan2.Minutes, timeSpan2.Seconds);
         }
     }
     public class PlunderRewardPanel : MonoBehaviour

@@ -27,7 +27,8 @@ namespace UnityEngine
             return o;
         }
 
-        static bool IsNull(Object o) => (object)o == null || o.m_destroyed;
+        // A component made with `new` has no object behind it and counts as null, as in Unity.
+        static bool IsNull(Object o) => (object)o == null || o.m_destroyed || (o is Component c && (object)c.m_gameObject == null);
 
         public static implicit operator bool(Object o) => !IsNull(o);
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Input: the Player presses taps and keys through the StandIn hooks.
+// Stand-in for the Unity engine's Input: the Player presses taps, drags and keys through the StandIn hooks.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -22,6 +22,7 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
         static readonly Queue<object> presses = new Queue<object>();
         static object pressed;
+        static int pathStep;
 
         public static Vector3 mousePosition
         {
@@ -58,10 +59,20 @@ namespace UnityEngine
             return keysUp.Contains(key);
         }
 
-        /// <summary>Queues a left-button tap at a screen point: down on one frame, up on the next.</summary>
+        /// <summary>Queues a left-button tap at a screen point: down on one frame, held on the next two (a
+        /// finger's touch lasts a few frames), up on the one after.</summary>
         public static void StandInTap(Vector2 screenPoint)
         {
-            presses.Enqueue(screenPoint);
+            presses.Enqueue(new[] { screenPoint, screenPoint, screenPoint });
+        }
+
+        /// <summary>Queues a left-button drag: down at `from`, moved to `to` over that many frames, up there.</summary>
+        public static void StandInDrag(Vector2 from, Vector2 to, int frames)
+        {
+            var path = new Vector2[Mathf.Max(frames, 1) + 1];
+            for (int i = 0; i < path.Length; i++)
+                path[i] = Vector2.Lerp(from, to, i / (float)(path.Length - 1));
+            presses.Enqueue(path);
         }
 
         /// <summary>Queues a key press: down on one frame, up on the next.</summary>
@@ -70,8 +81,8 @@ namespace UnityEngine
             presses.Enqueue(key);
         }
 
-        /// <summary>Called by the runtime at the start of every frame: releases the last press or starts the next,
-        /// and lets the engine parts without an Update of their own (Animator) move on.</summary>
+        /// <summary>Called by the runtime at the start of every frame: moves or releases the press held, or starts
+        /// the next, and lets the engine parts without an Update of their own (Animator) move on.</summary>
         public static void StandInNextFrame()
         {
             Animator.StandInFrame();
@@ -85,6 +96,12 @@ namespace UnityEngine
                 {
                     keys.Remove((KeyCode)pressed);
                     keysUp.Add((KeyCode)pressed);
+                }
+                else if (++pathStep < ((Vector2[])pressed).Length)
+                {
+                    Vector2 at = ((Vector2[])pressed)[pathStep];
+                    mouse = new Vector3(at.x, at.y, 0f);
+                    return;
                 }
                 else
                 {
@@ -106,7 +123,8 @@ namespace UnityEngine
             }
             else
             {
-                Vector2 p = (Vector2)pressed;
+                Vector2 p = ((Vector2[])pressed)[0];
+                pathStep = 0;
                 mouse = new Vector3(p.x, p.y, 0f);
                 button = true;
                 buttonDown = true;

@@ -27,8 +27,9 @@ namespace UnityEngine
 
     public sealed class Sprite : Object
     {
-        // A blank sprite (missing art) covers a whole blank texture.
-        [SerializeField] Rect m_Rect = new Rect(0f, 0f, 4f, 4f);
+        // A blank sprite (missing art) is the size of a small icon, so what is spaced by sprites
+        // (the aim dots of the cannon) keeps a sensible spacing.
+        [SerializeField] Rect m_Rect = new Rect(0f, 0f, 32f, 32f);
         [SerializeField] float m_PixelsPerUnit = 100f;
 
         public Rect rect

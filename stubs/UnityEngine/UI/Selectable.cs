@@ -67,6 +67,10 @@ namespace UnityEngine.UI
             {
                 value = value ?? "";
                 this.value = characterLimit > 0 && value.Length > characterLimit ? value.Substring(0, characterLimit) : value;
+                // The field shows what it holds through a Text on its object.
+                var shown = GetComponent<Text>();
+                if (shown != null)
+                    shown.text = this.value;
             }
         }
     }

@@ -11,8 +11,10 @@ namespace Schema.Module
         protected Play()
         {
             Bind<TutorialNickName>(OnTutorialNickName);
+            Bind<GunpowerRecharge>(OnGunpowerRecharge);
         }
 
         protected virtual void OnTutorialNickName(Notifier notifier, TutorialNickName msg) { }
+        protected virtual void OnGunpowerRecharge(Notifier notifier, GunpowerRecharge msg) { }
     }
 }

@@ -16,6 +16,9 @@ namespace Schema.Module
             Bind<Awake>(OnAwake);
             Bind<RollbackAwake>(OnRollbackAwake);
             Bind<EquipEvolution>(OnEquipEvolution);
+            Bind<EquipWeapon>(OnEquipWeapon);
+            Bind<EquipArmor>(OnEquipArmor);
+            Bind<EquipAccessory>(OnEquipAccessory);
             Bind<ToggleFavorite>(OnToggleFavorite);
             Bind<UpgradeCannon>(OnUpgradeCannon);
             Bind<UpgradeTrap>(OnUpgradeTrap);
@@ -27,6 +30,9 @@ namespace Schema.Module
         protected virtual void OnAwake(Notifier notifier, Awake msg) { }
         protected virtual void OnRollbackAwake(Notifier notifier, RollbackAwake msg) { }
         protected virtual void OnEquipEvolution(Notifier notifier, EquipEvolution msg) { }
+        protected virtual void OnEquipWeapon(Notifier notifier, EquipWeapon msg) { }
+        protected virtual void OnEquipArmor(Notifier notifier, EquipArmor msg) { }
+        protected virtual void OnEquipAccessory(Notifier notifier, EquipAccessory msg) { }
         protected virtual void OnToggleFavorite(Notifier notifier, ToggleFavorite msg) { }
         protected virtual void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg) { }
         protected virtual void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg) { }

@@ -15,6 +15,7 @@ namespace Schema.Module
             Bind<ChangeName>(OnChangeName);
             Bind<Boost>(OnBoost);
             Bind<RetryBoost>(OnRetryBoost);
+            Bind<DailyRewardTimeLeap>(OnDailyRewardTimeLeap);
         }
 
         protected virtual void OnPurchaseItem(Notifier notifier, PurchaseItem msg) { }
@@ -22,5 +23,6 @@ namespace Schema.Module
         protected virtual void OnChangeName(Notifier notifier, ChangeName msg) { }
         protected virtual void OnBoost(Notifier notifier, Boost msg) { }
         protected virtual void OnRetryBoost(Notifier notifier, RetryBoost msg) { }
+        protected virtual void OnDailyRewardTimeLeap(Notifier notifier, DailyRewardTimeLeap msg) { }
     }
 }

@@ -15,6 +15,8 @@ namespace Schema.Module
             Bind<RefreshBlackRudder>(OnRefreshBlackRudder);
             Bind<PersnalWantedRanking>(OnPersnalWantedRanking);
             Bind<PackageReward>(OnPackageReward);
+            Bind<GetUserInfo>(OnGetUserInfo);
+            Bind<Mission>(OnMission);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -22,5 +24,7 @@ namespace Schema.Module
         protected virtual void OnRefreshBlackRudder(Notifier notifier, RefreshBlackRudder msg) { }
         protected virtual void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg) { }
         protected virtual void OnPackageReward(Notifier notifier, PackageReward msg) { }
+        protected virtual void OnGetUserInfo(Notifier notifier, GetUserInfo msg) { }
+        protected virtual void OnMission(Notifier notifier, Mission msg) { }
     }
 }

@@ -17,6 +17,7 @@ namespace UI.Mail
 
         private List<MailPanelTap> taps = new List<MailPanelTap>();
         public MailPanelTap CurTap;
+        private int openingUID;
 
         public override bool IsStackable()
         {
@@ -66,6 +67,37 @@ namespace UI.Mail
             {
                 CurTap.Refresh();
             }
+        }
+
+        /// <summary>
+        /// Opens the tab's first mail that can be opened (0 is none); the server's reply takes it
+        /// out of the tab.
+        /// </summary>
+        public void OnClickOpen()
+        {
+            int uid = CurTap.GetFirstMailUID();
+            if (uid == 0 || openingUID != 0)
+            {
+                return;
+            }
+
+            openingUID = uid;
+            Galrolio.Network.Write(new Message.Module.PostBox.OpenMail(), true);
+        }
+
+        public static void OnOpenMail(Message.Module.PostBox.OpenMail msg)
+        {
+            MailPanel panel;
+            if (!UIManager.Instance.TryGetPanel(out panel) || panel.openingUID == 0)
+            {
+                return;
+            }
+
+            if (msg.Result == Message.Module.PostBox.OpenMail.ErrorCode.Success)
+            {
+                panel.CurTap.Remove(panel.openingUID);
+            }
+            panel.openingUID = 0;
         }
 
         public void OnClickClose()

@@ -43,6 +43,7 @@ namespace UI.PiratesManage
             mainPanel.ToggleActivate(mainPanel.PirateClassCullingToggles, PiratesManagePanel.UIPosType.Center);
 
             mainPanel.leftCharacterListOptionTap.OptionalMinRank = 3; // 3등급 이상만 노출
+            mainPanel.leftCharacterListOptionTap.Init();
 
             mainPanel.SetTitle(28, PiratesManagePanel.UIPosType.Left);
             mainPanel.GuideText.text = TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(Enums.TextCategory.System, 440)).GetText();

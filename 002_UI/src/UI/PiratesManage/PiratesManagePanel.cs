@@ -265,6 +265,14 @@ namespace UI.PiratesManage
             ChangeState(typeof(PirateItemUseState), leftCurrentCharacterInfoTap.data);
         }
 
+        /// <summary>
+        /// The list's favourite marking: a tapped pirate is marked or unmarked.
+        /// </summary>
+        public void OnClickFavorite()
+        {
+            ChangeState(typeof(PirateFavoriteState));
+        }
+
         private static bool IsOpen(int openLevel)
         {
             if (UserDataManager.Instance.UserLevel >= openLevel)

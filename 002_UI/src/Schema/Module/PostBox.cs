@@ -1,0 +1,18 @@
+using Engine.Framework;
+using Message.Module.PostBox;
+
+namespace Schema.Module
+{
+    /// <summary>
+    /// The PostBox messages the client reads; a subclass overrides the handlers it needs.
+    /// </summary>
+    public abstract class PostBox : Engine.Framework.Module
+    {
+        protected PostBox()
+        {
+            Bind<OpenMail>(OnOpenMail);
+        }
+
+        protected virtual void OnOpenMail(Notifier notifier, OpenMail msg) { }
+    }
+}

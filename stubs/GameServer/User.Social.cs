@@ -1,0 +1,66 @@
+// Stand-in for the game's server: what one account keeps for plunder, guilds and mail.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Schema.Data;
+
+namespace GameServer
+{
+    partial class User
+    {
+        /// <summary>Treasure aboard on the voyage home from a raid, and the voyage's ticks (UTC).</summary>
+        public int Treasure;
+        public long VoyageBegin;
+        public long VoyageEnd;
+        /// <summary>Treasure brought home this season.</summary>
+        public long PlunderTotal;
+
+        public Guild Guild;
+        public Schema.Enums.GuildGrade.Type GuildGrade;
+
+        /// <summary>A new account finds one welcome mail with an attachment in its mailbox.</summary>
+        public readonly List<Mail> Mails = new List<Mail> { new Mail { UID = 1, Type = Schema.Enums.Mail.Type.Normal, Attach = 1 } };
+
+        /// <summary>
+        /// The crew other players meet: the first ship of the table (id 1, room for 5) with the
+        /// account's first pirates aboard.
+        /// </summary>
+        public Preset Crew(int count = 5)
+        {
+            var preset = new Preset { Id = 1, Slot = 1, CaptainUID = Pirates.Count > 0 ? Pirates[0].UID : 0 };
+            preset.AllCharacters.AddRange(Pirates.Take(count));
+            foreach (Character pirate in preset.AllCharacters)
+                preset.Characters.Add(new Preset.ShipChracter { uid = pirate.UID, tableID = pirate.Id, lv = 1 });
+            return preset;
+        }
+
+        /// <summary>The crew the colosseum sends out: the same, in the colosseum's preset slot (4).</summary>
+        public Preset ColosseumCrew()
+        {
+            Preset preset = Crew();
+            preset.Slot = 4;
+            return preset;
+        }
+    }
+
+    /// <summary>
+    /// A guild kept in the server's memory: its members with their grades, the players asking to
+    /// join and the players it invited (with who invited them).
+    /// </summary>
+    class Guild
+    {
+        public int No;
+        public string Name;
+        public int Level = 1;
+        public int JoinLevel;
+        public bool Public;
+        public readonly List<User> Members = new List<User>();
+        public readonly List<User> Applicants = new List<User>();
+        public readonly Dictionary<User, User> Invited = new Dictionary<User, User>();
+
+        public User Master
+        {
+            get { return Members.Find(m => m.GuildGrade == Schema.Enums.GuildGrade.Type.Captin) ?? Members[0]; }
+        }
+    }
+}

@@ -1,0 +1,276 @@
+using System;
+using System.Linq;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The harbour's options, rewards, shop, rename, achievements, missions and guide, opened by the
+    // harbour menu and the resource bar, their requests answered by the game server stand-in.
+    [Collection("StandIn")]
+    public class HarbourTests : IDisposable
+    {
+        readonly GameServer.Server server;
+        readonly UserDataManager user;
+        readonly UI.InPortPanel harbour;
+
+        // A fresh account logged in to its own server stand-in, the harbour menu shown.
+        public HarbourTests()
+        {
+            StandIn.Boot("HarbourTests");
+            new GameObject("Config").AddComponent<Config>().Load();
+            new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
+            UserDataManager.Instance = user;
+            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
+            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
+            AuthenticationManager.MainPlatform = Authentication.Google.Load();
+            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+            Override.Achievements.Achievement.Load(null);
+            int port = StandIn.FreePort();
+            server = new GameServer.Server(port);
+            server.Start();
+            // the manager hands the replies to the client's modules
+            NetworkManager.Instance.Reset();
+            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = "harbour-test" });
+            Galrolio.Network.Connect("127.0.0.1", port);
+            Until(() => user.Missions != null);
+            harbour = UIManager.Instance.Show<UI.InPortPanel>();
+        }
+
+        public void Dispose()
+        {
+            Galrolio.Network.Clear();
+            server.Stop();
+        }
+
+        // Frames, with time for the server's replies, until done.
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++)
+            {
+                Runtime.Frame();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        static T Panel<T>() where T : MonoBehaviour
+        {
+            T panel;
+            Assert.True(UIManager.Instance.TryGetPanel(out panel), typeof(T).Name + " is not shown");
+            return panel;
+        }
+
+        static string[] Texts(Component panel) =>
+            panel.GetComponentsInChildren<UnityEngine.UI.Text>().Select(text => text.text).ToArray();
+
+        // The popup on top, and its style.
+        static UI.Popup.DefualtPopupStyle Popup()
+        {
+            var popup = UnityEngine.Object.FindObjectsOfType<UI.UIPopup>().Last();
+            return popup.GetComponentsInChildren<UI.Popup.DefualtPopupStyle>().Single();
+        }
+
+        static void Field<T>(object target, string name, T value) =>
+            target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(target, value);
+
+        static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(target);
+
+        // ---- options
+
+        [Fact]
+        public void OptionTogglesKeepTheSoundAndTheCannonMode()
+        {
+            ClientOption.Instance.EffectSound = true;
+            ClientOption.Instance.cannonMode = Enums.Ingame.CannonMode.Point;
+            harbour.OnClickOption();
+            var option = Panel<UI.OptionPanel>();
+
+            Field<UnityEngine.UI.Toggle>(option, "EffectSoundToggle").isOn = false;
+            Assert.False(ClientOption.Instance.EffectSound);
+
+            Assert.Equal(0, StandIn.Popups());
+            Field<UnityEngine.UI.Toggle>(option, "CannonModeToggle").isOn = true;
+            Assert.Equal(Enums.Ingame.CannonMode.Normal, ClientOption.Instance.cannonMode);
+            Assert.Contains("Normal cannon mode", Texts(Popup()));
+
+            ClientOption.Load();
+            Assert.False(ClientOption.Instance.EffectSound);
+        }
+
+        [Fact]
+        public void ALanguageButtonSwitchesTheLanguage()
+        {
+            ClientOption.Instance.Language = SystemLanguage.Korean;
+            harbour.OnClickOption();
+            Field<UI.OptionPanelLanguageButton[]>(Panel<UI.OptionPanel>(), "langugeList")[1].OnClickButton();
+
+            Assert.Equal(SystemLanguage.English, ClientOption.Instance.Language);
+            Assert.Equal("English", Field<UnityEngine.UI.Text>(Panel<UI.OptionPanel>(), "langugeButton").text);
+        }
+
+        [Fact]
+        public void TheCouponSendsItsCodeAndClosesItsMenu()
+        {
+            harbour.OnClickOption();
+            var option = Panel<UI.OptionPanel>();
+            option.OnCouponClick();
+            Field<UnityEngine.UI.Text>(option, "CouponText").text = "AHOY2024";
+            using (var wire = new Wire())
+            {
+                option.OnCouponConfirmClick();
+                Assert.Equal("AHOY2024", wire.Next<Message.Module.Synchronize.RewardCoupon>().Code);
+            }
+            Assert.False(Field<GameObject>(option, "CouponMenu").activeSelf);
+        }
+
+        // ---- rewards
+
+        [Fact]
+        public void TheTimeLeapTakesEveryDayOfTheDailyReward()
+        {
+            // as the port scene shows it
+            UIManager.Instance.Show<UI.TodayReward>().InitDaily(GlobalSave.Instance.DailyId, GlobalSave.Instance.DailyDay);
+            Runtime.Frame();
+            var daily = Panel<UI.TodayReward>();
+            var days = daily.GetComponentsInChildren<UI.RewardSlot>();
+            Assert.Equal(7, days.Length);
+            Assert.Equal("Day 7", Field<UnityEngine.UI.Text>(days[6], "nameText").text);
+
+            daily.OnAllGetBtn();
+            Popup().PlayButtonEvent(0);
+            Until(() => !Field<GameObject>(daily, "AllGetBtn").activeSelf);
+            Assert.All(days, day => Assert.True(Field<GameObject>(day, "getAlready").activeSelf));
+        }
+
+        [Fact]
+        public void TheCashRewardShowsTheDaysCard()
+        {
+            harbour.OnClickCashReward();
+            var cash = Panel<UI.CashReward>();
+            Assert.Single(cash.GetComponentsInChildren<UI.UICoinItem>());
+            Assert.Contains("0 days left", Texts(cash));
+        }
+
+        [Fact]
+        public void TheBountySeasonShowsTheTopRanksRewards()
+        {
+            harbour.OnClickWantedReward();
+            var season = Panel<UI.WantedRewardPanel>();
+            Assert.Equal(2, season.GetComponentsInChildren<UI.UICoin2D>().Length);
+
+            season.OnClickCoin(1);
+            Assert.Contains("Cutlass", Texts(Panel<UI.SimpleCardInfoPanel>()));
+        }
+
+        // ---- shop and currencies
+
+        [Fact]
+        public void ThePlusButtonsOpenTheShopOnTheirPage()
+        {
+            var bar = UIManager.Instance.Show<UI.ResourcePanel>();
+            bar.RudderPlusClick();
+            var pages = Field<Transform>(Panel<UI.PirateCoinShopPanel>(), "pages");
+            Assert.Equal(new[] { "Rudder" }, Enumerable.Range(0, pages.childCount).Select(pages.GetChild)
+                .Where(page => page.gameObject.activeSelf).Select(page => page.name));
+        }
+
+        [Fact]
+        public void ThePlatinumPackShowsItsCards()
+        {
+            harbour.OnClickPlatinumPack();
+            var pack = Panel<UI.RetryBoostPanel>();
+            Assert.Equal(2, pack.GetComponentsInChildren<UI.UICoin2D>().Length);
+            Assert.Contains("Platinum pack", Texts(pack));
+        }
+
+        [Fact]
+        public void TheFirstNameIsFreeAndARenameNeedsGems()
+        {
+            var bar = UIManager.Instance.Show<UI.ResourcePanel>();
+            bar.OnClickProfileNameChange();
+            var field = Panel<UI.RenamePopup>().GetComponentInChildren<UnityEngine.UI.InputField>();
+            field.text = "Blackbeard";
+            Panel<UI.RenamePopup>().OnClickOK();
+            Until(() => user.UserName == "Blackbeard");
+            Assert.Contains("Blackbeard", Texts(bar));
+
+            bar.OnClickProfileNameChange();
+            var rename = Panel<UI.RenamePopup>();
+            rename.GetComponentInChildren<UnityEngine.UI.InputField>().text = "Redbeard";
+            rename.OnClickOK();
+            Assert.Contains("Not enough gems to rename", Texts(Popup()));
+            UnityEngine.Object.FindObjectOfType<UI.UIPopup>().ClosePopup();
+            Runtime.Frame();
+
+            user.SetCashMoney(Config.NameChange.User);
+            rename.OnClickOK();
+            Assert.Contains("Rename for 100 gems?", Texts(Popup()));
+            Popup().PlayButtonEvent(0);
+            Until(() => user.UserName == "Redbeard");
+        }
+
+        [Fact]
+        public void ARenameRefusesAnEmptyOrShortName()
+        {
+            user.UserName = "Blackbeard";
+            user.SetCashMoney(Config.NameChange.User);
+            UIManager.Instance.Show<UI.ResourcePanel>().OnClickProfileNameChange();
+            var rename = Panel<UI.RenamePopup>();
+            using (var wire = new Wire())
+            {
+                rename.GetComponentInChildren<UnityEngine.UI.InputField>().text = "";
+                rename.OnClickOK();
+                Assert.Equal(0, StandIn.Popups());
+
+                rename.GetComponentInChildren<UnityEngine.UI.InputField>().text = "R";
+                rename.OnClickOK();
+                Assert.Contains("Names are 2 to 12 letters", Texts(Popup()));
+                Assert.False(wire.Sent<Message.Module.Shop.ChangeName>());
+            }
+        }
+
+        // ---- achievements, missions, guide
+
+        [Fact]
+        public void AchievementsListTheStepOfEachRule()
+        {
+            harbour.OnClickAchievements();
+            var rows = Panel<UI.AchievementsPanel>().GetComponentsInChildren<UI.AchievementInfo>();
+            Assert.Equal(2, rows.Length);
+            Assert.All(rows, row => Assert.Equal("0 / 1", Field<UnityEngine.UI.Text>(row, "scoreText").text));
+        }
+
+        [Fact]
+        public void MissionsListTheAccountsDailyMissions()
+        {
+            harbour.OnClickMissions();
+            var panel = Panel<UI.AchievementsPanel>();
+            Assert.Equal(2, panel.GetComponentsInChildren<UI.AchievementInfo>().Length);
+            Assert.Contains("Daily missions", Texts(panel));
+        }
+
+        [Fact]
+        public void AGuidePlaysItsStageEvent()
+        {
+            var guide = UIManager.Instance.Show<UI.GuidePanel>();
+            guide.Init();
+            var ship = guide.GetComponentsInChildren<GuideInfo>().Single(info => info.gType == Enums.Ingame.Guide.BuyShip);
+            ship.OnGuideBtn();
+            Assert.True(StageEventManager.Instance.IsRunning);
+        }
+
+        [Fact]
+        public void TheBountyInfoShowsTheRankAndTheNextThreshold()
+        {
+            UIManager.Instance.Show<UI.ResourcePanel>().OnClickWantedPointInfoButton();
+            var texts = Texts(Panel<UI.WantedPointInfoPanel>());
+            Assert.Contains("Rookie", texts);
+            Assert.Contains("100", texts);
+        }
+    }
+}

@@ -1,0 +1,381 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The map tool, the world map and its battles, and replays, each reached from the harbour as
+    // the Player reaches them, against the game server stand-in.
+    [Collection("StandIn")]
+    public class MapAndBattleTests
+    {
+        static void Until(Func<bool> done, int frames = 600)
+        {
+            for (int i = 0; i < frames && !done(); i++)
+            {
+                Runtime.Frame();
+                Thread.Sleep(2);
+            }
+        }
+
+        // The harbour, reached as the Player reaches it (the boot script's commands), signed in to
+        // a server stand-in on a free port (the server a player picks in the server selection).
+        static void WithHarbour(Action job)
+        {
+            int port = StandIn.FreePort();
+            var server = new GameServer.Server(port);
+            server.Start();
+            try
+            {
+                string persistent = Path.Combine(Path.GetTempPath(), "MapAndBattleTests", System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
+                if (Directory.Exists(persistent))
+                    Directory.Delete(persistent, true);
+                Runtime.Boot(persistent, StandIn.AssetBundlesDir(), 1f / 30f);
+                foreach (var old in Runtime.Roots())
+                    UnityEngine.Object.Destroy(old);
+                Runtime.Frame();
+                Time.fixedDeltaTime = 0.04f;
+                NetworkManager.Instance.Reset();
+                NetworkManager.networkIP = "127.0.0.1";
+                NetworkManager.port = port;
+                UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
+                Runtime.LoadScene("TitleScene");
+                Wait(18);
+                Click("Download");
+                // The terms are asked once (an earlier test may have taken them already).
+                Until(() => Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+                if (Find("AgreeToggle") != null)
+                {
+                    Click("AgreeToggle");
+                    Click("buttonImage");
+                }
+                Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+                Assert.True(UIManager.Instance.TryGetPanel(out UI.InPortPanel _), "stopped in " + Runtime.ActiveScene);
+                job();
+            }
+            finally
+            {
+                NetworkManager.Instance.Reset();
+                NetworkManager.networkIP = string.Empty;
+                server.Stop();
+            }
+        }
+
+        // Frames for that many seconds of play, at the pace of the clock (replies take real time).
+        static void Wait(float seconds)
+        {
+            for (int i = 0; i < seconds * 30; i++)
+            {
+                Runtime.Frame();
+                if (i % 10 == 0)
+                    Thread.Sleep(5);
+            }
+        }
+
+        // The active object of that name or path ending, a clickable one first.
+        static GameObject Find(string name)
+        {
+            GameObject found = null;
+            foreach (var go in Runtime.Objects)
+            {
+                if ((go.name != name && !Runtime.PathOf(go).EndsWith("/" + name)) || !go.activeInHierarchy)
+                    continue;
+                if (go.GetComponent<UnityEngine.EventSystems.IPointerClickHandler>() != null)
+                    return go;
+                found = found ?? go;
+            }
+            return found;
+        }
+
+        // A click on the active button or toggle of that name, as the Player's `click`.
+        static void Click(string name)
+        {
+            GameObject target = Find(name);
+            Assert.True(target != null, "no " + name);
+            UnityEngine.EventSystems.EventSystem.StandInClick(target);
+            Runtime.Frame();
+        }
+
+        // A tap on the screen where the scene's camera shows that world point, as the Player's `tap`.
+        static void Tap(Vector3 world)
+        {
+            Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(world));
+            do
+                Runtime.Frame();
+            while (Input.StandInBusy);
+        }
+
+        static T Panel<T>() where T : MonoBehaviour
+        {
+            T panel;
+            Assert.True(UIManager.Instance.TryGetPanel(out panel), typeof(T).Name);
+            return panel;
+        }
+
+        static void OpenMapTool()
+        {
+            Click("MapTool");
+            Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _));
+        }
+
+        // Harbour -> world map -> the enemy ship the server placed -> its battle.
+        static Scene.InGameScene StartRegionBattle()
+        {
+            Click("WorldMap");
+            Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0);
+            Tap(UnityEngine.Object.FindObjectsOfType<WorldmapShip>()[0].transform.position);
+            Assert.Equal("Coast raider", Find("enemyNameText").GetComponent<UnityEngine.UI.Text>().text);
+            Click("Start");
+            Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
+            StandIn.Frames(30);
+            return Scene.InGameScene.Instance;
+        }
+
+        // Each pirate left aboard, loaded from the deck and fired at the enemy deck by a tap in
+        // point mode, until the battle is over.
+        static void FireTheCrew(Scene.InGameScene battle)
+        {
+            Click("CannonMode");
+            for (int i = 0; i < 5 && battle.GetState() == Scene.InGameScene.GameState.Battle; i++)
+            {
+                GameObject slot = Find("DeckCoinSlot" + i);
+                if (slot == null)
+                    continue;
+                UnityEngine.EventSystems.EventSystem.StandInClick(slot);
+                Tap(battle.enemyShip.GetPos() + new Vector2(0, 0.5f));
+                StandIn.Frames(60);
+            }
+            Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle, 6000);
+        }
+
+        [Fact]
+        public void MapToolBoardsTheCrewAndLeavingSavesTheShipIntoThePreset()
+        {
+            WithHarbour(() =>
+            {
+                OpenMapTool();
+                var ship = Scene.MapToolScene.Instance.GetMyShip();
+                Assert.Equal(2, ship.GetCharactersInShip().Count);
+
+                Click("Crew");
+                Click("AutoBoarding");
+                Assert.Equal(5, ship.GetCharactersInShip().Count);
+                Assert.Equal(5, UserDataManager.Instance.BoardingCharacterDatas.Count);
+
+                Click("MapToolCharacterListPanel(Clone)/Back");
+                Click("MaptoolMainPanel(Clone)/Back");
+                Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+                Assert.Equal(5, UserDataManager.Instance.ShipPresets[1].AllCharacters.Count);
+                Assert.Same(UserDataManager.Instance.ShipPresets[1], UserDataManager.Instance.ShipDeployData);
+            });
+        }
+
+        [Fact]
+        public void ChoosingAnotherPresetSavesTheEditedOne()
+        {
+            WithHarbour(() =>
+            {
+                OpenMapTool();
+                Click("Crew");
+                Click("AutoBoarding");
+                Click("MapToolCharacterListPanel(Clone)/Back");
+
+                Click("DeckSlots1");
+                Assert.Equal(2, UserDataManager.Instance.SelectedPresetSlot);
+                Assert.Equal(5, UserDataManager.Instance.ShipPresets[1].Characters.Count);
+            });
+        }
+
+        [Fact]
+        public void MapToolBuysAShipThroughTheServer()
+        {
+            WithHarbour(() =>
+            {
+                OpenMapTool();
+                Click("Ship");
+                var brig = UnityEngine.Object.FindObjectsOfType<UI.UIShipSlot>().First(slot => slot.GetTableId() == 2);
+                UnityEngine.EventSystems.EventSystem.StandInClick(brig.transform.Find("shipName").gameObject);
+                var info = Panel<UI.MapToolShipInfoPanel>();
+                Assert.True(info.transform.Find("BuyState").gameObject.activeSelf);
+
+                Click("okBtn");
+                Assert.Equal("Buy this ship for 5000 gold?", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
+                Click("Ok");
+                Until(() => UserDataManager.Instance.haveShips.Contains(2));
+                Assert.Contains(2, UserDataManager.Instance.haveShips);
+                Assert.False(info.transform.Find("BuyState").gameObject.activeSelf);
+            });
+        }
+
+        [Fact]
+        public void MapToolPlacesATrapAndADecorationOnTheDeck()
+        {
+            WithHarbour(() =>
+            {
+                OpenMapTool();
+                var ship = Scene.MapToolScene.Instance.GetMyShip();
+                Click("Traps");
+                Click("mapObjectImage");
+                Panel<UI.MapToolEditPanel>();
+                Click("Done");
+                Assert.Single(ship.GetObjectInShip());
+                Assert.Single(UserDataManager.Instance.ShipDeploySerialData.MapObjs);
+
+                Click("Decorations");
+                Click("priceImageText");
+                // Not owned: the move handle shows its price.
+                Assert.Equal("100", Find("UIObjectMove(Clone)/priceImageText/text").GetComponent<UnityEngine.UI.Text>().text);
+                Click("Done");
+                Assert.Single(UserDataManager.Instance.ShipDeploySerialData.DecoObjs);
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.UIObjectMove _));
+            });
+        }
+
+        [Fact]
+        public void ATapInPointModeFiresAPirateButNotFromTheBottomOfTheScreen()
+        {
+            WithHarbour(() =>
+            {
+                var battle = StartRegionBattle();
+                var cannon = battle.myShip.CharacterCannon;
+                Click("CannonMode");
+                Click("DeckCoinSlot0");
+                Assert.True(cannon.IsLoaded);
+
+                // The bottom fifth of the screen reloads the pirate instead of firing it.
+                Vector3 low = CameraManager.GetMainCamera().WorldToScreenPoint(battle.enemyShip.GetPos());
+                Input.StandInTap(new Vector2(low.x, 100));
+                do
+                    Runtime.Frame();
+                while (Input.StandInBusy);
+                Assert.True(cannon.IsLoaded);
+                Assert.DoesNotContain(battle.myShip.GetCharactersInShip(), c => c.GetIsFiring());
+
+                Tap(battle.enemyShip.GetPos() + new Vector2(0, 0.5f));
+                Assert.False(cannon.IsLoaded);
+                Assert.Contains(battle.myShip.GetCharactersInShip(), c => c.GetIsFiring());
+            });
+        }
+
+        [Fact]
+        public void ADragBackFromTheCannonFiresAPirate()
+        {
+            WithHarbour(() =>
+            {
+                var battle = StartRegionBattle();
+                var cannon = battle.myShip.CharacterCannon;
+                Click("DeckCoinSlot0");
+                // A tap away from the cannon puts the deck away; the move button brings the
+                // camera back to the cannon.
+                Tap(battle.enemyShip.GetPos());
+                Click("moveButton");
+                StandIn.Frames(60);
+
+                Vector3 at = CameraManager.GetMainCamera().WorldToScreenPoint(cannon.transform.position);
+                Input.StandInDrag(at, at + new Vector3(-200, -150, 0), 15);
+                do
+                    Runtime.Frame();
+                while (Input.StandInBusy);
+                Assert.False(cannon.IsLoaded);
+                StandIn.Frames(10);
+                Assert.Contains(CharacterManager.Instance.CharacterList, c => c != null && c.GetCurTeam() == Enums.Pirate.Team.Player && c.GetIsFiring());
+            });
+        }
+
+        [Fact]
+        public void AWonBattleGoesBackToTheWorldMapAndOnToTheHarbour()
+        {
+            WithHarbour(() =>
+            {
+                OpenMapTool();
+                Click("Crew");
+                Click("AutoBoarding");
+                Click("MapToolCharacterListPanel(Clone)/Back");
+                Click("MaptoolMainPanel(Clone)/Back");
+                Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+
+                var battle = StartRegionBattle();
+                FireTheCrew(battle);
+                Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
+                Panel<UI.ClearPanel>();
+
+                Click("Ok");
+                Until(() => Scene.WorldmapScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.RegionPanel _));
+                Click("Cloud");
+                Click("Port");
+                Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+            });
+        }
+
+        [Fact]
+        public void ALostBattleShowsTheDefeatAndClosesToTheWorldMap()
+        {
+            WithHarbour(() =>
+            {
+                var battle = StartRegionBattle();
+                FireTheCrew(battle);
+                Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
+                Panel<UI.UILose>();
+
+                Click("Close");
+                Until(() => Scene.WorldmapScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.WorldMapPanel _));
+            });
+        }
+
+        [Fact]
+        public void AReplayPlaysTheRecordedShotAndItsBackLeadsToTheHarbour()
+        {
+            WithHarbour(() =>
+            {
+                var record = new SerialData.ReplayData
+                {
+                    myShip = ShipMap.LoadShipMap("myship"),
+                    enemyShip = ShipMap.LoadShipMap("RegionEnemy_1"),
+                    randSeed = 7,
+                    Actions = new System.Collections.Generic.List<SerialData.ReplayData.ReplayAction>
+                    {
+                        new SerialData.ReplayData.ReplayAction { time = 0.2f, type = Replay.ActionType.LoadCharacter, values1 = 1 },
+                        new SerialData.ReplayData.ReplayAction { time = 0.4f, type = Replay.ActionType.FireCharacter, values3 = 1600, values4 = 10 },
+                    },
+                };
+                ReplayManager.Instance.LoadReplayData(record);
+                Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
+                var replay = Scene.InGameScene.Instance;
+                Assert.Equal(Enums.Ingame.GameMode.RegionReplayPVP, replay.CurMode);
+                Panel<UI.UIReplayPanel>();
+
+                StandIn.Frames(30);
+                Assert.Contains(replay.myShip.GetCharactersInShip(), c => c.GetUID() == 1 && c.GetIsFiring());
+
+                Click("UIReplayPanel(Clone)/Back");
+                Assert.Equal("Leave the replay?", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
+                Click("Ok");
+                Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+            });
+        }
+
+        [Fact]
+        public void OutOfGunpowderTheRechargeGoesToTheServerAndTheFightGoesOn()
+        {
+            WithHarbour(() =>
+            {
+                var battle = StartRegionBattle();
+                UserDataManager.Instance.GunpowderCost = 0;
+                StandIn.Frames(5);
+                Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
+                Panel<UI.UILose>();
+
+                Click("GunPowderBtn");
+                Until(() => battle.GetState() == Scene.InGameScene.GameState.Battle);
+                Assert.Equal(Scene.InGameScene.GameState.Battle, battle.GetState());
+                Assert.Equal(300, (int)UserDataManager.Instance.GunpowderCost);
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.UILose _));
+                Panel<UI.InGameDeckPanel>();
+            });
+        }
+    }
+}

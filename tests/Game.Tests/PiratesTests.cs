@@ -1,0 +1,334 @@
+using System;
+using System.Linq;
+using System.Threading;
+using UI;
+using UI.PiratesManage;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The crew screen and its sub panels, the training ground, the ship upgrade and the map tool's
+    // cannon and trap upgrades, opened from the harbour menu; each request goes to the game server
+    // stand-in and its reply comes back through the client's handler. The account starts with the
+    // server's pirates: the preset's crew (uid 1, 2 Deckhand, 3 and 5 Gunner, 4 Lancer of grade 3),
+    // the spares 6 Deckhand and 7 Gunner, and the Cutlasses 8 and 9.
+    [Collection("StandIn")]
+    public class PiratesTests : IDisposable
+    {
+        readonly GameServer.Server server;
+        readonly UserDataManager user;
+        readonly InPortPanel harbour;
+
+        // A fresh account logged in to its own server stand-in, the harbour menu shown.
+        public PiratesTests()
+        {
+            StandIn.Boot("PiratesTests");
+            new GameObject("Config").AddComponent<Config>().Load();
+            new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
+            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
+            UserDataManager.Instance = user;
+            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
+            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
+            AuthenticationManager.MainPlatform = Authentication.Google.Load();
+            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+            Override.Achievements.Achievement.Load(null);
+            int port = StandIn.FreePort();
+            server = new GameServer.Server(port);
+            server.Start();
+            Galrolio.Network.Clear();
+            NetworkManager.networkIP = "127.0.0.1";
+            NetworkManager.port = port;
+            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = "pirates-test" });
+            Galrolio.Network.Connect("127.0.0.1", port);
+            // the manager hands the replies to the client's handlers
+            NetworkManager.Instance.ToString();
+            Until(() => user.OnLogin);
+            harbour = UIManager.Instance.Show<InPortPanel>();
+        }
+
+        public void Dispose()
+        {
+            Galrolio.Network.Clear();
+            NetworkManager.networkIP = string.Empty;
+            Galrolio.Authentication.Idx = 0;
+            server.Stop();
+        }
+
+        // Frames, with time for the server's replies, until done.
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++)
+            {
+                Runtime.Frame();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        static T Panel<T>() where T : MonoBehaviour
+        {
+            T panel;
+            Assert.True(UIManager.Instance.TryGetPanel(out panel), typeof(T).Name + " is not shown");
+            return panel;
+        }
+
+        static string[] Texts(Component panel) =>
+            panel.GetComponentsInChildren<UnityEngine.UI.Text>().Select(text => text.text).ToArray();
+
+        static GameObject Part(Component panel, string name) =>
+            (GameObject)panel.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(panel);
+
+        // Ok on the popup on top.
+        static void Confirm()
+        {
+            UnityEngine.Object.FindObjectsOfType<UIPopup>().Last().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
+        }
+
+        // The slots a panel made for its list (the template it copies holds no card).
+        static T[] Slots<T>(Component panel) where T : UICoinSlot =>
+            panel.GetComponentsInChildren<T>().Where(slot => slot.Data != null).ToArray();
+
+        static T[] ItemSlots<T>(Component panel) where T : UICoinItemSlot =>
+            panel.GetComponentsInChildren<T>().Where(slot => slot.Data != null).ToArray();
+
+        // The crew list, then the pirate of that uid shown.
+        PiratesManagePanel Crew(int uid)
+        {
+            harbour.OnClickPirates();
+            var crew = Panel<PiratesManagePanel>();
+            crew.rightCharacterListTap.GetSlot(uid).OnClick();
+            return crew;
+        }
+
+        // ---- crew list, details, favourites
+
+        [Fact]
+        public void TheHarbourMenuOpensTheServersCrewAndBackLeavesAPiratesDetails()
+        {
+            harbour.OnClickPirates();
+            var crew = Panel<PiratesManagePanel>();
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7 }, crew.rightCharacterListTap.AcquireSlots.Select(slot => slot.Data.schemadata.UID));
+            Assert.Contains("7/50", Texts(crew));
+
+            crew.rightCharacterListTap.GetSlot(3).OnClick();
+            Assert.IsType<PirateInfoState>(crew.CurState);
+            Assert.Contains("Gunner", Texts(crew.rightCharacterInfoTap));
+
+            crew.OnClickPreState();
+            Assert.IsType<PirateListState>(crew.CurState);
+            Assert.True(crew.rightCharacterListTap.gameObject.activeInHierarchy);
+        }
+
+        [Fact]
+        public void AFavouriteIsMarkedAndUnmarkedThroughTheServer()
+        {
+            harbour.OnClickPirates();
+            var crew = Panel<PiratesManagePanel>();
+            crew.OnClickFavorite();
+            var slot = crew.rightCharacterListTap.GetSlot(2);
+
+            slot.OnClick();
+            Until(() => slot.Data.schemadata.Favorite);
+            Assert.True(slot.isSelected);
+            Assert.True(user.FavoriteCharacterDatas.ContainsKey(2));
+
+            slot.OnClick();
+            Until(() => !slot.Data.schemadata.Favorite);
+            Assert.False(slot.isSelected);
+            Assert.False(user.FavoriteCharacterDatas.ContainsKey(2));
+        }
+
+        // ---- combine, promotion, awakening
+
+        [Fact]
+        public void ACombineSpendsTheMaterialAndClosingShowsTheResult()
+        {
+            var crew = Crew(1);
+            crew.OnClickCombine();
+            var combine = Panel<PirateCombinePanel_New>();
+            var material = Slots<PirateCombineSlot_New>(combine).First();
+            int materialUid = material.Data.schemadata.UID;
+
+            material.OnClickSlot();
+            combine.OnClickConfirm();
+            Until(() => !user.CharacterDatas.ContainsKey(materialUid));
+            Assert.Empty(Slots<PirateCombineSlot_New>(combine));
+
+            combine.OnClickClose();
+            Assert.IsType<PirateInfoState>(crew.CurState);
+            Assert.Equal(1, crew.leftCurrentCharacterInfoTap.data.schemadata.UID);
+            Assert.Null(crew.rightCharacterListTap.GetSlot(materialUid));
+        }
+
+        [Fact]
+        public void APromotionRaisesTheGradeAndAsksForTheNextGradesPrice()
+        {
+            var crew = Crew(1);
+            crew.OnClickEvolution();
+            var evolution = Panel<PirateEvolutionPanel_New>();
+            var material = Slots<PirateEvolutionSlot_New>(evolution).First();
+            int materialUid = material.Data.schemadata.UID;
+
+            material.OnClickSlot();
+            evolution.OnClickConfirm();
+            Until(() => user.GetCharacterData(1).Data.Rank.Grade == 2);
+            Until(() => Texts(evolution).Contains("2000"));
+            Assert.False(user.CharacterDatas.ContainsKey(materialUid));
+
+            evolution.OnClickClose();
+            Assert.IsType<PirateListState>(crew.CurState);
+        }
+
+        [Fact]
+        public void TheAwakeningListHoldsGradeThreeAndAnAwakeningRollsBackToTheOneBefore()
+        {
+            var crew = Crew(1);
+            crew.OnClickAwake();
+            var shown = crew.rightCharacterListTap.AcquireSlots.Where(slot => slot.gameObject.activeSelf).ToArray();
+            Assert.Equal(4, shown.Single().Data.schemadata.UID);
+
+            shown[0].OnClick();
+            var awake = Panel<PirateAwakePanel_New>();
+            var pirate = user.GetCharacterData(4).SchemaData;
+            awake.OnClickConfirm();
+            Confirm();
+            Until(() => pirate.Awake == 1 && !Part(awake, "buttonCorver").activeSelf);
+            Assert.False(Part(awake, "rollbackButton").activeSelf);
+
+            awake.OnClickConfirm();
+            Confirm();
+            Until(() => pirate.Awake == 2 && Part(awake, "rollbackButton").activeSelf);
+
+            awake.OnClickRollback();
+            Confirm();
+            Until(() => pirate.Awake == 1 && !Part(awake, "buttonCorver").activeSelf);
+            Assert.False(Part(awake, "rollbackButton").activeSelf);
+        }
+
+        // ---- equipment and its rank
+
+        [Fact]
+        public void AWeaponOfThePiratesClassIsWornAndLeavesTheItems()
+        {
+            var crew = Crew(1);
+            crew.OnClickEquipItem();
+            var equip = Panel<PirateItemEquipPanel_New>();
+            var items = ItemSlots<PirateItemEquipItemSlot_New>(equip);
+            Assert.Equal(2, items.Length);
+
+            items[0].OnClickSlot();
+            Panel<SimpleCardInfoPanel>().OnClickEquip();
+            Until(() => user.GetCharacterData(1).Data.Weaphon != null);
+            Assert.Single(user.ItemDatas.List, pair => pair.value != null);
+            Assert.Single(ItemSlots<PirateItemEquipItemSlot_New>(equip));
+            Assert.Contains("Cutlass", Texts(equip));
+        }
+
+        [Fact]
+        public void AWeaponOfAnotherClassCannotBeWorn()
+        {
+            var crew = Crew(3);
+            crew.OnClickEquipItem();
+            ItemSlots<PirateItemEquipItemSlot_New>(Panel<PirateItemEquipPanel_New>())[0].OnClickSlot();
+            Assert.False(Part(Panel<SimpleCardInfoPanel>(), "equipButton").activeSelf);
+        }
+
+        [Fact]
+        public void AWornWeaponsRankGoesUpForACopyButNotWithoutTheGold()
+        {
+            var crew = Crew(1);
+            crew.OnClickEquipItem();
+            var equip = Panel<PirateItemEquipPanel_New>();
+            ItemSlots<PirateItemEquipItemSlot_New>(equip)[0].OnClickSlot();
+            Panel<SimpleCardInfoPanel>().OnClickEquip();
+            Until(() => user.GetCharacterData(1).Data.Weaphon != null);
+
+            // the other copy against the one worn, then the worn one's card
+            ItemSlots<PirateItemEquipItemSlot_New>(equip)[0].OnClickSlot();
+            Panel<CardComparePanel>().GetComponentsInChildren<ItemInfo>()[0].OnClick();
+            Panel<SimpleCardInfoPanel>().OnClickItemEvolution();
+            var evolution = Panel<ItemEvolutionPanel>();
+            var material = ItemSlots<ItemEvolutionSlot>(evolution).Single();
+            material.OnClickSlot();
+
+            user.GameMoney = 499;
+            evolution.OnClickConfirm();
+            Assert.Equal(1, StandIn.Popups());
+            Assert.False(Part(evolution, "buttonCorver").activeSelf);
+
+            user.GameMoney = 500;
+            evolution.OnClickConfirm();
+            Until(() => user.ItemDatas.List.All(pair => pair.value == null));
+            Assert.Equal(2, user.GetCharacterData(1).SchemaData.WeaponRank);
+        }
+
+        // ---- training ground, ship, cannon, traps
+
+        [Fact]
+        public void TheTrainingGroundShowsItsSlotsAndTheMoney()
+        {
+            harbour.OnClickTraining();
+            Runtime.Frame();
+            var texts = Texts(Panel<PirateTrainingPanel>());
+            Assert.Contains("0/4", texts);
+            Assert.Contains("1000", texts);
+        }
+
+        [Fact]
+        public void TheShipUpgradeRaisesALevelForItsPriceAndRefusesWithoutIt()
+        {
+            harbour.OnClickShipUpgrade();
+            var ship = Panel<ShipUpgradePopup>();
+            Assert.False(UIManager.Instance.TryGetPanel(out InPortPanel _));
+
+            ship.OnPowerClick();
+            Assert.Equal(2, user.CurrentShipMatchDatas.SchemaData.PowerLevel);
+            Assert.Equal(900, (int)user.GameMoney);
+            Assert.Contains("200", Texts(ship));
+
+            user.GameMoney = 50;
+            ship.OnAccuracyClick();
+            Assert.Equal(1, user.CurrentShipMatchDatas.SchemaData.AccuracyLevel);
+
+            ship.OnCloseClick();
+            Assert.True(UIManager.Instance.TryGetPanel(out InPortPanel _));
+        }
+
+        [Fact]
+        public void TheMapToolsCannonAndTrapUpgradesGoThroughTheServer()
+        {
+            // the root's pools and the pirate prefab the patch scene loads, for the ship's crew
+            var pools = new GameObject("Pools");
+            pools.AddComponent<CharacterPool>();
+            pools.AddComponent<MastThemePool>();
+            ResourceManagerNew.Instance.GlobalCharacter = ResourceManagerNew.Instance.Load("prefabs.unity3d", "Character") as GameObject;
+            SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
+            Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out MaptoolMainPanel _));
+
+            Panel<MaptoolMainPanel>().OnClickCannon();
+            var cannon = Panel<CannonUpgradePanel>();
+            Runtime.Frame();
+            for (int i = 0; i < 5; i++)
+                cannon.OnUpgradePower();
+            cannon.OnConfirm();
+            Confirm();
+            // no higher than the level's cannon row (5)
+            Until(() => user.CurrentShipMatchDatas.SchemaData.PowerLevel == 5);
+
+            cannon.OnBackBtn();
+            Panel<MaptoolMainPanel>().OnClickTrap();
+            var traps = Panel<MapToolMapObjectPanel>();
+            Runtime.Frame();
+            traps.OnUpgradeTap();
+            traps.GetComponentsInChildren<UIMapToolMapObjectSlot>().First(slot => slot.name.EndsWith("(Clone)")).OnClick();
+            var trap = Panel<ObjUpgradePanel>();
+            trap.OnConfirm();
+            Confirm();
+            Until(() => user.GetTrapLv(1) == 2);
+            Assert.Contains("200", Texts(trap));
+        }
+    }
+}

@@ -1,0 +1,412 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
+using UI;
+using UI.Communication;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Plunder, the colosseum, the community screen and the mailbox, driven through their panels;
+    // each request goes to the game server stand-in and its reply comes back through the
+    // client's handlers.
+    [Collection("StandIn")]
+    public class SocialTests : IDisposable
+    {
+        const string Account = "social-player";
+
+        class TestPlatform : AuthenticationManager.Platform
+        {
+            public override string GetUserId() => Account;
+            public override Schema.Enums.Platform.Type PlatformType() => Schema.Enums.Platform.Type.Android;
+        }
+
+        // Another session on the server: a raw socket that logs an account in and waits for the
+        // echo of each message it sends.
+        sealed class Session : IDisposable
+        {
+            readonly TcpClient client = new TcpClient();
+            readonly NetworkStream stream;
+
+            public Session(int port, string account, string name = null)
+            {
+                client.Connect("127.0.0.1", port);
+                stream = client.GetStream();
+                stream.ReadTimeout = 5000;
+                Send(new Message.Module.Authentication.Login { Id = account });
+                if (name != null)
+                    Send(new Message.Module.Play.TutorialNickName { Name = name });
+            }
+
+            static uint Hash(string name)
+            {
+                uint hash = 2166136261;
+                foreach (char c in name)
+                {
+                    hash ^= c;
+                    hash *= 16777619;
+                }
+                return hash;
+            }
+
+            public void Send(object msg)
+            {
+                var body = new MemoryStream();
+                new Client.Unity.Serializer().Serialize(body, msg);
+                var writer = new BinaryWriter(stream);
+                writer.Write((int)body.Length);
+                writer.Write(0u);
+                writer.Write(Hash(msg.GetType().FullName));
+                writer.Write(body.ToArray());
+                writer.Flush();
+                var reader = new BinaryReader(stream);
+                for (uint id = 0; id != Hash(msg.GetType().FullName);)
+                {
+                    int length = reader.ReadInt32();
+                    reader.ReadUInt32();
+                    id = reader.ReadUInt32();
+                    reader.ReadBytes(length);
+                }
+            }
+
+            public void Dispose()
+            {
+                client.Close();
+            }
+        }
+
+        readonly int port = StandIn.FreePort();
+        readonly GameServer.Server server;
+
+        public SocialTests()
+        {
+            StandIn.Boot("SocialTests");
+            new GameObject("Config").AddComponent<Config>().Load();
+            var root = new GameObject("Root");
+            root.AddComponent<GlobalSave>();
+            root.AddComponent<UserDataManager>();
+            root.AddComponent<AuthenticationManager>();
+            Scene.InGameScene.SceneOption = null;
+            server = new GameServer.Server(port);
+            server.Start();
+        }
+
+        public void Dispose()
+        {
+            NetworkManager.Instance.Reset();
+            server.Stop();
+        }
+
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++)
+            {
+                Runtime.Frame();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        // The player's login, as the patch scene makes it: the account's data and guild arrive.
+        UserDataManager Login()
+        {
+            AuthenticationManager.StovePlatform = AuthenticationManager.DevicePlatform = new TestPlatform();
+            Galrolio.Authentication.Idx = 0;
+            NetworkManager.Instance.Reset();
+            NetworkManager.networkIP = "127.0.0.1";
+            NetworkManager.port = port;
+            NetworkManager.Instance.NetworkStart();
+            Until(() => UserDataManager.Instance.OnLogin && UserDataManager.Instance.IsGuildDataReceived);
+            return UserDataManager.Instance;
+        }
+
+        static void Confirm()
+        {
+            UIManager.Instance.GetComponentsInChildren<UIPopup>().Last().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
+        }
+
+        static CommunicationPanel OpenCommunity(CommunicationPanel.Initer initer)
+        {
+            var panel = UIManager.Instance.Show<CommunicationPanel>();
+            panel.Init(initer, null);
+            return panel;
+        }
+
+        static T[] Shown<T>(Component panel) where T : Component
+        {
+            return panel.GetComponentsInChildren<T>().Where(c => c.name.EndsWith("(Clone)")).ToArray();
+        }
+
+        static void Press(CommunicationPanel panel, string label)
+        {
+            panel.GetComponentsInChildren<UI.Communication.Button>().Single(b => b.name == label).OnClick();
+        }
+
+        // ---- plunder
+
+        [Fact]
+        public void ASearchWithNoTreasureShowsTheIslandsOfThePlayersLevelAndTakingOneSailsHome()
+        {
+            var user = Login();
+            UIManager.Instance.Show<PlunderPanel>();
+            Until(() => user.PlunderFinishTime != DateTime.MinValue);
+            UIManager.Instance.Get<PlunderPanel>().OnSearch();
+            StandIn.Frames(2);
+            var islands = UIManager.Instance.Get<PlunderMapPanel>().GetComponentsInChildren<PlunderIsland>();
+            Assert.Equal(TableDataManager.GetMetadatas<Metadata.Plunder>().Cast<Metadata.Plunder>().Count(p => p.UserLv == user.UserLevel), islands.Length);
+
+            islands[0].OnClickInformation();
+            UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();
+            Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderFree);
+            Assert.True(Scene.InGameScene.SceneOption.PlunderFree.EffectStart);
+        }
+
+        [Fact]
+        public void WithTreasureAboardThePaidSearchListsTheOtherPlayersAndRaidingOneStartsTheBattle()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var earlier = new Session(port, Account))
+            {
+                earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
+                Login();
+                var plunder = UIManager.Instance.Show<PlunderPanel>();
+                Until(() => UserDataManager.Instance.PlunderFinishTime != DateTime.MinValue);
+                plunder.OnSearch();
+                Assert.False(UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
+
+                Confirm();
+                Until(() => UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
+                var ships = Shown<PlunderShip>(UIManager.Instance.Get<PlunderSearchPanel>());
+                Assert.Equal(new[] { "Blackbeard", "Raider 1", "Raider 2" }, ships.Select(s => s.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).First(t => t.Length > 1)));
+
+                ships[0].GetComponentInChildren<UICoin2D>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+                UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();
+                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderSearch);
+                Assert.Equal(5, Scene.InGameScene.SceneOption.PlunderSearch.plunderEnemyPreset.AllCharacters.Count);
+            }
+        }
+
+        [Fact]
+        public void ClearingARaidGoesThroughTheServerToTheFreeSail()
+        {
+            Login();
+            var scene = new GameObject("InGameScene").AddComponent<Scene.InGameScene>();
+            scene.CurMode = Enums.Ingame.GameMode.PlunderSearch;
+            Scene.InGameScene.SceneOption = new Scene.InGameScene.Option { Mode = Enums.Ingame.GameMode.PlunderSearch };
+            UIManager.Instance.Show<ClearPanel>().OnClickOk();
+            Assert.Equal(Enums.Ingame.GameMode.PlunderSearch, Scene.InGameScene.SceneOption.Mode);
+
+            Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderFree);
+            Assert.Equal(typeof(Scene.InGameScene.PlunderFreeInietr), Scene.InGameScene.SceneOption.IniterType);
+        }
+
+        // ---- colosseum
+
+        [Fact]
+        public void TheColosseumStartIsRefusedWithoutTicketsThenFightsTheOtherPlayersCrew()
+        {
+            using (new Session(port, "rival", "Blackbeard"))
+            {
+                var user = Login();
+                var colosseum = UIManager.Instance.Show<ColosseumInfoPanel>();
+                colosseum.Init();
+                Until(() => user.ColosseumFinishTime > DateTime.Now);
+                int tickets = user.Ticket;
+
+                user.Ticket = 0;
+                int popups = StandIn.Popups();
+                colosseum.OnClickStart();
+                Assert.Equal(popups + 1, StandIn.Popups());
+
+                user.Ticket = tickets;
+                colosseum.OnClickStart();
+                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.Colosseum);
+                Assert.Equal(tickets - 1, user.Ticket);
+                Assert.Equal(5, Scene.InGameScene.SceneOption.PVP.pvpEnemyPreset.Characters.Count);
+            }
+        }
+
+        [Fact]
+        public void ABoostIsRefusedWithoutHonorAndOtherwiseWaitsForTheServer()
+        {
+            var user = Login();
+            var colosseum = UIManager.Instance.Show<ColosseumInfoPanel>();
+            colosseum.Init();
+            var boost = TableDataManager.GetMetadata<Metadata.Boost>(Config.Colosseum.HonorBoost1);
+
+            user.Honor = boost.Honor - 1;
+            int popups = StandIn.Popups();
+            colosseum.OnClickBoostOpenButton(0);
+            Assert.Equal(popups + 1, StandIn.Popups());
+            Assert.False(UIManager.Instance.TryGetPanel(out NetworkPreWaitPanel _));
+
+            user.Honor = boost.Honor;
+            colosseum.OnClickBoostOpenButton(0);
+            Assert.True(UIManager.Instance.TryGetPanel(out NetworkPreWaitPanel _));
+            Until(() => !UIManager.Instance.TryGetPanel(out NetworkPreWaitPanel _));
+        }
+
+        // ---- community
+
+        [Fact]
+        public void CreatingAGuildMakesThePlayerTheCaptainOfItsRoster()
+        {
+            var user = Login();
+            var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+            community.OnClickGuildTap(true);
+            Press(community, "Create");
+            var create = UIManager.Instance.Get<CreateGuildPanel>();
+            create.GetComponentInChildren<UnityEngine.UI.InputField>(true).text = "Sea Dogs";
+            user.GameMoney = Config.Guild.CreateGold - 1;
+            int popups = StandIn.Popups();
+            create.OnClickCreate();
+            Assert.Equal(popups + 1, StandIn.Popups());
+
+            user.GameMoney = Config.Guild.CreateGold;
+            create.OnClickCreate();
+
+            Until(() => Shown<PlayerInfoSlot>(community).Length == 1);
+            Assert.Equal("Sea Dogs", user.GuildData.Name);
+            Assert.NotEqual(0, user.GuildData.No);
+            Assert.Equal(Schema.Enums.GuildGrade.Type.Captin, user.GuildMemberGrade);
+            Assert.Equal(user.UserIdx, Shown<PlayerInfoSlot>(community)[0].UserData.Idx);
+            Assert.False(UIManager.Instance.TryGetPanel(out CreateGuildPanel _));
+        }
+
+        // A guild the player made in an earlier session, which the rival (account 1) asked to join.
+        void GuildWithApplicant(Session rival, Session earlier)
+        {
+            earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs", JoinLevel = 1 });
+            rival.Send(new Message.Module.Guild.RequestJoin { GuildNo = 1 });
+        }
+
+        [Fact]
+        public void TheCaptainAcceptsAnApplicantIntoTheRoster()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var earlier = new Session(port, Account))
+            {
+                GuildWithApplicant(rival, earlier);
+                Login();
+                var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                community.OnClickGuildTap(true);
+                Until(() => Shown<PlayerInfoSlot>(community).Length == 1);
+
+                Press(community, "Applicants");
+                Until(() => Shown<PlayerInfoSlot>(community).Length == 1);
+                var applicant = Shown<PlayerInfoSlot>(community)[0];
+                Assert.Equal("Blackbeard", applicant.UserData.Name);
+                int popups = StandIn.Popups();
+                applicant.OnClickButton(1);
+                Until(() => applicant == null);
+                Assert.Equal(popups + 1, StandIn.Popups());
+
+                Press(community, "Members");
+                Assert.Equal(2, Shown<PlayerInfoSlot>(community).Length);
+            }
+        }
+
+        [Fact]
+        public void AJoinRequestFromAPlayerAlreadyInAGuildShowsAPopupAndTheirGuild()
+        {
+            using (var earlier = new Session(port, Account))
+            {
+                Login();
+                earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                community.OnClickGuildTap(true);
+                Until(() => Shown<GuildInfoSlot>(community).Length == 1);
+
+                int popups = StandIn.Popups();
+                Shown<GuildInfoSlot>(community)[0].OnClickButton(1);
+                Until(() => StandIn.Popups() == popups + 1);
+                Assert.Equal("Sea Dogs", UserDataManager.Instance.GuildData.Name);
+                Until(() => Shown<PlayerInfoSlot>(community).Length == 1);
+            }
+        }
+
+        [Fact]
+        public void TheCaptainDropsAMemberFromTheirProfile()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var earlier = new Session(port, Account))
+            {
+                GuildWithApplicant(rival, earlier);
+                earlier.Send(new Message.Module.Guild.AcceptJoin { Target = 1 });
+                Login();
+                var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                community.OnClickGuildTap(true);
+                Until(() => Shown<PlayerInfoSlot>(community).Length == 2);
+
+                var member = Shown<PlayerInfoSlot>(community).Single(s => s.UserData.Name == "Blackbeard");
+                member.OnClick();
+                UIManager.Instance.Get<PlayerInfoPanel>().OnClickMemberDropButton();
+                Confirm();
+                Until(() => member == null);
+            }
+        }
+
+        [Fact]
+        public void TheRankingsListThePlayersAndTheGuildsOfTheServer()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            {
+                rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                Login();
+                UIManager.Instance.Show<PlunderPanel>().OnClickRankButton();
+                var community = UIManager.Instance.Get<CommunicationPanel>();
+                Until(() => Shown<GuildInfoSlot>(community).Length == 1);
+                Assert.Equal("Sea Dogs", Shown<GuildInfoSlot>(community)[0].GuildData.Name);
+
+                community.OnClickWantedPointTap(true);
+                Until(() => Shown<PlayerInfoSlot>(community).Length == 3);
+                Assert.Contains(Shown<PlayerInfoSlot>(community), s => s.UserData.Name == "Blackbeard");
+            }
+        }
+
+        [Fact]
+        public void FriendsFollowedOnInstagramAreListedByTheServer()
+        {
+            using (new Session(port, "rival", "Blackbeard"))
+            {
+                Login();
+                var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                Instagram.InstagramAPI.Instance.AccessToken = string.Empty;
+                community.OnClickFriendTap(true);
+                Assert.Empty(Shown<State>(community).Where(s => s.isActiveAndEnabled));
+                community.RemoveTap<FriendTap>();
+
+                Instagram.InstagramAPI.Instance.AccessToken = "token";
+                community.OnClickFriendTap(true);
+                OptionPanel.OnInstagramFollow(Instagram.InstagramAPI.Instance, new[] { new Instagram.User { Id = "rival" } });
+                Until(() => Shown<PlayerInfoSlot>(community).Length == 1);
+                Assert.Equal("Blackbeard", Shown<PlayerInfoSlot>(community)[0].UserData.Name);
+                Instagram.InstagramAPI.Instance.AccessToken = string.Empty;
+            }
+        }
+
+        // ---- mail
+
+        [Fact]
+        public void OpeningTheWelcomeMailTakesItOutOfTheMailbox()
+        {
+            var user = Login();
+            var mail = UIManager.Instance.Show<UI.Mail.MailPanel>();
+            mail.Init();
+            Assert.True(Assert.Single(mail.CurTap.SlotList).Value.Data.Attach > 0);
+
+            mail.OnClickTap(2);
+            mail.OnClickOpen();
+            mail.OnClickTap(0);
+            Assert.Single(mail.CurTap.SlotList);
+
+            mail.OnClickOpen();
+            Until(() => mail.CurTap.SlotList.Count == 0);
+            Assert.Empty(user.NormalMailDatas);
+        }
+    }
+}
