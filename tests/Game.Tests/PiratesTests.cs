@@ -293,6 +293,12 @@ namespace Game.Tests
             ship.OnAccuracyClick();
             Assert.Equal(1, user.CurrentShipMatchDatas.SchemaData.AccuracyLevel);
 
+            // exactly the price is enough
+            user.GameMoney = TableDataManager.GetMetadata<Metadata.ShipStat>(1).AccuracyPrice;
+            ship.OnAccuracyClick();
+            Assert.Equal(2, user.CurrentShipMatchDatas.SchemaData.AccuracyLevel);
+            Assert.Equal(0, (int)user.GameMoney);
+
             ship.OnCloseClick();
             Assert.True(UIManager.Instance.TryGetPanel(out InPortPanel _));
         }

@@ -67,9 +67,9 @@ namespace UI
 
 		public override void OnClickEscape()
 		{
-			// buttonCorver is shown while a request or the result effect is running; Escape only
-			// closes the panel then, and does nothing otherwise.
-			if (!buttonCorver.activeSelf)
+			// buttonCorver is shown while a request or the result effect is running; Escape does
+			// nothing then, and closes the panel otherwise.
+			if (buttonCorver.activeSelf)
 			{
 				return;
 			}

@@ -63,9 +63,7 @@ namespace UI
                 return;
             }
             int cost = stat.PowerPrice;
-            // The test is <=, so money equal to the cost is refused. The player needs strictly
-            // more than the price.
-            if (UserDataManager.Instance.GameMoney <= cost)
+            if (UserDataManager.Instance.GameMoney < cost)
             {
                 // 돈이 없다.
                 return;
@@ -87,7 +85,7 @@ namespace UI
                 return;
             }
             int cost = stat.AccuracyPrice;
-            if (UserDataManager.Instance.GameMoney <= cost)
+            if (UserDataManager.Instance.GameMoney < cost)
             {
                 // 돈이 없다.
                 return;

@@ -39,8 +39,9 @@ namespace UI.Communication
 		/// </summary>
 		public override void OnScrollChanged(State state, Vector3 value)
 		{
-			// rakingDatas is null until the first reply arrives.
-			if (rakingDatas != null && state == mainRankingState && value.y <= 0f && lastOpenedRankerIndex < 99 && lastOpenedRankerIndex < rakingDatas.Infos.Count)
+			// rakingDatas is null until the first reply arrives, so a scroll event before then
+			// would throw.
+			if (state == mainRankingState && value.y <= 0f && lastOpenedRankerIndex < 99 && lastOpenedRankerIndex < rakingDatas.Infos.Count)
 			{
 				OpenNextRankSlots();
 			}
