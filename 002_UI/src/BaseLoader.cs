@@ -4,24 +4,8 @@ using UnityEngine;
 /// <summary>
 /// Starts the asset bundle manager and drives its downloads every frame.
 /// </summary>
-public class BaseLoader : MonoBehaviour
+public class BaseLoader : PersistentSingleton<BaseLoader>
 {
-    static BaseLoader instance;
-
-    public static BaseLoader Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                var go = new GameObject("BaseLoader");
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<BaseLoader>();
-            }
-            return instance;
-        }
-    }
-
     void Awake()
     {
         instance = this;

@@ -3,19 +3,15 @@ using UnityEngine;
 /// <summary>
 /// Plays a move skill's clip for its owner. The clip moves this object; while it plays, the owner
 /// is moved by the same amount (mirrored when the owner faced left at the start). The skill is
-/// told when the clip ends. Time steps a fixed 0.04 per update.
+/// told when the clip ends.
 /// </summary>
-public class CharacterMoveAnimator : MonoBehaviour
+public class CharacterMoveAnimator : CharacterClipAnimator
 {
     public bool AniStartedOwnerFlip;
     public Vector2 OwnerMoveStartedWorldPos;
 
     private Character owner;
     private CharacterAnimEventReciver receiver;
-    private float playTime = -1.0f;
-    private float length;
-    private Vector3 startPos;
-    private Vector3 lastOffset;
 
     public void Init(Character owner, CharacterAnimEventReciver receiver)
     {
@@ -48,42 +44,25 @@ public class CharacterMoveAnimator : MonoBehaviour
     {
         AniStartedOwnerFlip = owner.IsFlip;
         OwnerMoveStartedWorldPos = owner.GetWorldPos();
-        length = clip != null ? clip.length : 0.0f;
-        playTime = 0.0f;
-
-        Animator animator = GetComponent<Animator>();
-        if (animator != null && clip != null)
-        {
-            animator.Play(clip.name);
-        }
-        transform.position = startPos = owner.transform.position;
-        lastOffset = Vector3.zero;
+        Play(clip, owner);
     }
 
     void FixedUpdate()
     {
-        if (playTime < 0.0f)
+        if (!IsPlaying)
         {
             return;
         }
         if (owner == null)
         {
-            playTime = -1.0f;
+            Stop();
             return;
         }
 
-        Vector3 offset = transform.position - startPos;
-        if (AniStartedOwnerFlip)
-        {
-            offset.x = -offset.x;
-        }
-        owner.transform.position += offset - lastOffset;
-        lastOffset = offset;
+        Follow(owner, AniStartedOwnerFlip);
 
-        playTime += 0.04f;
-        if (playTime >= length)
+        if (Step())
         {
-            playTime = -1.0f;
             receiver.OnAnimFinish(this);
         }
     }

@@ -5,27 +5,11 @@ using UnityEngine;
 /// read, once a frame. The server is networkIP:port when a server was chosen, otherwise the
 /// Address of the Config table.
 /// </summary>
-public class NetworkManager : MonoBehaviour
+public class NetworkManager : PersistentSingleton<NetworkManager>
 {
     public static string myID = string.Empty;
     public static string networkIP = string.Empty;
     public static int port;
-
-    static NetworkManager instance;
-
-    public static NetworkManager Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                var go = new GameObject("NetworkManager");
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<NetworkManager>();
-            }
-            return instance;
-        }
-    }
 
     Engine.Framework.Entity entity;
 

@@ -9,7 +9,7 @@ using UnityEngine;
 /// (a table row, a panel, an asset holder) that the attributes below describe. Also keeps the
 /// shared prefabs and the pool of map object gauges.
 /// </summary>
-public class ResourceManagerNew : MonoBehaviour
+public class ResourceManagerNew : PersistentSingleton<ResourceManagerNew>
 {
     /// <summary>
     /// A field that takes an asset of its own type. The name is the asset's, or with nameIsField
@@ -83,8 +83,6 @@ public class ResourceManagerNew : MonoBehaviour
     const int OperationsPerFrame = 8;
     const int PreparedGauges = 10;
 
-    static ResourceManagerNew instance;
-
     public UnityEngine.UI.Image GlobalImage;
     public GameObject GlobalCharacter;
     public GameObject GlobalCharacter_Fly;
@@ -95,20 +93,6 @@ public class ResourceManagerNew : MonoBehaviour
 
     readonly Dictionary<string, SharedAssetBundle.Resource> sharedResources = new Dictionary<string, SharedAssetBundle.Resource>();
     readonly Stack<GameObject> freeGauges = new Stack<GameObject>();
-
-    public static ResourceManagerNew Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                var go = new GameObject("ResourceManagerNew");
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<ResourceManagerNew>();
-            }
-            return instance;
-        }
-    }
 
     void Awake()
     {

@@ -7,28 +7,12 @@ using UnityEngine;
 /// once the new scene is there it gets Init and OnSceneStart, before its first Update.
 /// Escape goes to the top panel, else to the scene's TouchEscape; Menu to its TouchMenu.
 /// </summary>
-public class SceneManager : MonoBehaviour
+public class SceneManager : PersistentSingleton<SceneManager>
 {
-    static SceneManager instance;
-
     Scene.Base currentScene;
     Scene.Base leavingScene;
     Type nextScene;
     Scene.Base.Option nextSceneOption;
-
-    public static SceneManager Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                var go = new GameObject("SceneManager");
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<SceneManager>();
-            }
-            return instance;
-        }
-    }
 
     /// <summary>
     /// The scene running now; one loaded straight by the engine counts too.

@@ -1,31 +1,14 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Pool of ship parts by prefab name (hulls, masts and yards of ship_prefab.unity3d). Freed parts
 /// wait inactive under the pool, which lives across scenes.
 /// </summary>
-public class ShipObjectPool : MonoBehaviour
+public class ShipObjectPool : PersistentSingleton<ShipObjectPool>
 {
     const string Bundle = "ship_prefab.unity3d";
 
-    private static ShipObjectPool instance;
-
-    private Dictionary<string, Stack<ShipObject>> freeObjects = new Dictionary<string, Stack<ShipObject>>();
-
-    public static ShipObjectPool Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                GameObject go = new GameObject("ShipObjectPool");
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<ShipObjectPool>();
-            }
-            return instance;
-        }
-    }
+    private FreeObjects<ShipObject> freeObjects = new FreeObjects<ShipObject>();
 
     /// <summary>
     /// Makes the hull of every ship of the table ahead of use.
@@ -40,19 +23,12 @@ public class ShipObjectPool : MonoBehaviour
 
     public ShipObject Alloc(string name)
     {
-        Stack<ShipObject> stack;
-        if (freeObjects.TryGetValue(name, out stack))
+        ShipObject free = freeObjects.Pop(name);
+        if (free != null)
         {
-            while (stack.Count > 0)
-            {
-                ShipObject free = stack.Pop();
-                if (free != null)
-                {
-                    free.transform.SetParent(null, false);
-                    free.gameObject.SetActive(true);
-                    return free;
-                }
-            }
+            free.transform.SetParent(null, false);
+            free.gameObject.SetActive(true);
+            return free;
         }
         GameObject prefab = ResourceManagerNew.Instance.Load(Bundle, name) as GameObject;
         GameObject go = prefab != null ? Instantiate(prefab) : new GameObject(name);
@@ -67,13 +43,6 @@ public class ShipObjectPool : MonoBehaviour
             return;
         part.gameObject.SetActive(false);
         part.transform.SetParent(transform, false);
-        Stack<ShipObject> stack;
-        if (!freeObjects.TryGetValue(part.name, out stack))
-        {
-            stack = new Stack<ShipObject>();
-            freeObjects.Add(part.name, stack);
-        }
-        if (!stack.Contains(part))
-            stack.Push(part);
+        freeObjects.Push(part.name, part);
     }
 }

@@ -6,28 +6,12 @@ using System.Collections.Generic;
 /// and decorations (an object carrying DecoObject; the decoration's own prefab goes under it).
 /// Freed objects wait inactive under the pool, which lives across scenes.
 /// </summary>
-public class ShipPool : MonoBehaviour
+public class ShipPool : PersistentSingleton<ShipPool>
 {
     const string Bundle = "ship_prefab.unity3d";
 
-    private static ShipPool instance;
-
-    private Dictionary<string, Stack<GameObject>> freeObjects = new Dictionary<string, Stack<GameObject>>();
+    private FreeObjects<GameObject> freeObjects = new FreeObjects<GameObject>();
     private Dictionary<GameObject, string> keys = new Dictionary<GameObject, string>();
-
-    public static ShipPool Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                GameObject go = new GameObject("ShipPool");
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<ShipPool>();
-            }
-            return instance;
-        }
-    }
 
     /// <summary>
     /// Makes one object of every map object and decoration of the tables ahead of use.
@@ -69,32 +53,18 @@ public class ShipPool : MonoBehaviour
             Destroy(go);
             return;
         }
-        Stack<GameObject> stack;
-        if (!freeObjects.TryGetValue(key, out stack))
-        {
-            stack = new Stack<GameObject>();
-            freeObjects.Add(key, stack);
-        }
-        if (!stack.Contains(go))
-            stack.Push(go);
+        freeObjects.Push(key, go);
     }
 
     // A freed object of that key, else a new one from the prefab, carrying component.
     private GameObject Take(string key, string prefabName, System.Type component)
     {
-        Stack<GameObject> stack;
-        if (freeObjects.TryGetValue(key, out stack))
+        GameObject free = freeObjects.Pop(key);
+        if (free != null)
         {
-            while (stack.Count > 0)
-            {
-                GameObject free = stack.Pop();
-                if (free != null)
-                {
-                    free.transform.SetParent(null, false);
-                    free.SetActive(true);
-                    return free;
-                }
-            }
+            free.transform.SetParent(null, false);
+            free.SetActive(true);
+            return free;
         }
 
         GameObject prefab = ResourceManagerNew.Instance.Load(Bundle, prefabName) as GameObject;

@@ -5,25 +5,9 @@ using UnityEngine;
 /// Runs a stage event (tutorial or guide script) named by its file in the data_event bundle: one
 /// step per non-empty line, each waiting for a tap. IsRunning holds until the last step is passed.
 /// </summary>
-public class StageEventManager : MonoBehaviour
+public class StageEventManager : PersistentSingleton<StageEventManager>
 {
-    private static StageEventManager instance;
-
     private Queue<string> steps = new Queue<string>();
-
-    public static StageEventManager Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                var go = new GameObject("StageEventManager");
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<StageEventManager>();
-            }
-            return instance;
-        }
-    }
 
     public bool IsRunning
     {

@@ -8,7 +8,7 @@ using UnityEngine;
 /// coins). A panel is a copy of the prefab named by its UIAtt (or its class), taken from the UI
 /// bundle, or from Resources before the bundles are in. Stackable panels take Escape, top first.
 /// </summary>
-public class UIManager : MonoBehaviour
+public class UIManager : PersistentSingleton<UIManager>
 {
     /// <summary>
     /// Names the prefab of a panel class.
@@ -26,25 +26,9 @@ public class UIManager : MonoBehaviour
 
     const string Bundle = "ui_prefab.unity3d";
 
-    static UIManager instance;
-
     readonly Dictionary<Type, GameObject> prefabs = new Dictionary<Type, GameObject>();
     readonly Dictionary<Type, MonoBehaviour> panels = new Dictionary<Type, MonoBehaviour>();
     readonly List<UI.UI> stack = new List<UI.UI>();
-
-    public static UIManager Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                var go = new GameObject("UIManager");
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<UIManager>();
-            }
-            return instance;
-        }
-    }
 
     public void LoadPrefab<T>() where T : MonoBehaviour
     {

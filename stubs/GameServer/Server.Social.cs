@@ -79,14 +79,13 @@ namespace GameServer
                     break;
 
                 case Message.Module.Colosseum.PersnalInfo m:
-                    m.Rank = users.Values.OrderBy(u => u.Idx).ToList().IndexOf(user) + 1;
+                    m.Rank = Ranked(u => 0).IndexOf(user) + 1;
                     m.Rate = m.Rank * 100 / users.Count;
                     m.BeginSeason = SeasonBegin.Ticks;
                     m.EndSeason = SeasonEnd.Ticks;
                     break;
                 case Message.Module.Colosseum.PersnalRanking m:
-                    Rank(m.Infos, users.Values.OrderBy(u => u.Idx).ToList(), u => 0);
-                    m.MyRank = m.Infos.FindIndex(i => i.Idx == user.Idx) + 1;
+                    m.MyRank = RankByIdx(m.Infos, user);
                     break;
                 case Message.Module.Colosseum.GuildRanking m:
                     RankGuilds(m.Infos, g => 0);
@@ -100,8 +99,7 @@ namespace GameServer
                     m.Currency = user.Currency;
                     break;
                 case Message.Module.Synchronize.PersnalWantedRanking m:
-                    Rank(m.Infos, users.Values.OrderBy(u => u.Idx).ToList(), u => 0);
-                    m.MyRank = m.Infos.FindIndex(i => i.Idx == user.Idx) + 1;
+                    m.MyRank = RankByIdx(m.Infos, user);
                     break;
 
                 case Message.Module.Social.FriendList m:
@@ -292,6 +290,13 @@ namespace GameServer
         {
             foreach (User u in ranked)
                 infos.Add(new PersanlRankingItem { Idx = u.Idx, Name = u.Name, Level = u.Level, Rank = infos.Count + 1, Total = total(u) });
+        }
+
+        // Every account in number order (these rankings keep no score); the player's place in it.
+        int RankByIdx(List<PersanlRankingItem> infos, User user)
+        {
+            Rank(infos, Ranked(u => 0), u => 0);
+            return infos.FindIndex(i => i.Idx == user.Idx) + 1;
         }
 
         void RankGuilds(List<GuildRankingItem> infos, Func<Guild, long> total)

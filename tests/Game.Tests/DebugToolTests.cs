@@ -1,10 +1,5 @@
-using System;
 using System.IO;
-using System.Linq;
 using System.Threading;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {
@@ -13,12 +8,6 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class DebugToolTests
     {
-        class Device : AuthenticationManager.Platform
-        {
-            public override string GetUserId() => "debug-tools";
-            public override Schema.Enums.Platform.Type PlatformType() => Schema.Enums.Platform.Type.Android;
-        }
-
         static void Until(Func<bool> done)
         {
             for (int i = 0; i < 500 && !done(); i++)
@@ -40,11 +29,7 @@ namespace Game.Tests
         {
             var user = User();
             new GameObject("Authentication").AddComponent<AuthenticationManager>();
-            AuthenticationManager.StovePlatform = AuthenticationManager.DevicePlatform = new Device();
-            NetworkManager.Instance.Reset();
-            NetworkManager.networkIP = "127.0.0.1";
-            NetworkManager.port = port;
-            NetworkManager.Instance.NetworkStart();
+            StandIn.SignIn("debug-tools", port);
             Until(() => user.OnLogin);
             Assert.True(user.OnLogin);
             return user;

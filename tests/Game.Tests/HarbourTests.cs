@@ -1,10 +1,3 @@
-using System;
-using System.Linq;
-using System.Threading;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
-
 namespace Game.Tests
 {
     // The harbour's options, rewards, shop, rename, achievements, missions and guide, opened by the
@@ -46,39 +39,11 @@ namespace Game.Tests
             server.Stop();
         }
 
-        // Frames, with time for the server's replies, until done.
-        static void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 300 && !done(); i++)
-            {
-                Runtime.Frame();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
-
-        static T Panel<T>() where T : MonoBehaviour
-        {
-            T panel;
-            Assert.True(UIManager.Instance.TryGetPanel(out panel), typeof(T).Name + " is not shown");
-            return panel;
-        }
-
-        static string[] Texts(Component panel) =>
-            panel.GetComponentsInChildren<UnityEngine.UI.Text>().Select(text => text.text).ToArray();
-
         // The popup on top, and its style.
         static UI.Popup.DefualtPopupStyle Popup()
         {
-            var popup = UnityEngine.Object.FindObjectsOfType<UI.UIPopup>().Last();
-            return popup.GetComponentsInChildren<UI.Popup.DefualtPopupStyle>().Single();
+            return PopupOnTop().GetComponentsInChildren<UI.Popup.DefualtPopupStyle>().Single();
         }
-
-        static void Field<T>(object target, string name, T value) =>
-            target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(target, value);
-
-        static T Field<T>(object target, string name) =>
-            (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(target);
 
         // ---- options
 

@@ -1,10 +1,5 @@
-using System;
 using System.IO;
-using System.Linq;
 using System.Threading;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {
@@ -107,13 +102,6 @@ namespace Game.Tests
             do
                 Runtime.Frame();
             while (Input.StandInBusy);
-        }
-
-        static T Panel<T>() where T : MonoBehaviour
-        {
-            T panel;
-            Assert.True(UIManager.Instance.TryGetPanel(out panel), typeof(T).Name);
-            return panel;
         }
 
         static void OpenMapTool()

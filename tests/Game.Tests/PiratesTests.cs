@@ -1,11 +1,5 @@
-using System;
-using System.Linq;
-using System.Threading;
 using UI;
 using UI.PiratesManage;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {
@@ -57,34 +51,10 @@ namespace Game.Tests
             server.Stop();
         }
 
-        // Frames, with time for the server's replies, until done.
-        static void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 300 && !done(); i++)
-            {
-                Runtime.Frame();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
-
-        static T Panel<T>() where T : MonoBehaviour
-        {
-            T panel;
-            Assert.True(UIManager.Instance.TryGetPanel(out panel), typeof(T).Name + " is not shown");
-            return panel;
-        }
-
-        static string[] Texts(Component panel) =>
-            panel.GetComponentsInChildren<UnityEngine.UI.Text>().Select(text => text.text).ToArray();
-
-        static GameObject Part(Component panel, string name) =>
-            (GameObject)panel.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(panel);
-
         // Ok on the popup on top.
         static void Confirm()
         {
-            UnityEngine.Object.FindObjectsOfType<UIPopup>().Last().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
+            PopupOnTop().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
         }
 
         // The slots a panel made for its list (the template it copies holds no card).
@@ -195,17 +165,17 @@ namespace Game.Tests
             var pirate = user.GetCharacterData(4).SchemaData;
             awake.OnClickConfirm();
             Confirm();
-            Until(() => pirate.Awake == 1 && !Part(awake, "buttonCorver").activeSelf);
-            Assert.False(Part(awake, "rollbackButton").activeSelf);
+            Until(() => pirate.Awake == 1 && !Field<GameObject>(awake, "buttonCorver").activeSelf);
+            Assert.False(Field<GameObject>(awake, "rollbackButton").activeSelf);
 
             awake.OnClickConfirm();
             Confirm();
-            Until(() => pirate.Awake == 2 && Part(awake, "rollbackButton").activeSelf);
+            Until(() => pirate.Awake == 2 && Field<GameObject>(awake, "rollbackButton").activeSelf);
 
             awake.OnClickRollback();
             Confirm();
-            Until(() => pirate.Awake == 1 && !Part(awake, "buttonCorver").activeSelf);
-            Assert.False(Part(awake, "rollbackButton").activeSelf);
+            Until(() => pirate.Awake == 1 && !Field<GameObject>(awake, "buttonCorver").activeSelf);
+            Assert.False(Field<GameObject>(awake, "rollbackButton").activeSelf);
         }
 
         // ---- equipment and its rank
@@ -233,7 +203,7 @@ namespace Game.Tests
             var crew = Crew(3);
             crew.OnClickEquipItem();
             ItemSlots<PirateItemEquipItemSlot_New>(Panel<PirateItemEquipPanel_New>())[0].OnClickSlot();
-            Assert.False(Part(Panel<SimpleCardInfoPanel>(), "equipButton").activeSelf);
+            Assert.False(Field<GameObject>(Panel<SimpleCardInfoPanel>(), "equipButton").activeSelf);
         }
 
         [Fact]
@@ -257,7 +227,7 @@ namespace Game.Tests
             user.GameMoney = 499;
             evolution.OnClickConfirm();
             Assert.Equal(1, StandIn.Popups());
-            Assert.False(Part(evolution, "buttonCorver").activeSelf);
+            Assert.False(Field<GameObject>(evolution, "buttonCorver").activeSelf);
 
             user.GameMoney = 500;
             evolution.OnClickConfirm();

@@ -1,6 +1,3 @@
-using UnityEngine;
-using Xunit;
-
 namespace Game.Tests
 {
     // The first commit's slips mended on a job path, each through the game's own code.

@@ -1,13 +1,7 @@
-using System;
 using System.IO;
-using System.Linq;
 using System.Net.Sockets;
-using System.Threading;
 using UI;
 using UI.Communication;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {
@@ -18,12 +12,6 @@ namespace Game.Tests
     public class SocialTests : IDisposable
     {
         const string Account = "social-player";
-
-        class TestPlatform : AuthenticationManager.Platform
-        {
-            public override string GetUserId() => Account;
-            public override Schema.Enums.Platform.Type PlatformType() => Schema.Enums.Platform.Type.Android;
-        }
 
         // Another session on the server: a raw socket that logs an account in and waits for the
         // echo of each message it sends.
@@ -40,17 +28,6 @@ namespace Game.Tests
                 Send(new Message.Module.Authentication.Login { Id = account });
                 if (name != null)
                     Send(new Message.Module.Play.TutorialNickName { Name = name });
-            }
-
-            static uint Hash(string name)
-            {
-                uint hash = 2166136261;
-                foreach (char c in name)
-                {
-                    hash ^= c;
-                    hash *= 16777619;
-                }
-                return hash;
             }
 
             public void Send(object msg)
@@ -101,25 +78,11 @@ namespace Game.Tests
             server.Stop();
         }
 
-        static void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 300 && !done(); i++)
-            {
-                Runtime.Frame();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
-
         // The player's login, as the patch scene makes it: the account's data and guild arrive.
         UserDataManager Login()
         {
-            AuthenticationManager.StovePlatform = AuthenticationManager.DevicePlatform = new TestPlatform();
             Galrolio.Authentication.Idx = 0;
-            NetworkManager.Instance.Reset();
-            NetworkManager.networkIP = "127.0.0.1";
-            NetworkManager.port = port;
-            NetworkManager.Instance.NetworkStart();
+            StandIn.SignIn(Account, port);
             Until(() => UserDataManager.Instance.OnLogin && UserDataManager.Instance.IsGuildDataReceived);
             return UserDataManager.Instance;
         }

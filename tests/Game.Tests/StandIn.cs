@@ -1,11 +1,15 @@
-using System;
+// The usings every test file shares.
+global using System;
+global using System.Linq;
+global using UnityEngine;
+global using UnityEngine.StandIn;
+global using Xunit;
+global using static Game.Tests.StandIn;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
+using System.Threading;
 
 namespace Game.Tests
 {
@@ -52,6 +56,71 @@ namespace Game.Tests
         }
 
         public static int Popups() => UnityEngine.Object.FindObjectsOfType<UI.UIPopup>().Length;
+
+        // The popup on top.
+        public static UI.UIPopup PopupOnTop() => UnityEngine.Object.FindObjectsOfType<UI.UIPopup>().Last();
+
+        // Frames, with time for the server's replies, until done.
+        public static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++)
+            {
+                Runtime.Frame();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        public static T Panel<T>() where T : MonoBehaviour
+        {
+            T panel;
+            Assert.True(UIManager.Instance.TryGetPanel(out panel), typeof(T).Name + " is not shown");
+            return panel;
+        }
+
+        public static string[] Texts(Component panel) =>
+            panel.GetComponentsInChildren<UnityEngine.UI.Text>().Select(text => text.text).ToArray();
+
+        // A serialized field of the object, which the game keeps private.
+        public static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(target);
+
+        // The id of a message type on the wire.
+        public static uint Hash(string name)
+        {
+            uint hash = 2166136261;
+            foreach (char c in name)
+            {
+                hash ^= c;
+                hash *= 16777619;
+            }
+            return hash;
+        }
+
+        // The client signing in to the server stand-in on that port with that account, as the
+        // patch scene starts it; the caller waits for the login.
+        public static void SignIn(string account, int port)
+        {
+            AuthenticationManager.StovePlatform = AuthenticationManager.DevicePlatform = new TestPlatform(account);
+            NetworkManager.Instance.Reset();
+            NetworkManager.networkIP = "127.0.0.1";
+            NetworkManager.port = port;
+            NetworkManager.Instance.NetworkStart();
+        }
+
+        // A sign-in platform that answers with the account given.
+        sealed class TestPlatform : AuthenticationManager.Platform
+        {
+            readonly string account;
+
+            public TestPlatform(string account)
+            {
+                this.account = account;
+            }
+
+            public override string GetUserId() => account;
+            public override Schema.Enums.Platform.Type PlatformType() => Schema.Enums.Platform.Type.Android;
+        }
     }
 
     // What the client writes, read back from the socket as the server would.
@@ -69,17 +138,6 @@ namespace Game.Tests
             client = listener.AcceptTcpClient();
             stream = client.GetStream();
             stream.ReadTimeout = 5000;
-        }
-
-        static uint Hash(string name)
-        {
-            uint hash = 2166136261;
-            foreach (char c in name)
-            {
-                hash ^= c;
-                hash *= 16777619;
-            }
-            return hash;
         }
 
         byte[] Read(int count)

@@ -12,7 +12,7 @@ namespace Scene
     /// won when no enemy is left, and lost when nobody fights on the enemy ship and no shot is
     /// left (gunpowder or crew).
     /// </summary>
-    public class InGameScene : Base
+    public class InGameScene : ShipScene<InGameScene, InGameScene.Option>
     {
         /// <summary>
         /// Start is before the battle (the crew idles), End after it.
@@ -34,8 +34,6 @@ namespace Scene
         const float ShipGap = 12f;
         const float AutoPlayPeriod = 1.5f;
 
-        public static InGameScene Instance;
-        public static Option SceneOption = null;
         public static EffectAssetBundle EffectAssetBundles = new EffectAssetBundle();
 
         [SerializeField]
@@ -61,16 +59,6 @@ namespace Scene
         private Character pickMyCard;
         private float danceTime = 0f;
         private List<DanceNote> danceNotes = new List<DanceNote>();
-
-        public InGameScene()
-        {
-            Instance = this;
-        }
-
-        void Awake()
-        {
-            MakeManagers(transform);
-        }
 
         /// <summary>
         /// A ship scene needs these managers; a scene loaded on its own makes the missing ones
@@ -106,22 +94,11 @@ namespace Scene
             return go;
         }
 
-        void OnDestroy()
-        {
-            if (Instance == this)
-            {
-                Instance = null;
-            }
-        }
-
         #region Base
         public override void Init(Base.Option option, Resource resource)
         {
             // Callers set SceneOption before loading and pass no option.
-            if (option is Option)
-            {
-                SceneOption = (Option)option;
-            }
+            base.Init(option, resource);
             if (SceneOption == null)
             {
                 SceneOption = new Option();

@@ -10,7 +10,7 @@ namespace Scene
     /// decorations, masts and yards are placed, picked and moved. A run from the client returns to
     /// PrevScene; the editor build starts here directly.
     /// </summary>
-    public class MapToolScene : Base
+    public class MapToolScene : ShipScene<MapToolScene, MapToolScene.Option>
     {
         public enum ApllicationRunType
         {
@@ -33,8 +33,6 @@ namespace Scene
             Deco,
         }
 
-        public static MapToolScene Instance;
-        public static Option SceneOption = null;
         public static ApllicationRunType RunType = ApllicationRunType.EditorMode;
         public static Type PrevScene = typeof(PortScene);
 
@@ -46,35 +44,9 @@ namespace Scene
 
         private MapToolPrepareObj prepareObj;
 
-        public MapToolScene()
-        {
-            Instance = this;
-        }
-
-        void Awake()
-        {
-            InGameScene.MakeManagers(transform);
-        }
-
-        void OnDestroy()
-        {
-            if (Instance == this)
-            {
-                Instance = null;
-            }
-        }
-
         public class Option : Base.Option
         {
             public Enums.Ingame.FailType failType = Enums.Ingame.FailType.NotFail;
-        }
-
-        public override void Init(Base.Option option, Resource resource)
-        {
-            if (option is Option)
-            {
-                SceneOption = (Option)option;
-            }
         }
 
         public override void OnSceneStart()

@@ -10,12 +10,10 @@ namespace Scene
     /// that asks the server for its enemy and rival ships. Pages above the player's level stay
     /// empty. The camera is dragged from page to page; a tap on a ship starts its battle.
     /// </summary>
-    public class WorldmapScene : Base
+    public class WorldmapScene : ShipScene<WorldmapScene, WorldmapScene.Option>
     {
         const int ShipSlots = 6;
 
-        public static WorldmapScene Instance;
-        public static Option SceneOption = null;
         public static EffectAssetBundle EffectAssetBundles = new EffectAssetBundle();
 
         [SerializeField]
@@ -31,24 +29,6 @@ namespace Scene
 
         private Dictionary<int, GameObject> worldmaps = new Dictionary<int, GameObject>();
 
-        public WorldmapScene()
-        {
-            Instance = this;
-        }
-
-        void Awake()
-        {
-            InGameScene.MakeManagers(transform);
-        }
-
-        void OnDestroy()
-        {
-            if (Instance == this)
-            {
-                Instance = null;
-            }
-        }
-
         public class Option : Base.Option
         {
             public Enums.Ingame.FailType failType = Enums.Ingame.FailType.NotFail;
@@ -58,14 +38,6 @@ namespace Scene
         {
             [ResourceManagerNew.AssetBundle("worldmap_prefab.unity3d", "WorldmapShip")]
             public GameObject WorldmapShip;
-        }
-
-        public override void Init(Base.Option option, Resource resource)
-        {
-            if (option is Option)
-            {
-                SceneOption = (Option)option;
-            }
         }
 
         public override void OnSceneStart()

@@ -1,19 +1,10 @@
 namespace UI
 {
     /// <summary>
-    /// Blocks input while the map tool reloads a preset. Escape stops here.
+    /// Blocks input while the map tool reloads a preset.
     /// </summary>
     [UIManager.UIAtt("MiniWaitPanel")]
-    public class MiniWaitPanel : UI
+    public class MiniWaitPanel : BlockingPanel
     {
-        public override bool IsStackable()
-        {
-            return true;
-        }
-
-        public override bool CanEscape()
-        {
-            return false;
-        }
     }
 }

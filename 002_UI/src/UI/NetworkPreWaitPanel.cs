@@ -1,19 +1,10 @@
 namespace UI
 {
     /// <summary>
-    /// Blocks input until the server answers a request. Escape stops here.
+    /// Blocks input until the server answers a request.
     /// </summary>
     [UIManager.UIAtt("NetworkPreWaitPanel")]
-    public class NetworkPreWaitPanel : UI
+    public class NetworkPreWaitPanel : BlockingPanel
     {
-        public override bool IsStackable()
-        {
-            return true;
-        }
-
-        public override bool CanEscape()
-        {
-            return false;
-        }
     }
 }

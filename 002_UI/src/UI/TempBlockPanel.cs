@@ -1,19 +1,10 @@
 namespace UI
 {
     /// <summary>
-    /// Blocks input while an ad plays. Escape stops here.
+    /// Blocks input while an ad plays.
     /// </summary>
     [UIManager.UIAtt("TempBlockPanel")]
-    public class TempBlockPanel : UI
+    public class TempBlockPanel : BlockingPanel
     {
-        public override bool IsStackable()
-        {
-            return true;
-        }
-
-        public override bool CanEscape()
-        {
-            return false;
-        }
     }
 }

@@ -1,6 +1,3 @@
-using UnityEngine;
-using UnityEngine.UI;
-
 namespace UI
 {
     /// <summary>
@@ -8,15 +5,8 @@ namespace UI
     /// queues the illustration's load; LoadAsset loads it at once. A coin made with InitGrade
     /// shows only the grade marks.
     /// </summary>
-    public class UICoin2D : MonoBehaviour
+    public class UICoin2D : UICoinBase
     {
-        [SerializeField]
-        private Image illust;
-        [SerializeField]
-        public UIImageText levelImageText;
-        [SerializeField]
-        private GameObject[] grades = new GameObject[0];
-
         private int grade;
 
         public global::Data.Card Data { get; private set; }
@@ -29,15 +19,7 @@ namespace UI
         public void Init(global::Data.Card data, bool async)
         {
             Data = data;
-            if (async)
-            {
-                ResourceManagerNew.Instance.LoadAsync(data.metadata, OnLoaded, 0);
-            }
-            else
-            {
-                ResourceManagerNew.Instance.Load(data.metadata);
-            }
-            RefreshUI();
+            LoadAndShow(data.metadata, async);
         }
 
         public void InitGrade(int grade)
@@ -53,21 +35,13 @@ namespace UI
         {
             if (Data == null)
                 return;
-            ResourceManagerNew.Instance.Load(Data.metadata);
-            RefreshUI();
-        }
-
-        // The coin may be gone before a queued load finishes.
-        private void OnLoaded()
-        {
-            if (this != null)
-                RefreshUI();
+            LoadAndShow(Data.metadata, false);
         }
 
         /// <summary>
         /// Shows the card again, e.g. after a combine or a promotion changed its level or rank.
         /// </summary>
-        public void RefreshUI()
+        public override void RefreshUI()
         {
             if (Data != null)
             {
@@ -76,16 +50,7 @@ namespace UI
                 levelImageText.gameObject.SetActive(true);
                 levelImageText.SetNum(Data.Level);
             }
-            for (int i = 0; i < grades.Length; i++)
-                grades[i].SetActive(i < grade);
-        }
-
-        /// <summary>
-        /// Greys the coin out, for a card that cannot be picked.
-        /// </summary>
-        public void UIOff()
-        {
-            illust.color = Color.gray;
+            ShowGrade(grade);
         }
 
         public void OnClickInformation()
