@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {

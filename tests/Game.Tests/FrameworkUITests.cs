@@ -1,7 +1,4 @@
 using System.IO;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {

@@ -1,13 +1,9 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Engine.Framework;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {
@@ -15,12 +11,6 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class NetworkTests
     {
-        class TestPlatform : AuthenticationManager.Platform
-        {
-            public override string GetUserId() => "device-test";
-            public override Schema.Enums.Platform.Type PlatformType() => Schema.Enums.Platform.Type.Android;
-        }
-
         static void RunFramesUntil(Func<bool> done)
         {
             for (int i = 0; i < 500 && !done(); i++)
@@ -40,14 +30,8 @@ namespace Game.Tests
             try
             {
                 new GameObject("Authentication").AddComponent<AuthenticationManager>();
-                AuthenticationManager.StovePlatform = new TestPlatform();
-                AuthenticationManager.DevicePlatform = new TestPlatform();
                 Galrolio.Authentication.Idx = 0;
-                NetworkManager.Instance.Reset();
-                NetworkManager.networkIP = "127.0.0.1";
-                NetworkManager.port = port;
-
-                NetworkManager.Instance.NetworkStart();
+                StandIn.SignIn("device-test", port);
                 RunFramesUntil(() => Galrolio.Authentication.Idx != 0);
 
                 Assert.Equal(1, Galrolio.Authentication.Idx);

@@ -1,10 +1,6 @@
-using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {

@@ -1,10 +1,6 @@
-using System;
-using System.Linq;
 using System.Reflection;
 using UI.Communication;
 using UI.PiratesManage;
-using UnityEngine;
-using Xunit;
 
 namespace Game.Tests
 {

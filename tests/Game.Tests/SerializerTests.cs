@@ -1,8 +1,6 @@
-using System;
 using System.IO;
 using Message.Module.Authentication;
 using ProtoBuf;
-using Xunit;
 
 namespace Game.Tests
 {

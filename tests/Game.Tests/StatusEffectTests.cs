@@ -1,8 +1,4 @@
-using System;
 using System.IO;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {

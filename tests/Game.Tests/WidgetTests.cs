@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using UnityEngine;
-using UnityEngine.StandIn;
-using Xunit;
 
 namespace Game.Tests
 {
