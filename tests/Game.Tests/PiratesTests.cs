@@ -22,6 +22,8 @@ namespace Game.Tests
             new GameObject("Config").AddComponent<Config>().Load();
             new GameObject("GlobalSave").AddComponent<GlobalSave>();
             new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
+            // the panel effects, as the patch scene loads them
+            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
             user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
             UserDataManager.Instance = user;
             new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
@@ -114,7 +116,7 @@ namespace Game.Tests
         // ---- combine, promotion, awakening
 
         [Fact]
-        public void ACombineSpendsTheMaterialAndClosingShowsTheResult()
+        public void ACombineSpendsTheMaterialShowsTheResultCardAndClosingShowsThePirate()
         {
             var crew = Crew(1);
             crew.OnClickCombine();
@@ -126,6 +128,9 @@ namespace Game.Tests
             combine.OnClickConfirm();
             Until(() => !user.CharacterDatas.ContainsKey(materialUid));
             Assert.Empty(Slots<PirateCombineSlot_New>(combine));
+            // the effect's "ApearCoin" event lifts the cover and shows the result card
+            Until(() => UIManager.Instance.TryGetPanel(out SimpleCardInfoPanel _));
+            Assert.False(Field<GameObject>(combine, "buttonCorver").activeSelf);
 
             combine.OnClickClose();
             Assert.IsType<PirateInfoState>(crew.CurState);
@@ -233,6 +238,9 @@ namespace Game.Tests
             evolution.OnClickConfirm();
             Until(() => user.ItemDatas.List.All(pair => pair.value == null));
             Assert.Equal(2, user.GetCharacterData(1).SchemaData.WeaponRank);
+            // the effect's "ApearCoin" event lifts the cover over the ranked-up card
+            Until(() => !Field<GameObject>(evolution, "buttonCorver").activeSelf);
+            Assert.False(Field<GameObject>(evolution, "buttonCorver").activeSelf);
         }
 
         // ---- training ground, ship, cannon, traps
