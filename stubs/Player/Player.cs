@@ -1,7 +1,7 @@
 // Stand-in for the Unity player: boots the engine stand-in like the player starts the game's first scene
 // (TitleScene, with the persistent Root), runs frames at a fixed step and reads typed commands, one a line,
 // from a script file or standard input: wait S, tap X Y, drag X1 Y1 X2 Y2, click NAME|PATH, type NAME|PATH TEXT,
-// key KEYCODE, screen, quit.
+// key KEYCODE, screen, quit; and, as the editor's play mode does, add CLASS and set CLASS.FIELD VALUE.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -142,6 +142,30 @@ static class Player
             case "key":
                 Input.StandInKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
                 RunWhileBusy();
+                return true;
+            case "add":
+                // the editor's Add Component, on a new object of the loaded scene
+                var type = Runtime.FindType(arg);
+                if (type == null)
+                    Console.WriteLine("Player: no class " + arg);
+                else
+                    new GameObject(arg).AddComponent(type);
+                Runtime.Frame();
+                return true;
+            case "set":
+                // the inspector: a field of the first active component of the class
+                int dot = parts[1].LastIndexOf('.');
+                Component owner = null;
+                foreach (var go in Active())
+                    foreach (var c in go.GetComponents<Component>())
+                        owner = owner ?? (c.GetType().Name == parts[1].Substring(0, Math.Max(dot, 0)) ? c : null);
+                var member = owner?.GetType().GetField(parts[1].Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (member == null)
+                    Console.WriteLine("Player: no active field " + parts[1]);
+                else
+                    member.SetValue(owner, member.FieldType.IsEnum ? Enum.Parse(member.FieldType, parts[2])
+                        : Convert.ChangeType(parts[2], member.FieldType, CultureInfo.InvariantCulture));
+                Runtime.Frame();
                 return true;
             case "screen":
                 PrintScreen();
