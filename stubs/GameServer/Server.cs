@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -288,6 +289,10 @@ namespace GameServer
 
                 case Message.Module.WorldMap.RegionInfo m:
                     m.Info = user.Region(m.Region);
+                    // the other accounts with a crew sail as rivals
+                    m.WorldPvP = new Schema.Data.WorldPvP();
+                    foreach (User other in Others(user).Where(o => o.Pirates.Count > 0))
+                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Crew() });
                     break;
             }
             return replies;

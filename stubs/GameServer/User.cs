@@ -87,6 +87,8 @@ namespace GameServer
             info.Characters.AddRange(Pirates);
             info.Ships.AddRange(Ships);
             info.Mails.AddRange(Mails);
+            // the selected slot holds a new account's ship: the first two pirates aboard
+            info.Presets.Add(Crew(2));
             info.Presets.Add(ColosseumCrew());
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });

@@ -19,11 +19,13 @@ namespace Game.Tests
 
         // The harbour, reached as the Player reaches it (the boot script's commands), signed in to
         // a server stand-in on a free port (the server a player picks in the server selection).
-        static void WithHarbour(Action job)
+        static void WithHarbour(Action job, string rival = null)
         {
             int port = StandIn.FreePort();
             var server = new GameServer.Server(port);
             server.Start();
+            // another account of that name on the server, with the crew every account starts with
+            using (rival == null ? null : new Session(port, rival, rival))
             try
             {
                 string persistent = Path.Combine(Path.GetTempPath(), "MapAndBattleTests", System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
@@ -300,6 +302,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ARivalAccountSailsOnTheWorldMapAndItsStartOpensAPvPBattleAgainstItsCrew()
+        {
+            WithHarbour(() =>
+            {
+                Click("WorldMap");
+                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 1);
+                var rival = UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Single(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
+                Tap(rival.transform.position);
+                Assert.Equal("Blackbeard", Find("enemyNameText").GetComponent<UnityEngine.UI.Text>().text);
+
+                Click("Start");
+                Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
+                var battle = Scene.InGameScene.Instance;
+                Assert.Equal(Enums.Ingame.GameMode.RegionBattlePVP, battle.CurMode);
+                Assert.Equal(5, battle.enemyShip.GetComponentsInChildren<Character>().Length);
+
+                // leaving the live fight counts as a loss, reported with the fight's replay
+                Until(() => battle.IsActivateBattle);
+                Click("backButton");
+                PopupOnTop().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
+                Assert.True(UIManager.Instance.TryGetPanel(out UI.UILose _));
+                Assert.Equal(Enums.Ingame.GameMode.Unknown, battle.CurMode);
+            }, rival: "Blackbeard");
+        }
+
+        [Fact]
         public void ALostBattleShowsTheDefeatAndClosesToTheWorldMap()
         {
             WithHarbour(() =>
@@ -340,7 +368,7 @@ namespace Game.Tests
                 Assert.Contains(replay.myShip.GetCharactersInShip(), c => c.GetUID() == 1 && c.GetIsFiring());
 
                 Click("UIReplayPanel(Clone)/Back");
-                Assert.Equal("Leave the replay?", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.Equal("Leave the battle?", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
                 Click("Ok");
                 Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
             });

@@ -13,49 +13,6 @@ namespace Game.Tests
     {
         const string Account = "social-player";
 
-        // Another session on the server: a raw socket that logs an account in and waits for the
-        // echo of each message it sends.
-        sealed class Session : IDisposable
-        {
-            readonly TcpClient client = new TcpClient();
-            readonly NetworkStream stream;
-
-            public Session(int port, string account, string name = null)
-            {
-                client.Connect("127.0.0.1", port);
-                stream = client.GetStream();
-                stream.ReadTimeout = 5000;
-                Send(new Message.Module.Authentication.Login { Id = account });
-                if (name != null)
-                    Send(new Message.Module.Play.TutorialNickName { Name = name });
-            }
-
-            public void Send(object msg)
-            {
-                var body = new MemoryStream();
-                new Client.Unity.Serializer().Serialize(body, msg);
-                var writer = new BinaryWriter(stream);
-                writer.Write((int)body.Length);
-                writer.Write(0u);
-                writer.Write(Hash(msg.GetType().FullName));
-                writer.Write(body.ToArray());
-                writer.Flush();
-                var reader = new BinaryReader(stream);
-                for (uint id = 0; id != Hash(msg.GetType().FullName);)
-                {
-                    int length = reader.ReadInt32();
-                    reader.ReadUInt32();
-                    id = reader.ReadUInt32();
-                    reader.ReadBytes(length);
-                }
-            }
-
-            public void Dispose()
-            {
-                client.Close();
-            }
-        }
-
         readonly int port = StandIn.FreePort();
         readonly GameServer.Server server;
 

@@ -20,5 +20,16 @@ namespace Galrolio
                 Scene.InGameScene.Instance.ResumeBattle();
             }
         }
+
+        // The rival the world map's ship was picked for; its preset was kept when it was picked.
+        protected override void OnWorldPvPStart(Notifier notifier, WorldPvPStart msg)
+        {
+            Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
+            Scene.InGameScene.SceneOption.PVP = new Scene.InGameScene.Option.PVPOption();
+            Scene.InGameScene.SceneOption.PVP.pvpEnemyPreset = GlobalSave.Instance.pvpShipData;
+            Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattlePVP;
+            Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.PVPSchemaIniter);
+            SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
+        }
     }
 }

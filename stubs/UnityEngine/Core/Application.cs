@@ -63,16 +63,17 @@ namespace UnityEngine
     {
         static string s_id;
 
-        // Made from the machine: a hash of its machine id (or host name).
+        // Made from the machine: a hash of its machine id (or host name), or of the setting
+        // STANDIN_DEVICE, which makes another device of the same machine.
         public static string deviceUniqueIdentifier
         {
             get
             {
                 if (s_id == null)
                 {
-                    string seed = Environment.MachineName;
+                    string seed = Environment.GetEnvironmentVariable("STANDIN_DEVICE") ?? Environment.MachineName;
                     foreach (var f in new[] { "/etc/machine-id", "/var/lib/dbus/machine-id" })
-                        if (File.Exists(f))
+                        if (Environment.GetEnvironmentVariable("STANDIN_DEVICE") == null && File.Exists(f))
                         {
                             seed = File.ReadAllText(f).Trim();
                             break;

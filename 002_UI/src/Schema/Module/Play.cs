@@ -12,9 +12,11 @@ namespace Schema.Module
         {
             Bind<TutorialNickName>(OnTutorialNickName);
             Bind<GunpowerRecharge>(OnGunpowerRecharge);
+            Bind<WorldPvPStart>(OnWorldPvPStart);
         }
 
         protected virtual void OnTutorialNickName(Notifier notifier, TutorialNickName msg) { }
         protected virtual void OnGunpowerRecharge(Notifier notifier, GunpowerRecharge msg) { }
+        protected virtual void OnWorldPvPStart(Notifier notifier, WorldPvPStart msg) { }
     }
 }
