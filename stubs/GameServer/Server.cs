@@ -286,6 +286,11 @@ namespace GameServer
                 case ToggleFavorite m:
                     user.Pirate(m.CharacterUID).Favorite = m.Favorite;
                     break;
+                case UseExpItem m:
+                    // an experience item holds the experience it gives
+                    user.Pirate(m.CharacterUID).Exp += user.Pirate(m.ItemUID).Exp;
+                    user.RemovePirates(new[] { m.ItemUID });
+                    break;
 
                 case Message.Module.WorldMap.RegionInfo m:
                     m.Info = user.Region(m.Region);

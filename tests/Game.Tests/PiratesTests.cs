@@ -243,6 +243,29 @@ namespace Game.Tests
             Assert.False(Field<GameObject>(evolution, "buttonCorver").activeSelf);
         }
 
+        [Fact]
+        public void AnExperienceItemGivesItsExperienceAndThePiratesInfoCountsItUp()
+        {
+            // a rum ration holding 100 experience, made as the developers' tool makes an item
+            Galrolio.Network.Write(new Message.Module.Tool.CreateCharacter { Id = 301, Exp = 100 }, true);
+            Until(() => user.ItemDatas.List.Any(pair => pair.value != null && pair.value.SchemaData.Id == 301));
+            var crew = Crew(1);
+            int before = user.GetCharacterData(1).SchemaData.Exp;
+
+            crew.OnClickUseItem();
+            crew.rightItemListTap.GetComponentsInChildren<UIPiratesManageItemSlot>().Single(slot => slot.Data != null).OnClick();
+            crew.OnClickConfirm();
+            Until(() => crew.CurState is PirateInfoState);
+
+            Assert.Equal(before + 100, user.GetCharacterData(1).SchemaData.Exp);
+            Assert.DoesNotContain(user.ItemDatas.List, pair => pair.value != null && pair.value.SchemaData.Id == 301);
+            // the info counts up from the experience before to the new one
+            var shown = Field<Data.Card>(crew.CurState, "virtualExpData");
+            Assert.True(shown.schemadata.Exp < before + 100);
+            Until(() => shown.schemadata.Exp == before + 100);
+            Assert.Equal(before + 100, shown.schemadata.Exp);
+        }
+
         // ---- training ground, ship, cannon, traps
 
         [Fact]

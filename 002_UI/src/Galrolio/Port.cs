@@ -165,6 +165,28 @@ namespace Galrolio
             }
         }
 
+        // The item's experience goes to the pirate, and the crew panel goes back to the pirate's
+        // info, which counts the gain up from the experience before.
+        protected override void OnUseExpItem(Notifier notifier, UseExpItem msg)
+        {
+            var user = UserDataManager.Instance;
+            var pirate = user.GetCharacterData(msg.CharacterUID);
+            SchemaDataMatch<Schema.Data.Character, Data.Item> item;
+            if (pirate == null || !user.ItemDatas.TryGetValue(msg.ItemUID, out item))
+            {
+                return;
+            }
+
+            pirate.SchemaData.Exp += item.SchemaData.Exp;
+            pirate.Refresh();
+            user.RemoveCard(msg.ItemUID);
+            UI.PiratesManage.PiratesManagePanel crew;
+            if (UIManager.Instance.TryGetPanel(out crew))
+            {
+                crew.ChangeState(typeof(UI.PiratesManage.PirateInfoState), pirate.Data);
+            }
+        }
+
         protected override void OnToggleFavorite(Notifier notifier, ToggleFavorite msg)
         {
             var user = UserDataManager.Instance;

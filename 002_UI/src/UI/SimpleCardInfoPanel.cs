@@ -179,7 +179,10 @@ namespace UI
 
             Data.Item used = item;
             Close();
-            UIManager.Instance.Get<PiratesManage.PiratesManagePanel>().ChangeState(typeof(PiratesManage.PirateItemUseState), used);
+            // the item goes to the pirate the crew panel shows
+            var crew = UIManager.Instance.Get<PiratesManage.PiratesManagePanel>();
+            crew.ChangeState(typeof(PiratesManage.PirateItemUseState), crew.leftCurrentCharacterInfoTap.data);
+            ((PiratesManage.PirateItemUseState)crew.CurState).curItemData = used;
         }
 
         public void OnClickClose()

@@ -20,6 +20,7 @@ namespace Schema.Module
             Bind<EquipArmor>(OnEquipArmor);
             Bind<EquipAccessory>(OnEquipAccessory);
             Bind<ToggleFavorite>(OnToggleFavorite);
+            Bind<UseExpItem>(OnUseExpItem);
             Bind<UpgradeCannon>(OnUpgradeCannon);
             Bind<UpgradeTrap>(OnUpgradeTrap);
         }
@@ -34,6 +35,7 @@ namespace Schema.Module
         protected virtual void OnEquipArmor(Notifier notifier, EquipArmor msg) { }
         protected virtual void OnEquipAccessory(Notifier notifier, EquipAccessory msg) { }
         protected virtual void OnToggleFavorite(Notifier notifier, ToggleFavorite msg) { }
+        protected virtual void OnUseExpItem(Notifier notifier, UseExpItem msg) { }
         protected virtual void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg) { }
         protected virtual void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg) { }
     }

@@ -102,7 +102,7 @@ namespace UI.PiratesManage
                 return;
             }
 
-            Galrolio.Network.Write(new Message.Module.Port.UseExpItem(), true);
+            Galrolio.Network.Write(new Message.Module.Port.UseExpItem { CharacterUID = pirateData.schemadata.UID, ItemUID = curItemData.schemadata.UID }, true);
         }
     }
 
