@@ -162,6 +162,9 @@ static class Player
                 var member = owner?.GetType().GetField(parts[1].Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 if (member == null)
                     Console.WriteLine("Player: no active field " + parts[1]);
+                else if (typeof(Component).IsAssignableFrom(member.FieldType))
+                    // a link: the component of that type on the active object of that name or path
+                    member.SetValue(owner, Find(parts[2], go => go.GetComponent(member.FieldType) != null)?.GetComponent(member.FieldType));
                 else
                     member.SetValue(owner, member.FieldType.IsEnum ? Enum.Parse(member.FieldType, parts[2])
                         : Convert.ChangeType(parts[2], member.FieldType, CultureInfo.InvariantCulture));
