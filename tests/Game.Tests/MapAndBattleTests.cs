@@ -343,29 +343,22 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AReplayPlaysTheRecordedShotAndItsBackLeadsToTheHarbour()
+        public void TheShippedReplayPlaysItsFightToTheRecordedLossAndBackLeadsToTheHarbour()
         {
             WithHarbour(() =>
             {
-                var record = new SerialData.ReplayData
-                {
-                    myShip = ShipMap.LoadShipMap("myship"),
-                    enemyShip = ShipMap.LoadShipMap("RegionEnemy_1"),
-                    randSeed = 7,
-                    Actions = new System.Collections.Generic.List<SerialData.ReplayData.ReplayAction>
-                    {
-                        new SerialData.ReplayData.ReplayAction { time = 0.2f, type = Replay.ActionType.LoadCharacter, values1 = 1 },
-                        new SerialData.ReplayData.ReplayAction { time = 0.4f, type = Replay.ActionType.FireCharacter, values3 = 1600, values4 = 10 },
-                    },
-                };
-                ReplayManager.Instance.LoadReplayData(record);
+                // the replay manager's load toggle reads the record in data_map.unity3d: a fight
+                // against a rival's crew in which two pirates were fired and the fight was lost
+                typeof(ReplayManager).GetField("loadData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(ReplayManager.Instance, true);
                 Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
                 var replay = Scene.InGameScene.Instance;
                 Assert.Equal(Enums.Ingame.GameMode.RegionReplayPVP, replay.CurMode);
                 Panel<UI.UIReplayPanel>();
 
-                StandIn.Frames(30);
-                Assert.Contains(replay.myShip.GetCharactersInShip(), c => c.GetUID() == 1 && c.GetIsFiring());
+                Until(() => replay.GetState() == Scene.InGameScene.GameState.End, 6000);
+                Panel<UI.UILose>();
+                // every recorded action (the loads and the two shots) was played
+                Assert.Empty(Field<System.Collections.Generic.Queue<Replay.ReplayAction>>(ReplayManager.Instance, "replayQue"));
 
                 Click("UIReplayPanel(Clone)/Back");
                 Assert.Equal("Leave the battle?", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
