@@ -1,6 +1,4 @@
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 
 namespace Game.Tests
 {
@@ -15,61 +13,6 @@ namespace Game.Tests
             var root = new GameObject("PanelTestsRoot");
             root.AddComponent<GlobalSave>();
             return root.AddComponent<UserDataManager>();
-        }
-
-        // The far end of Galrolio.Network: reads the frames the client writes, in order.
-        sealed class Wire : IDisposable
-        {
-            readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            readonly TcpClient client;
-
-            public Wire()
-            {
-                listener.Start();
-                Galrolio.Network.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-                client = listener.AcceptTcpClient();
-                client.ReceiveTimeout = 5000;
-            }
-
-            static uint Hash(string name)
-            {
-                uint hash = 2166136261;
-                foreach (char c in name)
-                {
-                    hash ^= c;
-                    hash *= 16777619;
-                }
-                return hash;
-            }
-
-            byte[] Bytes(int count)
-            {
-                var bytes = new byte[count];
-                for (int read = 0; read < count;)
-                {
-                    int n = client.GetStream().Read(bytes, read, count - read);
-                    Assert.True(n > 0, "the connection ended");
-                    read += n;
-                }
-                return bytes;
-            }
-
-            // The next message the client wrote, which must be a T.
-            public T Next<T>()
-            {
-                var head = new BinaryReader(new MemoryStream(Bytes(12)));
-                int length = head.ReadInt32();
-                head.ReadUInt32();
-                Assert.Equal(Hash(typeof(T).FullName), head.ReadUInt32());
-                return (T)new Client.Unity.Serializer().Deserialize(new MemoryStream(Bytes(length)), null, typeof(T));
-            }
-
-            public void Dispose()
-            {
-                Galrolio.Network.Clear();
-                client.Close();
-                listener.Stop();
-            }
         }
 
         static Schema.Data.Preset Crew()
@@ -101,12 +44,12 @@ namespace Game.Tests
                 Assert.Equal(popups + 2, StandIn.Popups());
                 UI.BattleInfoPanel shown;
                 Assert.True(UIManager.Instance.TryGetPanel(out shown));
+                Assert.False(wire.Sent<Message.Module.Play.WorldPvPStart>());
 
                 user.Rudder = 2;
                 panel.OnClickStart();
                 Assert.False(UIManager.Instance.TryGetPanel(out shown));
 
-                // the refusals sent nothing: the start is the first message
                 var start = wire.Next<Message.Module.Play.WorldPvPStart>();
                 Assert.Equal(42, start.Idx);
                 Assert.Equal(7, start.Region);

@@ -1,5 +1,3 @@
-using System.IO;
-using System.Net.Sockets;
 using UI;
 using UI.Communication;
 
