@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using UnityEngine;
@@ -155,10 +156,8 @@ static class Player
             case "set":
                 // the inspector: a field of the first active component of the class
                 int dot = parts[1].LastIndexOf('.');
-                Component owner = null;
-                foreach (var go in Active())
-                    foreach (var c in go.GetComponents<Component>())
-                        owner = owner ?? (c.GetType().Name == parts[1].Substring(0, Math.Max(dot, 0)) ? c : null);
+                string className = dot < 0 ? "" : parts[1].Substring(0, dot);
+                Component owner = Active().SelectMany(go => go.GetComponents<Component>()).FirstOrDefault(c => c.GetType().Name == className);
                 var member = owner?.GetType().GetField(parts[1].Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 if (member == null)
                     Console.WriteLine("Player: no active field " + parts[1]);

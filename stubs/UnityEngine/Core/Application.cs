@@ -71,9 +71,10 @@ namespace UnityEngine
             {
                 if (s_id == null)
                 {
-                    string seed = Environment.GetEnvironmentVariable("STANDIN_DEVICE") ?? Environment.MachineName;
+                    string device = Environment.GetEnvironmentVariable("STANDIN_DEVICE");
+                    string seed = device ?? Environment.MachineName;
                     foreach (var f in new[] { "/etc/machine-id", "/var/lib/dbus/machine-id" })
-                        if (Environment.GetEnvironmentVariable("STANDIN_DEVICE") == null && File.Exists(f))
+                        if (device == null && File.Exists(f))
                         {
                             seed = File.ReadAllText(f).Trim();
                             break;
