@@ -268,6 +268,7 @@ namespace Scene
                 ReplayManager.Instance.SaveAction(Replay.ActionType.SpellChange, (int)type);
             }
             UserDataManager.Instance.DecreaseSpellMana(cost);
+            ResourceManagerNew.Instance.Load(spell.Metadata);
             spell.Init();
             Effect.BaseEffect.CreateEffectFromPrefab(spell.Metadata.Effect2Prefab, enemyShip.GetPos(), spell);
 
