@@ -66,5 +66,40 @@ namespace Game.Tests
             Assert.Equal(10, (int)UserDataManager.Instance.SpellMana);
             Assert.Equal(hp, EnemyHp(scene));
         }
+    
+        [Fact]
+        public void AFiredPirateWithAnActiveSkillShowsItsButtonAndThePressRunsTheSkill()
+        {
+            var scene = Battle(Enums.Ingame.GameMode.RegionBattleNormal);
+            // The deckhand (uid 1) carries the meteor, pressed while it flies; the gunner none.
+            Character gunner = scene.myShip.GetCharactersInShip().Single(c => c.GetUID() == 2);
+            Character deckhand = scene.myShip.GetCharactersInShip().Single(c => c.GetUID() == 1);
+            CharacterCannon cannon = scene.myShip.CharacterCannon;
+            Vector2 aim = scene.enemyShip.GetPos() + Vector2.up * 3f;
+
+            cannon.MsgLoadCharacter(gunner);
+            cannon.SetTargetPos(aim);
+            cannon.MsgFireCharacter();
+            StandIn.Frames(2);
+            Assert.True(gunner.GetIsFiring());
+            Assert.False(UIManager.Instance.TryGetPanel(out UI.SkillActiveButton _));
+            for (int i = 0; i < 250 && gunner.GetIsFiring(); i++)
+                Runtime.Frame();
+
+            float hp = EnemyHp(scene);
+            cannon.MsgLoadCharacter(deckhand);
+            cannon.SetTargetPos(aim);
+            cannon.MsgFireCharacter();
+            StandIn.Frames(2);
+            Assert.True(UIManager.Instance.TryGetPanel(out UI.SkillActiveButton button));
+            Assert.Same(deckhand, button.Owner);
+
+            Click("SkillButton");
+            Assert.False(UIManager.Instance.TryGetPanel(out UI.SkillActiveButton _));
+            StandIn.Frames(80);
+            // Two meteors of three times the deckhand's attack (30) burst on both enemies: 120,
+            // far more than the fight alone deals by then.
+            Assert.True(EnemyHp(scene) <= hp - 100, "the meteors hurt nobody: " + EnemyHp(scene) + " of " + hp);
+        }
     }
 }

@@ -50,6 +50,7 @@ namespace Skill
         {
             Owner = owner;
             Metadata = metadata;
+            ResourceManagerNew.Instance.Load(metadata);
             Destroyed = false;
             activeCount = 0;
             CooltimeTimer = metadata.CoolTime;
@@ -253,18 +254,40 @@ namespace Skill
 
         public virtual void OnOrtherSkillActived(BaseSkill skill) { }
         public virtual void OnEnter() { }
-        public virtual void OnFired() { }
+        /// <summary>
+        /// An active skill (pressed while its pirate flies) shows its button for the player's own
+        /// pirate; a replay presses nothing.
+        /// </summary>
+        public virtual void OnFired()
+        {
+            if (Metadata.Active == Enums.Skill.ActiveType.ButtonWhenFire && Owner.GetCurTeam() == Enums.Pirate.Team.Player
+                && Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.CurMode != Enums.Ingame.GameMode.RegionReplayPVP)
+            {
+                UIManager.Instance.Show<UI.SkillActiveButton>().Init(Owner);
+            }
+        }
 
         public virtual void OnSkillButtonClick()
         {
             ActiveInfoData.Target = Owner.Target;
             CheckActive(Enums.Skill.ActiveType.ButtonWhenFire);
+            HideButton();
         }
 
         public virtual void OnLanding()
         {
+            HideButton();
             ActiveInfoData.Target = Owner.Target;
             CheckActive(Enums.Skill.ActiveType.Landing);
+        }
+
+        private void HideButton()
+        {
+            UI.SkillActiveButton button;
+            if (UIManager.Instance.TryGetPanel(out button) && button.Owner == Owner)
+            {
+                UIManager.Instance.Hide<UI.SkillActiveButton>();
+            }
         }
 
         public virtual void OnAnybodyLanding(Character target) { }
