@@ -49,6 +49,20 @@ namespace GameServer
             return Pirates.Find(p => p.UID == uid) ?? new Character { UID = uid };
         }
 
+        /// <summary>
+        /// Takes a price in one currency (named as the client's Enums.Common.Currency): false, and
+        /// nothing taken, when the user holds too little.
+        /// </summary>
+        public bool Pay(string currency, int amount)
+        {
+            var held = typeof(Currency).GetProperty(currency);
+            int have = (int)held.GetValue(Currency, null);
+            if (have < amount)
+                return false;
+            held.SetValue(Currency, have - amount, null);
+            return true;
+        }
+
         public Character AddPirate(int id)
         {
             var pirate = new Character { UID = ++lastUid, Id = id };

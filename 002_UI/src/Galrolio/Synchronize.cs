@@ -24,6 +24,12 @@ namespace Galrolio
             UserDataManager.Instance.RefreshPlunderRudder = new DateTime(msg.RefreshBlackRudderTime);
         }
 
+        // The amounts the server holds after it took a price or gave a reward.
+        protected override void OnCurrency(Notifier notifier, Currency msg)
+        {
+            UserDataManager.Instance.SetCurrency(msg.Value);
+        }
+
         protected override void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg)
         {
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);

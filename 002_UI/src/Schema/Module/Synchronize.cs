@@ -17,6 +17,7 @@ namespace Schema.Module
             Bind<PackageReward>(OnPackageReward);
             Bind<GetUserInfo>(OnGetUserInfo);
             Bind<Mission>(OnMission);
+            Bind<Currency>(OnCurrency);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -26,5 +27,6 @@ namespace Schema.Module
         protected virtual void OnPackageReward(Notifier notifier, PackageReward msg) { }
         protected virtual void OnGetUserInfo(Notifier notifier, GetUserInfo msg) { }
         protected virtual void OnMission(Notifier notifier, Mission msg) { }
+        protected virtual void OnCurrency(Notifier notifier, Currency msg) { }
     }
 }
