@@ -304,6 +304,15 @@ namespace GameServer
         }
 
         /// <summary>
+        /// A whole-number setting of the server (an environment variable), or its default.
+        /// </summary>
+        public static int Setting(string name, int value)
+        {
+            int set;
+            return int.TryParse(Environment.GetEnvironmentVariable(name), out set) ? set : value;
+        }
+
+        /// <summary>
         /// Sets a message's Result, if it has one, to the member of its enum that means success.
         /// </summary>
         static void Succeed(object msg)

@@ -7,7 +7,8 @@ using Schema.Data;
 namespace GameServer
 {
     /// <summary>
-    /// An account starts past the tutorial (step 4), so its login leads to the harbour, with full
+    /// An account starts at the tutorial's first step (0), or at the step the server's setting
+    /// STANDIN_TUTORIAL_STEP names (4: past the tutorial, so its login leads to the harbour), with full
     /// tickets and rudders, at level 5 (the crew screens' open levels), a few pirates and items of
     /// the shipped Card rows and a ship of table id 0 (the client's own "myship" map).
     /// </summary>
@@ -16,7 +17,7 @@ namespace GameServer
         public readonly int Idx;
         public readonly string Guid = System.Guid.NewGuid().ToString("N");
         public string Name = string.Empty;
-        public int TutorialStep = 4;
+        public int TutorialStep = Server.Setting("STANDIN_TUTORIAL_STEP", 0);
         public int Level = 5;
         public readonly Currency Currency = new Currency
         {

@@ -30,9 +30,10 @@ namespace Game.Tests
         }
 
         // A fresh stand-in (no objects left from an earlier test) on the repository's data, with the
-        // tables loaded.
+        // tables loaded; new accounts of the server stand-in start past the tutorial, at the harbour.
         public static void Boot(string name, float step = 1f / 30f)
         {
+            Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
             Runtime.Boot(Path.Combine(Path.GetTempPath(), name), AssetBundlesDir(), step);
             foreach (var root in Runtime.Roots())
                 UnityEngine.Object.Destroy(root);
