@@ -181,6 +181,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class EquipSkin : global::ProtoBuf.Extensible
@@ -218,6 +219,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class FirePirates : global::ProtoBuf.Extensible
@@ -321,6 +323,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class UpgradeTrainingSlot : global::ProtoBuf.Extensible
@@ -338,6 +341,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class UseBoostItem : global::ProtoBuf.Extensible

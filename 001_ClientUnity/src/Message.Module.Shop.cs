@@ -43,6 +43,7 @@ namespace Message.Module.Shop
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class BuyShopItem : global::ProtoBuf.Extensible
@@ -60,6 +61,7 @@ namespace Message.Module.Shop
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class DailyRewardTimeLeap : global::ProtoBuf.Extensible

@@ -3900,6 +3900,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3932,6 +3933,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                                 break;
                             default:
@@ -3953,6 +3955,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3966,6 +3969,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                     break;
                 default:
@@ -4259,6 +4263,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4336,6 +4341,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                                 break;
                             default:
@@ -4357,6 +4363,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4370,6 +4377,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                     break;
                 default:
@@ -5200,6 +5208,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5237,6 +5246,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                                 break;
                             default:
@@ -5258,6 +5268,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5271,6 +5282,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                     break;
                 default:
@@ -5362,6 +5374,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5389,6 +5402,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                                 break;
                             default:
@@ -5410,6 +5424,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5423,6 +5438,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                     break;
                 default:
@@ -6243,6 +6259,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6270,6 +6287,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                                 break;
                             default:
@@ -6291,6 +6309,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6304,6 +6323,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                     break;
                 default:
@@ -6395,6 +6415,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6422,6 +6443,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                                 break;
                             default:
@@ -6443,6 +6465,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6456,6 +6479,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                     break;
                 default:

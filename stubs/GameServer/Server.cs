@@ -214,53 +214,118 @@ namespace GameServer
                     m.Currency = user.Currency;
                     break;
                 case BuyShip m:
-                    user.Ships.Add(m.Id);
+                    // a ship of gold, else of cash
+                    var ship = Tables.Row("Ship", "Id", m.Id);
+                    if (!Pay(user, replies, ship.Int("Gold") > 0 ? "Gold" : "Cash", Math.Max(ship.Int("Gold"), ship.Int("Cash"))))
+                        m.Result = BuyShip.ErrorCode.NotEnoughCurrency;
+                    else
+                        user.Ships.Add(m.Id);
                     break;
                 case ChangeName m:
-                    user.Name = m.Name;
+                    // the first name is free (TutorialNickName), a new one costs cash
+                    if (!Pay(user, replies, "Cash", Tables.Config("NameChange").Int("User")))
+                        m.Result = ChangeName.ErrorCode.NotEnoughCurrency;
+                    else
+                        user.Name = m.Name;
                     break;
                 case Message.Module.Play.TutorialNickName m:
                     user.Name = m.Name;
                     break;
                 case Message.Module.Shop.RetryBoost m:
                     m.Currency = user.Currency;
+                    // its codes name no currency: too little cash leaves the card not retried
+                    if (!user.Pay("Cash", Tables.Config("Boost").Int("Retry")))
+                        m.Result = Message.Module.Shop.RetryBoost.ErrorCode.NotRetry;
                     break;
 
                 case UpgradeCannon m:
+                    // the levels sent are the targets; each level passed costs its row's price
+                    int cannonPrice = Price("AccuracyPrice", user.CannonAccuracy, m.Accuracy) + Price("PowerPrice", user.CannonPower, m.Power) + Price("ImpactPrice", user.CannonImpact, m.Impact);
+                    if (!Pay(user, replies, "Gold", cannonPrice))
+                    {
+                        m.Result = UpgradeCannon.ErrorCode.NotEnoughCurrency;
+                        break;
+                    }
                     user.CannonPower = m.Power;
                     user.CannonAccuracy = m.Accuracy;
                     user.CannonImpact = m.Impact;
                     break;
                 case UpgradeTrap m:
                     int level;
-                    user.Traps[m.Id] = (user.Traps.TryGetValue(m.Id, out level) ? level : 1) + 1;
+                    level = user.Traps.TryGetValue(m.Id, out level) ? level : 1;
+                    if (!Pay(user, replies, "Gold", Tables.Row("MapObjectUpgradePrice", "Id", m.Id).Int("Lv" + level)))
+                        m.Result = UpgradeTrap.ErrorCode.NotEnoughCurrency;
+                    else
+                        user.Traps[m.Id] = level + 1;
                     break;
                 case Combine m:
-                    Schema.Data.Character combined = user.AddPirate(user.Pirate(m.Materials[0]).Id);
-                    combined.Rank = user.Pirate(m.Materials[0]).Rank + 1;
+                    Schema.Data.Character material = user.Pirate(m.Materials[0]);
+                    m.Currency = user.Currency;
+                    if (!user.Pay("Gold", Tables.Row("Combine", "Rank", User.Grade(material)).Int("Gold")))
+                    {
+                        m.Result = Combine.ErrorCode.ErrorNotEnoughCurrency;
+                        break;
+                    }
+                    Schema.Data.Character combined = user.AddPirate(material.Id);
+                    combined.Rank = material.Rank + 1;
                     user.RemovePirates(m.Materials);
                     m.Character = combined;
-                    m.Currency = user.Currency;
                     break;
                 case CombineEx m:
-                    m.Character = user.Pirate(m.Materials[0]);
-                    user.RemovePirates(m.Materials.GetRange(1, m.Materials.Count - 1));
+                    // the first material is the result, one rank up; the others are used up
+                    Schema.Data.Character result = user.Pirate(m.Materials[0]);
                     m.Currency = user.Currency;
+                    if (!user.Pay("Gold", Tables.Row("Combine", "Rank", User.Grade(result)).Int("Gold")))
+                    {
+                        m.Result = CombineEx.ErrorCode.ErrorNotEnoughCurrency;
+                        break;
+                    }
+                    result.Rank++;
+                    user.RemovePirates(m.Materials.Skip(1));
+                    m.Character = result;
                     break;
                 case EvolutionEx m:
+                    if (!Pay(user, replies, "Gold", Tables.Row("Evolution", "Rank", User.Grade(user.Pirate(m.UID))).Int("Gold")))
+                    {
+                        m.Result = EvolutionEx.ErrorCode.NotEnoughCurrency;
+                        break;
+                    }
                     user.RemovePirates(m.Materials);
                     user.Pirate(m.UID).Rank++;
                     break;
                 case Awake m:
+                    var awake = Tables.Config("Awake");
+                    m.Currency = user.Currency;
+                    if (user.Currency.Gold < awake.Int("Gold") || !user.Pay("MagicBeer", awake.Int("Beer")))
+                    {
+                        m.Result = Awake.ErrorCode.CanTNotEnough;
+                        break;
+                    }
+                    user.Pay("Gold", awake.Int("Gold"));
                     m.PreAwake = user.Pirate(m.UID).Awake;
                     m.CurAwake = ++user.Pirate(m.UID).Awake;
-                    m.Currency = user.Currency;
                     break;
                 case RollbackAwake m:
                     // back to the awakening before the last (each one goes a step up)
                     user.Pirate(m.UID).Awake = Math.Max(0, user.Pirate(m.UID).Awake - 1);
                     break;
                 case EquipEvolution m:
+                    // the source is an item, or a pirate whose worn weapon or armour of the
+                    // material's id goes one rank up (rank 0: the item's table row's)
+                    Schema.Data.Character source = user.Pirate(m.SourceUID);
+                    bool loose = !User.IsPirate(source), worn = !loose && source.Weapon == user.Pirate(m.MaterialUID).Id;
+                    int rank = loose ? User.ItemRank(source.Id, source.Rank) : worn ? User.ItemRank(source.Weapon, source.WeaponRank) : User.ItemRank(source.Armor, source.ArmorRank);
+                    if (!Pay(user, replies, "Gold", Tables.Row("EquipEvolution", "Rank", rank).Int("Gold")))
+                    {
+                        m.Result = EquipEvolution.ErrorCode.NotEnoughCurrency;
+                        break;
+                    }
+                    if (loose)
+                        source.Rank = rank + 1;
+                    else if (worn)
+                        source.WeaponRank = rank + 1;
+                    else
+                        source.ArmorRank = rank + 1;
                     user.RemovePirates(new[] { m.MaterialUID });
                     break;
                 case EquipWeapon m:
@@ -301,6 +366,29 @@ namespace GameServer
                     break;
             }
             return replies;
+        }
+
+        /// <summary>
+        /// Takes a price that the client's tables name from the user; the client learns the amounts
+        /// the user then holds from a Currency message before the reply. False, and nothing taken,
+        /// when the user holds too little.
+        /// </summary>
+        static bool Pay(User user, List<object> replies, string currency, int amount)
+        {
+            replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
+            return user.Pay(currency, amount);
+        }
+
+        /// <summary>
+        /// The gold for raising a cannon stat from one level to another: the ShipStat row of each
+        /// level passed.
+        /// </summary>
+        static int Price(string column, int from, int to)
+        {
+            int price = 0;
+            for (int lv = from; lv < to; lv++)
+                price += Tables.Row("ShipStat", "Lv", lv).Int(column);
+            return price;
         }
 
         /// <summary>

@@ -57,6 +57,15 @@ namespace GameServer
         }
 
         /// <summary>
+        /// The attributes of one element of the Config table (e.g. "Awake"), or null.
+        /// </summary>
+        public static Dictionary<string, string> Config(string element)
+        {
+            XElement found = XDocument.Load(Path.Combine(Dir(), "Config.xml")).Root.Element(element);
+            return found == null ? null : found.Attributes().ToDictionary(a => a.Name.LocalName, a => a.Value);
+        }
+
+        /// <summary>
         /// A row's whole-number attribute; 0 when the row or the attribute is missing.
         /// </summary>
         public static int Int(this Dictionary<string, string> row, string name)

@@ -64,6 +64,28 @@ namespace GameServer
             return true;
         }
 
+        /// <summary>
+        /// A card's grade, as the client reads it: its table row's rank raised by its own ranks.
+        /// </summary>
+        public static int Grade(Character card)
+        {
+            return Tables.Row("Card", "Id", card.Id).Int("Rank") + card.Rank;
+        }
+
+        /// <summary>
+        /// An item's rank: its own, or its table row's while it has none.
+        /// </summary>
+        public static int ItemRank(int id, int rank)
+        {
+            return rank > 0 ? rank : Tables.Row("Card", "Id", id).Int("Rank");
+        }
+
+        public static bool IsPirate(Character card)
+        {
+            var row = Tables.Row("Card", "Id", card.Id);
+            return row != null && row["CharType"] == "Pirate";
+        }
+
         public Character AddPirate(int id)
         {
             var pirate = new Character { UID = ++lastUid, Id = id };

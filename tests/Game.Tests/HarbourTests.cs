@@ -172,7 +172,8 @@ namespace Game.Tests
             UnityEngine.Object.FindObjectOfType<UI.UIPopup>().ClosePopup();
             Runtime.Frame();
 
-            user.SetCashMoney(Config.NameChange.User);
+            Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = Config.NameChange.User }, true);
+            Until(() => user.CashMoney == Config.NameChange.User);
             rename.OnClickOK();
             Assert.Contains("Rename for 100 gems?", Texts(Popup()));
             Popup().PlayButtonEvent(0);

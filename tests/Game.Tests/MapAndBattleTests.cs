@@ -185,6 +185,8 @@ namespace Game.Tests
         {
             WithHarbour(() =>
             {
+                Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 5000 }, true);
+                Until(() => UserDataManager.Instance.GameMoney == 5000);
                 OpenMapTool();
                 Click("Ship");
                 var brig = UnityEngine.Object.FindObjectsOfType<UI.UIShipSlot>().First(slot => slot.GetTableId() == 2);

@@ -160,6 +160,9 @@ namespace Game.Tests
         [Fact]
         public void TheAwakeningListHoldsGradeThreeAndAnAwakeningRollsBackToTheOneBefore()
         {
+            // two awakenings' gold
+            Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 2000 }, true);
+            Until(() => user.GameMoney == 2000);
             var crew = Crew(1);
             crew.OnClickAwake();
             var shown = crew.rightCharacterListTap.AcquireSlots.Where(slot => slot.gameObject.activeSelf).ToArray();
@@ -315,6 +318,9 @@ namespace Game.Tests
             SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
             Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out MaptoolMainPanel _));
 
+            // four cannon levels (1000 gold) and a trap level (100)
+            Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 1100 }, true);
+            Until(() => user.GameMoney == 1100);
             Panel<MaptoolMainPanel>().OnClickCannon();
             var cannon = Panel<CannonUpgradePanel>();
             Runtime.Frame();

@@ -9,13 +9,17 @@ namespace Galrolio
     {
         protected override void OnCombine(Notifier notifier, Combine msg)
         {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            if (msg.Result == Combine.ErrorCode.ErrorNotEnoughCurrency)
+            {
+                Refused<PirateCombinePanel>(panel => panel.OnClickClose());
+            }
             if (msg.Result != Combine.ErrorCode.Ok)
             {
                 return;
             }
 
-            var user = UserDataManager.Instance;
-            user.SetCurrency(msg.Currency);
             foreach (int uid in msg.Materials)
             {
                 user.RemoveCard(uid, false);
@@ -27,13 +31,17 @@ namespace Galrolio
         //첫 재료가 결과, 나머지는 소모된다.
         protected override void OnCombineEx(Notifier notifier, CombineEx msg)
         {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            if (msg.Result == CombineEx.ErrorCode.ErrorNotEnoughCurrency)
+            {
+                Refused<PirateCombinePanel_New>(panel => panel.OnClickClose());
+            }
             if (msg.Character == null)
             {
                 return;
             }
 
-            var user = UserDataManager.Instance;
-            user.SetCurrency(msg.Currency);
             foreach (int uid in msg.Materials)
             {
                 user.RemoveCard(uid, false);
@@ -44,6 +52,13 @@ namespace Galrolio
 
         protected override void OnEvolutionEx(Notifier notifier, EvolutionEx msg)
         {
+            if (msg.Result == EvolutionEx.ErrorCode.NotEnoughCurrency)
+            {
+                UIManager.Instance.Hide<PirateEvolutionPanel>();
+                Refused<PirateEvolutionPanel_New>(panel => panel.OnClickClose());
+                return;
+            }
+
             var user = UserDataManager.Instance;
             foreach (int uid in msg.Materials)
             {
@@ -68,6 +83,11 @@ namespace Galrolio
         {
             var user = UserDataManager.Instance;
             user.SetCurrency(msg.Currency);
+            if (msg.Result == Awake.ErrorCode.CanTNotEnough)
+            {
+                Refused<PirateAwakePanel_New>(panel => UIManager.Instance.Hide<PirateAwakePanel_New>());
+                return;
+            }
             var pirate = user.GetCharacterData(msg.UID);
             if (pirate != null)
             {
@@ -187,6 +207,20 @@ namespace Galrolio
             }
         }
 
+        /// <summary>
+        /// A price the server refused (the amounts it holds came with the reply): the panel that
+        /// asked is set back, under the popup for too little that the panels show before asking.
+        /// </summary>
+        public static void Refused<T>(System.Action<T> setBack) where T : UnityEngine.MonoBehaviour
+        {
+            T panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                setBack(panel);
+            }
+            UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
+        }
+
         protected override void OnToggleFavorite(Notifier notifier, ToggleFavorite msg)
         {
             var user = UserDataManager.Instance;
@@ -212,6 +246,11 @@ namespace Galrolio
 
         protected override void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg)
         {
+            if (msg.Result == UpgradeCannon.ErrorCode.NotEnoughCurrency)
+            {
+                Refused<CannonUpgradePanel>(panel => panel.OnReset());
+                return;
+            }
             var ship = UserDataManager.Instance.CurrentShipMatchDatas;
             ship.SchemaData.AccuracyLevel = msg.Accuracy;
             ship.SchemaData.ImpactLevel = msg.Impact;
@@ -222,6 +261,11 @@ namespace Galrolio
 
         protected override void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg)
         {
+            if (msg.Result == UpgradeTrap.ErrorCode.NotEnoughCurrency)
+            {
+                Refused<ObjUpgradePanel>(panel => panel.RefreshUI());
+                return;
+            }
             var user = UserDataManager.Instance;
             user.SetTrapLv(msg.Id, user.GetTrapLv(msg.Id) + 1);
 

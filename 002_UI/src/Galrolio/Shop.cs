@@ -19,12 +19,22 @@ namespace Galrolio
 
         protected override void OnBuyShip(Notifier notifier, BuyShip msg)
         {
+            if (msg.Result == BuyShip.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused<MapToolShipInfoPanel>(panel => panel.RefreshUI());
+                return;
+            }
             UserDataManager.Instance.haveShips.Add(msg.Id);
             UIManager.Instance.RefreshUI<MapToolShipInfoPanel>();
         }
 
         protected override void OnChangeName(Notifier notifier, ChangeName msg)
         {
+            if (msg.Result == ChangeName.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused<RenamePopup>(panel => panel.DestroySelf());
+                return;
+            }
             UserDataManager.Instance.UserName = msg.Name;
             UserDataManager.Instance.OnRefreshUserName();
         }
@@ -39,6 +49,10 @@ namespace Galrolio
         {
             UIManager.Instance.Hide<NetworkPreWaitPanel>();
             UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result == RetryBoost.ErrorCode.NotRetry)
+            {
+                Port.Refused<PremiumRetryBoostPanel>(panel => panel.OnClickClose());
+            }
         }
 
         protected override void OnDailyRewardTimeLeap(Notifier notifier, DailyRewardTimeLeap msg)
