@@ -17,6 +17,9 @@ namespace Game.Tests
     // of the client's socket.
     static class StandIn
     {
+        // New accounts of the server stand-in start past the tutorial, at the harbour.
+        static StandIn() => Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
+
         // The repository's 002_UI/AssetBundles, found from this source file.
         public static string AssetBundlesDir([CallerFilePath] string source = "")
         {
@@ -30,10 +33,9 @@ namespace Game.Tests
         }
 
         // A fresh stand-in (no objects left from an earlier test) on the repository's data, with the
-        // tables loaded; new accounts of the server stand-in start past the tutorial, at the harbour.
+        // tables loaded.
         public static void Boot(string name, float step = 1f / 30f)
         {
-            Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
             Runtime.Boot(Path.Combine(Path.GetTempPath(), name), AssetBundlesDir(), step);
             foreach (var root in Runtime.Roots())
                 UnityEngine.Object.Destroy(root);

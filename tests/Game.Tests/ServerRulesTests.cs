@@ -1,0 +1,110 @@
+using UI;
+using UI.PiratesManage;
+
+namespace Game.Tests
+{
+    // The server stand-in's rules as the client meets them: a price the tables name is taken from
+    // the account or refused, and what a request changes is the account's at its next login.
+    [Collection("StandIn")]
+    public class ServerRulesTests : IDisposable
+    {
+        const string Account = "rules-test";
+        readonly GameServer.Server server;
+        readonly int port = StandIn.FreePort();
+        UserDataManager user;
+
+        // A fresh account (1000 gold) logged in to its own server stand-in, the harbour menu shown.
+        public ServerRulesTests()
+        {
+            StandIn.Boot("ServerRulesTests");
+            new GameObject("Config").AddComponent<Config>().Load();
+            new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
+            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
+            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
+            Override.Achievements.Achievement.Load(null);
+            server = new GameServer.Server(port);
+            server.Start();
+            LogIn();
+            UIManager.Instance.Show<InPortPanel>();
+        }
+
+        public void Dispose()
+        {
+            Galrolio.Network.Clear();
+            NetworkManager.networkIP = string.Empty;
+            Galrolio.Authentication.Idx = 0;
+            server.Stop();
+        }
+
+        // A login of the account from a client that holds nothing of it yet.
+        void LogIn()
+        {
+            Galrolio.Network.Clear();
+            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
+            UserDataManager.Instance = user;
+            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = Account });
+            Galrolio.Network.Connect("127.0.0.1", port);
+            NetworkManager.Instance.ToString();
+            Until(() => user.OnLogin);
+        }
+
+        [Fact]
+        public void ACannonLevelIsPaidAndLevelsBeyondTheGoldHeldAreRefused()
+        {
+            var pools = new GameObject("Pools");
+            pools.AddComponent<CharacterPool>();
+            pools.AddComponent<MastThemePool>();
+            ResourceManagerNew.Instance.GlobalCharacter = ResourceManagerNew.Instance.Load("prefabs.unity3d", "Character") as GameObject;
+            SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
+            Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out MaptoolMainPanel _));
+            Panel<MaptoolMainPanel>().OnClickCannon();
+            var cannon = Panel<CannonUpgradePanel>();
+            Runtime.Frame();
+
+            // power 1 -> 2: the ShipStat row of level 1
+            cannon.OnUpgradePower();
+            cannon.OnConfirm();
+            PopupOnTop().GetComponentInChildren<UI.Popup.CommonOkCancelResourcePopupStyle>().PlayButtonEvent(0);
+            Until(() => user.CurrentShipMatchDatas.SchemaData.PowerLevel == 2);
+            Until(() => user.GameMoney == 900);
+
+            // accuracy 1 -> 5 costs 1000: nothing is taken, the levels stay and the panel shows them
+            for (int i = 0; i < 4; i++)
+                cannon.OnUpgradeAccuracy();
+            cannon.OnConfirm();
+            PopupOnTop().GetComponentInChildren<UI.Popup.CommonOkCancelResourcePopupStyle>().PlayButtonEvent(0);
+            Until(() => Popups() > 0 && Texts(PopupOnTop()).Contains(TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(Enums.TextCategory.System, 4)).GetText()));
+            Assert.Equal(1, user.CurrentShipMatchDatas.SchemaData.AccuracyLevel);
+            Assert.Equal(900, (int)user.GameMoney);
+            Assert.Equal(new[] { "2", "5", "1", "5", "1", "5" }, Texts(cannon).Take(6));
+
+            LogIn();
+            Assert.Equal(900, (int)user.GameMoney);
+            Assert.Equal(2, user.CurrentShipMatchDatas.SchemaData.PowerLevel);
+            Assert.Equal(1, user.CurrentShipMatchDatas.SchemaData.AccuracyLevel);
+        }
+
+        [Fact]
+        public void ACombinedCardIsOneGradeUpAndStaysSoAfterANewLogin()
+        {
+            UIManager.Instance.Get<InPortPanel>().OnClickPirates();
+            var crew = Panel<PiratesManagePanel>();
+            crew.rightCharacterListTap.GetSlot(1).OnClick();
+            crew.OnClickCombine();
+            var combine = Panel<PirateCombinePanel_New>();
+            var material = combine.GetComponentsInChildren<PirateCombineSlot_New>().First(slot => slot.Data != null);
+            int materialUid = material.Data.schemadata.UID;
+            material.OnClickSlot();
+            combine.OnClickConfirm();
+            Until(() => UIManager.Instance.TryGetPanel(out SimpleCardInfoPanel _));
+            Assert.Equal(2, user.GetCharacterData(1).Data.Rank.Grade);
+            Assert.Equal(500, (int)user.GameMoney);
+
+            LogIn();
+            Assert.Equal(2, user.GetCharacterData(1).Data.Rank.Grade);
+            Assert.Null(user.GetCharacterData(materialUid));
+            Assert.Equal(500, (int)user.GameMoney);
+        }
+    }
+}
