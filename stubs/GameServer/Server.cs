@@ -153,6 +153,17 @@ namespace GameServer
                 return replies;
             switch (msg)
             {
+                case Login m when user.Withdrawn != 0:
+                    // a withdrawn account is answered with its withdrawal, which the player may cancel
+                    replies[0] = new Withdraw { CommitDate = user.Withdrawn };
+                    break;
+                case Withdraw m:
+                    m.CommitDate = user.Withdrawn = DateTime.UtcNow.Ticks;
+                    break;
+                case CancelWithdraw m:
+                    user.Withdrawn = 0;
+                    m.Idx = user.Idx;
+                    break;
                 case Login m:
                     m.UserNo = user.Idx;
                     m.GUID = user.Guid;

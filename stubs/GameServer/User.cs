@@ -18,6 +18,8 @@ namespace GameServer
         public readonly string Guid = System.Guid.NewGuid().ToString("N");
         public string Name = string.Empty;
         public int TutorialStep = Server.Setting("STANDIN_TUTORIAL_STEP", 0);
+        /// <summary>When the account was withdrawn (UTC ticks), 0 while it is not.</summary>
+        public long Withdrawn;
         public int Level = 5;
         public readonly Currency Currency = new Currency
         {
