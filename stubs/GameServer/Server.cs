@@ -176,6 +176,12 @@ namespace GameServer
                         missions.Missions.Add(new Schema.Data.Mission { Id = id });
                     replies.Add(missions);
                     break;
+                case Encript m:
+                    // the version this server takes: STANDIN_VERSION, else the one the client runs
+                    string version = Environment.GetEnvironmentVariable("STANDIN_VERSION");
+                    if (!string.IsNullOrEmpty(version))
+                        m.Versions = new List<string> { version };
+                    break;
                 case ErrorLog m:
                     Console.WriteLine("Client error: " + m.Text + "\n" + m.Stack);
                     replies.Clear();
