@@ -161,6 +161,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipArmor : global::ProtoBuf.Extensible
@@ -171,6 +172,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipEvolution : global::ProtoBuf.Extensible
@@ -181,6 +183,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
             NotEnoughCurrency = 1,
         }
     }
@@ -200,6 +203,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class Evolution : global::ProtoBuf.Extensible
@@ -219,6 +223,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
             NotEnoughCurrency = 1,
         }
     }
@@ -256,6 +261,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class SaveShip : global::ProtoBuf.Extensible
@@ -368,6 +374,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class UseRandomBoxItem : global::ProtoBuf.Extensible

@@ -3718,6 +3718,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3750,6 +3751,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                                 break;
                             default:
@@ -3771,6 +3773,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3784,6 +3787,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                     break;
                 default:
@@ -3809,6 +3813,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3841,6 +3846,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                                 break;
                             default:
@@ -3862,6 +3868,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3875,6 +3882,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                     break;
                 default:
@@ -3900,6 +3908,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
@@ -3933,6 +3942,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
                             case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                                 break;
@@ -3955,6 +3965,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
@@ -3969,6 +3980,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
                 case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                     break;
@@ -4066,6 +4078,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4098,6 +4111,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                                 break;
                             default:
@@ -4119,6 +4133,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4132,6 +4147,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                     break;
                 default:
@@ -4263,6 +4279,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
@@ -4341,6 +4358,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
                             case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                                 break;
@@ -4363,6 +4381,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
@@ -4377,6 +4396,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
                 case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                     break;
@@ -4631,6 +4651,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4658,6 +4679,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                                 break;
                             default:
@@ -4679,6 +4701,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4692,6 +4715,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                     break;
                 default:
@@ -5606,6 +5630,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5638,6 +5663,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                                 break;
                             default:
@@ -5659,6 +5685,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5672,6 +5699,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                     break;
                 default:

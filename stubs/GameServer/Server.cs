@@ -23,6 +23,7 @@ namespace GameServer
     {
         static readonly Dictionary<uint, Type> messages = new Dictionary<uint, Type>();
         static readonly string[] successNames = { "Success", "SUCCESS", "Ok", "Done", "None", "ERROR_SUCCESS" };
+        static readonly string[] notFoundNames = { "ErrorCantFindCharacter", "SlotNotFound", "NotFound", "NotExistCharacter" };
 
         readonly TcpListener listener;
         readonly Dictionary<string, User> users = new Dictionary<string, User>();
@@ -114,7 +115,14 @@ namespace GameServer
                             {
                                 if (msg is DeleteAccount)
                                     users.Remove(account);
-                                replies = Answer(user, msg);
+                                try
+                                {
+                                    replies = Answer(user, msg);
+                                }
+                                catch (User.UnknownCard)
+                                {
+                                    replies = Refuse(msg);
+                                }
                             }
                             foreach (object reply in replies)
                                 Packet.Write(stream, reply);
@@ -311,6 +319,7 @@ namespace GameServer
                     user.Pirate(m.UID).Rank++;
                     break;
                 case Awake m:
+                    Schema.Data.Character awoken = user.Pirate(m.UID);
                     var awake = Tables.Config("Awake");
                     m.Currency = user.Currency;
                     if (user.Currency.Gold < awake.Int("Gold") || !user.Pay("MagicBeer", awake.Int("Beer")))
@@ -319,8 +328,8 @@ namespace GameServer
                         break;
                     }
                     user.Pay("Gold", awake.Int("Gold"));
-                    m.PreAwake = user.Pirate(m.UID).Awake;
-                    m.CurAwake = ++user.Pirate(m.UID).Awake;
+                    m.PreAwake = awoken.Awake;
+                    m.CurAwake = ++awoken.Awake;
                     break;
                 case RollbackAwake m:
                     // back to the awakening before the last (each one goes a step up)
@@ -379,7 +388,7 @@ namespace GameServer
                     // the other accounts with a crew sail as rivals
                     m.WorldPvP = new Schema.Data.WorldPvP();
                     foreach (User other in Others(user).Where(o => o.Pirates.Count > 0))
-                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Crew() });
+                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Deployed() });
                     break;
             }
             return replies;
@@ -418,21 +427,37 @@ namespace GameServer
         }
 
         /// <summary>
+        /// The answer to a request naming a card the account doesn't hold: the message with its
+        /// code for a card not found, or no answer when it has none.
+        /// </summary>
+        static List<object> Refuse(object msg)
+        {
+            return SetResult(msg, notFoundNames) ? new List<object> { msg } : new List<object>();
+        }
+
+        /// <summary>
         /// Sets a message's Result, if it has one, to the member of its enum that means success.
         /// </summary>
         static void Succeed(object msg)
         {
+            SetResult(msg, successNames);
+        }
+
+        // Sets a message's Result to the first of these members its enum has; false when none.
+        static bool SetResult(object msg, string[] names)
+        {
             var result = msg.GetType().GetProperty("Result");
             if (result == null || !result.PropertyType.IsEnum)
-                return;
-            foreach (string name in successNames)
+                return false;
+            foreach (string name in names)
             {
                 if (Enum.IsDefined(result.PropertyType, name))
                 {
                     result.SetValue(msg, Enum.Parse(result.PropertyType, name), null);
-                    return;
+                    return true;
                 }
             }
+            return false;
         }
     }
 }

@@ -22,8 +22,8 @@ namespace GameServer
         public readonly List<Mail> Mails = new List<Mail> { new Mail { UID = 1, Type = Schema.Enums.Mail.Type.Normal, Attach = 1 } };
 
         /// <summary>
-        /// The crew other players meet: the first ship of the table (id 1, room for 5) with the
-        /// account's first pirates aboard.
+        /// A crew of the account's first pirates on the first ship of the table (id 1, room for 5):
+        /// a new account's presets, and the crews plunder and the colosseum meet.
         /// </summary>
         public Preset Crew(int count = 5)
         {
@@ -32,6 +32,45 @@ namespace GameServer
             foreach (Character pirate in preset.AllCharacters)
                 preset.Characters.Add(new Preset.ShipChracter { uid = pirate.UID, tableID = pirate.Id, lv = 1 });
             return preset;
+        }
+
+        /// <summary>
+        /// The crew other players meet on the world map: the account's deployed preset.
+        /// </summary>
+        public Preset Deployed()
+        {
+            return Held(Presets[SelectedPresetSlot]);
+        }
+
+        /// <summary>
+        /// A preset with its pirates as the account holds them now (records, kind and level); a
+        /// pirate the account no longer holds has left it.
+        /// </summary>
+        public Preset Held(Preset preset)
+        {
+            var held = new Preset { Id = preset.Id, Slot = preset.Slot, CaptainUID = preset.CaptainUID, Theme = preset.Theme };
+            held.MapObjs.AddRange(preset.MapObjs);
+            held.ShipDecos.AddRange(preset.ShipDecos);
+            held.Floors.AddRange(preset.Floors);
+            held.Masts.AddRange(preset.Masts);
+            foreach (Preset.ShipChracter aboard in preset.Characters)
+            {
+                Character pirate = Pirates.Find(p => p.UID == aboard.uid);
+                if (pirate == null)
+                    continue;
+                held.Characters.Add(new Preset.ShipChracter { uid = pirate.UID, tableID = pirate.Id, lv = LevelByExp(pirate.Exp), posx = aboard.posx, posy = aboard.posy });
+                held.AllCharacters.Add(pirate);
+            }
+            return held;
+        }
+
+        // A pirate's level as the client's card reads its experience (level n from 50 * n * (n - 1)).
+        static int LevelByExp(int exp)
+        {
+            int level = 1;
+            while (50 * (level + 1) * level <= exp)
+                level++;
+            return level;
         }
 
         /// <summary>The crew the colosseum sends out: the same, in the colosseum's preset slot (4).</summary>

@@ -30,6 +30,9 @@ namespace GameServer
         // The ship the account sails (the client's "myship" map is of table id 1) is its own.
         public readonly List<int> Ships = new List<int> { 1 };
         public readonly Dictionary<int, int> Traps = new Dictionary<int, int>();
+        /// <summary>The account's ship presets by slot, and the slot it sails with.</summary>
+        public readonly Dictionary<int, Preset> Presets = new Dictionary<int, Preset>();
+        public int SelectedPresetSlot = 1;
         public readonly Dictionary<int, Region> Regions = new Dictionary<int, Region>();
         public readonly List<int> Missions = new List<int> { 1, 2 };
         public int CannonPower = 1;
@@ -45,11 +48,26 @@ namespace GameServer
                 AddPirate(id);
             // one rank up: grade 3, the lowest that can awaken
             Pirates[3].Rank = 1;
+            // the selected slot holds a new account's ship, the first two pirates aboard; the
+            // colosseum's slot (4) the crew of five
+            Presets[1] = Crew(2);
+            Presets[4] = ColosseumCrew();
         }
 
+        /// <summary>
+        /// The card of that uid; a uid the account doesn't hold throws UnknownCard, which refuses
+        /// the request.
+        /// </summary>
         public Character Pirate(int uid)
         {
-            return Pirates.Find(p => p.UID == uid) ?? new Character { UID = uid };
+            Character found = Pirates.Find(p => p.UID == uid);
+            if (found == null)
+                throw new UnknownCard();
+            return found;
+        }
+
+        public class UnknownCard : Exception
+        {
         }
 
         /// <summary>
@@ -120,15 +138,14 @@ namespace GameServer
         {
             var info = new UserInfo
             {
-                Name = Name, TutorialStep = TutorialStep, UserLevel = Level, Currency = Currency, SelectedPresetSlot = 1,
+                Name = Name, TutorialStep = TutorialStep, UserLevel = Level, Currency = Currency, SelectedPresetSlot = SelectedPresetSlot,
                 CannonPower = CannonPower, CannonAccuracy = CannonAccuracy, CannonImpact = CannonImpact,
             };
             info.Characters.AddRange(Pirates);
             info.Ships.AddRange(Ships);
             info.Mails.AddRange(Mails);
-            // the selected slot holds a new account's ship: the first two pirates aboard
-            info.Presets.Add(Crew(2));
-            info.Presets.Add(ColosseumCrew());
+            foreach (Preset preset in Presets.Values)
+                info.Presets.Add(Held(preset));
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
             return info;

@@ -318,7 +318,8 @@ namespace Game.Tests
                 Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
                 var battle = Scene.InGameScene.Instance;
                 Assert.Equal(Enums.Ingame.GameMode.RegionBattlePVP, battle.CurMode);
-                Assert.Equal(5, battle.enemyShip.GetComponentsInChildren<Character>().Length);
+                // the rival's deployed ship: a new account's, its first two pirates aboard
+                Assert.Equal(2, battle.enemyShip.GetComponentsInChildren<Character>().Length);
 
                 // leaving the live fight counts as a loss, reported with the fight's replay
                 Until(() => battle.IsActivateBattle);

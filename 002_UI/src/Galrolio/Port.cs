@@ -56,6 +56,9 @@ namespace Galrolio
             {
                 UIManager.Instance.Hide<PirateEvolutionPanel>();
                 Refused<PirateEvolutionPanel_New>(panel => panel.OnClickClose());
+            }
+            if (msg.Result != EvolutionEx.ErrorCode.Ok)
+            {
                 return;
             }
 
@@ -86,6 +89,9 @@ namespace Galrolio
             if (msg.Result == Awake.ErrorCode.CanTNotEnough)
             {
                 Refused<PirateAwakePanel_New>(panel => UIManager.Instance.Hide<PirateAwakePanel_New>());
+            }
+            if (msg.Result != Awake.ErrorCode.Ok)
+            {
                 return;
             }
             var pirate = user.GetCharacterData(msg.UID);
@@ -100,6 +106,10 @@ namespace Galrolio
 
         protected override void OnRollbackAwake(Notifier notifier, RollbackAwake msg)
         {
+            if (msg.Result != RollbackAwake.ErrorCode.Ok)
+            {
+                return;
+            }
             var pirate = UserDataManager.Instance.GetCharacterData(msg.UID);
             if (pirate != null)
             {
@@ -192,7 +202,7 @@ namespace Galrolio
             var user = UserDataManager.Instance;
             var pirate = user.GetCharacterData(msg.CharacterUID);
             SchemaDataMatch<Schema.Data.Character, Data.Item> item;
-            if (pirate == null || !user.ItemDatas.TryGetValue(msg.ItemUID, out item))
+            if (msg.Result != UseExpItem.ErrorCode.Ok || pirate == null || !user.ItemDatas.TryGetValue(msg.ItemUID, out item))
             {
                 return;
             }
