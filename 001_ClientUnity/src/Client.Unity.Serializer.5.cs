@@ -23,7 +23,7 @@ namespace Client.Unity {
             global::Schema.Enums.Platform.Type type = a.Platform;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             // Wire numbers are fixed by this table, not by the enum's underlying values. UNKNOWN
-            // is 999; Instagram takes 12. A new Platform member needs a case here and a matching case in Read,
+            // is 999, not 12. A new Platform member needs a case here and a matching case in Read,
             // or it throws on write or on read.
             switch(type) {
                 case global::Schema.Enums.Platform.Type.None:
@@ -42,7 +42,6 @@ namespace Client.Unity {
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 case global::Schema.Enums.Platform.Type.FB:
-                case global::Schema.Enums.Platform.Type.Facebook:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                     break;
                 case global::Schema.Enums.Platform.Type.GOOGLE:
@@ -63,8 +62,11 @@ namespace Client.Unity {
                 case global::Schema.Enums.Platform.Type.GOLINE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, b);
                     break;
+                case global::Schema.Enums.Platform.Type.Facebook:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(13, b);
+                    break;
                 case global::Schema.Enums.Platform.Type.Instagram:
-                    global::ProtoBuf.ProtoWriter.WriteInt32(12, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(16, b);
                     break;
                 case global::Schema.Enums.Platform.Type.UNKNOWN:
                     global::ProtoBuf.ProtoWriter.WriteInt32(999, b);
@@ -157,7 +159,10 @@ namespace Client.Unity {
                                 case 11:
                                     type = global::Schema.Enums.Platform.Type.GOLINE;
                                     break;
-                                case 12:
+                                case 13:
+                                    type = global::Schema.Enums.Platform.Type.Facebook;
+                                    break;
+                                case 16:
                                     type = global::Schema.Enums.Platform.Type.Instagram;
                                     break;
                                 case 999:

@@ -533,9 +533,8 @@ namespace Client.Unity {
             Schema.Enums.Platform.Type val2 = default(Schema.Enums.Platform.Type);
             val2 = a.Platform;
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-            // Platform values 0 to 15 are consecutive and Default sits apart at 999; 12 to 15 are
-            // the sign-in platforms the client logs in with. A new platform needs an entry here
-            // with the same number the other side uses.
+            // Platform values 0 to 11 are consecutive and Default sits apart at 999. A new
+            // platform needs an entry here with the same number the other side uses.
             switch (val2) {
                 case Schema.Enums.Platform.Type.Unknown:
                     ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), b);

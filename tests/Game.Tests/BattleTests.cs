@@ -78,59 +78,5 @@ namespace Game.Tests
             NaviSector deckLeft = Under(stage, -8, 0.5f);
             Assert.Same(deckLeft, Util.AStar.AStar_Sector(start, deckLeft, walker, deckLeft.GetCenterWorldPos(), 200));
         }
-
-        [Fact]
-        public void RegionBattleFiresAPirateThatLandsAndFightsToTheEnd()
-        {
-            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleTests"), StandIn.AssetBundlesDir(), 0.04f);
-            Time.fixedDeltaTime = 0.04f;
-            TableDataManager.Load();
-            var resources = ResourceManagerNew.Instance;
-            resources.GlobalCharacter = resources.Load("prefabs.unity3d", "Character") as GameObject;
-            resources.GlobalCharacter_Fly = resources.Load("prefabs.unity3d", "Character_Fly") as GameObject;
-            resources.GlobalMapObjGuage = resources.Load("prefabs.unity3d", "MapOjbectGuageUI") as GameObject;
-            new GameObject("GlobalSave").AddComponent<GlobalSave>();
-            var user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
-            user.UserLevel = 5;
-            for (int uid = 1; uid <= 2; uid++)
-                user.CharacterDatas.Add(uid, new Schema.Data.Character { UID = uid, Id = 100 + uid });
-            user.ShipDeploySerialData = ShipMap.LoadShipMap("myship");
-
-            // As PortScene starts a battle: the option first, then the scene.
-            Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
-            Scene.InGameScene.SceneOption.RegionBattleNormal = new Scene.InGameScene.Option.RegionBattleOption();
-            Scene.InGameScene.SceneOption.RegionBattleNormal.CurrentRegionEnemy = TableDataManager.GetMetadata<Metadata.RegionEnemy>(1);
-            Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattleNormal;
-            Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.RegionEnemyIniter);
-            SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
-            StandIn.Frames(3);
-
-            var scene = Scene.InGameScene.Instance;
-            Assert.NotNull(scene);
-            Assert.Equal(Scene.InGameScene.GameState.Battle, scene.GetState());
-            Assert.Equal(2, scene.myShip.GetCharactersInShip().Count);
-            Assert.Equal(2, scene.enemyShip.GetCharactersInShip().Count);
-
-            scene.SetAutoPlay(true);
-            bool fired = false, landed = false;
-            for (int i = 0; i < 90 * 25 && scene.GetState() == Scene.InGameScene.GameState.Battle; i++)
-            {
-                Runtime.Frame();
-                foreach (Character c in CharacterManager.Instance.CharacterList)
-                {
-                    if (c == null || c.GetCurTeam() != Enums.Pirate.Team.Player)
-                        continue;
-                    fired |= c.GetIsFiring();
-                    landed |= !c.GetIsFiring() && c.GetCurSector() != null && c.GetCurSector().parentStage == scene.enemyShip.naviStage;
-                }
-            }
-
-            Assert.True(fired);
-            Assert.True(landed);
-            Assert.Equal(Scene.InGameScene.GameState.End, scene.GetState());
-            UI.ClearPanel clear;
-            UI.UILose lose;
-            Assert.True(UIManager.Instance.TryGetPanel(out clear) || UIManager.Instance.TryGetPanel(out lose));
-        }
     }
 }

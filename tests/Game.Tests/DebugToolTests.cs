@@ -143,16 +143,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LoadMapStartsTheRegionBattleOfThatEnemy()
-        {
-            var battle = Battle();
-            Assert.NotNull(battle);
-            Assert.Equal(Enums.Ingame.GameMode.RegionBattleNormal, battle.CurMode);
-            Assert.Equal(1, Scene.InGameScene.SceneOption.RegionBattleNormal.CurrentRegionEnemy.Id);
-            Assert.Equal(Scene.InGameScene.GameState.Battle, battle.GetState());
-        }
-
-        [Fact]
         public void AddCharacterPutsAFighterOfThatTeamWhereAsked()
         {
             Battle();

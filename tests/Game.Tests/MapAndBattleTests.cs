@@ -15,6 +15,7 @@ namespace Game.Tests
                 Runtime.Frame();
                 Thread.Sleep(2);
             }
+            Assert.True(done());
         }
 
         // The harbour, reached as the Player reaches it (the boot script's commands), signed in to

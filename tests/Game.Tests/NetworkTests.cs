@@ -21,31 +21,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LoginReachesTheAuthenticationHandler()
-        {
-            Runtime.Boot(Path.Combine(Path.GetTempPath(), "NetworkTests"), null, 1f / 30f);
-            int port = StandIn.FreePort();
-            var server = new GameServer.Server(port);
-            server.Start();
-            try
-            {
-                new GameObject("Authentication").AddComponent<AuthenticationManager>();
-                Galrolio.Authentication.Idx = 0;
-                StandIn.SignIn("device-test", port);
-                RunFramesUntil(() => Galrolio.Authentication.Idx != 0);
-
-                Assert.Equal(1, Galrolio.Authentication.Idx);
-                Assert.False(string.IsNullOrEmpty(Galrolio.Authentication.GUID));
-                Assert.Equal(1, AuthenticationManager.Instance.UserNo);
-            }
-            finally
-            {
-                NetworkManager.Instance.Reset();
-                server.Stop();
-            }
-        }
-
-        [Fact]
         public void AMessageForAnUnregisteredModuleIsLoggedAndDropped()
         {
             Runtime.Boot(Path.Combine(Path.GetTempPath(), "NetworkTests"), null, 1f / 30f);

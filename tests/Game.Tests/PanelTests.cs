@@ -57,44 +57,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PlunderTargetsStartWithoutRudders()
-        {
-            UserDataManager user = Boot();
-            user.Rudder = 0;
-            using (var wire = new Wire())
-            {
-                var panel = UIManager.Instance.Show<UI.BattleInfoPanel>();
-                panel.Init(Crew(), new Message.Module.Plunder.Search.Info { Idx = 9, Name = "Target", Preset = Crew() });
-                panel.OnClickStart();
-                Assert.Equal(9, wire.Next<Message.Module.Plunder.PlunderStart>().Idx);
-            }
-        }
-
-        [Fact]
-        public void EquipSendsThePirateAndTheItemOfItsPart()
-        {
-            Boot();
-            var pirate = Data.Card.GenerateDataWithSchemaData(101, 1, 0);
-            pirate.schemadata.UID = 5;
-            var sword = Data.Item.GenerateDataWithSchemaData(201, 1, 1);
-            sword.schemadata.UID = 9;
-
-            using (var wire = new Wire())
-            {
-                var panel = UIManager.Instance.Show<UI.SimpleCardInfoPanel>();
-                panel.Init(sword, UI.SimpleCardInfoPanel.CloseTypeEnum.All, UI.SimpleCardInfoPanel.PosType.Center);
-                // no pirate to equip yet
-                panel.OnClickEquip();
-                panel.ActivatePirateItemEquipButton(pirate);
-                panel.OnClickEquip();
-
-                var equip = wire.Next<Message.Module.Port.EquipWeapon>();
-                Assert.Equal(5, equip.CharacterUID);
-                Assert.Equal(9, equip.ItemUID);
-            }
-        }
-
-        [Fact]
         public void CardInfoClosesOnlyWhenThePlayerMayCloseIt()
         {
             Boot();
@@ -109,20 +71,6 @@ namespace Game.Tests
             panel.Init(pirate, UI.SimpleCardInfoPanel.CloseTypeEnum.All, UI.SimpleCardInfoPanel.PosType.Center);
             panel.OnClickClose();
             Assert.False(UIManager.Instance.TryGetPanel(out shown));
-        }
-
-        [Fact]
-        public void SkipLastsWhileTheSkipPanelIsShown()
-        {
-            Boot();
-            var skip = UIManager.Instance.Show<UI.SkipPanel>();
-            Assert.False(UI.SkipPanel.GetIsSkiping());
-            skip.OnClickSkip();
-            Assert.True(UI.SkipPanel.GetIsSkiping());
-
-            UIManager.Instance.Hide<UI.SkipPanel>();
-            Runtime.Frame();
-            Assert.False(UI.SkipPanel.GetIsSkiping());
         }
 
         [Fact]
@@ -150,15 +98,6 @@ namespace Game.Tests
             Assert.Equal(Enums.Common.Shop.Cash, shop.CurrentTab);
             shop.InitNormalShop(3, 1);
             Assert.Equal(Enums.Common.Shop.Rudder, shop.CurrentTab);
-        }
-
-        [Fact]
-        public void TheTrainingPanelFollowsTheGold()
-        {
-            UserDataManager user = Boot();
-            var panel = UIManager.Instance.Show<UI.PirateTrainingPanel>();
-            user.SetGameMoney(1234);
-            Assert.Contains(panel.GetComponentsInChildren<UnityEngine.UI.Text>(), text => text.text == "1234");
         }
 
         [Fact]

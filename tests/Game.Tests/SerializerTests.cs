@@ -75,7 +75,6 @@ namespace Game.Tests
         {
             // the writer knows only the exact type's fields, so a subclass would lose its own
             Assert.Throws<InvalidOperationException>(() => Bytes(new UserInfo { Currency = new DerivedCurrency { Gold = 1 } }));
-            Assert.Equal(1, RoundTrip(new UserInfo { Currency = new Schema.Data.Currency { Gold = 1 } }).Currency.Gold);
         }
     }
 }

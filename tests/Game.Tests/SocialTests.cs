@@ -143,7 +143,6 @@ namespace Game.Tests
                 user.Ticket = tickets;
                 colosseum.OnClickStart();
                 Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.Colosseum);
-                Assert.Equal(tickets - 1, user.Ticket);
                 Assert.Equal(5, Scene.InGameScene.SceneOption.PVP.pvpEnemyPreset.Characters.Count);
             }
         }

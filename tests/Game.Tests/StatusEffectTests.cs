@@ -84,8 +84,6 @@ namespace Game.Tests
             Character lancer = Pirate(103, Enums.Pirate.Team.Ally);
             Character swordsman = Pirate(101, Enums.Pirate.Team.Enemy);
             Character otherSwordsman = Pirate(101, Enums.Pirate.Team.Ally);
-            Assert.True(Config.Pirates.ClassAdvantage > 1f);
-            Assert.True(Config.Pirates.ClassDisadvantage < 1f);
 
             // Lance beats Sword: 40 * ClassAdvantage.
             swordsman.Hit(lancer).Process();

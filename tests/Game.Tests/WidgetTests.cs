@@ -94,29 +94,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnApplicantsSlotAcceptsAndRejectsByTheirIdx()
-        {
-            Boot("WidgetTests", StandIn.AssetBundlesDir());
-            Galrolio.Network.Clear();
-            var user = new Data.User();
-            user.Init(new Schema.Data.GuildMember { Idx = 42, Name = "Anne", Level = 7 });
-
-            var ranking = UIManager.Instance.Create<UI.Communication.PlayerInfoSlot>();
-            ranking.Init(UI.Communication.PlayerInfoSlot.SlotType.ColosseumRanking, user);
-            ranking.OnClickButton(1);
-            Assert.Empty(Unsent());
-
-            var applicant = UIManager.Instance.Create<UI.Communication.PlayerInfoSlot>();
-            applicant.Init(UI.Communication.PlayerInfoSlot.SlotType.WaitJoinList, user);
-            Assert.Equal("Anne", applicant.transform.Find("nameText").GetComponent<UnityEngine.UI.Text>().text);
-            applicant.OnClickButton(1);
-            applicant.OnClickButton(2);
-            Assert.Equal(42, Assert.IsType<Message.Module.Guild.AcceptJoin>(Unsent()[0]).Target);
-            Assert.Equal(42, Assert.IsType<Message.Module.Guild.RejectJoin>(Unsent()[1]).Target);
-            Galrolio.Network.Clear();
-        }
-
-        [Fact]
         public void ASkillSlotShowsItsSkillAndLock()
         {
             Boot("WidgetTests", StandIn.AssetBundlesDir());

@@ -43,6 +43,16 @@ namespace Enums
         MAMAMA = 1,
         POLYMORPH = 1,
     }
+
+    public partial class Ingame
+    {
+        /// <summary>
+        /// Outcome of a PvP fight told by mail.
+        /// </summary>
+        public enum PVPResultType
+        {
+        }
+    }
 }
 
 /// <summary>

@@ -255,7 +255,7 @@ namespace Enums
         }
     }
 
-    public class Ingame
+    public partial class Ingame
     {
         public enum GameMode
         {
@@ -310,13 +310,6 @@ namespace Enums
         {
             Normal,
             Point,
-        }
-
-        /// <summary>
-        /// Outcome of a PvP fight told by mail.
-        /// </summary>
-        public enum PVPResultType
-        {
         }
 
         public enum Situation 

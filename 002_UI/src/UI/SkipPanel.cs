@@ -1,8 +1,7 @@
 namespace UI
 {
     /// <summary>
-    /// The skip button over story talks: once pressed, talks finish and close on their own until
-    /// the panel goes away.
+    /// The skip button over story talks: while it is skipping, talks finish and close on their own.
     /// </summary>
     [UIManager.UIAtt("SkipPanel")]
     public class SkipPanel : UI
@@ -12,17 +11,6 @@ namespace UI
         public static bool GetIsSkiping()
         {
             return isSkiping;
-        }
-
-        public void OnClickSkip()
-        {
-            isSkiping = true;
-        }
-
-        protected internal override void OnDestroy()
-        {
-            isSkiping = false;
-            base.OnDestroy();
         }
     }
 }
