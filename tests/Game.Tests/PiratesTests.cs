@@ -181,6 +181,14 @@ namespace Game.Tests
             Confirm();
             Until(() => pirate.Awake == 1 && !Field<GameObject>(awake, "buttonCorver").activeSelf);
             Assert.False(Field<GameObject>(awake, "rollbackButton").activeSelf);
+
+            // Escape waits while a request is out, then closes the panel
+            Field<GameObject>(awake, "buttonCorver").SetActive(true);
+            Escape();
+            Assert.True(UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
+            Field<GameObject>(awake, "buttonCorver").SetActive(false);
+            Escape();
+            Assert.False(UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
         }
 
         // ---- equipment and its rank
@@ -209,6 +217,11 @@ namespace Game.Tests
             Panel<CardComparePanel>().GetComponentsInChildren<ItemInfo>()[0].OnClick();
             Panel<SimpleCardInfoPanel>().OnClickItemEvolution();
             var evolution = Panel<ItemEvolutionPanel>();
+            // Escape waits while the cover is up for a request
+            Field<GameObject>(evolution, "buttonCorver").SetActive(true);
+            Escape();
+            Assert.True(UIManager.Instance.TryGetPanel(out ItemEvolutionPanel _));
+            Field<GameObject>(evolution, "buttonCorver").SetActive(false);
             var material = ItemSlots<ItemEvolutionSlot>(evolution).Single();
             material.OnClickSlot();
 

@@ -71,6 +71,14 @@ namespace Game.Tests
             Assert.True(done());
         }
 
+        // The back key, as the scene manager polls it.
+        public static void Escape()
+        {
+            SceneManager.Instance.ToString();
+            Input.StandInKey(KeyCode.Escape);
+            Frames(2);
+        }
+
         public static T Panel<T>() where T : MonoBehaviour
         {
             T panel;
