@@ -32,6 +32,11 @@ public class SceneManager : PersistentSingleton<SceneManager>
     /// </summary>
     public Type StartedScene { get; private set; }
 
+    void Awake()
+    {
+        instance = this;
+    }
+
     /// <summary>
     /// Loads an engine scene by name, without the scene hooks.
     /// </summary>
