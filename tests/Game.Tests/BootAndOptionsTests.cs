@@ -40,5 +40,30 @@ namespace Game.Tests
                 Runtime.QuitRequested = false;
             }
         }
+
+        // Escape in the harbour with no panel over it asks to quit; Close keeps playing, Quit
+        // quits. With the options open, Escape closes them instead.
+        [Fact]
+        public void EscapeInTheHarbourShowsTheQuitPopup()
+        {
+            MapAndBattleTests.WithHarbour(() =>
+            {
+                MapAndBattleTests.Click("Option");
+                Press(KeyCode.Escape);
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.OptionPanel _));
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.QuitPopup _));
+
+                Press(KeyCode.Escape);
+                MapAndBattleTests.Click("QuitPopup(Clone)/Close");
+                StandIn.Frames(60);
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.QuitPopup _));
+                Assert.False(Runtime.QuitRequested);
+
+                Press(KeyCode.Escape);
+                MapAndBattleTests.Click("QuitPopup(Clone)/Quit");
+                Assert.True(Runtime.QuitRequested);
+                Runtime.QuitRequested = false;
+            });
+        }
     }
 }

@@ -19,7 +19,7 @@ namespace Game.Tests
 
         // The harbour, reached as the Player reaches it (the boot script's commands), signed in to
         // a server stand-in on a free port (the server a player picks in the server selection).
-        static void WithHarbour(Action job, string rival = null)
+        internal static void WithHarbour(Action job, string rival = null)
         {
             int port = StandIn.FreePort();
             var server = new GameServer.Server(port);
@@ -89,7 +89,7 @@ namespace Game.Tests
         }
 
         // A click on the active button or toggle of that name, as the Player's `click`.
-        static void Click(string name)
+        internal static void Click(string name)
         {
             GameObject target = Find(name);
             Assert.True(target != null, "no " + name);

@@ -229,6 +229,11 @@ namespace Scene
 			MapObjectManager.Instance.TerminateAllMapObject();
 			CharacterManager.Instance.TerminateAllCharacter();
 		}
+
+		public override void TouchEscape()
+		{
+			UIManager.Instance.Show<QuitPopup>();
+		}
         /// <summary>
         /// Spawns each NPC whose inclusive level range holds the player's level. Range(0, 100)
         /// rolls 0..99 and the NPC spawns when roll &lt;= Rate. For example, Rate 30 spawns on 31
