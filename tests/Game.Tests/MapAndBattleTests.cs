@@ -8,7 +8,7 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class MapAndBattleTests
     {
-        static void Until(Func<bool> done, int frames = 600)
+        internal static void Until(Func<bool> done, int frames = 600)
         {
             for (int i = 0; i < frames && !done(); i++)
             {
@@ -18,10 +18,12 @@ namespace Game.Tests
             Assert.True(done());
         }
 
-        // The harbour, reached as the Player reaches it (the boot script's commands), signed in to
-        // a server stand-in on a free port (the server a player picks in the server selection).
-        internal static void WithHarbour(Action job, string rival = null)
+        // The title scene started as the Player starts it, on a fresh persistent folder, signed in
+        // to a server stand-in on a free port (the server a player picks in the server selection)
+        // whose new accounts start at that tutorial step.
+        internal static void FromTitle(Action job, int tutorialStep, string rival = null)
         {
+            Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", tutorialStep.ToString());
             int port = StandIn.FreePort();
             var server = new GameServer.Server(port);
             server.Start();
@@ -42,17 +44,6 @@ namespace Game.Tests
                 NetworkManager.port = port;
                 UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
                 Runtime.LoadScene("TitleScene");
-                Wait(18);
-                Click("Download");
-                // The terms are asked once (an earlier test may have taken them already).
-                Until(() => Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
-                if (Find("AgreeToggle") != null)
-                {
-                    Click("AgreeToggle");
-                    Click("buttonImage");
-                }
-                Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
-                Assert.True(UIManager.Instance.TryGetPanel(out UI.InPortPanel _), "stopped in " + Runtime.ActiveScene);
                 job();
             }
             finally
@@ -63,8 +54,23 @@ namespace Game.Tests
             }
         }
 
+        // The harbour, reached as the Player reaches it (the boot script's commands).
+        internal static void WithHarbour(Action job, string rival = null)
+        {
+            FromTitle(() =>
+            {
+                Wait(18);
+                Click("Download");
+                Until(() => Find("AgreeToggle") != null);
+                Click("AgreeToggle");
+                Click("buttonImage");
+                Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+                job();
+            }, 4, rival);
+        }
+
         // Frames for that many seconds of play, at the pace of the clock (replies take real time).
-        static void Wait(float seconds)
+        internal static void Wait(float seconds)
         {
             for (int i = 0; i < seconds * 30; i++)
             {
@@ -75,7 +81,7 @@ namespace Game.Tests
         }
 
         // The active object of that name or path ending, a clickable one first.
-        static GameObject Find(string name)
+        internal static GameObject Find(string name)
         {
             GameObject found = null;
             foreach (var go in Runtime.Objects)
