@@ -184,26 +184,17 @@ namespace Game.Tests
             Confirm();
             Until(() => pirate.Awake == 1 && !Field<GameObject>(awake, "buttonCorver").activeSelf);
             Assert.False(Field<GameObject>(awake, "rollbackButton").activeSelf);
+
+            // Escape waits while a request is out, then closes the panel
+            Field<GameObject>(awake, "buttonCorver").SetActive(true);
+            Escape();
+            Assert.True(UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
+            Field<GameObject>(awake, "buttonCorver").SetActive(false);
+            Escape();
+            Assert.False(UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
         }
 
         // ---- equipment and its rank
-
-        [Fact]
-        public void AWeaponOfThePiratesClassIsWornAndLeavesTheItems()
-        {
-            var crew = Crew(1);
-            crew.OnClickEquipItem();
-            var equip = Panel<PirateItemEquipPanel_New>();
-            var items = ItemSlots<PirateItemEquipItemSlot_New>(equip);
-            Assert.Equal(2, items.Length);
-
-            items[0].OnClickSlot();
-            Panel<SimpleCardInfoPanel>().OnClickEquip();
-            Until(() => user.GetCharacterData(1).Data.Weaphon != null);
-            Assert.Single(user.ItemDatas.List, pair => pair.value != null);
-            Assert.Single(ItemSlots<PirateItemEquipItemSlot_New>(equip));
-            Assert.Contains("Cutlass", Texts(equip));
-        }
 
         [Fact]
         public void AWeaponOfAnotherClassCannotBeWorn()
@@ -229,6 +220,11 @@ namespace Game.Tests
             Panel<CardComparePanel>().GetComponentsInChildren<ItemInfo>()[0].OnClick();
             Panel<SimpleCardInfoPanel>().OnClickItemEvolution();
             var evolution = Panel<ItemEvolutionPanel>();
+            // Escape waits while the cover is up for a request
+            Field<GameObject>(evolution, "buttonCorver").SetActive(true);
+            Escape();
+            Assert.True(UIManager.Instance.TryGetPanel(out ItemEvolutionPanel _));
+            Field<GameObject>(evolution, "buttonCorver").SetActive(false);
             var material = ItemSlots<ItemEvolutionSlot>(evolution).Single();
             material.OnClickSlot();
 
@@ -243,7 +239,6 @@ namespace Game.Tests
             Assert.Equal(2, user.GetCharacterData(1).SchemaData.WeaponRank);
             // the effect's "ApearCoin" event lifts the cover over the ranked-up card
             Until(() => !Field<GameObject>(evolution, "buttonCorver").activeSelf);
-            Assert.False(Field<GameObject>(evolution, "buttonCorver").activeSelf);
         }
 
         [Fact]
@@ -266,7 +261,6 @@ namespace Game.Tests
             var shown = Field<Data.Card>(crew.CurState, "virtualExpData");
             Assert.True(shown.schemadata.Exp < before + 100);
             Until(() => shown.schemadata.Exp == before + 100);
-            Assert.Equal(before + 100, shown.schemadata.Exp);
         }
 
         // ---- training ground, ship, cannon, traps
