@@ -14,6 +14,13 @@ namespace Game.Tests
             Runtime.Frame();
         }
 
+        // The harbour reached as the Player reaches it, the account past the tutorial.
+        static void WithHarbour(Action job)
+        {
+            Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
+            MapAndBattleTests.WithHarbour(job);
+        }
+
         static void Press(KeyCode key)
         {
             Input.StandInKey(key);
@@ -46,7 +53,7 @@ namespace Game.Tests
         [Fact]
         public void EscapeInTheHarbourShowsTheQuitPopup()
         {
-            MapAndBattleTests.WithHarbour(() =>
+            WithHarbour(() =>
             {
                 MapAndBattleTests.Click("Option");
                 Press(KeyCode.Escape);
