@@ -65,9 +65,12 @@ namespace Message.Module.Shop
     public class DailyRewardTimeLeap : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode Result { get; set; }
+        public System.Collections.Generic.List<global::Schema.Data.Character> Rewards { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Character>();
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCash = 1,
+            AlreadyReceived = 2,
         }
     }
     public class PurchaseItem : global::ProtoBuf.Extensible

@@ -218,6 +218,11 @@ namespace Message.Module.Synchronize
     }
     public class RewardDaily : global::ProtoBuf.Extensible
     {
+        public int DailyId { get; set; }
+        public int DailyDay { get; set; }
+        public bool IsDailyRewardOn { get; set; }
+        public int CashDay { get; set; }
+        public bool IsCashRewardOn { get; set; }
     }
     public class RewardMission : global::ProtoBuf.Extensible
     {

@@ -6471,11 +6471,23 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Rewards != null)
+            {
+                foreach (var item in value.Rewards)
+                {
+                    ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6493,12 +6505,21 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                                 value.Result = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Rewards.Add(Read((global::Schema.Data.Character)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6514,6 +6535,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6527,6 +6550,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     value = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                     break;
                 default:
@@ -7355,6 +7380,16 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Synchronize.RewardDaily value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Synchronize.RewardDaily)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Synchronize.RewardDaily), value.GetType());
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyId, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyDay, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsDailyRewardOn, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.CashDay, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsCashRewardOn, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Synchronize.RewardDaily Read(global::Message.Module.Synchronize.RewardDaily value, ProtoReader reader)
@@ -7365,6 +7400,21 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                        value.DailyId = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.DailyDay = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.IsDailyRewardOn = reader.ReadBoolean();
+                        break;
+                    case 4:
+                        value.CashDay = reader.ReadInt32();
+                        break;
+                    case 5:
+                        value.IsCashRewardOn = reader.ReadBoolean();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;

@@ -149,6 +149,8 @@ namespace GameServer
         {
             var replies = new List<object> { msg };
             Succeed(msg);
+            if (user != null && AnswerBoot(user, msg, replies))
+                return replies;
             if (user != null && AnswerSocial(user, msg, replies))
                 return replies;
             switch (msg)

@@ -72,5 +72,66 @@ namespace Game.Tests
                 Runtime.QuitRequested = false;
             });
         }
+
+        // A client logged in to a server stand-in on that port with that account, as the patch
+        // scene logs in; the root managers it tells are there.
+        static UserDataManager LogIn(int port, string account)
+        {
+            if (GlobalSave.Instance == null)
+                new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            if (UserDataManager.Instance == null)
+                UserDataManager.Instance = new GameObject("UserDataManager").AddComponent<UserDataManager>();
+            var user = UserDataManager.Instance;
+            user.Missions = null;
+            NetworkManager.Instance.Reset();
+            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = account });
+            Galrolio.Network.Connect("127.0.0.1", port);
+            Until(() => user.Missions != null);
+            return user;
+        }
+
+        // The login tells the daily reward's day, moved on once a day with that day's card; the
+        // time leap takes the rest of the week once, for its gems, and a second one is refused.
+        [Fact]
+        public void TheDailyRewardMovesOnOnceADayAndItsTimeLeapOnce()
+        {
+            StandIn.Boot("BootAndOptionsTests");
+            int port = StandIn.FreePort();
+            var server = new GameServer.Server(port);
+            server.Start();
+            try
+            {
+                var user = LogIn(port, "daily-test");
+                Assert.Equal(1, GlobalSave.Instance.DailyDay);
+                Assert.True(GlobalSave.Instance.isDailyRewardOn);
+                int cards = user.CharacterDatas.Count + user.ItemDatas.Count;
+
+                Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = 15 }, true);
+                Until(() => user.CashMoney == 15);
+                var daily = UIManager.Instance.Show<UI.TodayReward>();
+                daily.InitDaily(GlobalSave.Instance.DailyId, GlobalSave.Instance.DailyDay);
+                daily.CallbackAllGetBtn();
+                Until(() => !Field<GameObject>(daily, "AllGetBtn").activeSelf);
+                Assert.Equal(7, GlobalSave.Instance.DailyDay);
+                Assert.Equal(cards + 6, user.CharacterDatas.Count + user.ItemDatas.Count);
+                Assert.Equal(5, (int)user.CashMoney);
+
+                daily.CallbackAllGetBtn();
+                Until(() => StandIn.Popups() > 0);
+                Assert.Contains("This week's rewards are already taken", Texts(PopupOnTop()));
+                Assert.Equal(5, (int)user.CashMoney);
+
+                // the same day's next login: the day stays, no reward shows
+                GlobalSave.Instance.DailyDay = 0;
+                LogIn(port, "daily-test");
+                Assert.Equal(7, GlobalSave.Instance.DailyDay);
+                Assert.False(GlobalSave.Instance.isDailyRewardOn);
+            }
+            finally
+            {
+                Galrolio.Network.Clear();
+                server.Stop();
+            }
+        }
     }
 }

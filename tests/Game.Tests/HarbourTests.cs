@@ -106,6 +106,9 @@ namespace Game.Tests
             Assert.Equal(7, days.Length);
             Assert.Equal("Day 7", Field<UnityEngine.UI.Text>(days[6], "nameText").text);
 
+            // the leap's price in gems
+            Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = Config.Daily.TimeLeapCash }, true);
+            Until(() => user.CashMoney == Config.Daily.TimeLeapCash);
             daily.OnAllGetBtn();
             Popup().PlayButtonEvent(0);
             Until(() => !Field<GameObject>(daily, "AllGetBtn").activeSelf);

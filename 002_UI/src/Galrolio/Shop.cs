@@ -41,8 +41,24 @@ namespace Galrolio
             UserDataManager.Instance.SetCurrency(msg.Currency);
         }
 
+        // The rest of the week's rewards, or a refusal: too few gems, or the week already taken.
         protected override void OnDailyRewardTimeLeap(Notifier notifier, DailyRewardTimeLeap msg)
         {
+            if (msg.Result == DailyRewardTimeLeap.ErrorCode.NotEnoughCash)
+            {
+                UserDataManager.PopUpServerErrorCode(Schema.Enums.ErrorCode.Type.NotEnoughCash);
+                return;
+            }
+            if (msg.Result != DailyRewardTimeLeap.ErrorCode.Done)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 6005);
+                return;
+            }
+            foreach (var reward in msg.Rewards)
+            {
+                UserDataManager.Instance.AddCard(reward);
+            }
+            GlobalSave.Instance.DailyDay += msg.Rewards.Count;
             TodayReward panel;
             if (UIManager.Instance.TryGetPanel(out panel))
                 panel.AllGet();

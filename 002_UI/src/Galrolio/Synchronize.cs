@@ -30,6 +30,17 @@ namespace Galrolio
             UserDataManager.Instance.SetCurrency(msg.Value);
         }
 
+        // Told at login: the daily reward's week and day, and the cash reward's days; the harbour
+        // shows a reward that is on.
+        protected override void OnRewardDaily(Notifier notifier, RewardDaily msg)
+        {
+            GlobalSave.Instance.DailyId = msg.DailyId;
+            GlobalSave.Instance.DailyDay = msg.DailyDay;
+            GlobalSave.Instance.isDailyRewardOn = msg.IsDailyRewardOn;
+            GlobalSave.Instance.CashDay = msg.CashDay;
+            GlobalSave.Instance.isCashRewardOn = msg.IsCashRewardOn;
+        }
+
         protected override void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg)
         {
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);
