@@ -21,6 +21,18 @@ namespace Game.Tests
             MapAndBattleTests.WithHarbour(job);
         }
 
+        // Frames, at the pace of the clock, until done (a scene change takes some seconds of play).
+        static void Play(Func<bool> done)
+        {
+            for (int i = 0; i < 3000 && !done(); i++)
+            {
+                Runtime.Frame();
+                if (i % 10 == 0)
+                    System.Threading.Thread.Sleep(5);
+            }
+            Assert.True(done(), "stopped in " + Runtime.ActiveScene);
+        }
+
         static void Press(KeyCode key)
         {
             Input.StandInKey(key);
@@ -132,6 +144,24 @@ namespace Game.Tests
                 Galrolio.Network.Clear();
                 server.Stop();
             }
+        }
+
+        // The options' logout goes back to the start, which signs the same account in again.
+        [Fact]
+        public void LogoutSignsTheSameAccountInAgain()
+        {
+            WithHarbour(() =>
+            {
+                int account = AuthenticationManager.Instance.UserNo;
+                var harbour = Scene.PortScene.Instance;
+                MapAndBattleTests.Click("Option");
+                MapAndBattleTests.Click("OptionPanel(Clone)/Logout");
+                MapAndBattleTests.Click("commonOkCancel/Ok");
+                Assert.Equal(0, AuthenticationManager.Instance.UserNo);
+                Play(() => Scene.PortScene.Instance != harbour && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+                Assert.NotEqual(0, account);
+                Assert.Equal(account, AuthenticationManager.Instance.UserNo);
+            });
         }
     }
 }
