@@ -214,6 +214,8 @@ namespace Message.Module.Synchronize
         public enum ErrorCode
         {
             None = 0,
+            InvalidCode = 1,
+            AlreadyUsed = 2,
         }
     }
     public class RewardDaily : global::ProtoBuf.Extensible

@@ -7308,6 +7308,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -7335,6 +7337,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                                 value.Result = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                                 break;
                             default:
@@ -7356,6 +7360,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7369,6 +7375,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     value = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                     break;
                 default:

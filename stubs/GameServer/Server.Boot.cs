@@ -1,4 +1,5 @@
-// Stand-in for the game's server: its answers for the daily login reward and its time leap.
+// Stand-in for the game's server: its answers for the daily login reward and its time leap, and
+// for coupons.
 using System.Collections.Generic;
 using Message.Module.Authentication;
 using Message.Module.Shop;
@@ -34,6 +35,12 @@ namespace GameServer
                             m.Rewards.Add(user.AddPirate(user.DailyReward(++user.DailyDay)));
                         replies.Insert(0, new Currency { Value = user.Currency });
                     }
+                    return true;
+                case RewardCoupon m:
+                    if (string.IsNullOrWhiteSpace(m.Code))
+                        m.Result = RewardCoupon.ErrorCode.InvalidCode;
+                    else if (!user.Coupons.Add(m.Code.Trim()))
+                        m.Result = RewardCoupon.ErrorCode.AlreadyUsed;
                     return true;
             }
             return false;

@@ -1,5 +1,6 @@
-// Stand-in for the game's server: what one account keeps for its daily login reward.
+// Stand-in for the game's server: what one account keeps for its daily login reward and coupons.
 using System;
+using System.Collections.Generic;
 
 namespace GameServer
 {
@@ -15,6 +16,9 @@ namespace GameServer
         public readonly int DailyId = Tables.Rows("RewardDailyNormal")[0].Int("Id");
         public int DailyDay;
         DateTime dailyDate;
+
+        /// <summary>The coupon codes the account used, each once.</summary>
+        public readonly HashSet<string> Coupons = new HashSet<string>();
 
         /// <summary>
         /// On the first login of a UTC day the day moves on, a new week after the seventh, and

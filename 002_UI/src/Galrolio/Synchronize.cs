@@ -41,6 +41,13 @@ namespace Galrolio
             GlobalSave.Instance.isCashRewardOn = msg.IsCashRewardOn;
         }
 
+        // The coupon taken, or refused: an empty code, or one this account already used.
+        protected override void OnRewardCoupon(Notifier notifier, RewardCoupon msg)
+        {
+            int text = msg.Result == RewardCoupon.ErrorCode.None ? 6006 : msg.Result == RewardCoupon.ErrorCode.AlreadyUsed ? 6008 : 6007;
+            UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, text);
+        }
+
         protected override void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg)
         {
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);

@@ -1,5 +1,6 @@
 // Stand-in for the Stove SDK's Unity bridge (StoveSDK): each invoke is answered at once through the
-// listeners with the JSON reply the SDK would send. Sign-in gives an account made from the device;
+// listeners with the JSON reply the SDK would send. Sign-in gives an account made from the device
+// (a guest until its registration, which completes at once);
 // a purchase answers "not paid" unless a test has set one with SetPurchase.
 using System;
 using System.Collections.Generic;
@@ -48,6 +49,7 @@ public static class StoveSDK
     static readonly List<IStoveSDKListener> listeners = new List<IStoveSDKListener>();
     static int requestCount;
     static bool pushActive;
+    static bool registered;
     static string paidItemId;
     static string paidOrderId;
 
@@ -116,9 +118,11 @@ public static class StoveSDK
                 }
                 else if (ui == StoveLaunchUI.Register)
                 {
-                    // The account stays a guest account: no other account is linked here.
+                    // The registration completes at once, as sign-in does: the device's account
+                    // becomes a member account.
+                    registered = true;
                     var info = AccountInfo();
-                    info["nickname"] = string.Empty;
+                    info["nickname"] = info["member_id"];
                     reply["register_info"] = info;
                 }
                 break;
@@ -142,7 +146,7 @@ public static class StoveSDK
     }
 
     /// <summary>
-    /// A guest account whose number is a stable hash of the device id.
+    /// The device's account, a guest until registered, whose number is a stable hash of the device id.
     /// </summary>
     static Dictionary<string, object> AccountInfo()
     {
@@ -156,9 +160,10 @@ public static class StoveSDK
 
         var info = new Dictionary<string, object>();
         info["member_no"] = memberNo;
-        info["member_id"] = "guest" + memberNo;
+        info["member_id"] = (registered ? "member" : "guest") + memberNo;
         info["profile_img_url"] = string.Empty;
-        info["account_type"] = 0;
+        // 0 a guest, 1 a Stove member
+        info["account_type"] = registered ? 1 : 0;
         info["game_access_token"] = memberNo.ToString("x16");
         return info;
     }

@@ -19,6 +19,7 @@ namespace Schema.Module
             Bind<Mission>(OnMission);
             Bind<Currency>(OnCurrency);
             Bind<RewardDaily>(OnRewardDaily);
+            Bind<RewardCoupon>(OnRewardCoupon);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -30,5 +31,6 @@ namespace Schema.Module
         protected virtual void OnMission(Notifier notifier, Mission msg) { }
         protected virtual void OnCurrency(Notifier notifier, Currency msg) { }
         protected virtual void OnRewardDaily(Notifier notifier, RewardDaily msg) { }
+        protected virtual void OnRewardCoupon(Notifier notifier, RewardCoupon msg) { }
     }
 }
