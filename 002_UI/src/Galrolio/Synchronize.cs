@@ -30,6 +30,24 @@ namespace Galrolio
             UserDataManager.Instance.SetCurrency(msg.Value);
         }
 
+        // Told at login: the daily reward's week and day, and the cash reward's days; the harbour
+        // shows a reward that is on.
+        protected override void OnRewardDaily(Notifier notifier, RewardDaily msg)
+        {
+            GlobalSave.Instance.DailyId = msg.DailyId;
+            GlobalSave.Instance.DailyDay = msg.DailyDay;
+            GlobalSave.Instance.isDailyRewardOn = msg.IsDailyRewardOn;
+            GlobalSave.Instance.CashDay = msg.CashDay;
+            GlobalSave.Instance.isCashRewardOn = msg.IsCashRewardOn;
+        }
+
+        // The coupon taken, or refused: an empty code, or one this account already used.
+        protected override void OnRewardCoupon(Notifier notifier, RewardCoupon msg)
+        {
+            int text = msg.Result == RewardCoupon.ErrorCode.None ? 6006 : msg.Result == RewardCoupon.ErrorCode.AlreadyUsed ? 6008 : 6007;
+            UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, text);
+        }
+
         protected override void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg)
         {
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);
