@@ -74,14 +74,20 @@ namespace Data
             return metadata == null || metadata.Explain == null ? string.Empty : metadata.Explain.GetText();
         }
 
+        /// <summary>
+        /// The row's attack and HP, raised by the percent the EquipEvolution row of the item's rank
+        /// names.
+        /// </summary>
         public float GetDisplayAttack()
         {
-            return metadata.Attack;
+            Metadata.EquipEvolution rankMeta = TableDataManager.GetMetadata<Metadata.EquipEvolution>(rank);
+            return metadata.Attack * (1f + (rankMeta == null ? 0 : rankMeta.Attack) * 0.01f);
         }
 
         public float GetDisplayHP()
         {
-            return metadata.Hp;
+            Metadata.EquipEvolution rankMeta = TableDataManager.GetMetadata<Metadata.EquipEvolution>(rank);
+            return metadata.Hp * (1f + (rankMeta == null ? 0 : rankMeta.Hp) * 0.01f);
         }
 
         public float GetDisplayAddAttack()

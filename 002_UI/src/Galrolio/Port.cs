@@ -131,6 +131,8 @@ namespace Galrolio
                 card.Armor.SetRank(card.Armor.GetRank() + 1);
                 pirate.SchemaData.ArmorRank = card.Armor.GetRank();
             }
+            // the pirate's stats count the item's new rank
+            card.Refresh();
         }
 
         protected override void OnEquipWeapon(Notifier notifier, EquipWeapon msg)

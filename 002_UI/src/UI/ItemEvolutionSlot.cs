@@ -4,23 +4,9 @@ using UnityEngine;
 namespace UI
 {
 	/// <summary>
-	/// Material slot in the upgrade list; a click hands it to its upgrade panel once SetPanel has
-	/// run.
+	/// Material slot in the upgrade list; all behaviour comes from UICoinItemSlot.
 	/// </summary>
 	public class ItemEvolutionSlot : UICoinItemSlot
 	{
-		private ItemEvolutionPanel panel;
-
-		public void SetPanel(ItemEvolutionPanel panel)
-		{
-			this.panel = panel;
-		}
-
-		public void OnClickSlot()
-		{
-			if (panel == null)
-				return;
-			panel.OnSelectCoin(this);
-		}
 	}
 }

@@ -7,7 +7,7 @@ namespace UI.PiratesManage
 {
     /// <summary>
     /// The list filters a state sets before Init applies them to the pirate list. A rank of -1 is
-    /// no limit; CullingDatas are pirates hidden by name.
+    /// no limit; CullingDatas are pirates hidden by name; ClassFilter is the class toggles' choice.
     /// </summary>
     public class LeftCharacterListOptionTap : MonoBehaviour
     {
@@ -24,6 +24,7 @@ namespace UI.PiratesManage
         public OptionalCullingType OptionalCulling1 = OptionalCullingType.None;
         public OptionalCullingType OptionalCulling2 = OptionalCullingType.None;
         public List<Data.Card> CullingDatas = new List<Data.Card>();
+        public Enums.CardMeta.ClassFilter ClassFilter = Enums.CardMeta.ClassFilter.All;
 
         public void Init()
         {
@@ -31,7 +32,7 @@ namespace UI.PiratesManage
         }
 
         /// <summary>
-        /// Shows every pirate again.
+        /// Drops the state's options; the class the toggles chose stays.
         /// </summary>
         public void ClearOptions()
         {
@@ -60,6 +61,10 @@ namespace UI.PiratesManage
                 return false;
             }
             if (IsCulled(OptionalCulling1, slot) || IsCulled(OptionalCulling2, slot))
+            {
+                return false;
+            }
+            if (Enums.CardMeta.IsCulledByFilter(ClassFilter, slot.Data.metadata))
             {
                 return false;
             }
@@ -307,6 +312,7 @@ namespace UI.PiratesManage
 
                 UIPiratesManageItemSlot slot = Instantiate(slotPrefap, listParent, false);
                 slot.Init(pair.value.Data);
+                slot.gameObject.SetActive(true);
                 slots.Add(slot);
             }
         }

@@ -114,6 +114,27 @@ namespace UI.PiratesManage
             CurState = next;
         }
 
+        /// <summary>
+        /// The class toggles (PirateClassCullingToggles): the one turned on filters the list by
+        /// the pirates' class.
+        /// </summary>
+        public void OnToggleAll(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.All); }
+        public void OnToggleRed(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Red); }
+        public void OnToggleGreen(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Green); }
+        public void OnToggleBlue(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Blue); }
+        public void OnToggleGray(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Gray); }
+
+        private void SetClassFilter(bool isOn, Enums.CardMeta.ClassFilter filter)
+        {
+            if (!isOn)
+            {
+                return;
+            }
+
+            leftCharacterListOptionTap.ClassFilter = filter;
+            leftCharacterListOptionTap.Init();
+        }
+
         public void ChangeLeftPanel(MonoBehaviour tap)
         {
             leftCharacterListOptionTap.gameObject.SetActive(tap == leftCharacterListOptionTap);
