@@ -212,14 +212,27 @@ namespace Galrolio
             }
         }
 
+        // The bought levels become the ship's, and the open upgrade panel drops them from its
+        // pending ones.
         protected override void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg)
         {
+            if (msg.Result != UpgradeCannon.ErrorCode.Ok)
+            {
+                return;
+            }
+
             var ship = UserDataManager.Instance.CurrentShipMatchDatas;
             ship.SchemaData.AccuracyLevel = msg.Accuracy;
             ship.SchemaData.ImpactLevel = msg.Impact;
             ship.SchemaData.PowerLevel = msg.Power;
             ship.Refresh();
             UserDataManager.Instance.OnRefreshShipStatData();
+
+            CannonUpgradePanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.OnReset();
+            }
         }
 
         protected override void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg)
