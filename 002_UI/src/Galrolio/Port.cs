@@ -161,6 +161,8 @@ namespace Galrolio
                 card.Armor.SetRank(card.Armor.GetRank() + 1);
                 pirate.SchemaData.ArmorRank = card.Armor.GetRank();
             }
+            // the pirate's stats count the item's new rank
+            card.Refresh();
         }
 
         protected override void OnEquipWeapon(Notifier notifier, EquipWeapon msg)
@@ -254,6 +256,8 @@ namespace Galrolio
             }
         }
 
+        // The bought levels become the ship's, and the open upgrade panel drops them from its
+        // pending ones.
         protected override void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg)
         {
             if (msg.Result == UpgradeCannon.ErrorCode.NotEnoughCurrency)
@@ -267,6 +271,12 @@ namespace Galrolio
             ship.SchemaData.PowerLevel = msg.Power;
             ship.Refresh();
             UserDataManager.Instance.OnRefreshShipStatData();
+
+            CannonUpgradePanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.OnReset();
+            }
         }
 
         protected override void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg)
