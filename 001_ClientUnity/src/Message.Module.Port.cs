@@ -259,6 +259,7 @@ namespace Message.Module.Port
     public class SaveShip : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Port.SaveShip.ErrorCode Result { get; set; }
+        public global::Schema.Data.Preset Preset { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
@@ -275,6 +276,7 @@ namespace Message.Module.Port
     public class SelectPreset : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Port.SelectPreset.ErrorCode Result { get; set; }
+        public int Slot { get; set; }
         public enum ErrorCode
         {
             Ok = 0,

@@ -4705,6 +4705,13 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Preset != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Preset, writer);
+                Write(value.Preset, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SaveShip Read(global::Message.Module.Port.SaveShip value, ProtoReader reader)
@@ -4727,6 +4734,13 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SaveShip.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Preset = Read(value.Preset, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -4847,6 +4861,11 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Slot != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Slot, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SelectPreset Read(global::Message.Module.Port.SelectPreset value, ProtoReader reader)
@@ -4869,6 +4888,11 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SelectPreset.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Slot = reader.ReadInt32();
                         break;
                     }
                     default:

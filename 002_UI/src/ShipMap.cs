@@ -99,8 +99,9 @@ public class ShipMap : MonoBehaviour
     }
 
     /// <summary>
-    /// The server form of a layout: ship, captain and crew uids, with the records of the crew the
-    /// player owns, and the traps and decorations on the deck.
+    /// The server form of a layout: ship, theme, captain and crew uids and places, with the
+    /// records of the crew the player owns, the traps and decorations on the deck, and the masts
+    /// with their yards.
     /// </summary>
     public static Schema.Data.Preset ConvertShipSerialDataToServer(SerialData.Ship ship)
     {
@@ -110,8 +111,18 @@ public class ShipMap : MonoBehaviour
             return preset;
         }
         preset.Id = ship.Id;
+        preset.Theme = ship.Theme;
         preset.CaptainUID = ship.CaptainUID;
         FillLists(ship);
+        foreach (SerialData.Ship.ShipMast mast in ship.Masts)
+        {
+            Schema.Data.Preset.ShipMast m = new Schema.Data.Preset.ShipMast { talbeID = mast.talbeID, posx = mast.posx, posy = mast.posy };
+            foreach (SerialData.Ship.ShipYard yard in mast.Yards)
+            {
+                m.Yards.Add(new Schema.Data.Preset.ShipYard { yardTableID = yard.yardTableID, posx = yard.posx, posy = yard.posy });
+            }
+            preset.Masts.Add(m);
+        }
         foreach (SerialData.Ship.ShipMapObj m in ship.MapObjs)
         {
             preset.MapObjs.Add(new Schema.Data.Preset.ShipMapObj { tableID = m.tableID, posx = m.posx, posy = m.posy, num = m.num, rot = m.rot, reverse = m.reverse, lv = m.lv });
@@ -124,7 +135,7 @@ public class ShipMap : MonoBehaviour
         {
             if (c.uid != 0)
             {
-                preset.Characters.Add(new Schema.Data.Preset.ShipChracter { uid = c.uid });
+                preset.Characters.Add(new Schema.Data.Preset.ShipChracter { uid = c.uid, tableID = c.tableID, lv = c.lv, posx = c.posx, posy = c.posy });
                 SchemaDataMatch<Schema.Data.Character, Data.Card> owned;
                 if (UserDataManager.Instance != null && UserDataManager.Instance.CharacterDatas.TryGetValue(c.uid, out owned))
                 {
@@ -136,8 +147,8 @@ public class ShipMap : MonoBehaviour
     }
 
     /// <summary>
-    /// The layout of a server preset. The preset holds no places, so the crew stands on the
-    /// ship's own spots; a pirate missing from the preset's records is looked up among the
+    /// The layout of a server preset: the crew where it stood (on the ship's own spots when the
+    /// preset holds no places); a pirate missing from the preset's records is looked up among the
     /// player's own.
     /// </summary>
     public static SerialData.Ship ConvertShipServerToSerialData(Schema.Data.Preset preset)
@@ -149,7 +160,18 @@ public class ShipMap : MonoBehaviour
             return ship;
         }
         ship.Id = preset.Id;
+        ship.Theme = preset.Theme;
         ship.CaptainUID = preset.CaptainUID;
+        foreach (Schema.Data.Preset.ShipMast mast in preset.Masts)
+        {
+            SerialData.Ship.ShipMast m = new SerialData.Ship.ShipMast { talbeID = mast.talbeID, posx = mast.posx, posy = mast.posy, Yards = new List<SerialData.Ship.ShipYard>() };
+            foreach (Schema.Data.Preset.ShipYard yard in mast.Yards)
+            {
+                m.Yards.Add(new SerialData.Ship.ShipYard { yardTableID = yard.yardTableID, posx = yard.posx, posy = yard.posy });
+            }
+            ship.Masts.Add(m);
+        }
+        FillLists(ship);
         foreach (Schema.Data.Preset.ShipMapObj m in preset.MapObjs)
         {
             ship.MapObjs.Add(new SerialData.Ship.ShipMapObj { tableID = m.tableID, posx = m.posx, posy = m.posy, num = m.num, rot = m.rot, reverse = m.reverse, lv = m.lv });
@@ -160,7 +182,7 @@ public class ShipMap : MonoBehaviour
         }
         foreach (Schema.Data.Preset.ShipChracter c in preset.Characters)
         {
-            SerialData.Ship.ShipChracter serial = new SerialData.Ship.ShipChracter { uid = c.uid, lv = 1 };
+            SerialData.Ship.ShipChracter serial = new SerialData.Ship.ShipChracter { uid = c.uid, tableID = c.tableID, lv = Mathf.Max(1, c.lv), posx = c.posx, posy = c.posy };
             Schema.Data.Character schema = preset.AllCharacters.Find(a => a.UID == c.uid);
             SchemaDataMatch<Schema.Data.Character, Data.Card> owned;
             if (schema == null && UserDataManager.Instance != null && UserDataManager.Instance.CharacterDatas.TryGetValue(c.uid, out owned))
@@ -598,13 +620,15 @@ public class ShipMap : MonoBehaviour
     }
 
     /// <summary>
-    /// The current layout with the crew where they stand now, and its traps and decorations, in server form.
+    /// The current layout with the crew where they stand now, and its traps, decorations, masts
+    /// and theme, in server form.
     /// </summary>
     public Schema.Data.Preset SaveShipNetwork()
     {
         SerialData.Ship ship = new SerialData.Ship();
         FillLists(ship);
         ship.Id = baseShipTable;
+        ship.Theme = shipData == null ? 0 : shipData.Theme;
         ship.CaptainUID = shipData == null ? 0 : shipData.CaptainUID;
         float dir = isMine ? 1f : -1f;
         foreach (Character c in GetCharactersInShip())
@@ -616,6 +640,7 @@ public class ShipMap : MonoBehaviour
         {
             ship.MapObjs.AddRange(shipData.MapObjs);
             ship.DecoObjs.AddRange(shipData.DecoObjs);
+            ship.Masts.AddRange(shipData.Masts);
         }
         Schema.Data.Preset preset = ConvertShipSerialDataToServer(ship);
         foreach (Character c in GetCharactersInShip())

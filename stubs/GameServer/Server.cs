@@ -151,6 +151,8 @@ namespace GameServer
             Succeed(msg);
             if (user != null && AnswerSocial(user, msg, replies))
                 return replies;
+            if (user != null && AnswerMapTool(user, msg, replies))
+                return replies;
             switch (msg)
             {
                 case Login m:
@@ -297,7 +299,7 @@ namespace GameServer
                     // the other accounts with a crew sail as rivals
                     m.WorldPvP = new Schema.Data.WorldPvP();
                     foreach (User other in Others(user).Where(o => o.Pirates.Count > 0))
-                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Crew() });
+                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Sailing() });
                     break;
             }
             return replies;

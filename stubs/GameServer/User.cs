@@ -95,15 +95,15 @@ namespace GameServer
         {
             var info = new UserInfo
             {
-                Name = Name, TutorialStep = TutorialStep, UserLevel = Level, Currency = Currency, SelectedPresetSlot = 1,
+                Name = Name, TutorialStep = TutorialStep, UserLevel = Level, Currency = Currency, SelectedPresetSlot = SelectedSlot,
                 CannonPower = CannonPower, CannonAccuracy = CannonAccuracy, CannonImpact = CannonImpact,
             };
             info.Characters.AddRange(Pirates);
             info.Ships.AddRange(Ships);
             info.Mails.AddRange(Mails);
-            // the selected slot holds a new account's ship: the first two pirates aboard
-            info.Presets.Add(Crew(2));
-            info.Presets.Add(ColosseumCrew());
+            foreach (int slot in PresetSlots)
+                info.Presets.Add(Preset(slot));
+            info.Themes.AddRange(Themes);
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
             return info;

@@ -65,7 +65,7 @@ namespace Scene
 
         /// <summary>
         /// Leaving saves the ship as edited into the selected preset, which becomes the deployed
-        /// one.
+        /// one, on the client and on the server.
         /// </summary>
         public override void PreSceneExit(Type nextScene, Base.Option nextSceneOption)
         {
@@ -75,6 +75,8 @@ namespace Scene
             edited.Slot = slot;
             UserDataManager.Instance.SetPreset(slot, edited);
             UserDataManager.Instance.SeletPreset(slot);
+            Galrolio.Network.Write(new Message.Module.Port.SaveShip { Preset = edited });
+            Galrolio.Network.Write(new Message.Module.Port.SelectPreset { Slot = slot });
             myShip.Terminate();
             MapObjectManager.Instance.TerminateAllMapObject();
             CharacterManager.Instance.TerminateAllCharacter();

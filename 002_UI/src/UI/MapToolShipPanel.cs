@@ -70,11 +70,16 @@ namespace UI
         }
 
        
+        /// <summary>
+        /// The hide calls target the map object panels rather than this one, and this panel only
+        /// plays its close animation.
+        /// </summary>
         public void OnClickBack()
         {
             animator.Play("CloseForBack");
 
-            UIManager.Instance.Hide<MapToolShipPanel>();
+            UIManager.Instance.Hide<MapToolMapObjectCountInfo>();
+            UIManager.Instance.Hide<MapToolMapObjectPanel>();
 
             UIManager.Instance.Show<MaptoolMainPanel>();
 

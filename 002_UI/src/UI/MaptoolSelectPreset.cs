@@ -40,8 +40,10 @@ namespace UI
                 Schema.Data.Preset originData = Scene.MapToolScene.Instance.GetMyShip().SaveShipNetwork();
                 originData.Slot = UserDataManager.Instance.SelectedPresetSlot;
                 UserDataManager.Instance.SetPreset(UserDataManager.Instance.SelectedPresetSlot, originData);
+                Galrolio.Network.Write(new Message.Module.Port.SaveShip { Preset = originData });
                 UserDataManager.Instance.SeletPreset(deckNum + 1);
                 UserDataManager.Instance.SelectedPresetSlot = deckNum + 1;
+                Galrolio.Network.Write(new Message.Module.Port.SelectPreset { Slot = deckNum + 1 });
 
                 UIManager.Instance.Show<MiniWaitPanel>();
                 Scene.MapToolScene.Instance.PresetChange();
@@ -68,6 +70,7 @@ namespace UI
                     UserDataManager.Instance.SeletPreset(originalNum);
                     return;
                 }
+                Galrolio.Network.Write(new Message.Module.Port.SelectPreset { Slot = deckNum + 1 });
             }
             Selected.transform.position = DeckSlots[deckNum].transform.position;
         }

@@ -1,0 +1,32 @@
+// Stand-in for the game's server: its answers for the map tool (presets, masts and themes) and
+// the world map's rudders.
+using System.Collections.Generic;
+using System.Linq;
+using Message.Module.Port;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        /// <summary>
+        /// Fills the reply (msg) of the map tool's and world map's messages and adds what must
+        /// follow it; false for other messages.
+        /// </summary>
+        bool AnswerMapTool(User user, object msg, List<object> replies)
+        {
+            switch (msg)
+            {
+                case SaveShip m:
+                    if (m.Preset != null && User.PresetSlots.Contains(m.Preset.Slot))
+                        user.Presets[m.Preset.Slot] = m.Preset;
+                    m.Preset = null;
+                    return true;
+                case SelectPreset m:
+                    if (User.PresetSlots.Contains(m.Slot))
+                        user.SelectedSlot = m.Slot;
+                    return true;
+            }
+            return false;
+        }
+    }
+}
