@@ -137,5 +137,48 @@ namespace Game.Tests
                 Assert.Single(user.ShipDeploySerialData.MapObjs);
             });
         }
+
+        // The crew list's slots on screen.
+        static UI.UIMapToolCoinSlot[] ShownSlots() =>
+            UnityEngine.Object.FindObjectsOfType<UI.UIMapToolCoinSlot>().Where(s => s.gameObject.activeInHierarchy && s.name.StartsWith("MaptoolCoinSlot")).ToArray();
+
+        [Fact]
+        public void ACrewSlotPutsItsPirateOnTheShipWithinTheLimitAndATapTakesItOff()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                OpenMapTool();
+                var ship = Scene.MapToolScene.Instance.GetMyShip();
+                Click("Crew");
+                var slot = ShownSlots().First();
+                int uid = slot.Data.schemadata.UID;
+                Click(slot.name + "/pivot");
+                Click("Done");
+                Assert.Equal(3, ship.GetCharactersInShip().Count);
+                Assert.True(UserDataManager.Instance.BoardingCharacterDatas.ContainsKey(uid));
+
+                // with the crew list open again, its slot is gone, and a tap on a pirate aboard
+                // takes it off and its slot shows again
+                Click("Crew");
+                Assert.DoesNotContain(ShownSlots(), s => s.Data.schemadata.UID == uid);
+                var pirate = ship.GetCharactersInShip().First();
+                uid = pirate.GetUID();
+                Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(pirate.GetWorldPos()));
+                do
+                    Runtime.Frame();
+                while (Input.StandInBusy);
+                Assert.Equal(2, ship.GetCharactersInShip().Count);
+                Assert.False(UserDataManager.Instance.BoardingCharacterDatas.ContainsKey(uid));
+                Assert.Contains(ShownSlots(), s => s.Data.schemadata.UID == uid);
+
+                // a full ship takes no one more
+                Click("AutoBoarding");
+                slot = ShownSlots().First();
+                Click(slot.name + "/pivot");
+                Assert.Equal(5, ship.GetCharactersInShip().Count);
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.MapToolEditPanel _));
+            });
+        }
     }
 }

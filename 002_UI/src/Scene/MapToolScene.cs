@@ -174,6 +174,16 @@ namespace Scene
             ObjInterface target = null;
             switch (type)
             {
+                case MapToolPrepareObj.MapToolObj.Character:
+                    // index is the pirate's uid
+                    SchemaDataMatch<Schema.Data.Character, Data.Card> owned = UserDataManager.Instance.GetCharacterData(index);
+                    Character pirate = owned == null ? null : CharacterManager.Instance.AddCharacter(owned.Data);
+                    if (pirate != null)
+                    {
+                        pirate.isMaptool = true;
+                    }
+                    target = pirate;
+                    break;
                 case MapToolPrepareObj.MapToolObj.Deco:
                     target = DecoManager.AddDeco(tableId);
                     break;
@@ -242,27 +252,39 @@ namespace Scene
         }
 
         /// <summary>
-        /// In edit mode a tap picks the pirate under it (within a unit).
+        /// In edit mode a tap picks the pirate under it (the nearest within a unit); with the crew list open
+        /// it takes that pirate off the ship.
         /// </summary>
         void Update()
         {
-            if (SceneState != SceneStateType.EditMode || !Input.GetMouseButtonDown(0) || CameraManager.Instance == null)
+            bool crewList = SceneState == SceneStateType.CreateMode && curCreateType == CreateType.Character;
+            if ((SceneState != SceneStateType.EditMode && !crewList) || !Input.GetMouseButtonDown(0) || CameraManager.Instance == null)
             {
                 return;
             }
             Vector2 pos = CameraManager.GetMainCamera().ScreenToWorldPoint(Input.mousePosition);
-            foreach (Character c in myShip.GetCharactersInShip())
+            Character c = null;
+            foreach (Character near in myShip.GetCharactersInShip())
             {
-                if ((c.GetWorldPos() - pos).sqrMagnitude < 1f)
+                if ((near.GetWorldPos() - pos).sqrMagnitude < 1f && (c == null || (near.GetWorldPos() - pos).sqrMagnitude < (c.GetWorldPos() - pos).sqrMagnitude))
                 {
-                    OffPickObj();
-                    GameObject holder = new GameObject("PickObj");
-                    holder.transform.SetParent(myShip.naviStage.transform, false);
-                    prepareObj = holder.AddComponent<MapToolPrepareObj>();
-                    prepareObj.Init(MapToolPrepareObj.MapToolObj.Character, c.metadata.Id, c.GetUID(), c);
-                    return;
+                    c = near;
                 }
             }
+            if (c == null)
+            {
+                return;
+            }
+            if (crewList)
+            {
+                TakeOff(c.GetUID());
+                return;
+            }
+            OffPickObj();
+            GameObject holder = new GameObject("PickObj");
+            holder.transform.SetParent(myShip.naviStage.transform, false);
+            prepareObj = holder.AddComponent<MapToolPrepareObj>();
+            prepareObj.Init(MapToolPrepareObj.MapToolObj.Character, c.metadata.Id, c.GetUID(), c);
         }
 
         /// <summary>
@@ -275,7 +297,8 @@ namespace Scene
                 return;
             }
             UIManager.Instance.Hide<UIObjectMove>();
-            if (prepareObj.Target != null && prepareObj.Target.transform.parent == prepareObj.transform)
+            bool held = prepareObj.Target != null && prepareObj.Target.transform.parent == prepareObj.transform;
+            if (held)
             {
                 prepareObj.Target.transform.SetParent(myShip.naviStage.transform, true);
             }
@@ -289,6 +312,43 @@ namespace Scene
             else if (dropped.ObjType == MapToolPrepareObj.MapToolObj.MapObject || dropped.ObjType == MapToolPrepareObj.MapToolObj.Deco)
             {
                 AddObject(dropped);
+            }
+            else if (held)
+            {
+                AddPirate(dropped);
+            }
+        }
+
+        // A pirate put on from the crew list joins the crew where it was dropped, on the deck;
+        // the ship is then rebuilt with it.
+        private void AddPirate(MapToolPrepareObj dropped)
+        {
+            SerialData.Ship layout = UserDataManager.Instance.ShipDeploySerialData;
+            Character pirate = dropped.Target as Character;
+            Vector3 local = myShip.naviStage.transform.InverseTransformPoint(pirate.transform.position);
+            pirate.transform.parent = null;
+            pirate.Destroy();
+            if (layout == null)
+            {
+                return;
+            }
+            layout.Characters.Add(new SerialData.Ship.ShipChracter { tableID = dropped.TableId, lv = pirate.Level, uid = dropped.GetUID(), posx = local.x, posy = 0.5f });
+            BuildShip();
+            UserDataManager.Instance.OnRefreshBordingCharacters();
+        }
+
+        // The pirate of that uid leaves the crew and its slot shows again in the crew list.
+        private void TakeOff(int uid)
+        {
+            SerialData.Ship layout = UserDataManager.Instance.ShipDeploySerialData;
+            layout.Characters.RemoveAll(member => member.uid == uid);
+            BuildShip();
+            UserDataManager.Instance.OnRefreshBordingCharacters();
+            MapToolCharacterListPanel list;
+            if (UIManager.Instance.TryGetPanel<MapToolCharacterListPanel>(out list))
+            {
+                list.Active(uid);
+                list.RefreshBordingCount();
             }
         }
 
