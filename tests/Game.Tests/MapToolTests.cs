@@ -180,5 +180,31 @@ namespace Game.Tests
                 Assert.False(UIManager.Instance.TryGetPanel(out UI.MapToolEditPanel _));
             });
         }
+
+        [Fact]
+        public void APlacedMastIsKeptAfterANewLoginAndItsCountStopsAtTheTablesLimit()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                OpenMapTool();
+                Click("MastsAndYards");
+                Click("listIcon1/Text");
+                Click("Done");
+                Assert.Equal(1, Scene.MapToolScene.Instance.GetMyShip().GetMastYardCount(2));
+                // one middle mast is the most a ship carries
+                Click("MastsAndYards");
+                Assert.Equal("1 / 1", Find("listIcon1/Text").GetComponent<UnityEngine.UI.Text>().text);
+                Click("listIcon1/Text");
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.MapToolEditPanel _));
+                Click("MapToolYardMastListPanel(Clone)/Back");
+                LeaveMapTool();
+
+                Harbour(port);
+                Assert.Equal(2, UserDataManager.Instance.ShipDeploySerialData.Masts.Single().talbeID);
+                OpenMapTool();
+                Assert.Equal(1, Scene.MapToolScene.Instance.GetMyShip().GetMastYardCount(2));
+            });
+        }
     }
 }
