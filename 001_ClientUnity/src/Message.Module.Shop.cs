@@ -31,9 +31,12 @@ namespace Message.Module.Shop
     public class BuyMastTheme : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.BuyMastTheme.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughGold = 1,
         }
     }
     public class BuyShip : global::ProtoBuf.Extensible

@@ -6191,11 +6191,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6213,12 +6226,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                                 value.Result = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyMastTheme.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6234,6 +6260,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6247,6 +6274,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     value = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                     break;
                 default:

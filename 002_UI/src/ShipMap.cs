@@ -351,13 +351,13 @@ public class ShipMap : MonoBehaviour
                 top = Mathf.Max(top, yard.posy + 1f);
             }
             naviStage.AddSector(new Vector2(mast.posx * dir, mast.posy), new Vector2(mast.posx * dir, top), Enums.Navi.MoveType.CROSS);
-            AddPart("Mast_" + mast.talbeID, new Vector2(mast.posx * dir, mast.posy));
+            AddPart(PartName("Mast_", mast.talbeID), new Vector2(mast.posx * dir, mast.posy));
 
             foreach (SerialData.Ship.ShipYard yard in mast.Yards)
             {
                 CountMastYard(yard.yardTableID);
                 float x = yard.posx * dir;
-                ShipObject part = AddPart("Yard_" + yard.yardTableID, new Vector2(x, yard.posy));
+                ShipObject part = AddPart(PartName("Yard_", yard.yardTableID), new Vector2(x, yard.posy));
                 // The yard meets the mast where they cross, so the ladder leads onto it.
                 float cross = Mathf.Clamp(mast.posx * dir, x - YardHalfWidth, x + YardHalfWidth);
                 naviStage.AddSector(new Vector2(x - YardHalfWidth, yard.posy), new Vector2(cross, yard.posy), Enums.Navi.MoveType.SIDE, NaviSector.Kind.Yard);
@@ -371,6 +371,21 @@ public class ShipMap : MonoBehaviour
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// A mast or yard part: the model of the ship's theme for its row (MastConfig's ids follow the
+    /// theme's columns, masts then yards then flag yards), else the part's own.
+    /// </summary>
+    private string PartName(string prefix, int tableId)
+    {
+        Metadata.MastTheme theme = shipData.Theme == 0 ? null : TableDataManager.GetMetadata<Metadata.MastTheme>(shipData.Theme);
+        if (theme == null)
+        {
+            return prefix + tableId;
+        }
+        string[] parts = { theme.Mast_Short, theme.Mast_Middle, theme.Mast_Large, theme.Mast_WatchTower, theme.Yard_Short, theme.Yard_Middle, theme.Yard_Large, theme.FlagYard_Short, theme.FlagYard_Middle, theme.FlagYard_Large };
+        return tableId >= 1 && tableId <= parts.Length ? parts[tableId - 1] : prefix + tableId;
     }
 
     private void CountMastYard(int tableId)

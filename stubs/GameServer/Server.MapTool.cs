@@ -25,6 +25,15 @@ namespace GameServer
                     if (User.PresetSlots.Contains(m.Slot))
                         user.SelectedSlot = m.Slot;
                     return true;
+                case Message.Module.Shop.BuyMastTheme m:
+                    // a theme of the client's table, open at the user's level, for its gold
+                    var theme = Tables.Row("MastTheme", "Id", m.Id);
+                    if (theme == null || theme.Int("OpenLv") == 0 || user.Level < theme.Int("OpenLv") || !user.Themes.Contains(m.Id) && !user.Pay("Gold", theme.Int("Gold")))
+                        m.Result = Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold;
+                    else if (!user.Themes.Contains(m.Id))
+                        user.Themes.Add(m.Id);
+                    m.Currency = user.Currency;
+                    return true;
             }
             return false;
         }

@@ -207,5 +207,35 @@ namespace Game.Tests
                 Assert.Equal(1, Scene.MapToolScene.Instance.GetMyShip().GetMastYardCount(2));
             });
         }
+
+        [Fact]
+        public void AThemeSlotBuysItsThemeForItsGoldAndPutsItOnTheMasts()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                OpenMapTool();
+                var ship = Scene.MapToolScene.Instance.GetMyShip();
+                Click("MastsAndYards");
+                Click("listIcon0/Text");
+                Click("Done");
+                Click("Themes");
+                Click("themePrefab(Clone)/Icon");
+                Until(() => UserDataManager.Instance.haveThemes.Contains(2));
+                Assert.Equal(2, UserDataManager.Instance.ShipDeploySerialData.Theme);
+                Assert.Equal(500, (int)UserDataManager.Instance.GameMoney);
+                Assert.True(ship.naviStage.transform.Find("Mast_Short_2") != null);
+                Assert.True(Find("themePrefab(Clone)/useState") != null);
+
+                // the next theme costs more gold than is left: refused, nothing taken
+                var dear = UnityEngine.Object.FindObjectsOfType<UI.UIThemeSlot>().Single(slot => slot.gameObject.activeInHierarchy && Field<Metadata.MastTheme>(slot, "metadata").Id == 3);
+                UnityEngine.EventSystems.EventSystem.StandInClick(dear.transform.Find("Icon").gameObject);
+                Until(() => Popups() > 0);
+                Assert.Equal("Purchase check failed", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.DoesNotContain(3, UserDataManager.Instance.haveThemes);
+                Assert.Equal(500, (int)UserDataManager.Instance.GameMoney);
+                Assert.Equal(2, UserDataManager.Instance.ShipDeploySerialData.Theme);
+            });
+        }
     }
 }

@@ -23,6 +23,25 @@ namespace Galrolio
             UIManager.Instance.RefreshUI<MapToolShipInfoPanel>();
         }
 
+        /// <summary>
+        /// A bought theme is the player's and goes on the ship in the map tool at once; a refused
+        /// one (too little gold) says the purchase failed.
+        /// </summary>
+        protected override void OnBuyMastTheme(Notifier notifier, BuyMastTheme msg)
+        {
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result != BuyMastTheme.ErrorCode.Done)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
+                return;
+            }
+            if (!UserDataManager.Instance.haveThemes.Contains(msg.Id))
+                UserDataManager.Instance.haveThemes.Add(msg.Id);
+            if (Scene.MapToolScene.Instance != null)
+                Scene.MapToolScene.Instance.ApplyTheme(msg.Id);
+            UIManager.Instance.RefreshUI<ThemeManagePanel>();
+        }
+
         protected override void OnChangeName(Notifier notifier, ChangeName msg)
         {
             UserDataManager.Instance.UserName = msg.Name;

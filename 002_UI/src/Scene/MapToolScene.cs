@@ -136,6 +136,20 @@ namespace Scene
         }
 
         /// <summary>
+        /// Puts the mast theme on the ship being edited.
+        /// </summary>
+        public void ApplyTheme(int theme)
+        {
+            SerialData.Ship layout = UserDataManager.Instance.ShipDeploySerialData;
+            if (layout == null)
+            {
+                return;
+            }
+            layout.Theme = theme;
+            BuildShip();
+        }
+
+        /// <summary>
         /// Boards the strongest pirates not aboard until the ship's crew limit.
         /// </summary>
         public void AutoBoarding()

@@ -4,7 +4,7 @@ namespace UI
 {
     /// <summary>
     /// A mast theme in the theme list: locked below its opening level, marked when owned and when
-    /// the ship layout uses it.
+    /// the ship layout uses it. A tap puts an owned theme on the ship, and buys one not owned.
     /// </summary>
     public class UIThemeSlot : UI
     {
@@ -34,6 +34,21 @@ namespace UI
             lockState.SetActive(!have && UserDataManager.Instance.UserLevel < metadata.OpenLv);
             haveState.SetActive(have);
             useState.SetActive(layout != null && layout.Theme == metadata.Id);
+        }
+
+        public void OnClick()
+        {
+            if (lockState.activeSelf)
+                return;
+            if (UserDataManager.Instance.haveThemes.Contains(metadata.Id))
+            {
+                Scene.MapToolScene.Instance.ApplyTheme(metadata.Id);
+                UIManager.Instance.RefreshUI<ThemeManagePanel>();
+            }
+            else
+            {
+                Galrolio.Network.Write(new Message.Module.Shop.BuyMastTheme { Id = metadata.Id });
+            }
         }
     }
 }
