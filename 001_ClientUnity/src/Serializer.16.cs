@@ -4737,6 +4737,13 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Preset != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Preset, writer);
+                Write(value.Preset, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SaveShip Read(global::Message.Module.Port.SaveShip value, ProtoReader reader)
@@ -4759,6 +4766,13 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SaveShip.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Preset = Read(value.Preset, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -4879,6 +4893,11 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Slot != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Slot, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SelectPreset Read(global::Message.Module.Port.SelectPreset value, ProtoReader reader)
@@ -4901,6 +4920,11 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SelectPreset.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Slot = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -6211,11 +6235,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6233,12 +6270,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                                 value.Result = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyMastTheme.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6254,6 +6304,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6267,6 +6318,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     value = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                     break;
                 default:

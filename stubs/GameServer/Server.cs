@@ -161,6 +161,8 @@ namespace GameServer
                 return replies;
             if (user != null && AnswerSocial(user, msg, replies))
                 return replies;
+            if (user != null && AnswerMapTool(user, msg, replies))
+                return replies;
             switch (msg)
             {
                 case Login m when user.Withdrawn != 0:

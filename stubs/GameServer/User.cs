@@ -144,8 +144,9 @@ namespace GameServer
             info.Characters.AddRange(Pirates);
             info.Ships.AddRange(Ships);
             info.Mails.AddRange(Mails);
-            foreach (Preset preset in Presets.Values)
-                info.Presets.Add(Held(preset));
+            foreach (int slot in PresetSlots)
+                info.Presets.Add(Held(Preset(slot)));
+            info.Themes.AddRange(Themes);
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
             return info;
