@@ -97,6 +97,12 @@ namespace Message.Module.Play
     public class RegionClear : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Play.RegionClear.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public int Region { get; set; }
+        public int Stars { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
+        public int Gold { get; set; }
+        public System.Collections.Generic.List<global::Schema.Data.SyncExp> SyncExps { get; set; } = new System.Collections.Generic.List<global::Schema.Data.SyncExp>();
         public enum ErrorCode
         {
             SUCCESS = 0,

@@ -2006,7 +2006,44 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
-            ProtoWriter.AppendExtensionData(value, writer);
+                        if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
+            }
+            if (value.Stars != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Stars, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Gold != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Gold, writer);
+            }
+            if (value.SyncExps != null)
+            {
+                foreach (var item in value.SyncExps)
+                {
+                    ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Play.RegionClear Read(global::Message.Module.Play.RegionClear value, ProtoReader reader)
         {
@@ -2028,6 +2065,32 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionClear.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.Region = reader.ReadInt32();
+                        break;
+                    case 4:
+                        value.Stars = reader.ReadInt32();
+                        break;
+                    case 5:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 6:
+                        value.Gold = reader.ReadInt32();
+                        break;
+                    case 7:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.SyncExps.Add(Read((global::Schema.Data.SyncExp)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:

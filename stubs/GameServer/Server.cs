@@ -149,7 +149,7 @@ namespace GameServer
         {
             var replies = new List<object> { msg };
             Succeed(msg);
-            if (user != null && AnswerSocial(user, msg, replies))
+            if (user != null && (AnswerSocial(user, msg, replies) || AnswerBattle(user, msg, replies)))
                 return replies;
             switch (msg)
             {
@@ -297,7 +297,7 @@ namespace GameServer
                     // the other accounts with a crew sail as rivals
                     m.WorldPvP = new Schema.Data.WorldPvP();
                     foreach (User other in Others(user).Where(o => o.Pirates.Count > 0))
-                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Crew() });
+                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Crew(), Clear = user.Beaten.Contains(other.Idx) ? 1 : 0 });
                     break;
             }
             return replies;

@@ -25,7 +25,7 @@ namespace Controller
         private bool isEffectiveCannon;
 
         [SerializeField]
-        private int PriorityValue = 3;
+        private int PriorityValue = 1;
         private float PowerUpTime;
         private Effect.BaseEffect cannonChargeEffect;
 

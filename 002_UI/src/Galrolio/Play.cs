@@ -21,6 +21,17 @@ namespace Galrolio
             }
         }
 
+        // The reward of a won region battle: the new amounts, and the crew's experience on the clear panel.
+        protected override void OnRegionClear(Notifier notifier, RegionClear msg)
+        {
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            UI.ClearPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.Init(msg);
+            }
+        }
+
         // The rival the world map's ship was picked for; its preset was kept when it was picked.
         protected override void OnWorldPvPStart(Notifier notifier, WorldPvPStart msg)
         {

@@ -30,6 +30,15 @@ namespace Galrolio
             UserDataManager.Instance.SetCurrency(msg.Value);
         }
 
+        // A fight the server keeps (asked for by LoadReplay or LoadWorldPvPReplay): it plays.
+        protected override void OnLoadReplay(Notifier notifier, LoadReplay msg)
+        {
+            if (msg.Replay != null)
+            {
+                ReplayManager.Instance.LoadReplayData(msg.Replay);
+            }
+        }
+
         protected override void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg)
         {
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);

@@ -144,17 +144,15 @@ namespace Scene
             }
             NaviManager.Instance.BuildQuadTree();
 
-            GameObject controllers = userController.gameObject;
-            controllers.AddComponent<Controller.CannonController>();
-            controllers.AddComponent<Controller.CannonPointController>();
-            controllers.AddComponent<Controller.CharacterController>();
+            // The scene's controllers (on userController) woke before the ships were made.
+            Controller.CannonController.Refresh();
+            Controller.CannonPointController.Refresh();
 
+            // The firing line, from the cannon to the far end of the enemy ship, as the cannon frames it.
             CameraManager.Instance.SetCameraLimit(CamLimit);
             CameraManager.Instance.SetPos(myShip.GetPos());
             CameraManager.Instance.SetOrthoSize(10f);
-            CameraEvent.LookShip look = new CameraEvent.LookShip();
-            look.Init(enemyShip);
-            CameraManager.Instance.RegistCameraEvent(look);
+            CameraManager.Instance.RollbackCurCamera();
 
             UIManager.Instance.Show<ControllPanel>();
             InGameDeckPanel deckPanel = UIManager.Instance.Show<InGameDeckPanel>();
@@ -329,6 +327,14 @@ namespace Scene
             {
                 return;
             }
+            // The deck's back left the fight (InGameDeckPanel.Back sets the mode to Unknown): it is over.
+            if (CurMode == Enums.Ingame.GameMode.Unknown)
+            {
+                state = GameState.End;
+                IsActivateBattle = false;
+                autoPlay = false;
+                return;
+            }
             UpdateAutoPlay();
             CheckBattleEnd();
         }
@@ -426,6 +432,30 @@ namespace Scene
             IsActivateBattle = false;
             autoPlay = false;
             UIManager.Instance.Hide<InGameDeckPanel>();
+            // One star a shot of gunpowder left, and one for the win: a first shot's win earns three.
+            int stars = win ? Mathf.Clamp(UserDataManager.Instance.GunpowderCost / 100 + 1, 1, 3) : 0;
+            if (win && CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null)
+            {
+                // The server's reward fills the clear panel (Galrolio.Play.OnRegionClear).
+                Galrolio.Network.Write(new Message.Module.Play.RegionClear
+                {
+                    Id = SceneOption.RegionBattleNormal.CurrentRegionEnemy.Id,
+                    Region = GlobalSave.Instance.pvpRegion,
+                    Stars = stars
+                }, true);
+            }
+            else if (CurMode == Enums.Ingame.GameMode.RegionBattlePVP)
+            {
+                // The fight's result and its record, as a withdrawal sends them (InGameDeckPanel.Back).
+                Galrolio.Network.Write(new Message.Module.Play.WorldPvPClearEx
+                {
+                    Win = win,
+                    Idx = GlobalSave.Instance.pvpIdx,
+                    Region = GlobalSave.Instance.pvpRegion,
+                    Replay = ReplayManager.Instance.ToServerReplay(SceneOption.PVP.pvpEnemyPreset),
+                    Stars = stars
+                });
+            }
             if (win)
             {
                 UIManager.Instance.Show<ClearPanel>();

@@ -10,6 +10,33 @@ namespace UI
     public class ClearPanel : UI
     {
         public Transform levelUpEffectPrefap;
+        [SerializeField] Clear.ClearPanelCharacterSlot slotPrefab;
+        [SerializeField] UnityEngine.UI.Text goldText;
+
+        /// <summary>
+        /// The server's reward for a won region battle: the gold, and a slot for each pirate of
+        /// the crew counting up the experience the server gave it (shown before the pirate takes it).
+        /// </summary>
+        public void Init(Message.Module.Play.RegionClear reward)
+        {
+            goldText.text = reward.Gold.ToString();
+            foreach (Schema.Data.Character aboard in UserDataManager.Instance.ShipDeployData.AllCharacters)
+            {
+                SchemaDataMatch<Schema.Data.Character, Data.Card> pirate = UserDataManager.Instance.GetCharacterData(aboard.UID);
+                if (pirate == null)
+                {
+                    continue;
+                }
+                Schema.Data.SyncExp exp = reward.SyncExps.Find(e => e.CharacterUID == aboard.UID);
+                int gained = exp == null ? 0 : exp.CharacterExp - pirate.SchemaData.Exp;
+                Clear.ClearPanelCharacterSlot slot = Instantiate<Clear.ClearPanelCharacterSlot>(slotPrefab);
+                slot.transform.SetParent(slotPrefab.transform.parent, false);
+                slot.gameObject.SetActive(true);
+                slot.Init(pirate.Data, gained);
+                pirate.SchemaData.Exp += gained;
+                pirate.Refresh();
+            }
+        }
 
         public void OnClickOk()
         {

@@ -1,0 +1,63 @@
+// Stand-in for the game's server: its answers at the end of a battle (a region's clear and its
+// reward, a world PvP fight's result) and the replays it keeps of the uploaded fights.
+using System.Collections.Generic;
+using System.Linq;
+using Message.Module.Play;
+using Schema.Data;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        // Every uploaded fight, by its number (its Replay.Id).
+        readonly Dictionary<int, Replay> replays = new Dictionary<int, Replay>();
+
+        /// <summary>
+        /// Fills the reply (msg) of a battle's end or a replay's load; false for other messages.
+        /// </summary>
+        bool AnswerBattle(User user, object msg, List<object> replies)
+        {
+            switch (msg)
+            {
+                case RegionClear m:
+                    // The enemy's row names the reward: its gold to the player, its experience to
+                    // each pirate of the selected slot's crew (as the login gives it).
+                    Dictionary<string, string> enemy = Tables.Row("RegionEnemy", "Id", m.Id);
+                    m.Gold = enemy.Int("Gold");
+                    user.Currency.Gold += m.Gold;
+                    foreach (Character pirate in user.Crew(2).AllCharacters)
+                    {
+                        pirate.Exp += enemy.Int("Exp");
+                        m.SyncExps.Add(new SyncExp { CharacterUID = pirate.UID, CharacterExp = pirate.Exp });
+                    }
+                    user.Region(m.Region).Infos.ForEach(info => info.Clear |= info.Id == m.Id);
+                    m.Currency = user.Currency;
+                    break;
+                case WorldPvPClearEx m:
+                    if (m.Win)
+                        user.Beaten.Add(m.Idx);
+                    if (m.Replay == null)
+                        break;
+                    // The fight is kept, and reported to the rival by a PvP mail that carries it.
+                    m.Replay.Id = replays.Count + 1;
+                    replays.Add(m.Replay.Id, m.Replay);
+                    user.LastReplay = m.Replay.Id;
+                    User rival = ByIdx(m.Idx);
+                    if (rival != null)
+                        rival.Mails.Add(new Mail { UID = rival.Mails.Select(mail => mail.UID).DefaultIfEmpty().Max() + 1, Type = Schema.Enums.Mail.Type.PvP, Attach = m.Replay.Id });
+                    break;
+                case Message.Module.Synchronize.LoadReplay m:
+                    Replay kept;
+                    m.Replay = replays.TryGetValue(m.No, out kept) ? kept : null;
+                    break;
+                case Message.Module.Port.LoadWorldPvPReplay m:
+                    // The player's last world PvP fight, sent as a replay's load.
+                    replies[0] = new Message.Module.Synchronize.LoadReplay { No = user.LastReplay, Replay = replays.TryGetValue(user.LastReplay, out kept) ? kept : null };
+                    break;
+                default:
+                    return false;
+            }
+            return true;
+        }
+    }
+}
