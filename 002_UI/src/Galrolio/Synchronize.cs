@@ -48,6 +48,15 @@ namespace Galrolio
             UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, text);
         }
 
+        // A fight the server keeps (asked for by LoadReplay or LoadWorldPvPReplay): it plays.
+        protected override void OnLoadReplay(Notifier notifier, LoadReplay msg)
+        {
+            if (msg.Replay != null)
+            {
+                ReplayManager.Instance.LoadReplayData(msg.Replay);
+            }
+        }
+
         protected override void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg)
         {
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);

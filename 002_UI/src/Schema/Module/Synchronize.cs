@@ -20,6 +20,7 @@ namespace Schema.Module
             Bind<Currency>(OnCurrency);
             Bind<RewardDaily>(OnRewardDaily);
             Bind<RewardCoupon>(OnRewardCoupon);
+            Bind<LoadReplay>(OnLoadReplay);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -32,5 +33,6 @@ namespace Schema.Module
         protected virtual void OnCurrency(Notifier notifier, Currency msg) { }
         protected virtual void OnRewardDaily(Notifier notifier, RewardDaily msg) { }
         protected virtual void OnRewardCoupon(Notifier notifier, RewardCoupon msg) { }
+        protected virtual void OnLoadReplay(Notifier notifier, LoadReplay msg) { }
     }
 }
