@@ -214,10 +214,17 @@ namespace Message.Module.Synchronize
         public enum ErrorCode
         {
             None = 0,
+            InvalidCode = 1,
+            AlreadyUsed = 2,
         }
     }
     public class RewardDaily : global::ProtoBuf.Extensible
     {
+        public int DailyId { get; set; }
+        public int DailyDay { get; set; }
+        public bool IsDailyRewardOn { get; set; }
+        public int CashDay { get; set; }
+        public bool IsCashRewardOn { get; set; }
     }
     public class RewardMission : global::ProtoBuf.Extensible
     {

@@ -17,6 +17,10 @@ namespace Schema.Module
             Bind<PackageReward>(OnPackageReward);
             Bind<GetUserInfo>(OnGetUserInfo);
             Bind<Mission>(OnMission);
+            Bind<Currency>(OnCurrency);
+            Bind<RewardDaily>(OnRewardDaily);
+            Bind<RewardCoupon>(OnRewardCoupon);
+            Bind<LoadReplay>(OnLoadReplay);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -26,5 +30,9 @@ namespace Schema.Module
         protected virtual void OnPackageReward(Notifier notifier, PackageReward msg) { }
         protected virtual void OnGetUserInfo(Notifier notifier, GetUserInfo msg) { }
         protected virtual void OnMission(Notifier notifier, Mission msg) { }
+        protected virtual void OnCurrency(Notifier notifier, Currency msg) { }
+        protected virtual void OnRewardDaily(Notifier notifier, RewardDaily msg) { }
+        protected virtual void OnRewardCoupon(Notifier notifier, RewardCoupon msg) { }
+        protected virtual void OnLoadReplay(Notifier notifier, LoadReplay msg) { }
     }
 }
