@@ -256,6 +256,9 @@ namespace GameServer
                 case Message.Module.Play.TutorialNickName m:
                     user.Name = m.Name;
                     break;
+                case Message.Module.Play.TutorialStep m:
+                    user.TutorialStep++;
+                    break;
                 case Message.Module.Shop.RetryBoost m:
                     m.Currency = user.Currency;
                     // its codes name no currency: too little cash leaves the card not retried

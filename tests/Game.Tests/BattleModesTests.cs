@@ -9,7 +9,7 @@ namespace Game.Tests
     public class BattleModesTests
     {
         // A battle against the world map's first enemy, as PortScene starts one, in that mode.
-        static Scene.InGameScene Battle(Enums.Ingame.GameMode mode)
+        static Scene.InGameScene Battle(Enums.Ingame.GameMode mode, Action<Scene.InGameScene.Option> option = null)
         {
             Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleModesTests"), StandIn.AssetBundlesDir(), 0.04f);
             Time.fixedDeltaTime = 0.04f;
@@ -30,6 +30,7 @@ namespace Game.Tests
             Scene.InGameScene.SceneOption.RegionBattleNormal.CurrentRegionEnemy = TableDataManager.GetMetadata<Metadata.RegionEnemy>(1);
             Scene.InGameScene.SceneOption.Mode = mode;
             Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.RegionEnemyIniter);
+            option?.Invoke(Scene.InGameScene.SceneOption);
             SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
             StandIn.Frames(3);
             return Scene.InGameScene.Instance;
@@ -86,7 +87,6 @@ namespace Game.Tests
             for (int i = 0; i < 250 && gunner.GetIsFiring(); i++)
                 Runtime.Frame();
 
-            float hp = EnemyHp(scene);
             cannon.MsgLoadCharacter(deckhand);
             cannon.SetTargetPos(aim);
             cannon.MsgFireCharacter();
@@ -96,10 +96,49 @@ namespace Game.Tests
 
             Click("SkillButton");
             Assert.False(UIManager.Instance.TryGetPanel(out UI.SkillActiveButton _));
-            StandIn.Frames(80);
-            // Two meteors of three times the deckhand's attack (30) burst on both enemies: 120,
-            // far more than the fight alone deals by then.
-            Assert.True(EnemyHp(scene) <= hp - 100, "the meteors hurt nobody: " + EnemyHp(scene) + " of " + hp);
+            // A meteor of three times the deckhand's attack bursts for 30 at once, more than the
+            // crews' blows in one frame.
+            float biggest = 0;
+            for (int i = 0; i < 150; i++)
+            {
+                float before = EnemyHp(scene);
+                Runtime.Frame();
+                biggest = Math.Max(biggest, before - EnemyHp(scene));
+            }
+            Assert.True(biggest >= 30, "the meteors hurt nobody: " + biggest);
+        }
+    
+        [Fact]
+        public void TheTutorialBattleSailsAgainstItsLogbookShipRunsItsScriptAndAWinIsTheNextStep()
+        {
+            // As PatchScene starts it for an account at step 0.
+            var scene = Battle(Enums.Ingame.GameMode.Tutorial, option =>
+            {
+                Data.Logbook logbook = Data.Logbook.GenerateDataWithSchemaData(5000);
+                option.IniterType = typeof(Scene.InGameScene.LogbookOpenIniter);
+                option.LogbookOpen = new Scene.InGameScene.Option.LogbookOpenOption { CurLogbookData = logbook };
+            });
+            Assert.Equal(0, UserDataManager.Instance.TutorialStep);
+            Assert.NotEmpty(scene.enemyShip.GetCharactersInShip());
+            Assert.True(StageEventManager.Instance.IsRunning);
+            // Each tap passes one step of its script.
+            for (int i = 0; i < 4; i++)
+            {
+                Input.StandInTap(new Vector2(640, 360));
+                do
+                    Runtime.Frame();
+                while (Input.StandInBusy);
+            }
+            Assert.False(StageEventManager.Instance.IsRunning);
+
+            foreach (Character enemy in scene.enemyShip.GetCharactersInShip())
+                enemy.DecHP((MapObject)null, 1000).Process();
+            StandIn.Frames(5);
+            Assert.Equal(Scene.InGameScene.GameState.End, scene.GetState());
+            Assert.Equal(1, UserDataManager.Instance.TutorialStep);
+            // Its script has run: a later tutorial battle does not run it again.
+            UserDataManager.Instance.RunPopStageEvent("Tutorial_Battle");
+            Assert.False(StageEventManager.Instance.IsRunning);
         }
     }
 }

@@ -163,6 +163,18 @@ namespace Scene
                 UIManager.Instance.Show<UIReplayPanel>();
             }
 
+            // The tutorial battle runs the script of this scene's Tutorial row over the fight.
+            if (CurMode == Enums.Ingame.GameMode.Tutorial)
+            {
+                foreach (Metadata.Tutorial tutorial in TableDataManager.GetMetadatas<Metadata.Tutorial>())
+                {
+                    if (tutorial.Scene == GetType().Name)
+                    {
+                        UserDataManager.Instance.RunPopStageEvent(tutorial.Script);
+                    }
+                }
+            }
+
             LoadComplete = true;
             IsActivateBattle = true;
             state = GameState.Battle;
@@ -456,6 +468,12 @@ namespace Scene
                     Replay = ReplayManager.Instance.ToServerReplay(SceneOption.PVP.pvpEnemyPreset),
                     Stars = stars
                 });
+            }
+            else if (win && CurMode == Enums.Ingame.GameMode.Tutorial)
+            {
+                // The tutorial battle won: the next step, kept by the server.
+                Galrolio.Network.Write(new Message.Module.Play.TutorialStep());
+                UserDataManager.Instance.TutorialStep++;
             }
             if (win)
             {
