@@ -33,6 +33,12 @@ namespace GameServer
                     user.Region(m.Region).Infos.ForEach(info => info.Clear |= info.Id == m.Id);
                     m.Currency = user.Currency;
                     break;
+                case CoinModeClear m:
+                    // Coin mode pays its score in the coin ship's gold a point.
+                    m.Currency = user.Currency;
+                    user.Currency.Gold += m.Score * Tables.Row("RegionEnemy", "Id", m.Id).Int("Gold");
+                    replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
+                    break;
                 case WorldPvPClearEx m:
                     if (m.Win)
                         user.Beaten.Add(m.Idx);

@@ -1,6 +1,7 @@
 // Stand-in for the game's server: the state it keeps for one account.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Message.Module.Authentication;
 using Schema.Data;
 
@@ -132,6 +133,9 @@ namespace GameServer
             {
                 region = new Region { RegionId = id, Pos = id, RefreshTime = DateTime.UtcNow.Ticks };
                 region.Infos.Add(new Region.Info { Id = id });
+                // the coin ships sail in the first region
+                if (id == 1)
+                    region.Infos.AddRange(Tables.Rows("RegionEnemy").Where(row => row["Figure"] == "Coin").Select(row => new Region.Info { Id = row.Int("Id") }));
                 Regions.Add(id, region);
             }
             return region;

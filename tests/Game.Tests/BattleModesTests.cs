@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
@@ -139,6 +140,34 @@ namespace Game.Tests
             // Its script has run: a later tutorial battle does not run it again.
             UserDataManager.Instance.RunPopStageEvent("Tutorial_Battle");
             Assert.False(StageEventManager.Instance.IsRunning);
+        }
+    
+        [Fact]
+        public void ACoinShipsBattleCountsTheEnemiesSunkOnItsCoinPanel()
+        {
+            var scene = Battle(Enums.Ingame.GameMode.RegionBattleNormal, option =>
+                option.RegionBattleNormal.CurrentRegionEnemy = TableDataManager.GetMetadata<Metadata.RegionEnemy>(2));
+            Assert.True(UIManager.Instance.TryGetPanel(out UI.CoinModePanel panel));
+            Assert.Equal(0, GlobalSave.Instance.GetCoinModeScore());
+
+            List<Character> enemies = scene.enemyShip.GetCharactersInShip();
+            enemies[0].DecHP((MapObject)null, 1000).Process();
+            StandIn.Frames(25);
+            Assert.Equal(1, GlobalSave.Instance.GetCoinModeScore());
+            Assert.Contains("1", StandIn.Texts(panel));
+
+            enemies[1].DecHP((MapObject)null, 1000).Process();
+            StandIn.Frames(25);
+            Assert.Equal(Scene.InGameScene.GameState.End, scene.GetState());
+            Assert.Equal(2, GlobalSave.Instance.GetCoinModeScore());
+            Assert.False(UIManager.Instance.TryGetPanel(out UI.CoinModePanel _));
+        }
+
+        [Fact]
+        public void AnOrdinaryEnemysBattleIsNoCoinMode()
+        {
+            Battle(Enums.Ingame.GameMode.RegionBattleNormal);
+            Assert.False(UIManager.Instance.TryGetPanel(out UI.CoinModePanel _));
         }
     }
 }

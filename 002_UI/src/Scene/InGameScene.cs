@@ -58,6 +58,7 @@ namespace Scene
         private float autoPlayTime = 0f;
         private Character pickMyCard;
         private float danceTime = 0f;
+        private int coinEnemies = 0;
         private List<DanceNote> danceNotes = new List<DanceNote>();
 
         /// <summary>
@@ -136,6 +137,7 @@ namespace Scene
 
             myShip.CreateShip(mine, true);
             enemyShip.CreateShip(enemy, false);
+            coinEnemies = enemyShip.GetCharactersInShip().Count;
             myShip.SetPos(new Vector3(-(myShip.GetShipLength() + ShipGap) * 0.5f, 0f, 0f));
             enemyShip.SetPos(new Vector3((enemyShip.GetShipLength() + ShipGap) * 0.5f, 0f, 0f));
             if (UserDataManager.Instance.CurrentShipMatchDatas != null && myShip.CharacterCannon != null)
@@ -161,6 +163,14 @@ namespace Scene
             if (CurMode == Enums.Ingame.GameMode.RegionReplayPVP)
             {
                 UIManager.Instance.Show<UIReplayPanel>();
+            }
+
+            // A coin ship's battle is coin mode: its panel counts the score that the enemies sunk raise.
+            if (IsCoinMode())
+            {
+                GlobalSave.Instance.ResetCoinModeScore();
+                UIManager.Instance.Show<CoinModePanel>().RefreshCoin(0);
+                Galrolio.Network.Write(new Message.Module.Play.CoinModeStart { Id = SceneOption.RegionBattleNormal.CurrentRegionEnemy.Id });
             }
 
             // The tutorial battle runs the script of this scene's Tutorial row over the fight.
@@ -349,6 +359,14 @@ namespace Scene
                 return;
             }
             UpdateAutoPlay();
+            if (IsCoinMode())
+            {
+                int sunk = coinEnemies - enemyShip.GetCharactersInShip().Count;
+                if (sunk > GlobalSave.Instance.GetCoinModeScore())
+                {
+                    GlobalSave.Instance.IncCoinModeScore(sunk - GlobalSave.Instance.GetCoinModeScore());
+                }
+            }
             CheckBattleEnd();
         }
 
@@ -439,6 +457,12 @@ namespace Scene
             }
         }
 
+        public bool IsCoinMode()
+        {
+            return CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null
+                && SceneOption.RegionBattleNormal.CurrentRegionEnemy != null && SceneOption.RegionBattleNormal.CurrentRegionEnemy.Figure == Enums.Region.FigureType.Coin;
+        }
+
         private void EndBattle(bool win, Enums.Ingame.FailType failType)
         {
             state = GameState.End;
@@ -447,7 +471,18 @@ namespace Scene
             UIManager.Instance.Hide<InGameDeckPanel>();
             // One star a shot of gunpowder left, and one for the win: a first shot's win earns three.
             int stars = win ? Mathf.Clamp(UserDataManager.Instance.GunpowderCost / 100 + 1, 1, 3) : 0;
-            if (win && CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null)
+            if (IsCoinMode())
+            {
+                // Coin mode sends its score, won or lost; the server pays it out.
+                Galrolio.Network.Write(new Message.Module.Play.CoinModeClear
+                {
+                    Id = SceneOption.RegionBattleNormal.CurrentRegionEnemy.Id,
+                    Score = GlobalSave.Instance.GetCoinModeScore(),
+                    Stars = stars
+                });
+                UIManager.Instance.Hide<CoinModePanel>();
+            }
+            else if (win && CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null)
             {
                 // The server's reward fills the clear panel (Galrolio.Play.OnRegionClear).
                 Galrolio.Network.Write(new Message.Module.Play.RegionClear
