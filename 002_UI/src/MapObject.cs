@@ -217,6 +217,11 @@ public class MapObject : ObjInterface
     public virtual void DeadUpdate()
     {
     }
+    void FixedUpdate()
+    {
+        Refresh();
+    }
+
     protected virtual void Refresh()
     {
 		bool stopCombat = false;

@@ -10,12 +10,11 @@ public class MapObject_Jump : MapObject
 
     void FixedUpdate()
     {
-        // Only objects set up by MapObjectManager (with their table row) take a place on the ship.
+        // Only objects set up by MapObjectManager (with their table row) take a place on the ship;
+        // a refresh finds the pirates that come down on it.
         if (Metadata == null || isMaptool || !IsLive)
             return;
-        bool stopCombat = Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.StopCombat;
-        if (!stopCombat)
-            UpdateSector();
+        Refresh();
     }
 
     protected override void OnEnterCharacter(Character c)
