@@ -10,11 +10,12 @@ public class MapObject_Jump : MapObject
 
     void FixedUpdate()
     {
-        // Only objects set up by MapObjectManager (with their table row) take a place on the ship;
-        // a refresh finds the pirates that come down on it.
+        // Only objects set up by MapObjectManager (with their table row) take a place on the ship.
         if (Metadata == null || isMaptool || !IsLive)
             return;
-        Refresh();
+        bool stopCombat = Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.StopCombat;
+        if (!stopCombat)
+            UpdateSector();
     }
 
     protected override void OnEnterCharacter(Character c)

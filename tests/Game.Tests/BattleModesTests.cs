@@ -169,5 +169,28 @@ namespace Game.Tests
             Battle(Enums.Ingame.GameMode.RegionBattleNormal);
             Assert.False(UIManager.Instance.TryGetPanel(out UI.CoinModePanel _));
         }
+    
+        [Fact]
+        public void APirateDraggedOntoTheRegionMapsSpringIsThrownUpAgain()
+        {
+            var scene = Battle(Enums.Ingame.GameMode.RegionBattleNormal);
+            MapObject spring = MapObjectManager.Instance.mapObjList.Single(o => o is MapObject_Jump);
+            Assert.Single(MapObjectManager.Instance.mapObjList, o => o.GetType() == typeof(MapObject));
+            Character pirate = scene.myShip.GetCharactersInShip()[0];
+            CharacterCannon cannon = scene.myShip.CharacterCannon;
+
+            // A drag fires by power and angle (a tap's aimed shot flies over the traps): the arc
+            // that comes down on the spring.
+            Util.Math.FireInfo arc = Util.Math.GetFireInfoFromTowPos(cannon.transform.position, spring.GetWorldPos());
+            cannon.MsgLoadCharacter(pirate);
+            cannon.MsgFireCharacter((int)(arc.PowerMag * 100), (int)(arc.Angle * 100), 0, 0);
+            bool thrown = false;
+            for (int i = 0; i < 200 && !thrown; i++)
+            {
+                Runtime.Frame();
+                thrown = pirate.IsUseSpring;
+            }
+            Assert.True(thrown);
+        }
     }
 }
