@@ -121,9 +121,12 @@ namespace Message.Module.Play
     public class RegionStart : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Play.RegionStart.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public int Region { get; set; }
         public enum ErrorCode
         {
             SUCCESS = 0,
+            NotEnoughRudder = 1,
         }
     }
     public class TutorialNickName : global::ProtoBuf.Extensible

@@ -2213,11 +2213,22 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -2235,12 +2246,23 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                            case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                                 value.Result = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionStart.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Region = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -2256,6 +2278,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -2269,6 +2292,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     value = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                     break;
                 default:

@@ -237,5 +237,43 @@ namespace Game.Tests
                 Assert.Equal(2, UserDataManager.Instance.ShipDeploySerialData.Theme);
             });
         }
+
+        [Fact]
+        public void ARegionStartPaysItsRudderThroughTheServerAndIsRefusedWhenShort()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                Click("WorldMap");
+                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0);
+                TapShip();
+                Click("Start");
+                Until(() => Scene.InGameScene.Instance != null);
+                Assert.Equal(59, UserDataManager.Instance.Rudder);
+                Assert.True(UserDataManager.Instance.RefreshRudder > DateTime.UtcNow);
+
+                // no rudder left: the start is refused over the map, no battle
+                Harbour(port);
+                Galrolio.Network.Write(new Message.Module.Tool.SetRudder { Rudder = 0, RefreshTime = DateTime.UtcNow.AddMinutes(10).Ticks });
+                Until(() => UserDataManager.Instance.Rudder == 0);
+                Click("WorldMap");
+                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0);
+                TapShip();
+                Click("Start");
+                Wait(1);
+                Assert.Equal("Not enough materials", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.NotNull(Scene.WorldmapScene.Instance);
+                Assert.Null(Scene.InGameScene.Instance);
+            });
+        }
+
+        // A tap on the world map's first enemy ship, where the camera shows it.
+        static void TapShip()
+        {
+            Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(UnityEngine.Object.FindObjectsOfType<WorldmapShip>()[0].transform.position));
+            do
+                Runtime.Frame();
+            while (Input.StandInBusy);
+        }
     }
 }

@@ -31,5 +31,11 @@ namespace Galrolio
             Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.PVPSchemaIniter);
             SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
         }
+
+        // The world map enemy's battle, its rudders taken (or refused) by the server.
+        protected override void OnRegionStart(Notifier notifier, RegionStart msg)
+        {
+            UI.BattleInfoPanel.OnRegionStart(msg.Result == RegionStart.ErrorCode.SUCCESS);
+        }
     }
 }

@@ -23,6 +23,8 @@ namespace UI
         Schema.Data.Preset myPreset;
         int rudderCost;
         Action start;
+        // The world map enemy whose start went to the server.
+        static Metadata.RegionEnemy startingEnemy;
 
         public override bool IsStackable()
         {
@@ -70,20 +72,43 @@ namespace UI
 
         /// <summary>
         /// A world map enemy; normal ones cost Config.Key.NPC rudders, bosses and specials
-        /// Config.Key.Special. The battle loads at once.
+        /// Config.Key.Special, which the server takes (RegionStart) before the battle loads.
         /// </summary>
         public void Init(Schema.Data.Preset preset, Metadata.RegionEnemy enemy)
         {
             Show(preset, enemy.mName.GetText(), enemy.Level, null, -1, enemy.Type == Enums.Region.EnemyType.Normal ? Config.Key.NPC : Config.Key.Special);
             start = () =>
             {
-                Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
-                Scene.InGameScene.SceneOption.RegionBattleNormal = new Scene.InGameScene.Option.RegionBattleOption();
-                Scene.InGameScene.SceneOption.RegionBattleNormal.CurrentRegionEnemy = enemy;
-                Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattleNormal;
-                Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.RegionEnemyIniter);
-                SceneManager.Instance.LoadScene<Scene.InGameScene>();
+                startingEnemy = enemy;
+                Galrolio.Network.Write(new Message.Module.Play.RegionStart { Id = enemy.Id, Region = GlobalSave.Instance.pvpRegion }, true);
             };
+        }
+
+        /// <summary>
+        /// The server's answer to a world map enemy's start: the battle loads, or, the rudders
+        /// being short, the refusal shows over the map.
+        /// </summary>
+        public static void OnRegionStart(bool started)
+        {
+            Metadata.RegionEnemy enemy = startingEnemy;
+            startingEnemy = null;
+            if (enemy == null)
+                return;
+            if (!started)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 639);
+                UIManager.Instance.Show<WorldMapPanel>();
+                ResourcePanel resourcePanel = UIManager.Instance.Show<ResourcePanel>();
+                resourcePanel.AddResourcePanel(ResourcePanel.ResourceType.AllNomals);
+                resourcePanel.RefreshUI();
+                return;
+            }
+            Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
+            Scene.InGameScene.SceneOption.RegionBattleNormal = new Scene.InGameScene.Option.RegionBattleOption();
+            Scene.InGameScene.SceneOption.RegionBattleNormal.CurrentRegionEnemy = enemy;
+            Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattleNormal;
+            Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.RegionEnemyIniter);
+            SceneManager.Instance.LoadScene<Scene.InGameScene>();
         }
 
         /// <summary>

@@ -13,10 +13,12 @@ namespace Schema.Module
             Bind<TutorialNickName>(OnTutorialNickName);
             Bind<GunpowerRecharge>(OnGunpowerRecharge);
             Bind<WorldPvPStart>(OnWorldPvPStart);
+            Bind<RegionStart>(OnRegionStart);
         }
 
         protected virtual void OnTutorialNickName(Notifier notifier, TutorialNickName msg) { }
         protected virtual void OnGunpowerRecharge(Notifier notifier, GunpowerRecharge msg) { }
         protected virtual void OnWorldPvPStart(Notifier notifier, WorldPvPStart msg) { }
+        protected virtual void OnRegionStart(Notifier notifier, RegionStart msg) { }
     }
 }
