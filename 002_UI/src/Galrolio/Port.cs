@@ -230,6 +230,7 @@ namespace Galrolio
                 panel.OnUpgrade();
                 panel.RefreshUI();
             }
+            UIManager.Instance.RefreshUI<MapToolMapObjectPanel>();
         }
     }
 }

@@ -103,7 +103,7 @@ namespace Scene
             return prepareObj;
         }
 
-        // The current preset's ship, frozen for editing, the camera on it.
+        // The current preset's ship, frozen for editing, the camera on it; the trap count shows it.
         private void BuildShip()
         {
             OffPickObj();
@@ -123,6 +123,7 @@ namespace Scene
             NaviManager.Instance.BuildQuadTree();
             CameraManager.Instance.SetPos(myShip.GetPos());
             CameraManager.Instance.SetOrthoSize(10f);
+            UIManager.Instance.RefreshUI<MapToolMapObjectCountInfo>();
         }
 
         /// <summary>
