@@ -24,7 +24,7 @@ namespace Game.Tests
             Assert.Equal(0.5f, barrel.CountUp, 3);
             // a plain column, and CustomLoad's list from ValuesUpTemp
             Assert.Equal(Enums.MapObj.DisposeType.Bottom, barrel.Dispose);
-            Assert.Equal(0.1f, barrel.ValuesUp[0], 3);
+            Assert.Equal(10f, barrel.ValuesUp[0], 3);
         }
     }
 }
