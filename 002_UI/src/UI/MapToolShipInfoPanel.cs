@@ -158,26 +158,30 @@ namespace UI
 
         /// <summary>
         /// Opening the info view previews the ship by swapping the base ship on the player's own
-        /// map.
+        /// map; another ship picked while one is previewed swaps it again.
         /// </summary>
         public void Init(Metadata.Ship table)
         {
+            bool previewing = metadata != null;
             metadata = table;
 
             RefreshUI();
 
             // The current layout is saved into the selected preset slot first, so the swap below
             // does not lose the player's placements.
-            Schema.Data.Preset originData = MapToolScene.Instance.GetMyShip().SaveShipNetwork();
-            originData.Slot = UserDataManager.Instance.SelectedPresetSlot;
-            UserDataManager.Instance.SetPreset(UserDataManager.Instance.SelectedPresetSlot, originData);
+            if (!previewing)
+            {
+                Schema.Data.Preset originData = MapToolScene.Instance.GetMyShip().SaveShipNetwork();
+                originData.Slot = UserDataManager.Instance.SelectedPresetSlot;
+                UserDataManager.Instance.SetPreset(UserDataManager.Instance.SelectedPresetSlot, originData);
+            }
             ShipMap myship = MapToolScene.Instance.GetMyShip();
             myship.ChangeBaseShip(metadata.Id);
         }
 
         /// <summary>
-        /// Leaving reloads the preset through PresetChange, which replaces the preview ship.
-        /// MiniWaitPanel covers the wait until that finishes.
+        /// Leaving reloads the preset saved by Init through PresetChange, which replaces the
+        /// preview ship. MiniWaitPanel covers the wait until that finishes.
         /// </summary>
         public void OnClickBack()
         {
@@ -186,6 +190,7 @@ namespace UI
             shipPanel.Open();
 
             UIManager.Instance.Show<MiniWaitPanel>();
+            UserDataManager.Instance.SeletPreset(UserDataManager.Instance.SelectedPresetSlot);
             MapToolScene.Instance.PresetChange();
         }
 

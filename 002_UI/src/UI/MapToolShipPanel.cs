@@ -76,6 +76,10 @@ namespace UI
         /// </summary>
         public void OnClickBack()
         {
+            // A ship still previewed goes back to the saved one, as the preview's own Back does.
+            MapToolShipInfoPanel previewed;
+            if (UIManager.Instance.TryGetPanel<MapToolShipInfoPanel>(out previewed))
+                previewed.OnClickBack();
             animator.Play("CloseForBack");
 
             UIManager.Instance.Hide<MapToolMapObjectCountInfo>();
