@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: boots the engine stand-in like the player starts the game's first scene
-// (TitleScene, with the persistent Root), runs frames at a fixed step and reads typed commands, one a line,
+// (TitleScene, or the scene STANDIN_SCENE names as the editor plays the open one, with the persistent Root), runs frames at a fixed step and reads typed commands, one a line,
 // from a script file or standard input: wait S, tap X Y, drag X1 Y1 X2 Y2, click NAME|PATH, type NAME|PATH TEXT,
 // key KEYCODE, screen, quit; and, as the editor's play mode does, add CLASS and set CLASS.FIELD VALUE.
 using System;
@@ -41,7 +41,8 @@ static class Player
 
         var root = Runtime.CreateObject("Root", Runtime.FindType("Root"));
         UnityEngine.Object.DontDestroyOnLoad(root);
-        Runtime.LoadScene("TitleScene");
+        // The scene the editor plays (STANDIN_SCENE), else the game's first scene.
+        Runtime.LoadScene(Environment.GetEnvironmentVariable("STANDIN_SCENE") ?? "TitleScene");
 
         TextReader input = args.Length > 0 ? File.OpenText(args[0]) : Console.In;
         string line;

@@ -163,5 +163,41 @@ namespace Game.Tests
                 Assert.Equal(account, AuthenticationManager.Instance.UserNo);
             });
         }
+
+        // The map-tool entry, played as the editor plays it: the title and the patch (download,
+        // terms) lead into the map tool, with no login.
+        [Fact]
+        public void TheMapToolEntryReachesTheMapTool()
+        {
+            int port = StandIn.FreePort();
+            var server = new GameServer.Server(port);
+            server.Start();
+            try
+            {
+                string persistent = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BootAndOptionsTests", "maptool");
+                if (System.IO.Directory.Exists(persistent))
+                    System.IO.Directory.Delete(persistent, true);
+                StandIn.Boot(System.IO.Path.Combine("BootAndOptionsTests", "maptool"));
+                NetworkManager.Instance.Reset();
+                NetworkManager.networkIP = "127.0.0.1";
+                NetworkManager.port = port;
+                UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
+                Runtime.LoadScene("GoMaptoolScene");
+                Play(() => Runtime.Objects.Any(go => go.name == "Download" && go.activeInHierarchy));
+                MapAndBattleTests.Click("Download");
+                Play(() => Runtime.Objects.Any(go => go.name == "AgreeToggle" && go.activeInHierarchy));
+                MapAndBattleTests.Click("AgreeToggle");
+                MapAndBattleTests.Click("buttonImage");
+                Play(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _));
+                Assert.Equal(0, AuthenticationManager.Instance.UserNo);
+            }
+            finally
+            {
+                Scene.PatchScene.IsMapToolEditor = false;
+                NetworkManager.Instance.Reset();
+                NetworkManager.networkIP = string.Empty;
+                server.Stop();
+            }
+        }
     }
 }

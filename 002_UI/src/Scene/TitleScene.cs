@@ -29,8 +29,12 @@ namespace Scene
 		void Awake()
 		{
 			// Tells PatchScene to open PortScene next, with popup set.
-			PatchScene.NextSceneOption = new PortScene.Option() { popup = true };
-			PatchScene.NextSceneType = typeof(PortScene);
+			// A map-tool run (GoMaptoolScene) has set the map tool already.
+			if (!PatchScene.IsMapToolEditor)
+			{
+				PatchScene.NextSceneOption = new PortScene.Option() { popup = true };
+				PatchScene.NextSceneType = typeof(PortScene);
+			}
 
 			if (Application.platform == RuntimePlatform.IPhonePlayer)
 			{
