@@ -82,8 +82,9 @@ namespace Game.Tests
         {
             harbour.OnClickPirates();
             var crew = Panel<PiratesManagePanel>();
-            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7 }, crew.rightCharacterListTap.AcquireSlots.Select(slot => slot.Data.schemadata.UID));
-            Assert.Contains("7/50", Texts(crew));
+            // and the first day's daily reward, a pirate given at the login
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 10 }, crew.rightCharacterListTap.AcquireSlots.Select(slot => slot.Data.schemadata.UID));
+            Assert.Contains("8/50", Texts(crew));
 
             crew.rightCharacterListTap.GetSlot(3).OnClick();
             Assert.IsType<PirateInfoState>(crew.CurState);
