@@ -161,6 +161,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipArmor : global::ProtoBuf.Extensible
@@ -171,6 +172,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipEvolution : global::ProtoBuf.Extensible
@@ -181,6 +183,8 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
+            NotEnoughCurrency = 1,
         }
     }
     public class EquipSkin : global::ProtoBuf.Extensible
@@ -199,6 +203,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class Evolution : global::ProtoBuf.Extensible
@@ -218,6 +223,8 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
+            NotEnoughCurrency = 1,
         }
     }
     public class FirePirates : global::ProtoBuf.Extensible
@@ -254,11 +261,13 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class SaveShip : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Port.SaveShip.ErrorCode Result { get; set; }
+        public global::Schema.Data.Preset Preset { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
@@ -275,6 +284,7 @@ namespace Message.Module.Port
     public class SelectPreset : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Port.SelectPreset.ErrorCode Result { get; set; }
+        public int Slot { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
@@ -321,6 +331,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class UpgradeTrainingSlot : global::ProtoBuf.Extensible
@@ -338,6 +349,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class UseBoostItem : global::ProtoBuf.Extensible
@@ -364,6 +376,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class UseRandomBoxItem : global::ProtoBuf.Extensible

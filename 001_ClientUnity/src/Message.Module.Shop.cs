@@ -31,9 +31,12 @@ namespace Message.Module.Shop
     public class BuyMastTheme : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.BuyMastTheme.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughGold = 1,
         }
     }
     public class BuyShip : global::ProtoBuf.Extensible
@@ -43,6 +46,7 @@ namespace Message.Module.Shop
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class BuyShopItem : global::ProtoBuf.Extensible
@@ -60,6 +64,7 @@ namespace Message.Module.Shop
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class DailyRewardTimeLeap : global::ProtoBuf.Extensible

@@ -3718,6 +3718,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3750,6 +3751,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                                 break;
                             default:
@@ -3771,6 +3773,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3784,6 +3787,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                     break;
                 default:
@@ -3809,6 +3813,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3841,6 +3846,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                                 break;
                             default:
@@ -3862,6 +3868,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3875,6 +3882,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                     break;
                 default:
@@ -3900,6 +3908,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3932,6 +3942,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                                 break;
                             default:
@@ -3953,6 +3965,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3966,6 +3980,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                     break;
                 default:
@@ -4062,6 +4078,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4094,6 +4111,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                                 break;
                             default:
@@ -4115,6 +4133,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4128,6 +4147,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                     break;
                 default:
@@ -4259,6 +4279,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4336,6 +4358,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                                 break;
                             default:
@@ -4357,6 +4381,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4370,6 +4396,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                     break;
                 default:
@@ -4623,6 +4651,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4650,6 +4679,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                                 break;
                             default:
@@ -4671,6 +4701,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4684,6 +4715,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                     break;
                 default:
@@ -4704,6 +4736,13 @@ namespace Client.Unity
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Preset != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Preset, writer);
+                Write(value.Preset, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -4727,6 +4766,13 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SaveShip.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Preset = Read(value.Preset, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -4847,6 +4893,11 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Slot != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Slot, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SelectPreset Read(global::Message.Module.Port.SelectPreset value, ProtoReader reader)
@@ -4869,6 +4920,11 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SelectPreset.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Slot = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -5200,6 +5256,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5237,6 +5294,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                                 break;
                             default:
@@ -5258,6 +5316,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5271,6 +5330,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                     break;
                 default:
@@ -5362,6 +5422,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5389,6 +5450,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                                 break;
                             default:
@@ -5410,6 +5472,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5423,6 +5486,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                     break;
                 default:
@@ -5590,6 +5654,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5622,6 +5687,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                                 break;
                             default:
@@ -5643,6 +5709,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5656,6 +5723,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                     break;
                 default:
@@ -6167,11 +6235,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6189,12 +6270,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                                 value.Result = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyMastTheme.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6210,6 +6304,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6223,6 +6318,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     value = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                     break;
                 default:
@@ -6243,6 +6339,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6270,6 +6367,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                                 break;
                             default:
@@ -6291,6 +6389,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6304,6 +6403,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                     break;
                 default:
@@ -6395,6 +6495,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6422,6 +6523,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                                 break;
                             default:
@@ -6443,6 +6545,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6456,6 +6559,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                     break;
                 default:

@@ -19,12 +19,41 @@ namespace Galrolio
 
         protected override void OnBuyShip(Notifier notifier, BuyShip msg)
         {
+            if (msg.Result == BuyShip.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused<MapToolShipInfoPanel>(panel => panel.RefreshUI());
+                return;
+            }
             UserDataManager.Instance.haveShips.Add(msg.Id);
             UIManager.Instance.RefreshUI<MapToolShipInfoPanel>();
         }
 
+        /// <summary>
+        /// A bought theme is the player's and goes on the ship in the map tool at once; a refused
+        /// one (too little gold) says the purchase failed.
+        /// </summary>
+        protected override void OnBuyMastTheme(Notifier notifier, BuyMastTheme msg)
+        {
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result != BuyMastTheme.ErrorCode.Done)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
+                return;
+            }
+            if (!UserDataManager.Instance.haveThemes.Contains(msg.Id))
+                UserDataManager.Instance.haveThemes.Add(msg.Id);
+            if (Scene.MapToolScene.Instance != null)
+                Scene.MapToolScene.Instance.ApplyTheme(msg.Id);
+            UIManager.Instance.RefreshUI<ThemeManagePanel>();
+        }
+
         protected override void OnChangeName(Notifier notifier, ChangeName msg)
         {
+            if (msg.Result == ChangeName.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused<RenamePopup>(panel => panel.DestroySelf());
+                return;
+            }
             UserDataManager.Instance.UserName = msg.Name;
             UserDataManager.Instance.OnRefreshUserName();
         }
@@ -39,6 +68,10 @@ namespace Galrolio
         {
             UIManager.Instance.Hide<NetworkPreWaitPanel>();
             UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result == RetryBoost.ErrorCode.NotRetry)
+            {
+                Port.Refused<PremiumRetryBoostPanel>(panel => panel.OnClickClose());
+            }
         }
 
         // The rest of the week's rewards, or a refusal: too few gems, or the week already taken.
