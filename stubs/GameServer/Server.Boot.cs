@@ -17,7 +17,7 @@ namespace GameServer
         {
             switch (msg)
             {
-                case Login m:
+                case Login m when user.Withdrawn == 0:
                     // before the user's info, which then holds the day's card
                     bool moved = user.MoveDailyOn();
                     replies.Add(new RewardDaily { DailyId = user.DailyId, DailyDay = user.DailyDay, IsDailyRewardOn = moved });
