@@ -14,13 +14,6 @@ namespace Game.Tests
             Runtime.Frame();
         }
 
-        // The harbour reached as the Player reaches it, the account past the tutorial.
-        static void WithHarbour(Action job)
-        {
-            Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
-            MapAndBattleTests.WithHarbour(job);
-        }
-
         // Frames, at the pace of the clock, until done (a scene change takes some seconds of play).
         static void Play(Func<bool> done)
         {
@@ -65,7 +58,7 @@ namespace Game.Tests
         [Fact]
         public void EscapeInTheHarbourShowsTheQuitPopup()
         {
-            WithHarbour(() =>
+            MapAndBattleTests.WithHarbour(() =>
             {
                 MapAndBattleTests.Click("Option");
                 Press(KeyCode.Escape);
@@ -150,7 +143,7 @@ namespace Game.Tests
         [Fact]
         public void LogoutSignsTheSameAccountInAgain()
         {
-            WithHarbour(() =>
+            MapAndBattleTests.WithHarbour(() =>
             {
                 int account = AuthenticationManager.Instance.UserNo;
                 var harbour = Scene.PortScene.Instance;
