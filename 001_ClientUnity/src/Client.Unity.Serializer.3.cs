@@ -31,6 +31,7 @@ case 1: { a1 = Schema.Enums.Market.Type.Apple; break; }
 case 2: { a1 = Schema.Enums.Market.Type.Samsung; break; }
 case 3: { a1 = Schema.Enums.Market.Type.OneStore; break; }
 case 4: { a1 = Schema.Enums.Market.Type.OneAmazon; break; }
+case 5: { a1 = Schema.Enums.Market.Type.Huawei; break; }
 case 999: { a1 = Schema.Enums.Market.Type.Test; break; }
 default: { i1.ThrowEnumException(typeof(Schema.Enums.Market.Type), value); break; }
 }

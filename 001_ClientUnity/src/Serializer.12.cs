@@ -513,6 +513,8 @@ namespace Client.Unity
         ProtoWriter.WriteInt32(4, dest);
       else if(v == Schema.Enums.Market.Type.All)
         ProtoWriter.WriteInt32(999, dest);
+      else if(v == Schema.Enums.Market.Type.Huawei)
+        ProtoWriter.WriteInt32(5, dest);
       else ProtoWriter.ThrowEnumException(dest, v);
     }
     private static Schema.Enums.Market.Type Read(Schema.Enums.Market.Type value, ProtoReader source)
@@ -536,6 +538,9 @@ namespace Client.Unity
           break;
         case 4:
           result = Schema.Enums.Market.Type.Auto;
+          break;
+        case 5:
+          result = Schema.Enums.Market.Type.Huawei;
           break;
         // 999 must match the writer exactly. If All is renumbered on one side only, orders of that
         // kind will fail with an enum exception instead of round-tripping.
