@@ -48,9 +48,12 @@ namespace Message.Module.Shop
     public class BuyShopItem : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.BuyShopItem.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public enum ErrorCode
         {
             Done = 0,
+            ErrorNotEnoughCurrency = 1,
         }
     }
     public class ChangeName : global::ProtoBuf.Extensible

@@ -6319,11 +6319,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6341,12 +6354,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyShopItem.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6362,6 +6388,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6375,6 +6402,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                     break;
                 default:
@@ -6555,6 +6583,9 @@ namespace Client.Unity
                     break;
                 case global::Schema.Enums.Market.Type.OneAmazon:
                     ProtoWriter.WriteInt32(4, writer);
+                    break;
+                case global::Schema.Enums.Market.Type.Huawei:
+                    ProtoWriter.WriteInt32(5, writer);
                     break;
                 case global::Schema.Enums.Market.Type.Test:
                     ProtoWriter.WriteInt32(999, writer);

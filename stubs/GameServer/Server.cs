@@ -149,7 +149,7 @@ namespace GameServer
         {
             var replies = new List<object> { msg };
             Succeed(msg);
-            if (user != null && AnswerSocial(user, msg, replies))
+            if (user != null && (AnswerSocial(user, msg, replies) || AnswerShop(user, msg, replies)))
                 return replies;
             switch (msg)
             {

@@ -90,14 +90,16 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheCoinShopOpensTheCashPageForTabZero()
+        public void TheCoinShopOpensTheCashPageForTabZeroAndTheCurrencysPageForACardType()
         {
             Boot();
             var shop = UIManager.Instance.Show<UI.PirateCoinShopPanel>();
+            var pages = Field<Transform>(shop, "pages");
+            Func<string> shown = () => Enumerable.Range(0, pages.childCount).Select(pages.GetChild).Single(page => page.gameObject.activeSelf).name;
             shop.InitNormalShop(0, 1);
-            Assert.Equal(Enums.Common.Shop.Cash, shop.CurrentTab);
-            shop.InitNormalShop(3, 1);
-            Assert.Equal(Enums.Common.Shop.Rudder, shop.CurrentTab);
+            Assert.Equal("Cash", shown());
+            shop.InitNormalShop((int)Schema.Enums.CharType.Type.PIRATE, (int)Enums.Common.Currency.Gold);
+            Assert.Equal("Gold", shown());
         }
 
         [Fact]

@@ -47,5 +47,14 @@ namespace Galrolio
             if (UIManager.Instance.TryGetPanel(out panel))
                 panel.AllGet();
         }
+
+        // The server's amounts after it took the price and gave the product, or its refusal.
+        protected override void OnBuyShopItem(Notifier notifier, BuyShopItem msg)
+        {
+            UIManager.Instance.Hide<NetworkPreWaitPanel>();
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result != BuyShopItem.ErrorCode.Done)
+                PirateCoinShopPanel.ShowShortPopup(TableDataManager.GetMetadata<Metadata.Shop>(msg.Id));
+        }
     }
 }

@@ -475,7 +475,7 @@ namespace UI
         public void OnClickResourceShop()
         {
             var panel = UIManager.Instance.Show<PirateCoinShopPanel>();
-            panel.InitNormalShop((int)Enums.Common.Shop.Gold, 1);
+            panel.InitNormalShop((int)global::Schema.Enums.CharType.Type.PIRATE, (int)Enums.Common.Currency.Gold);
         }
     }
 }

@@ -16,6 +16,7 @@ namespace Schema.Module
             Bind<Boost>(OnBoost);
             Bind<RetryBoost>(OnRetryBoost);
             Bind<DailyRewardTimeLeap>(OnDailyRewardTimeLeap);
+            Bind<BuyShopItem>(OnBuyShopItem);
         }
 
         protected virtual void OnPurchaseItem(Notifier notifier, PurchaseItem msg) { }
@@ -24,5 +25,6 @@ namespace Schema.Module
         protected virtual void OnBoost(Notifier notifier, Boost msg) { }
         protected virtual void OnRetryBoost(Notifier notifier, RetryBoost msg) { }
         protected virtual void OnDailyRewardTimeLeap(Notifier notifier, DailyRewardTimeLeap msg) { }
+        protected virtual void OnBuyShopItem(Notifier notifier, BuyShopItem msg) { }
     }
 }

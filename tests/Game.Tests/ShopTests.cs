@@ -1,0 +1,84 @@
+using UI;
+using UnityEngine.UI;
+
+namespace Game.Tests
+{
+    // The shop, achievements, missions and ads of a fresh account (1000 gold, no gems) logged in to
+    // its own game server stand-in, the harbour shown.
+    [Collection("StandIn")]
+    public class ShopTests : IDisposable
+    {
+        readonly GameServer.Server server;
+        readonly UserDataManager user;
+        readonly InPortPanel harbour;
+
+        public ShopTests()
+        {
+            StandIn.Boot("ShopTests");
+            new GameObject("Config").AddComponent<Config>().Load();
+            new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
+            UserDataManager.Instance = user;
+            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
+            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
+            AuthenticationManager.StovePlatform.Initialize();
+            AuthenticationManager.MainPlatform = Authentication.Google.Load();
+            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+            Override.Achievements.Achievement.Load(null);
+            int port = StandIn.FreePort();
+            server = new GameServer.Server(port);
+            server.Start();
+            NetworkManager.Instance.Reset();
+            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = "shop-test" });
+            Galrolio.Network.Connect("127.0.0.1", port);
+            Until(() => user.Missions != null);
+            harbour = UIManager.Instance.Show<InPortPanel>();
+        }
+
+        public void Dispose()
+        {
+            Galrolio.Network.Clear();
+            server.Stop();
+        }
+
+        static bool Waiting() => UIManager.Instance.TryGetPanel(out NetworkPreWaitPanel _);
+
+        // The shop's row of that product.
+        static Button Product(int id) =>
+            Panel<PirateCoinShopPanel>().GetComponentsInChildren<PirateCoinBuyButton>().Single(row => row.name == id.ToString()).GetComponent<Button>();
+
+        [Fact]
+        public void GoldBuysRuddersUntilItRunsShort()
+        {
+            int rudders = user.Rudder;
+            UIManager.Instance.Show<ResourcePanel>().RudderPlusClick();
+            Runtime.Frame();
+            // 30 rudders for 500 gold, twice
+            Product(4).onClick.Invoke();
+            Until(() => user.GameMoney == 500);
+            Product(4).onClick.Invoke();
+            Until(() => user.GameMoney == 0 && !Waiting());
+            Assert.Equal(rudders + 60, user.Rudder);
+
+            Product(4).onClick.Invoke();
+            Assert.False(Waiting());
+            Assert.Contains("Not enough materials", Texts(PopupOnTop()));
+        }
+
+        [Fact]
+        public void AGemPackForRealMoneyIsLeftUnpaid()
+        {
+            UIManager.Instance.Show<ResourcePanel>().CashPlusClick();
+            Runtime.Frame();
+            Product(1).onClick.Invoke();
+            Assert.False(Waiting());
+
+            // paid at the store: the order goes to the server, which verifies no store
+            StoveSDK.SetPurchase("cash_100", "order-1");
+            Product(1).onClick.Invoke();
+            Assert.True(Waiting());
+            Until(() => !Waiting());
+            Assert.Equal(0, (int)user.CashMoney);
+        }
+    }
+}
