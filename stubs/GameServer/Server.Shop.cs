@@ -2,7 +2,9 @@
 // and rewards are the client's shipped tables' (Shop, Achievement, Mission); a price is taken with
 // User.Pay, and the message's own error code refuses a player who holds too little.
 using System.Collections.Generic;
+using Message.Module.Port;
 using Message.Module.Shop;
+using Message.Module.Synchronize;
 
 namespace GameServer
 {
@@ -24,8 +26,46 @@ namespace GameServer
                         user.Give(product["Tab"], product.Int("Amount"));
                     m.Currency = user.Currency;
                     return true;
+                case RewardAchievement m:
+                    // a step (Type, its id) finished and not yet claimed gives its reward
+                    var step = Tables.Row("Achievement", "Id", m.Type);
+                    if (step == null || user.Claimed.Contains(m.Type) || Score(user, step) < step.Int("Value1"))
+                    {
+                        m.Result = RewardAchievement.ErrorCode.ERROR_ETC;
+                        return true;
+                    }
+                    user.Claimed.Add(m.Type);
+                    user.Give(step["RewardType"], step.Int("RewardValue"));
+                    m.RewardId = m.Type;
+                    m.Currency = user.Currency;
+                    return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// What an achievement step counts: the player's level, or the deeds of its rule (the kind's
+        /// name before the underscore).
+        /// </summary>
+        static int Score(User user, Dictionary<string, string> step)
+        {
+            string rule = step["Type"].Split('_')[0];
+            if (rule == "UserLv")
+                return user.Level;
+            int done;
+            user.Deeds.TryGetValue(rule, out done);
+            return done;
+        }
+
+        /// <summary>
+        /// Counts the deeds the achievements count, once the request has gone through.
+        /// </summary>
+        static void Achieve(User user, object msg)
+        {
+            if (msg is Combine combine && combine.Result == Combine.ErrorCode.Ok || msg is CombineEx combineEx && combineEx.Character != null)
+                user.Count("Compose");
+            else if (msg is EvolutionEx evolution && evolution.Result == EvolutionEx.ErrorCode.Ok)
+                user.Count("Evolution");
         }
     }
 }

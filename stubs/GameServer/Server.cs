@@ -300,6 +300,8 @@ namespace GameServer
                         m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Crew() });
                     break;
             }
+            if (user != null)
+                Achieve(user, msg);
             return replies;
         }
 

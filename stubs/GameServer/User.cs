@@ -63,15 +63,6 @@ namespace GameServer
             return true;
         }
 
-        /// <summary>
-        /// Adds an amount to one currency (named as the client's Enums.Common.Currency).
-        /// </summary>
-        public void Give(string currency, int amount)
-        {
-            var held = typeof(Currency).GetProperty(currency);
-            held.SetValue(Currency, (int)held.GetValue(Currency, null) + amount, null);
-        }
-
         public Character AddPirate(int id)
         {
             var pirate = new Character { UID = ++lastUid, Id = id };

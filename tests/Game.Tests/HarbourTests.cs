@@ -21,6 +21,8 @@ namespace Game.Tests
             AuthenticationManager.StovePlatform = Authentication.Stove.Load();
             AuthenticationManager.MainPlatform = Authentication.Google.Load();
             AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+            // a new player: no achievement records on the device
+            PlayerPrefs.DeleteAll();
             Override.Achievements.Achievement.Load(null);
             int port = StandIn.FreePort();
             server = new GameServer.Server(port);

@@ -1,4 +1,5 @@
 using UI;
+using UI.PiratesManage;
 using UnityEngine.UI;
 
 namespace Game.Tests
@@ -17,6 +18,9 @@ namespace Game.Tests
             StandIn.Boot("ShopTests");
             new GameObject("Config").AddComponent<Config>().Load();
             new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
+            // the panel effects, as the patch scene loads them
+            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
             user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
             UserDataManager.Instance = user;
             new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
@@ -24,6 +28,8 @@ namespace Game.Tests
             AuthenticationManager.StovePlatform.Initialize();
             AuthenticationManager.MainPlatform = Authentication.Google.Load();
             AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+            // a new player: no achievement records on the device
+            PlayerPrefs.DeleteAll();
             Override.Achievements.Achievement.Load(null);
             int port = StandIn.FreePort();
             server = new GameServer.Server(port);
@@ -79,6 +85,38 @@ namespace Game.Tests
             Assert.True(Waiting());
             Until(() => !Waiting());
             Assert.Equal(0, (int)user.CashMoney);
+        }
+
+        [Fact]
+        public void AnAchievementIsClaimedOnceACombineFinishesIt()
+        {
+            int gold = user.GameMoney;
+            harbour.OnClickAchievements();
+            // the first row is the combine's first step: 100 gold for one combine
+            var compose = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
+            compose.OnClickClaim();
+            Assert.False(Waiting());
+            Assert.Contains("Not available yet", Texts(PopupOnTop()));
+            UIManager.Instance.Hide<AchievementsPanel>();
+
+            // pirate 1 combined with its first material
+            harbour.OnClickPirates();
+            var crew = Panel<PiratesManagePanel>();
+            crew.rightCharacterListTap.GetSlot(1).OnClick();
+            crew.OnClickCombine();
+            var combine = Panel<PirateCombinePanel_New>();
+            var material = combine.GetComponentsInChildren<PirateCombineSlot_New>().First(slot => slot.Data != null);
+            int materialUid = material.Data.schemadata.UID;
+            material.OnClickSlot();
+            combine.OnClickConfirm();
+            Until(() => !user.CharacterDatas.ContainsKey(materialUid));
+
+            harbour.OnClickAchievements();
+            compose = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
+            Assert.Contains("1 / 1", Texts(compose));
+            compose.OnClickClaim();
+            Until(() => user.GameMoney == gold + 100);
+            Assert.False(Field<GameObject>(compose, "claimButton").activeSelf);
         }
     }
 }

@@ -112,7 +112,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnAchievementMovesToItsNextStepAndKeepsItsRecords()
+        public void AnAchievementMovesToItsNextStepOnceClaimedAndKeepsItsRecords()
         {
             // The shipped tables plus an Achievement table of two Compose steps and one Evolution step.
             string bundles = Path.Combine(Path.GetTempPath(), "WidgetTestsBundles");
@@ -127,6 +127,7 @@ namespace Game.Tests
                 "<Row Id=\"3\" Type=\"Evolution_Count\" Icon=\"\" LvLock=\"1\" Value0=\"0\" Value1=\"1\" />" +
                 "</Achievement>");
             Boot("WidgetTests", bundles);
+            PlayerPrefs.DeleteAll();
             Override.Achievements.Achievement.Load(null);
 
             var compose = Override.Achievements.Compose.Instance;
@@ -135,9 +136,13 @@ namespace Game.Tests
             Assert.Equal(3, Override.Achievements.Evolution.Instance.Metadata.Id);
             Assert.Null(Override.Achievements.ClearRegion.Instance.Metadata);
 
+            // a finished step stays until its reward is claimed
             compose.SetRecord(0, 2);
+            Assert.True(compose.CanClaim);
+            compose.Claim(compose.Metadata);
             Assert.Equal(1, Assert.Single(compose.Completes).Id);
             Assert.Equal(2, compose.Metadata.Id);
+            Assert.False(compose.CanClaim);
             Assert.Equal(2, compose.GetSmartScore());
             Assert.Equal(5, compose.GetSmartMaxScore());
 

@@ -21,6 +21,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             var card = user.AddCard(msg.Character) as Data.Card;
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel.PiratesCombieSucceed(card);
         }
 
@@ -39,6 +40,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             user.AddCard(msg.Character);
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel_New.OnReciveMsg(msg.Character.UID);
         }
 
@@ -56,6 +58,7 @@ namespace Galrolio
                 pirate.Refresh();
             }
             user.OnRefreshCharacterData();
+            Override.Achievements.Evolution.Instance.AddRecord(0);
 
             PirateEvolutionPanel_New.OnReciveMsg();
             PirateEvolutionPanel.PiratesEvoutionSucceed();
@@ -161,6 +164,7 @@ namespace Galrolio
         {
             if (UserDataManager.Instance.EquipItem(characterUid, itemUid) != null)
             {
+                Override.Achievements.EquipItem.Instance.AddRecord(0);
                 PirateItemEquipPanel_New.OnReciveMsg();
             }
         }

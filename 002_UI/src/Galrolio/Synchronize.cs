@@ -60,5 +60,22 @@ namespace Galrolio
         {
             UserDataManager.Instance.Missions = msg.Missions;
         }
+
+        // The reward of an achievement step (RewardId) given, or the claim refused.
+        protected override void OnRewardAchievement(Notifier notifier, RewardAchievement msg)
+        {
+            UIManager.Instance.Hide<global::UI.NetworkPreWaitPanel>();
+            if (msg.Result != RewardAchievement.ErrorCode.ERROR_SUCCESS)
+            {
+                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+                return;
+            }
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            var step = TableDataManager.GetMetadata<Metadata.Achievement>(msg.RewardId);
+            Override.Achievements.Achievement.Find(step).Claim(step);
+            global::UI.AchievementsPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+                panel.RefreshUI();
+        }
     }
 }

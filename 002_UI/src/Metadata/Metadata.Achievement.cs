@@ -3,7 +3,8 @@ using UnityEngine;
 namespace Metadata
 {
     /// <summary>
-    /// Achievement row: its kind, icon, the level that shows it and its two values.
+    /// Achievement row: its kind, icon, the level that shows it, its two values and the reward its
+    /// claim gives (an amount of a currency).
     /// </summary>
     public class Achievement : Metadata
     {
@@ -16,5 +17,7 @@ namespace Metadata
         public readonly int LvLock;
         public readonly int Value0;
         public readonly int Value1;
+        public readonly Enums.Common.Currency RewardType;
+        public readonly int RewardValue;
     }
 }

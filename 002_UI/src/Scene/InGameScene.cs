@@ -428,6 +428,10 @@ namespace Scene
             UIManager.Instance.Hide<InGameDeckPanel>();
             if (win)
             {
+                // a region's record is its best clear, one more than its stars (none counted here)
+                Metadata.RegionEnemy region = CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null ? SceneOption.RegionBattleNormal.CurrentRegionEnemy : null;
+                if (region != null && Override.Achievements.ClearRegion.Instance.GetRecord(region.Id) == 0)
+                    Override.Achievements.ClearRegion.Instance.SetRecord(region.Id, 1);
                 UIManager.Instance.Show<ClearPanel>();
             }
             else

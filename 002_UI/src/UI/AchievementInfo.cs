@@ -5,7 +5,8 @@ namespace UI
 {
     /// <summary>
     /// One line of the achievements panel: the rule's current step with its icon, its score out of
-    /// the step's goal and the mark of a finished step. A daily mission line shows no score.
+    /// the step's goal, its reward, the mark of a finished step and the button that claims it. A
+    /// daily mission line shows no score.
     /// </summary>
     public class AchievementInfo : MonoBehaviour
     {
@@ -17,6 +18,10 @@ namespace UI
         private Image gaugeImage;
         [SerializeField]
         private GameObject completeMark;
+        [SerializeField]
+        private Text rewardText;
+        [SerializeField]
+        private GameObject claimButton;
 
         private Override.Achievements.Achievement achievement;
 
@@ -39,6 +44,8 @@ namespace UI
                 scoreText.text = string.Empty;
                 gaugeImage.fillAmount = 0f;
                 completeMark.SetActive(false);
+                rewardText.text = string.Empty;
+                claimButton.SetActive(false);
                 return;
             }
 
@@ -50,7 +57,23 @@ namespace UI
             int max = achievement.GetSmartMaxScore();
             scoreText.text = Mathf.Min(score, max) + " / " + max;
             gaugeImage.fillAmount = max > 0 ? Mathf.Clamp01((float)score / max) : 1f;
-            completeMark.SetActive(achievement.Completes.Contains(step));
+            completeMark.SetActive(score >= max);
+            rewardText.text = step.RewardValue + " " + step.RewardType;
+            claimButton.SetActive(!achievement.Completes.Contains(step));
+        }
+
+        /// <summary>
+        /// A finished step asks the server for its reward; an unfinished one is not available yet.
+        /// </summary>
+        public void OnClickClaim()
+        {
+            if (!achievement.CanClaim)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+                return;
+            }
+            UIManager.Instance.Show<NetworkPreWaitPanel>();
+            Galrolio.Network.Write(new Message.Module.Synchronize.RewardAchievement { Type = achievement.Metadata.Id });
         }
     }
 }

@@ -6,9 +6,10 @@ namespace Override.Achievements
 {
 	/// <summary>
 	/// An achievement rule. Its steps are the Achievement rows whose kind starts with the rule's
-	/// name (underscores dropped), by id; Metadata is the first step not yet complete, or the last
-	/// one once all are. A step is complete when the rule's score reaches its max. The records the
-	/// rule counts are kept on the device, keyed by an int the rule chooses (a rank, a region...).
+	/// name (underscores dropped), by id; Metadata is the first step not yet claimed, or the last
+	/// one once all are (Completes). A step is finished when the rule's score reaches its max, and
+	/// then its reward can be claimed. The records the rule counts and the steps claimed are kept
+	/// on the device, the records keyed by an int the rule chooses (a rank, a region...).
 	/// </summary>
 	public abstract class Achievement
 	{
@@ -19,6 +20,7 @@ namespace Override.Achievements
 
 		readonly List<Metadata.Achievement> steps = new List<Metadata.Achievement>();
 		readonly Dictionary<int, int> records = new Dictionary<int, int>();
+		readonly List<int> claimed = new List<int>();
 
 		protected Achievement()
 		{
@@ -28,6 +30,8 @@ namespace Override.Achievements
 				string[] parts = pair.Split(':');
 				records[int.Parse(parts[0])] = int.Parse(parts[1]);
 			}
+			foreach (string id in PlayerPrefs.GetString(PrefsKey + ".Claimed").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+				claimed.Add(int.Parse(id));
 			rules.RemoveAll(rule => rule.GetType() == GetType());
 			rules.Add(this);
 		}
@@ -107,8 +111,7 @@ namespace Override.Achievements
 		}
 
 		/// <summary>
-		/// Stores and saves a record, moves on past the steps it completes, then lets the rule
-		/// react (OnUpdate) while it has a step.
+		/// Stores and saves a record, then lets the rule react (OnUpdate) while it has a step.
 		/// </summary>
 		public void SetRecord(int key, int value)
 		{
@@ -131,10 +134,37 @@ namespace Override.Achievements
 			foreach (Metadata.Achievement step in steps)
 			{
 				Metadata = step;
-				if (GetSmartScore() < GetSmartMaxScore())
+				if (!claimed.Contains(step.Id))
 					return;
 				Completes.Add(step);
 			}
+		}
+
+		/// <summary>
+		/// The current step is finished and not yet claimed.
+		/// </summary>
+		public bool CanClaim
+		{
+			get { return Metadata != null && !Completes.Contains(Metadata) && GetSmartScore() >= GetSmartMaxScore(); }
+		}
+
+		/// <summary>
+		/// The server gave the step's reward: saved as claimed, the rule moves on to its next step.
+		/// </summary>
+		public void Claim(Metadata.Achievement step)
+		{
+			claimed.Add(step.Id);
+			PlayerPrefs.SetString(PrefsKey + ".Claimed", string.Join(",", claimed.ConvertAll(id => id.ToString()).ToArray()));
+			PlayerPrefs.Save();
+			Refresh();
+		}
+
+		/// <summary>
+		/// Adds one to a record (a deed done once more).
+		/// </summary>
+		public void AddRecord(int key)
+		{
+			SetRecord(key, GetRecord(key) + 1);
 		}
 
 		public virtual void OnUpdate()

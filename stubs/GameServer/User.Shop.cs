@@ -1,0 +1,30 @@
+// Stand-in for the game's server: what one account keeps for the shop and the achievements.
+using System.Collections.Generic;
+using Schema.Data;
+
+namespace GameServer
+{
+    partial class User
+    {
+        /// <summary>The deeds the achievements count, by the rule's name (Compose, Evolution...).</summary>
+        public readonly Dictionary<string, int> Deeds = new Dictionary<string, int>();
+        /// <summary>The achievement steps whose reward was given.</summary>
+        public readonly List<int> Claimed = new List<int>();
+
+        /// <summary>
+        /// Adds an amount to one currency (named as the client's Enums.Common.Currency).
+        /// </summary>
+        public void Give(string currency, int amount)
+        {
+            var held = typeof(Currency).GetProperty(currency);
+            held.SetValue(Currency, (int)held.GetValue(Currency, null) + amount, null);
+        }
+
+        public void Count(string deed)
+        {
+            int done;
+            Deeds.TryGetValue(deed, out done);
+            Deeds[deed] = done + 1;
+        }
+    }
+}
