@@ -202,9 +202,12 @@ namespace Message.Module.Synchronize
     {
         public global::Schema.Enums.Ads.Type Type { get; set; }
         public global::Message.Module.Synchronize.RewardAds.ErrorCode Result { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
+        public long NextTime { get; set; }
         public enum ErrorCode
         {
             None = 0,
+            TooSoon = 1,
         }
     }
     public class RewardCoupon : global::ProtoBuf.Extensible

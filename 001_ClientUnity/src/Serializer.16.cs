@@ -7219,11 +7219,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.NextTime != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.NextTime, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7260,12 +7273,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                                 value.Result = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardAds.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.NextTime = reader.ReadInt64();
                         break;
                     }
                     default:
@@ -7281,6 +7307,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7294,6 +7321,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     value = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                     break;
                 default:

@@ -26,6 +26,19 @@ namespace GameServer
                         user.Give(product["Tab"], product.Int("Amount"));
                     m.Currency = user.Currency;
                     return true;
+                case RewardAds m:
+                    // the shop's offer of that kind of ad, once its cooldown from the last one is over
+                    var offer = Tables.Rows("Shop").Find(row => row.ContainsKey("Ads") && row["Ads"] == m.Type.ToString());
+                    long next;
+                    if (offer == null || user.NextAds.TryGetValue(m.Type, out next) && next > System.DateTime.UtcNow.Ticks)
+                    {
+                        m.Result = RewardAds.ErrorCode.TooSoon;
+                        return true;
+                    }
+                    user.Give(offer["Tab"], offer.Int("Amount"));
+                    m.NextTime = user.NextAds[m.Type] = System.DateTime.UtcNow.AddSeconds(offer.Int("Cooldown")).Ticks;
+                    m.Currency = user.Currency;
+                    return true;
                 case RewardAchievement m:
                     // a step (Type, its id) finished and not yet claimed gives its reward
                     var step = Tables.Row("Achievement", "Id", m.Type);

@@ -10,6 +10,8 @@ namespace GameServer
         public readonly Dictionary<string, int> Deeds = new Dictionary<string, int>();
         /// <summary>The achievement steps whose reward was given.</summary>
         public readonly List<int> Claimed = new List<int>();
+        /// <summary>When each kind of rewarded ad may play again (UTC ticks).</summary>
+        public readonly Dictionary<Schema.Enums.Ads.Type, long> NextAds = new Dictionary<Schema.Enums.Ads.Type, long>();
 
         /// <summary>
         /// Adds an amount to one currency (named as the client's Enums.Common.Currency).

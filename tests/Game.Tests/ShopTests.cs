@@ -18,6 +18,7 @@ namespace Game.Tests
             StandIn.Boot("ShopTests");
             new GameObject("Config").AddComponent<Config>().Load();
             new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            new GameObject("AdsManager").AddComponent<AdsManager>();
             new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
             // the panel effects, as the patch scene loads them
             ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
@@ -117,6 +118,22 @@ namespace Game.Tests
             compose.OnClickClaim();
             Until(() => user.GameMoney == gold + 100);
             Assert.False(Field<GameObject>(compose, "claimButton").activeSelf);
+        }
+
+        [Fact]
+        public void ARewardedAdGivesItsRewardOnceItsCooldownAllows()
+        {
+            int gold = user.GameMoney;
+            UIManager.Instance.Show<ResourcePanel>().GoldPlusClick();
+            Runtime.Frame();
+            // the ad plays at once and reports finished: the server gives 200 gold
+            Product(7).onClick.Invoke();
+            Until(() => user.GameMoney == gold + 200);
+
+            Product(7).onClick.Invoke();
+            Assert.Contains("The next ad is not ready yet", Texts(PopupOnTop()));
+            Frames(10);
+            Assert.Equal(gold + 200, (int)user.GameMoney);
         }
     }
 }

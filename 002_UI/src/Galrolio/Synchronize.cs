@@ -77,5 +77,21 @@ namespace Galrolio
             if (UIManager.Instance.TryGetPanel(out panel))
                 panel.RefreshUI();
         }
+
+        // A finished rewarded ad's reward (the amounts after it) and when its kind may play again,
+        // or its refusal while that time has not come.
+        protected override void OnRewardAds(Notifier notifier, RewardAds msg)
+        {
+            if (msg.Result != RewardAds.ErrorCode.None)
+            {
+                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 785);
+                return;
+            }
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Type == Schema.Enums.Ads.Type.Boon)
+                AdsManager.Instance.NextBoonAdsTime = new System.DateTime(msg.NextTime, System.DateTimeKind.Utc);
+            else
+                AdsManager.Instance.NextInstantStepAdsTime = new System.DateTime(msg.NextTime, System.DateTimeKind.Utc);
+        }
     }
 }

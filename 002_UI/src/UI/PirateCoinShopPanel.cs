@@ -26,7 +26,9 @@ namespace UI
                 PirateCoinBuyButton row = Instantiate(productPrefab, pages.GetChild((int)meta.Tab));
                 row.name = meta.Id.ToString();
                 row.gameObject.SetActive(true);
-                if (meta.Currency == Enums.Common.Currency.None)
+                if (!string.IsNullOrEmpty(meta.Ads))
+                    row.Setting(meta.Currency, "Ad");
+                else if (meta.Currency == Enums.Common.Currency.None)
                     row.Setting(meta.Currency, meta.Cost);
                 else
                     row.Setting(meta.Currency, meta.Price);
@@ -59,11 +61,21 @@ namespace UI
         }
 
         /// <summary>
-        /// A real-money product goes to the store; a currency one is checked against the balance
-        /// (the too-little popup when short) and bought from the server.
+        /// A rewarded ad's offer plays its ad; a real-money product goes to the store; a currency one
+        /// is checked against the balance (the too-little popup when short) and bought from the server.
         /// </summary>
         public void OnClickBuy(Metadata.Shop meta)
         {
+            if (meta.Ads == Schema.Enums.Ads.Type.Boon.ToString())
+            {
+                AdsManager.Instance.ShowBoonAds();
+                return;
+            }
+            if (meta.Ads == Schema.Enums.Ads.Type.InstantStepReward.ToString())
+            {
+                AdsManager.Instance.ShowInstantStepRewardAds();
+                return;
+            }
             if (meta.Currency == Enums.Common.Currency.None)
             {
                 UIManager.Instance.Show<NetworkPreWaitPanel>();

@@ -19,6 +19,7 @@ namespace Schema.Module
             Bind<Mission>(OnMission);
             Bind<Currency>(OnCurrency);
             Bind<RewardAchievement>(OnRewardAchievement);
+            Bind<RewardAds>(OnRewardAds);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -30,5 +31,6 @@ namespace Schema.Module
         protected virtual void OnMission(Notifier notifier, Mission msg) { }
         protected virtual void OnCurrency(Notifier notifier, Currency msg) { }
         protected virtual void OnRewardAchievement(Notifier notifier, RewardAchievement msg) { }
+        protected virtual void OnRewardAds(Notifier notifier, RewardAds msg) { }
     }
 }
