@@ -29,6 +29,7 @@ namespace GoogleMobileAds.Api
         public void Show()
         {
             // The ad plays to its end at once; it must be loaded again for the next show.
+            UnityEngine.Debug.Log("InterstitialAd: shown" + (loaded ? "" : " (not loaded)"));
             loaded = false;
         }
     }
