@@ -6482,11 +6482,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6504,12 +6517,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyShopItem.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6525,6 +6551,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6538,6 +6565,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                     break;
                 default:
@@ -6747,6 +6775,9 @@ ProtoWriter.AppendExtensionData(value, writer);
                     break;
                 case global::Schema.Enums.Market.Type.OneAmazon:
                     ProtoWriter.WriteInt32(4, writer);
+                    break;
+                case global::Schema.Enums.Market.Type.Huawei:
+                    ProtoWriter.WriteInt32(5, writer);
                     break;
                 case global::Schema.Enums.Market.Type.Test:
                     ProtoWriter.WriteInt32(999, writer);
@@ -7380,11 +7411,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.NextTime != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.NextTime, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7421,12 +7465,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                                 value.Result = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardAds.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.NextTime = reader.ReadInt64();
                         break;
                     }
                     default:
@@ -7442,6 +7499,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7455,6 +7513,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     value = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                     break;
                 default:

@@ -157,7 +157,8 @@ namespace GameServer
         {
             var replies = new List<object> { msg };
             Succeed(msg);
-            if (user != null && (AnswerBoot(user, msg, replies) || AnswerSocial(user, msg, replies) || AnswerMapTool(user, msg, replies) || AnswerBattle(user, msg, replies)))
+            if (user != null && (AnswerBoot(user, msg, replies) || AnswerSocial(user, msg, replies) || AnswerMapTool(user, msg, replies)
+                || AnswerBattle(user, msg, replies) || AnswerShop(user, msg, replies)))
                 return replies;
             switch (msg)
             {
@@ -391,6 +392,8 @@ namespace GameServer
                         m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Deployed(), Clear = user.Beaten.Contains(other.Idx) ? 1 : 0 });
                     break;
             }
+            if (user != null)
+                Achieve(user, msg);
             return replies;
         }
 

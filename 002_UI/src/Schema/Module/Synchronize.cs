@@ -21,6 +21,8 @@ namespace Schema.Module
             Bind<RewardDaily>(OnRewardDaily);
             Bind<RewardCoupon>(OnRewardCoupon);
             Bind<LoadReplay>(OnLoadReplay);
+            Bind<RewardAchievement>(OnRewardAchievement);
+            Bind<RewardAds>(OnRewardAds);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -34,5 +36,7 @@ namespace Schema.Module
         protected virtual void OnRewardDaily(Notifier notifier, RewardDaily msg) { }
         protected virtual void OnRewardCoupon(Notifier notifier, RewardCoupon msg) { }
         protected virtual void OnLoadReplay(Notifier notifier, LoadReplay msg) { }
+        protected virtual void OnRewardAchievement(Notifier notifier, RewardAchievement msg) { }
+        protected virtual void OnRewardAds(Notifier notifier, RewardAds msg) { }
     }
 }
