@@ -2006,7 +2006,44 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
-            ProtoWriter.AppendExtensionData(value, writer);
+                        if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
+            }
+            if (value.Stars != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Stars, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Gold != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Gold, writer);
+            }
+            if (value.SyncExps != null)
+            {
+                foreach (var item in value.SyncExps)
+                {
+                    ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Play.RegionClear Read(global::Message.Module.Play.RegionClear value, ProtoReader reader)
         {
@@ -2028,6 +2065,32 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionClear.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.Region = reader.ReadInt32();
+                        break;
+                    case 4:
+                        value.Stars = reader.ReadInt32();
+                        break;
+                    case 5:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 6:
+                        value.Gold = reader.ReadInt32();
+                        break;
+                    case 7:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.SyncExps.Add(Read((global::Schema.Data.SyncExp)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6419,11 +6482,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6441,12 +6517,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyShopItem.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6462,6 +6551,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6475,6 +6565,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                     break;
                 default:
@@ -6684,6 +6775,9 @@ namespace Client.Unity
                     break;
                 case global::Schema.Enums.Market.Type.OneAmazon:
                     ProtoWriter.WriteInt32(4, writer);
+                    break;
+                case global::Schema.Enums.Market.Type.Huawei:
+                    ProtoWriter.WriteInt32(5, writer);
                     break;
                 case global::Schema.Enums.Market.Type.Test:
                     ProtoWriter.WriteInt32(999, writer);
@@ -7317,11 +7411,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.NextTime != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.NextTime, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7358,12 +7465,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                                 value.Result = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardAds.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.NextTime = reader.ReadInt64();
                         break;
                     }
                     default:
@@ -7379,6 +7499,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7392,6 +7513,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     value = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                     break;
                 default:

@@ -35,6 +35,9 @@ namespace GameServer
         public int SelectedPresetSlot = 1;
         public readonly Dictionary<int, Region> Regions = new Dictionary<int, Region>();
         public readonly List<int> Missions = new List<int> { 1, 2 };
+        // The rivals beaten on the world map (their Idx), and the number of the last fight uploaded.
+        public readonly HashSet<int> Beaten = new HashSet<int>();
+        public int LastReplay;
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;

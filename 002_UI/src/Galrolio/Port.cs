@@ -25,6 +25,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             var card = user.AddCard(msg.Character) as Data.Card;
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel.PiratesCombieSucceed(card);
         }
 
@@ -47,6 +48,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             user.AddCard(msg.Character);
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel_New.OnReciveMsg(msg.Character.UID);
         }
 
@@ -74,6 +76,7 @@ namespace Galrolio
                 pirate.Refresh();
             }
             user.OnRefreshCharacterData();
+            Override.Achievements.Evolution.Instance.AddRecord(0);
 
             PirateEvolutionPanel_New.OnReciveMsg();
             PirateEvolutionPanel.PiratesEvoutionSucceed();
@@ -193,6 +196,7 @@ namespace Galrolio
         {
             if (UserDataManager.Instance.EquipItem(characterUid, itemUid) != null)
             {
+                Override.Achievements.EquipItem.Instance.AddRecord(0);
                 PirateItemEquipPanel_New.OnReciveMsg();
             }
         }

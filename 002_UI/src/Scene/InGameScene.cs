@@ -144,17 +144,15 @@ namespace Scene
             }
             NaviManager.Instance.BuildQuadTree();
 
-            GameObject controllers = userController.gameObject;
-            controllers.AddComponent<Controller.CannonController>();
-            controllers.AddComponent<Controller.CannonPointController>();
-            controllers.AddComponent<Controller.CharacterController>();
+            // The scene's controllers (on userController) woke before the ships were made.
+            Controller.CannonController.Refresh();
+            Controller.CannonPointController.Refresh();
 
+            // The firing line, from the cannon to the far end of the enemy ship, as the cannon frames it.
             CameraManager.Instance.SetCameraLimit(CamLimit);
             CameraManager.Instance.SetPos(myShip.GetPos());
             CameraManager.Instance.SetOrthoSize(10f);
-            CameraEvent.LookShip look = new CameraEvent.LookShip();
-            look.Init(enemyShip);
-            CameraManager.Instance.RegistCameraEvent(look);
+            CameraManager.Instance.RollbackCurCamera();
 
             UIManager.Instance.Show<ControllPanel>();
             InGameDeckPanel deckPanel = UIManager.Instance.Show<InGameDeckPanel>();
@@ -268,6 +266,7 @@ namespace Scene
                 ReplayManager.Instance.SaveAction(Replay.ActionType.SpellChange, (int)type);
             }
             UserDataManager.Instance.DecreaseSpellMana(cost);
+            ResourceManagerNew.Instance.Load(spell.Metadata);
             spell.Init();
             Effect.BaseEffect.CreateEffectFromPrefab(spell.Metadata.Effect2Prefab, enemyShip.GetPos(), spell);
 
@@ -327,6 +326,14 @@ namespace Scene
             }
             if (state != GameState.Battle || StopCombat)
             {
+                return;
+            }
+            // The deck's back left the fight (InGameDeckPanel.Back sets the mode to Unknown): it is over.
+            if (CurMode == Enums.Ingame.GameMode.Unknown)
+            {
+                state = GameState.End;
+                IsActivateBattle = false;
+                autoPlay = false;
                 return;
             }
             UpdateAutoPlay();
@@ -426,8 +433,36 @@ namespace Scene
             IsActivateBattle = false;
             autoPlay = false;
             UIManager.Instance.Hide<InGameDeckPanel>();
+            // One star a shot of gunpowder left, and one for the win: a first shot's win earns three.
+            int stars = win ? Mathf.Clamp(UserDataManager.Instance.GunpowderCost / 100 + 1, 1, 3) : 0;
+            if (win && CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null)
+            {
+                // The server's reward fills the clear panel (Galrolio.Play.OnRegionClear).
+                Galrolio.Network.Write(new Message.Module.Play.RegionClear
+                {
+                    Id = SceneOption.RegionBattleNormal.CurrentRegionEnemy.Id,
+                    Region = GlobalSave.Instance.pvpRegion,
+                    Stars = stars
+                }, true);
+            }
+            else if (CurMode == Enums.Ingame.GameMode.RegionBattlePVP)
+            {
+                // The fight's result and its record, as a withdrawal sends them (InGameDeckPanel.Back).
+                Galrolio.Network.Write(new Message.Module.Play.WorldPvPClearEx
+                {
+                    Win = win,
+                    Idx = GlobalSave.Instance.pvpIdx,
+                    Region = GlobalSave.Instance.pvpRegion,
+                    Replay = ReplayManager.Instance.ToServerReplay(SceneOption.PVP.pvpEnemyPreset),
+                    Stars = stars
+                });
+            }
             if (win)
             {
+                // a region's record is its best clear, one more than its stars (none counted here)
+                Metadata.RegionEnemy region = CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null ? SceneOption.RegionBattleNormal.CurrentRegionEnemy : null;
+                if (region != null && Override.Achievements.ClearRegion.Instance.GetRecord(region.Id) == 0)
+                    Override.Achievements.ClearRegion.Instance.SetRecord(region.Id, 1);
                 UIManager.Instance.Show<ClearPanel>();
             }
             else
