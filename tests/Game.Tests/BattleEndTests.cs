@@ -33,8 +33,10 @@ namespace Game.Tests
                 NetworkManager.port = port;
                 UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
                 Runtime.LoadScene("TitleScene");
-                Frames(540);
-                Click("Download");
+                // the download consent shows once the patch scene asks (once per persistent folder)
+                Until(() => Find("Download") != null || Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 900);
+                if (Find("Download") != null)
+                    Click("Download");
                 Until(() => Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
                 if (Find("AgreeToggle") != null)
                 {
