@@ -23,9 +23,11 @@ namespace Message.Module.Shop
     public class BuyDecoration : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.BuyDecoration.ErrorCode Result { get; set; }
+        public int Id { get; set; }
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class BuyMastTheme : global::ProtoBuf.Extensible

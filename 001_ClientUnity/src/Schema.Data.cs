@@ -43,6 +43,8 @@ namespace Schema.Data
     }
     public class Decoration : global::ProtoBuf.Extensible
     {
+        public int Id { get; set; }
+        public int Count { get; set; }
     }
     public class GuildMember : global::ProtoBuf.Extensible
     {

@@ -6140,11 +6140,17 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6162,6 +6168,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                                 break;
                             default:
@@ -6170,6 +6177,9 @@ namespace Client.Unity
                         }
                         break;
                     }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -6183,6 +6193,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6196,6 +6207,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                     break;
                 default:
@@ -8325,6 +8337,16 @@ namespace Client.Unity
         private static void Write(global::Schema.Data.Decoration value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.Decoration)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.Decoration), value.GetType());
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Count != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Count, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Decoration Read(global::Schema.Data.Decoration value, ProtoReader reader)
@@ -8335,6 +8357,12 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.Count = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;

@@ -246,6 +246,17 @@ namespace GameServer
                     else
                         user.Ships.Add(m.Id);
                     break;
+                case BuyDecoration m:
+                    var deco = Tables.Row("ShipDeco", "Id", m.Id);
+                    if (!Pay(user, replies, deco["Currency"], deco.Int("Price")))
+                        m.Result = BuyDecoration.ErrorCode.NotEnoughCurrency;
+                    else
+                    {
+                        int owned;
+                        user.Decorations.TryGetValue(m.Id, out owned);
+                        user.Decorations[m.Id] = owned + 1;
+                    }
+                    break;
                 case ChangeName m:
                     // the first name is free (TutorialNickName), a new one costs cash
                     if (!Pay(user, replies, "Cash", Tables.Config("NameChange").Int("User")))

@@ -30,6 +30,8 @@ namespace GameServer
         // The ship the account sails (the client's "myship" map is of table id 1) is its own.
         public readonly List<int> Ships = new List<int> { 1 };
         public readonly Dictionary<int, int> Traps = new Dictionary<int, int>();
+        /// <summary>The decorations the account owns: how many of each table id.</summary>
+        public readonly Dictionary<int, int> Decorations = new Dictionary<int, int>();
         /// <summary>The account's ship presets by slot, and the slot it sails with.</summary>
         public readonly Dictionary<int, Preset> Presets = new Dictionary<int, Preset>();
         public int SelectedPresetSlot = 1;
@@ -148,6 +150,8 @@ namespace GameServer
                 info.Presets.Add(Held(preset));
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
+            foreach (var deco in Decorations)
+                info.Decorations.Add(new Decoration { Id = deco.Key, Count = deco.Value });
             return info;
         }
     }

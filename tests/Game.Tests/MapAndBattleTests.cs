@@ -229,7 +229,9 @@ namespace Game.Tests
                 // Not owned: the move handle shows its price.
                 Assert.Equal("100", Find("UIObjectMove(Clone)/priceImageText/text").GetComponent<UnityEngine.UI.Text>().text);
                 Click("Done");
-                Assert.Single(UserDataManager.Instance.ShipDeploySerialData.DecoObjs);
+                // bought from the server, then placed
+                Until(() => UserDataManager.Instance.ShipDeploySerialData.DecoObjs.Count == 1);
+                Assert.Equal(900, (int)UserDataManager.Instance.GameMoney);
                 Assert.False(UIManager.Instance.TryGetPanel(out UI.UIObjectMove _));
             });
         }

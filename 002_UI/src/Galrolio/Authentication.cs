@@ -51,6 +51,8 @@ namespace Galrolio
                 user.AddMail(mail);
             foreach (var trap in msg.Traps)
                 user.SetTrapLv(trap.Id, trap.Level);
+            foreach (var deco in msg.Decorations)
+                user.SetDecoData(deco.Id, deco.Count);
 
             user.haveShips.Clear();
             user.haveShips.AddRange(msg.Ships);

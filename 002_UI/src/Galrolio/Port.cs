@@ -228,6 +228,11 @@ namespace Galrolio
             {
                 setBack(panel);
             }
+            Refused();
+        }
+
+        public static void Refused()
+        {
             UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
         }
 

@@ -28,6 +28,21 @@ namespace Galrolio
             UIManager.Instance.RefreshUI<MapToolShipInfoPanel>();
         }
 
+        // A decoration bought as it was dropped on the deck: one more owned, and it joins the deck.
+        protected override void OnBuyDecoration(Notifier notifier, BuyDecoration msg)
+        {
+            if (msg.Result == BuyDecoration.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused();
+                return;
+            }
+            UserDataManager.Instance.SetDecoData(msg.Id, UserDataManager.Instance.GetDecoCount(msg.Id) + 1);
+            if (Scene.MapToolScene.Instance != null)
+            {
+                Scene.MapToolScene.Instance.PlaceBoughtDeco();
+            }
+        }
+
         protected override void OnChangeName(Notifier notifier, ChangeName msg)
         {
             if (msg.Result == ChangeName.ErrorCode.NotEnoughCurrency)

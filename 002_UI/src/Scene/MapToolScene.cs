@@ -43,6 +43,8 @@ namespace Scene
         public CreateType curCreateType = CreateType.Character;
 
         private MapToolPrepareObj prepareObj;
+        // A decoration dropped with none left in stock, placed once the server sold it.
+        private SerialData.Ship.ShipDeco boughtDeco;
 
         public class Option : Base.Option
         {
@@ -305,11 +307,31 @@ namespace Scene
             {
                 layout.MapObjs.Add(new SerialData.Ship.ShipMapObj { tableID = dropped.TableId, posx = local.x, posy = local.y, num = dropped.GetUID(), lv = UserDataManager.Instance.GetTrapLv(dropped.TableId) });
             }
+            else if (UserDataManager.Instance.GetDecoCount(dropped.TableId) - UserDataManager.Instance.GetBoardingDecoCount(dropped.TableId) <= 0)
+            {
+                boughtDeco = new SerialData.Ship.ShipDeco { tableID = dropped.TableId, posx = local.x, posy = local.y };
+                Galrolio.Network.Write(new Message.Module.Shop.BuyDecoration { Id = dropped.TableId });
+            }
             else
             {
                 layout.DecoObjs.Add(new SerialData.Ship.ShipDeco { tableID = dropped.TableId, posx = local.x, posy = local.y });
                 UserDataManager.Instance.IncBoardingDecoCount(dropped.TableId);
             }
+            BuildShip();
+        }
+
+        /// <summary>
+        /// The decoration bought as it was dropped joins the layout where it was dropped.
+        /// </summary>
+        public void PlaceBoughtDeco()
+        {
+            if (boughtDeco == null)
+            {
+                return;
+            }
+            UserDataManager.Instance.ShipDeploySerialData.DecoObjs.Add(boughtDeco);
+            UserDataManager.Instance.IncBoardingDecoCount(boughtDeco.tableID);
+            boughtDeco = null;
             BuildShip();
         }
 

@@ -12,6 +12,7 @@ namespace Schema.Module
         {
             Bind<PurchaseItem>(OnPurchaseItem);
             Bind<BuyShip>(OnBuyShip);
+            Bind<BuyDecoration>(OnBuyDecoration);
             Bind<ChangeName>(OnChangeName);
             Bind<Boost>(OnBoost);
             Bind<RetryBoost>(OnRetryBoost);
@@ -20,6 +21,7 @@ namespace Schema.Module
 
         protected virtual void OnPurchaseItem(Notifier notifier, PurchaseItem msg) { }
         protected virtual void OnBuyShip(Notifier notifier, BuyShip msg) { }
+        protected virtual void OnBuyDecoration(Notifier notifier, BuyDecoration msg) { }
         protected virtual void OnChangeName(Notifier notifier, ChangeName msg) { }
         protected virtual void OnBoost(Notifier notifier, Boost msg) { }
         protected virtual void OnRetryBoost(Notifier notifier, RetryBoost msg) { }
