@@ -2,7 +2,11 @@
 // Galrolio.Network (Packet.cs, shared with the client) and decoding with Client.Unity.Serializer. It
 // keeps one small user per account id in memory and answers each request with the message back,
 // its result code set to success and the fields the client reads filled from the request and
-// that user. No game rules beyond what a reply needs; a store purchase is never verified.
+// that user; a price the client's tables name is taken from the user, and a request it can't pay
+// or that names a card it doesn't hold is refused with the message's own code. No game rules
+// beyond what a reply needs; a store purchase is never verified. Settings (environment):
+// STANDIN_TUTORIAL_STEP (new accounts' tutorial step, default 0), STANDIN_VERSION (the client
+// version it takes, default the one the client runs).
 using System;
 using System.Collections.Generic;
 using System.IO;
