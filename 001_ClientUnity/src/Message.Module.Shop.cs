@@ -33,9 +33,12 @@ namespace Message.Module.Shop
     public class BuyMastTheme : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.BuyMastTheme.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughGold = 1,
         }
     }
     public class BuyShip : global::ProtoBuf.Extensible
@@ -51,9 +54,12 @@ namespace Message.Module.Shop
     public class BuyShopItem : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.BuyShopItem.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public enum ErrorCode
         {
             Done = 0,
+            ErrorNotEnoughCurrency = 1,
         }
     }
     public class ChangeName : global::ProtoBuf.Extensible
@@ -69,9 +75,12 @@ namespace Message.Module.Shop
     public class DailyRewardTimeLeap : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode Result { get; set; }
+        public System.Collections.Generic.List<global::Schema.Data.Character> Rewards { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Character>();
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCash = 1,
+            AlreadyReceived = 2,
         }
     }
     public class PurchaseItem : global::ProtoBuf.Extensible

@@ -2006,7 +2006,44 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
-            ProtoWriter.AppendExtensionData(value, writer);
+                        if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
+            }
+            if (value.Stars != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Stars, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Gold != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Gold, writer);
+            }
+            if (value.SyncExps != null)
+            {
+                foreach (var item in value.SyncExps)
+                {
+                    ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Play.RegionClear Read(global::Message.Module.Play.RegionClear value, ProtoReader reader)
         {
@@ -2028,6 +2065,32 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionClear.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.Region = reader.ReadInt32();
+                        break;
+                    case 4:
+                        value.Stars = reader.ReadInt32();
+                        break;
+                    case 5:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 6:
+                        value.Gold = reader.ReadInt32();
+                        break;
+                    case 7:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.SyncExps.Add(Read((global::Schema.Data.SyncExp)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -4737,6 +4800,13 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Preset != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Preset, writer);
+                Write(value.Preset, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SaveShip Read(global::Message.Module.Port.SaveShip value, ProtoReader reader)
@@ -4759,6 +4829,13 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SaveShip.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Preset = Read(value.Preset, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -4879,6 +4956,11 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Slot != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Slot, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SelectPreset Read(global::Message.Module.Port.SelectPreset value, ProtoReader reader)
@@ -4901,6 +4983,11 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SelectPreset.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Slot = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -6223,11 +6310,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6245,12 +6345,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                                 value.Result = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyMastTheme.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6266,6 +6379,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6279,6 +6393,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     value = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                     break;
                 default:
@@ -6379,11 +6494,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6401,12 +6529,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyShopItem.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6422,6 +6563,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6435,6 +6577,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                     break;
                 default:
@@ -6535,11 +6678,23 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Rewards != null)
+            {
+                foreach (var item in value.Rewards)
+                {
+                    ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6557,12 +6712,21 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                                 value.Result = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Rewards.Add(Read((global::Schema.Data.Character)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6578,6 +6742,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6591,6 +6757,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     value = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                     break;
                 default:
@@ -6619,6 +6787,9 @@ namespace Client.Unity
                     break;
                 case global::Schema.Enums.Market.Type.OneAmazon:
                     ProtoWriter.WriteInt32(4, writer);
+                    break;
+                case global::Schema.Enums.Market.Type.Huawei:
+                    ProtoWriter.WriteInt32(5, writer);
                     break;
                 case global::Schema.Enums.Market.Type.Test:
                     ProtoWriter.WriteInt32(999, writer);
@@ -7252,11 +7423,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.NextTime != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.NextTime, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7293,12 +7477,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                                 value.Result = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardAds.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.NextTime = reader.ReadInt64();
                         break;
                     }
                     default:
@@ -7314,6 +7511,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7327,6 +7525,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     value = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                     break;
                 default:
@@ -7347,6 +7546,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -7374,6 +7575,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                                 value.Result = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                                 break;
                             default:
@@ -7395,6 +7598,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7408,6 +7613,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     value = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                     break;
                 default:
@@ -7419,6 +7626,16 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Synchronize.RewardDaily value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Synchronize.RewardDaily)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Synchronize.RewardDaily), value.GetType());
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyId, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyDay, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsDailyRewardOn, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.CashDay, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsCashRewardOn, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Synchronize.RewardDaily Read(global::Message.Module.Synchronize.RewardDaily value, ProtoReader reader)
@@ -7429,6 +7646,21 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                        value.DailyId = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.DailyDay = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.IsDailyRewardOn = reader.ReadBoolean();
+                        break;
+                    case 4:
+                        value.CashDay = reader.ReadInt32();
+                        break;
+                    case 5:
+                        value.IsCashRewardOn = reader.ReadBoolean();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;

@@ -161,7 +161,8 @@ namespace GameServer
         {
             var replies = new List<object> { msg };
             Succeed(msg);
-            if (user != null && AnswerSocial(user, msg, replies))
+            if (user != null && (AnswerBoot(user, msg, replies) || AnswerSocial(user, msg, replies) || AnswerMapTool(user, msg, replies)
+                || AnswerBattle(user, msg, replies) || AnswerShop(user, msg, replies)))
                 return replies;
             switch (msg)
             {
@@ -403,9 +404,11 @@ namespace GameServer
                     // the other accounts with a crew sail as rivals
                     m.WorldPvP = new Schema.Data.WorldPvP();
                     foreach (User other in Others(user).Where(o => o.Pirates.Count > 0))
-                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Deployed() });
+                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Deployed(), Clear = user.Beaten.Contains(other.Idx) ? 1 : 0 });
                     break;
             }
+            if (user != null)
+                Achieve(user, msg);
             return replies;
         }
 

@@ -39,7 +39,7 @@ namespace GameServer
         /// </summary>
         public Preset Deployed()
         {
-            return Held(Presets[SelectedPresetSlot]);
+            return Held(Preset(SelectedPresetSlot));
         }
 
         /// <summary>

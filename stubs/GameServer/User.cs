@@ -37,6 +37,9 @@ namespace GameServer
         public int SelectedPresetSlot = 1;
         public readonly Dictionary<int, Region> Regions = new Dictionary<int, Region>();
         public readonly List<int> Missions = new List<int> { 1, 2 };
+        // The rivals beaten on the world map (their Idx), and the number of the last fight uploaded.
+        public readonly HashSet<int> Beaten = new HashSet<int>();
+        public int LastReplay;
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;
@@ -146,8 +149,9 @@ namespace GameServer
             info.Characters.AddRange(Pirates);
             info.Ships.AddRange(Ships);
             info.Mails.AddRange(Mails);
-            foreach (Preset preset in Presets.Values)
-                info.Presets.Add(Held(preset));
+            foreach (int slot in PresetSlots)
+                info.Presets.Add(Held(Preset(slot)));
+            info.Themes.AddRange(Themes);
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
             foreach (var deco in Decorations)

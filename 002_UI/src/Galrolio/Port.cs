@@ -25,6 +25,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             var card = user.AddCard(msg.Character) as Data.Card;
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel.PiratesCombieSucceed(card);
         }
 
@@ -47,6 +48,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             user.AddCard(msg.Character);
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel_New.OnReciveMsg(msg.Character.UID);
         }
 
@@ -74,6 +76,7 @@ namespace Galrolio
                 pirate.Refresh();
             }
             user.OnRefreshCharacterData();
+            Override.Achievements.Evolution.Instance.AddRecord(0);
 
             PirateEvolutionPanel_New.OnReciveMsg();
             PirateEvolutionPanel.PiratesEvoutionSucceed();
@@ -161,6 +164,8 @@ namespace Galrolio
                 card.Armor.SetRank(card.Armor.GetRank() + 1);
                 pirate.SchemaData.ArmorRank = card.Armor.GetRank();
             }
+            // the pirate's stats count the item's new rank
+            card.Refresh();
         }
 
         protected override void OnEquipWeapon(Notifier notifier, EquipWeapon msg)
@@ -191,6 +196,7 @@ namespace Galrolio
         {
             if (UserDataManager.Instance.EquipItem(characterUid, itemUid) != null)
             {
+                Override.Achievements.EquipItem.Instance.AddRecord(0);
                 PirateItemEquipPanel_New.OnReciveMsg();
             }
         }
@@ -259,6 +265,8 @@ namespace Galrolio
             }
         }
 
+        // The bought levels become the ship's, and the open upgrade panel drops them from its
+        // pending ones.
         protected override void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg)
         {
             if (msg.Result == UpgradeCannon.ErrorCode.NotEnoughCurrency)
@@ -272,6 +280,12 @@ namespace Galrolio
             ship.SchemaData.PowerLevel = msg.Power;
             ship.Refresh();
             UserDataManager.Instance.OnRefreshShipStatData();
+
+            CannonUpgradePanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.OnReset();
+            }
         }
 
         protected override void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg)

@@ -43,6 +43,25 @@ namespace Galrolio
             }
         }
 
+        /// <summary>
+        /// A bought theme is the player's and goes on the ship in the map tool at once; a refused
+        /// one (too little gold) says the purchase failed.
+        /// </summary>
+        protected override void OnBuyMastTheme(Notifier notifier, BuyMastTheme msg)
+        {
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result != BuyMastTheme.ErrorCode.Done)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
+                return;
+            }
+            if (!UserDataManager.Instance.haveThemes.Contains(msg.Id))
+                UserDataManager.Instance.haveThemes.Add(msg.Id);
+            if (Scene.MapToolScene.Instance != null)
+                Scene.MapToolScene.Instance.ApplyTheme(msg.Id);
+            UIManager.Instance.RefreshUI<ThemeManagePanel>();
+        }
+
         protected override void OnChangeName(Notifier notifier, ChangeName msg)
         {
             if (msg.Result == ChangeName.ErrorCode.NotEnoughCurrency)
@@ -70,11 +89,36 @@ namespace Galrolio
             }
         }
 
+        // The rest of the week's rewards, or a refusal: too few gems, or the week already taken.
         protected override void OnDailyRewardTimeLeap(Notifier notifier, DailyRewardTimeLeap msg)
         {
+            if (msg.Result == DailyRewardTimeLeap.ErrorCode.NotEnoughCash)
+            {
+                UserDataManager.PopUpServerErrorCode(Schema.Enums.ErrorCode.Type.NotEnoughCash);
+                return;
+            }
+            if (msg.Result != DailyRewardTimeLeap.ErrorCode.Done)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 6005);
+                return;
+            }
+            foreach (var reward in msg.Rewards)
+            {
+                UserDataManager.Instance.AddCard(reward);
+            }
+            GlobalSave.Instance.DailyDay += msg.Rewards.Count;
             TodayReward panel;
             if (UIManager.Instance.TryGetPanel(out panel))
                 panel.AllGet();
+        }
+
+        // The server's amounts after it took the price and gave the product, or its refusal.
+        protected override void OnBuyShopItem(Notifier notifier, BuyShopItem msg)
+        {
+            UIManager.Instance.Hide<NetworkPreWaitPanel>();
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result != BuyShopItem.ErrorCode.Done)
+                PirateCoinShopPanel.ShowShortPopup(TableDataManager.GetMetadata<Metadata.Shop>(msg.Id));
         }
     }
 }
