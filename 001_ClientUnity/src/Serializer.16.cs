@@ -6227,11 +6227,17 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6249,6 +6255,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                                 break;
                             default:
@@ -6257,6 +6264,9 @@ ProtoWriter.AppendExtensionData(value, writer);
                         }
                         break;
                     }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -6270,6 +6280,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6283,6 +6294,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                     break;
                 default:
@@ -8557,6 +8569,16 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Schema.Data.Decoration value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.Decoration)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.Decoration), value.GetType());
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Count != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Count, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Decoration Read(global::Schema.Data.Decoration value, ProtoReader reader)
@@ -8567,6 +8589,12 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.Count = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;

@@ -2,7 +2,11 @@
 // Galrolio.Network (Packet.cs, shared with the client) and decoding with Client.Unity.Serializer. It
 // keeps one small user per account id in memory and answers each request with the message back,
 // its result code set to success and the fields the client reads filled from the request and
-// that user. No game rules beyond what a reply needs; a store purchase is never verified.
+// that user; a price the client's tables name is taken from the user, and a request it can't pay
+// or that names a card it doesn't hold is refused with the message's own code. No game rules
+// beyond what a reply needs; a store purchase is never verified. Settings (environment):
+// STANDIN_TUTORIAL_STEP (new accounts' tutorial step, default 0), STANDIN_VERSION (the client
+// version it takes, default the one the client runs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -246,6 +250,17 @@ namespace GameServer
                         m.Result = BuyShip.ErrorCode.NotEnoughCurrency;
                     else
                         user.Ships.Add(m.Id);
+                    break;
+                case BuyDecoration m:
+                    var deco = Tables.Row("ShipDeco", "Id", m.Id);
+                    if (!Pay(user, replies, deco["Currency"], deco.Int("Price")))
+                        m.Result = BuyDecoration.ErrorCode.NotEnoughCurrency;
+                    else
+                    {
+                        int owned;
+                        user.Decorations.TryGetValue(m.Id, out owned);
+                        user.Decorations[m.Id] = owned + 1;
+                    }
                     break;
                 case ChangeName m:
                     // the first name is free (TutorialNickName), a new one costs cash
