@@ -161,6 +161,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipArmor : global::ProtoBuf.Extensible
@@ -171,6 +172,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipEvolution : global::ProtoBuf.Extensible
@@ -181,6 +183,8 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
+            NotEnoughCurrency = 1,
         }
     }
     public class EquipSkin : global::ProtoBuf.Extensible
@@ -199,6 +203,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class Evolution : global::ProtoBuf.Extensible
@@ -218,6 +223,8 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
+            NotEnoughCurrency = 1,
         }
     }
     public class FirePirates : global::ProtoBuf.Extensible
@@ -254,6 +261,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class SaveShip : global::ProtoBuf.Extensible
@@ -323,6 +331,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class UpgradeTrainingSlot : global::ProtoBuf.Extensible
@@ -340,6 +349,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class UseBoostItem : global::ProtoBuf.Extensible
@@ -366,6 +376,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class UseRandomBoxItem : global::ProtoBuf.Extensible

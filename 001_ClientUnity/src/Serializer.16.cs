@@ -2006,7 +2006,44 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
-            ProtoWriter.AppendExtensionData(value, writer);
+                        if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
+            }
+            if (value.Stars != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Stars, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Gold != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Gold, writer);
+            }
+            if (value.SyncExps != null)
+            {
+                foreach (var item in value.SyncExps)
+                {
+                    ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Play.RegionClear Read(global::Message.Module.Play.RegionClear value, ProtoReader reader)
         {
@@ -2028,6 +2065,32 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionClear.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.Region = reader.ReadInt32();
+                        break;
+                    case 4:
+                        value.Stars = reader.ReadInt32();
+                        break;
+                    case 5:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 6:
+                        value.Gold = reader.ReadInt32();
+                        break;
+                    case 7:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.SyncExps.Add(Read((global::Schema.Data.SyncExp)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -3742,6 +3805,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3774,6 +3838,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                                 break;
                             default:
@@ -3795,6 +3860,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3808,6 +3874,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                     break;
                 default:
@@ -3833,6 +3900,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3865,6 +3933,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                                 break;
                             default:
@@ -3886,6 +3955,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3899,6 +3969,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                     break;
                 default:
@@ -3924,6 +3995,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3956,6 +4029,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                                 break;
                             default:
@@ -3977,6 +4052,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3990,6 +4067,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                     break;
                 default:
@@ -4086,6 +4165,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4118,6 +4198,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                                 break;
                             default:
@@ -4139,6 +4220,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4152,6 +4234,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                     break;
                 default:
@@ -4283,6 +4366,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4360,6 +4445,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                                 break;
                             default:
@@ -4381,6 +4468,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4394,6 +4483,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                     break;
                 default:
@@ -4647,6 +4738,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4674,6 +4766,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                                 break;
                             default:
@@ -4695,6 +4788,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4708,6 +4802,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                     break;
                 default:
@@ -5248,6 +5343,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5285,6 +5381,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                                 break;
                             default:
@@ -5306,6 +5403,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5319,6 +5417,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                     break;
                 default:
@@ -5410,6 +5509,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5437,6 +5537,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                                 break;
                             default:
@@ -5458,6 +5559,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5471,6 +5573,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                     break;
                 default:
@@ -5638,6 +5741,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5670,6 +5774,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                                 break;
                             default:
@@ -5691,6 +5796,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5704,6 +5810,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                     break;
                 default:
@@ -6144,11 +6251,17 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6166,6 +6279,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                                 break;
                             default:
@@ -6174,6 +6288,9 @@ namespace Client.Unity
                         }
                         break;
                     }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -6187,6 +6304,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6200,6 +6318,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                     break;
                 default:
@@ -6319,6 +6438,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6346,6 +6466,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                                 break;
                             default:
@@ -6367,6 +6488,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6380,6 +6502,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                     break;
                 default:
@@ -6395,11 +6518,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6417,12 +6553,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyShopItem.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6438,6 +6587,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6451,6 +6601,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                     break;
                 default:
@@ -6471,6 +6622,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6498,6 +6650,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                                 break;
                             default:
@@ -6519,6 +6672,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6532,6 +6686,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                     break;
                 default:
@@ -6547,11 +6702,23 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Rewards != null)
+            {
+                foreach (var item in value.Rewards)
+                {
+                    ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6569,12 +6736,21 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                                 value.Result = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Rewards.Add(Read((global::Schema.Data.Character)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6590,6 +6766,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6603,6 +6781,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     value = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                     break;
                 default:
@@ -6631,6 +6811,9 @@ namespace Client.Unity
                     break;
                 case global::Schema.Enums.Market.Type.OneAmazon:
                     ProtoWriter.WriteInt32(4, writer);
+                    break;
+                case global::Schema.Enums.Market.Type.Huawei:
+                    ProtoWriter.WriteInt32(5, writer);
                     break;
                 case global::Schema.Enums.Market.Type.Test:
                     ProtoWriter.WriteInt32(999, writer);
@@ -7264,11 +7447,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.NextTime != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.NextTime, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7305,12 +7501,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                                 value.Result = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardAds.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.NextTime = reader.ReadInt64();
                         break;
                     }
                     default:
@@ -7326,6 +7535,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7339,6 +7549,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     value = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                     break;
                 default:
@@ -7359,6 +7570,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -7386,6 +7599,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                                 value.Result = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                                 break;
                             default:
@@ -7407,6 +7622,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7420,6 +7637,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     value = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                     break;
                 default:
@@ -7431,6 +7650,16 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Synchronize.RewardDaily value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Synchronize.RewardDaily)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Synchronize.RewardDaily), value.GetType());
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyId, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyDay, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsDailyRewardOn, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.CashDay, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsCashRewardOn, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Synchronize.RewardDaily Read(global::Message.Module.Synchronize.RewardDaily value, ProtoReader reader)
@@ -7441,6 +7670,21 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                        value.DailyId = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.DailyDay = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.IsDailyRewardOn = reader.ReadBoolean();
+                        break;
+                    case 4:
+                        value.CashDay = reader.ReadInt32();
+                        break;
+                    case 5:
+                        value.IsCashRewardOn = reader.ReadBoolean();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8349,6 +8593,16 @@ namespace Client.Unity
         private static void Write(global::Schema.Data.Decoration value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.Decoration)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.Decoration), value.GetType());
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Count != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Count, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Decoration Read(global::Schema.Data.Decoration value, ProtoReader reader)
@@ -8359,6 +8613,12 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.Count = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;

@@ -23,7 +23,7 @@ namespace GameServer
                     return true;
                 case SelectPreset m:
                     if (User.PresetSlots.Contains(m.Slot))
-                        user.SelectedSlot = m.Slot;
+                        user.SelectedPresetSlot = m.Slot;
                     return true;
                 case Message.Module.Shop.BuyMastTheme m:
                     // a theme of the client's table, open at the user's level, for its gold

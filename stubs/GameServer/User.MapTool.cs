@@ -9,9 +9,6 @@ namespace GameServer
         /// <summary>The map tool's preset slots (1 to 3) and the colosseum's (4).</summary>
         public static readonly int[] PresetSlots = { 1, 2, 3, 4 };
 
-        /// <summary>The presets the account saved, by slot, and the one it sails.</summary>
-        public readonly Dictionary<int, Preset> Presets = new Dictionary<int, Preset>();
-        public int SelectedSlot = 1;
         public readonly List<int> Themes = new List<int>();
 
         /// <summary>
@@ -26,13 +23,6 @@ namespace GameServer
             preset = slot == 4 ? ColosseumCrew() : Crew(2);
             preset.Slot = slot;
             return preset;
-        }
-
-        /// <summary>The ship other players meet: the selected preset as saved, else the crew of <see cref="Crew"/>.</summary>
-        public Preset Sailing()
-        {
-            Preset preset;
-            return Presets.TryGetValue(SelectedSlot, out preset) ? preset : Crew();
         }
     }
 }

@@ -231,7 +231,7 @@ namespace Game.Tests
                 var dear = UnityEngine.Object.FindObjectsOfType<UI.UIThemeSlot>().Single(slot => slot.gameObject.activeInHierarchy && Field<Metadata.MastTheme>(slot, "metadata").Id == 3);
                 UnityEngine.EventSystems.EventSystem.StandInClick(dear.transform.Find("Icon").gameObject);
                 Until(() => Popups() > 0);
-                Assert.Equal("Purchase check failed", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.Equal("Not enough gold", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
                 Assert.DoesNotContain(3, UserDataManager.Instance.haveThemes);
                 Assert.Equal(500, (int)UserDataManager.Instance.GameMoney);
                 Assert.Equal(2, UserDataManager.Instance.ShipDeploySerialData.Theme);

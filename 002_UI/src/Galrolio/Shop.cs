@@ -19,8 +19,28 @@ namespace Galrolio
 
         protected override void OnBuyShip(Notifier notifier, BuyShip msg)
         {
+            if (msg.Result == BuyShip.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused<MapToolShipInfoPanel>(panel => panel.RefreshUI());
+                return;
+            }
             UserDataManager.Instance.haveShips.Add(msg.Id);
             UIManager.Instance.RefreshUI<MapToolShipInfoPanel>();
+        }
+
+        // A decoration bought as it was dropped on the deck: one more owned, and it joins the deck.
+        protected override void OnBuyDecoration(Notifier notifier, BuyDecoration msg)
+        {
+            if (msg.Result == BuyDecoration.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused();
+                return;
+            }
+            UserDataManager.Instance.SetDecoData(msg.Id, UserDataManager.Instance.GetDecoCount(msg.Id) + 1);
+            if (Scene.MapToolScene.Instance != null)
+            {
+                Scene.MapToolScene.Instance.PlaceBoughtDeco();
+            }
         }
 
         /// <summary>
@@ -44,6 +64,11 @@ namespace Galrolio
 
         protected override void OnChangeName(Notifier notifier, ChangeName msg)
         {
+            if (msg.Result == ChangeName.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused<RenamePopup>(panel => panel.DestroySelf());
+                return;
+            }
             UserDataManager.Instance.UserName = msg.Name;
             UserDataManager.Instance.OnRefreshUserName();
         }
@@ -58,13 +83,42 @@ namespace Galrolio
         {
             UIManager.Instance.Hide<NetworkPreWaitPanel>();
             UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result == RetryBoost.ErrorCode.NotRetry)
+            {
+                Port.Refused<PremiumRetryBoostPanel>(panel => panel.OnClickClose());
+            }
         }
 
+        // The rest of the week's rewards, or a refusal: too few gems, or the week already taken.
         protected override void OnDailyRewardTimeLeap(Notifier notifier, DailyRewardTimeLeap msg)
         {
+            if (msg.Result == DailyRewardTimeLeap.ErrorCode.NotEnoughCash)
+            {
+                UserDataManager.PopUpServerErrorCode(Schema.Enums.ErrorCode.Type.NotEnoughCash);
+                return;
+            }
+            if (msg.Result != DailyRewardTimeLeap.ErrorCode.Done)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 6005);
+                return;
+            }
+            foreach (var reward in msg.Rewards)
+            {
+                UserDataManager.Instance.AddCard(reward);
+            }
+            GlobalSave.Instance.DailyDay += msg.Rewards.Count;
             TodayReward panel;
             if (UIManager.Instance.TryGetPanel(out panel))
                 panel.AllGet();
+        }
+
+        // The server's amounts after it took the price and gave the product, or its refusal.
+        protected override void OnBuyShopItem(Notifier notifier, BuyShopItem msg)
+        {
+            UIManager.Instance.Hide<NetworkPreWaitPanel>();
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result != BuyShopItem.ErrorCode.Done)
+                PirateCoinShopPanel.ShowShortPopup(TableDataManager.GetMetadata<Metadata.Shop>(msg.Id));
         }
     }
 }

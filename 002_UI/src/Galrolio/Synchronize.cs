@@ -30,6 +30,33 @@ namespace Galrolio
             UserDataManager.Instance.SetCurrency(msg.Value);
         }
 
+        // Told at login: the daily reward's week and day, and the cash reward's days; the harbour
+        // shows a reward that is on.
+        protected override void OnRewardDaily(Notifier notifier, RewardDaily msg)
+        {
+            GlobalSave.Instance.DailyId = msg.DailyId;
+            GlobalSave.Instance.DailyDay = msg.DailyDay;
+            GlobalSave.Instance.isDailyRewardOn = msg.IsDailyRewardOn;
+            GlobalSave.Instance.CashDay = msg.CashDay;
+            GlobalSave.Instance.isCashRewardOn = msg.IsCashRewardOn;
+        }
+
+        // The coupon taken, or refused: an empty code, or one this account already used.
+        protected override void OnRewardCoupon(Notifier notifier, RewardCoupon msg)
+        {
+            int text = msg.Result == RewardCoupon.ErrorCode.None ? 6006 : msg.Result == RewardCoupon.ErrorCode.AlreadyUsed ? 6008 : 6007;
+            UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, text);
+        }
+
+        // A fight the server keeps (asked for by LoadReplay or LoadWorldPvPReplay): it plays.
+        protected override void OnLoadReplay(Notifier notifier, LoadReplay msg)
+        {
+            if (msg.Replay != null)
+            {
+                ReplayManager.Instance.LoadReplayData(msg.Replay);
+            }
+        }
+
         protected override void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg)
         {
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);
@@ -59,6 +86,39 @@ namespace Galrolio
         protected override void OnMission(Notifier notifier, Mission msg)
         {
             UserDataManager.Instance.Missions = msg.Missions;
+        }
+
+        // The reward of an achievement step (RewardId) given, or the claim refused.
+        protected override void OnRewardAchievement(Notifier notifier, RewardAchievement msg)
+        {
+            UIManager.Instance.Hide<global::UI.NetworkPreWaitPanel>();
+            if (msg.Result != RewardAchievement.ErrorCode.ERROR_SUCCESS)
+            {
+                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+                return;
+            }
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            var step = TableDataManager.GetMetadata<Metadata.Achievement>(msg.RewardId);
+            Override.Achievements.Achievement.Find(step).Claim(step);
+            global::UI.AchievementsPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+                panel.RefreshUI();
+        }
+
+        // A finished rewarded ad's reward (the amounts after it) and when its kind may play again,
+        // or its refusal while that time has not come.
+        protected override void OnRewardAds(Notifier notifier, RewardAds msg)
+        {
+            if (msg.Result != RewardAds.ErrorCode.None)
+            {
+                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 785);
+                return;
+            }
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Type == Schema.Enums.Ads.Type.Boon)
+                AdsManager.Instance.NextBoonAdsTime = new System.DateTime(msg.NextTime, System.DateTimeKind.Utc);
+            else
+                AdsManager.Instance.NextInstantStepAdsTime = new System.DateTime(msg.NextTime, System.DateTimeKind.Utc);
         }
     }
 }
