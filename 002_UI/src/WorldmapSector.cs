@@ -210,5 +210,11 @@ public class WorldmapSector : MonoBehaviour {
 			requestWaitTime -= Time.deltaTime;
 			RequsetRegionInfo();
 		}
+		// The region's ships are renewed once its refresh time has passed.
+		if(completeRequest && curRefreshTime > 0 && System.DateTime.UtcNow.Ticks >= curRefreshTime)
+		{
+			curRefreshTime = 0;
+			RefreshShip();
+		}
 	}
 }

@@ -46,6 +46,11 @@ namespace GameServer
                         user.Currency.RefreshRudder = System.DateTime.UtcNow.AddSeconds(key.Int("Refresh")).Ticks;
                     replies.Insert(0, new Message.Module.Synchronize.RefreshRudder { Rudder = user.Currency.Rudder, RefreshKeyTime = user.Currency.RefreshRudder });
                     return true;
+                case Message.Module.WorldMap.RegionRefresh m:
+                    // the region's enemies come anew, none beaten, until its next refresh time
+                    user.Regions.Remove(m.Region);
+                    user.Region(m.Region);
+                    return true;
             }
             return false;
         }

@@ -132,7 +132,7 @@ namespace GameServer
             Region region;
             if (!Regions.TryGetValue(id, out region))
             {
-                region = new Region { RegionId = id, Pos = id, RefreshTime = DateTime.UtcNow.Ticks };
+                region = new Region { RegionId = id, Pos = id, RefreshTime = DateTime.UtcNow.AddSeconds(Server.Setting("STANDIN_REGION_REFRESH", 3600)).Ticks };
                 region.Infos.Add(new Region.Info { Id = id });
                 Regions.Add(id, region);
             }

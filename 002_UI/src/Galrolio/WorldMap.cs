@@ -18,5 +18,11 @@ namespace Galrolio
                 }
             }
         }
+
+        // A renewed region: its sector asks for the new ships.
+        protected override void OnRegionRefresh(Notifier notifier, RegionRefresh msg)
+        {
+            Network.Write(new RegionInfo { Region = msg.Region }, true);
+        }
     }
 }

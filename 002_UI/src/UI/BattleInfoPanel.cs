@@ -53,7 +53,7 @@ namespace UI
 
         public void Init(Schema.Data.Preset preset, Message.Module.Plunder.Search.Info info)
         {
-            Show(preset, info.Name, info.UserLevel, info.Preset, info.Treasure, 0);
+            Show(preset, NameOrUnknown(info.Name), info.UserLevel, info.Preset, info.Treasure, 0);
             start = () => Galrolio.Network.Write(new Message.Module.Plunder.PlunderStart { Idx = info.Idx });
         }
 
@@ -62,7 +62,7 @@ namespace UI
         /// </summary>
         public void Init(Schema.Data.Preset preset, Schema.Data.WorldPvP.Info info)
         {
-            Show(preset, info.Name, info.Level, info.Preset, -1, Config.Key.PVP);
+            Show(preset, NameOrUnknown(info.Name), info.Level, info.Preset, -1, Config.Key.PVP);
             start = () => Galrolio.Network.Write(new Message.Module.Play.WorldPvPStart
             {
                 Idx = info.Idx,
@@ -109,6 +109,14 @@ namespace UI
             Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattleNormal;
             Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.RegionEnemyIniter);
             SceneManager.Instance.LoadScene<Scene.InGameScene>();
+        }
+
+        /// <summary>
+        /// A player's name, or system text 321 for one without a name, as the map label shows it.
+        /// </summary>
+        static string NameOrUnknown(string name)
+        {
+            return string.IsNullOrEmpty(name) ? TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(Enums.TextCategory.System, 321)).GetText() : name;
         }
 
         /// <summary>

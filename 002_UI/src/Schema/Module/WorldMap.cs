@@ -11,8 +11,10 @@ namespace Schema.Module
         protected WorldMap()
         {
             Bind<RegionInfo>(OnRegionInfo);
+            Bind<RegionRefresh>(OnRegionRefresh);
         }
 
         protected virtual void OnRegionInfo(Notifier notifier, RegionInfo msg) { }
+        protected virtual void OnRegionRefresh(Notifier notifier, RegionRefresh msg) { }
     }
 }
