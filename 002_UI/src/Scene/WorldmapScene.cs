@@ -8,7 +8,8 @@ namespace Scene
     /// <summary>
     /// World map: one page per WorldMap row (numbered by Num, a page width apart), each a sector
     /// that asks the server for its enemy and rival ships. Pages above the player's level stay
-    /// empty. The camera is dragged from page to page; a tap on a ship starts its battle.
+    /// empty. It opens on the region the player last came to (the first page at first). The
+    /// camera is dragged from page to page; a tap on a ship starts its battle.
     /// </summary>
     public class WorldmapScene : ShipScene<WorldmapScene, WorldmapScene.Option>
     {
@@ -46,16 +47,16 @@ namespace Scene
             ResourceManagerNew.Instance.Load(EffectAssetBundles);
             tempShipPrefab = EffectAssetBundles.WorldmapShip;
 
-            int last = 1;
+            int open = 1;
             foreach (Metadata.WorldMap meta in TableDataManager.GetMetadatas<Metadata.WorldMap>())
             {
                 worldmaps[meta.Num] = CreateWorldmap(meta.Num);
-                if (meta.Num <= UserDataManager.Instance.UserLevel && meta.Num > last)
+                if (meta.Num <= UserDataManager.Instance.UserLevel && meta.Region == UserDataManager.Instance.GetCurSelectRegion())
                 {
-                    last = meta.Num;
+                    open = meta.Num;
                 }
             }
-            curWorldmapNum = last;
+            curWorldmapNum = open;
 
             userController.gameObject.AddComponent<Controller.WorldmapCameraController>();
             CameraManager.Instance.SetCameraLimit(new Rect(gapWorldmap * 0.5f, -20f, gapWorldmap * worldmaps.Count, 40f));
@@ -127,7 +128,8 @@ namespace Scene
         }
 
         /// <summary>
-        /// The page the camera comes to is the current one; its ships are asked for.
+        /// The page the camera comes to is the current one, and its region the player's; its
+        /// ships are asked for.
         /// </summary>
         void Update()
         {
@@ -139,6 +141,7 @@ namespace Scene
             if (num != curWorldmapNum && worldmaps.ContainsKey(num))
             {
                 curWorldmapNum = num;
+                UserDataManager.Instance.SetCurSelecetLevel(TableDataManager.GetMetadata<Metadata.WorldMap>(num).Region);
                 RequestRegion(num);
             }
         }
