@@ -267,6 +267,26 @@ namespace Game.Tests
             });
         }
 
+        [Fact]
+        public void TheShipListsBackPutsBackTheShipAPreviewReplaced()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                OpenMapTool();
+                var ship = Scene.MapToolScene.Instance.GetMyShip();
+                Click("Ship");
+                var brig = UnityEngine.Object.FindObjectsOfType<UI.UIShipSlot>().First(slot => slot.GetTableId() == 2);
+                UnityEngine.EventSystems.EventSystem.StandInClick(brig.transform.Find("shipName").gameObject);
+                Assert.Equal(2, ship.GetBaseShipTable());
+
+                Click("MapToolShipPanel(Clone)/Back");
+                Assert.Equal(1, ship.GetBaseShipTable());
+                LeaveMapTool();
+                Assert.Equal(1, UserDataManager.Instance.ShipDeployData.Id);
+            });
+        }
+
         // A tap on the world map's first enemy ship, where the camera shows it.
         static void TapShip()
         {
