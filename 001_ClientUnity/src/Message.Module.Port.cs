@@ -5,10 +5,14 @@ namespace Message.Module.Port
 {
     public class AddTrainingSlot : global::ProtoBuf.Extensible
     {
+        public global::Schema.Data.TrainingSlot Slot { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public global::Message.Module.Port.AddTrainingSlot.ErrorCode Result { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
+            ErrorArgument = 2,
         }
     }
     public class AddTrapSlot : global::ProtoBuf.Extensible
@@ -289,10 +293,14 @@ namespace Message.Module.Port
     }
     public class TrainingPirate : global::ProtoBuf.Extensible
     {
+        public int SlotUID { get; set; }
+        public int CharacterUID { get; set; }
+        public global::Schema.Data.TrainingSlot Slot { get; set; }
         public global::Message.Module.Port.TrainingPirate.ErrorCode Result { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
+            ErrorArgument = 1,
         }
     }
     public class Transcendence : global::ProtoBuf.Extensible
@@ -328,10 +336,15 @@ namespace Message.Module.Port
     }
     public class UpgradeTrainingSlot : global::ProtoBuf.Extensible
     {
+        public int SlotUID { get; set; }
+        public global::Schema.Data.TrainingSlot Slot { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode Result { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
+            ErrorArgument = 2,
         }
     }
     public class UpgradeTrap : global::ProtoBuf.Extensible

@@ -3418,10 +3418,26 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Port.AddTrainingSlot value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.AddTrainingSlot)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.AddTrainingSlot), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3440,10 +3456,26 @@ namespace Client.Unity
                 {
                     case 1:
                     {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 3:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                            case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.AddTrainingSlot.ErrorCode)raw;
                                 break;
                             default:
@@ -3465,6 +3497,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3478,6 +3512,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.AddTrainingSlot.ErrorCode)raw;
                     break;
                 default:
@@ -4956,10 +4992,28 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Port.TrainingPirate value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.TrainingPirate)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.TrainingPirate), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.SlotUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.SlotUID, writer);
+            }
+            if (value.CharacterUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.CharacterUID, writer);
+            }
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4978,10 +5032,28 @@ namespace Client.Unity
                 {
                     case 1:
                     {
+                        value.SlotUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.CharacterUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.TrainingPirate.ErrorCode)raw;
                                 break;
                             default:
@@ -5003,6 +5075,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5016,6 +5089,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.TrainingPirate.ErrorCode)raw;
                     break;
                 default:
@@ -5294,10 +5368,31 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Port.UpgradeTrainingSlot value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.UpgradeTrainingSlot)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.UpgradeTrainingSlot), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.SlotUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.SlotUID, writer);
+            }
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5316,10 +5411,31 @@ namespace Client.Unity
                 {
                     case 1:
                     {
+                        value.SlotUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                            case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode)raw;
                                 break;
                             default:
@@ -5341,6 +5457,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5354,6 +5472,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode)raw;
                     break;
                 default:

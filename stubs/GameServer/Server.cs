@@ -151,6 +151,8 @@ namespace GameServer
             Succeed(msg);
             if (user != null && AnswerSocial(user, msg, replies))
                 return replies;
+            if (user != null && AnswerTraining(user, msg))
+                return replies;
             switch (msg)
             {
                 case Login m:

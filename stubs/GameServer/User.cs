@@ -30,6 +30,7 @@ namespace GameServer
         public readonly Dictionary<int, int> Traps = new Dictionary<int, int>();
         public readonly Dictionary<int, Region> Regions = new Dictionary<int, Region>();
         public readonly List<int> Missions = new List<int> { 1, 2 };
+        public readonly List<TrainingSlot> TrainingSlots = new List<TrainingSlot>();
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;
@@ -129,6 +130,7 @@ namespace GameServer
             info.Presets.Add(ColosseumCrew());
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
+            info.TrainingSlots.AddRange(TrainingSlots);
             return info;
         }
     }

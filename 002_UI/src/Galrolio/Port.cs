@@ -285,5 +285,73 @@ namespace Galrolio
                 panel.RefreshUI();
             }
         }
+    
+        protected override void OnAddTrainingSlot(Notifier notifier, AddTrainingSlot msg)
+        {
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result == AddTrainingSlot.ErrorCode.NotEnoughCurrency)
+            {
+                Refused<PirateTrainingPanel>(panel => panel.RefreshUI());
+                return;
+            }
+            if (msg.Result == AddTrainingSlot.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        protected override void OnUpgradeTrainingSlot(Notifier notifier, UpgradeTrainingSlot msg)
+        {
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result == UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency)
+            {
+                Refused<PirateTrainingPanel>(panel => panel.RefreshUI());
+                return;
+            }
+            if (msg.Result == UpgradeTrainingSlot.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        protected override void OnTrainingPirate(Notifier notifier, TrainingPirate msg)
+        {
+            if (msg.Result == TrainingPirate.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        // The reply's pirate holds the experience the training gave; its slot is empty again. No
+        // pirate: the training has time left.
+        protected override void OnCompleteTrainingPirate(Notifier notifier, CompleteTrainingPirate msg)
+        {
+            var user = UserDataManager.Instance;
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> slot;
+            if (msg.Character == null || !user.TraningSlotDatas.TryGetValue(msg.SlotUID, out slot))
+            {
+                return;
+            }
+
+            var pirate = user.GetCharacterData(msg.Character.UID);
+            if (pirate != null)
+            {
+                pirate.SchemaData.Exp = msg.Character.Exp;
+                pirate.Refresh();
+            }
+            SetTrainingSlot(new Schema.Data.TrainingSlot { SlotUID = msg.SlotUID, Metadata = slot.SchemaData.Metadata });
+        }
+
+        // A slot from the server takes the place of the client's; the pirate it held leaves it.
+        static void SetTrainingSlot(Schema.Data.TrainingSlot slot)
+        {
+            var user = UserDataManager.Instance;
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> old;
+            if (user.TraningSlotDatas.TryGetValue(slot.SlotUID, out old))
+            {
+                user.TraningSlotDatasByCharacterId.Remove(old.SchemaData.CharacterUID);
+            }
+            user.AddTraningSlot(slot);
+        }
     }
 }

@@ -23,6 +23,10 @@ namespace Schema.Module
             Bind<UseExpItem>(OnUseExpItem);
             Bind<UpgradeCannon>(OnUpgradeCannon);
             Bind<UpgradeTrap>(OnUpgradeTrap);
+            Bind<AddTrainingSlot>(OnAddTrainingSlot);
+            Bind<UpgradeTrainingSlot>(OnUpgradeTrainingSlot);
+            Bind<TrainingPirate>(OnTrainingPirate);
+            Bind<CompleteTrainingPirate>(OnCompleteTrainingPirate);
         }
 
         protected virtual void OnCombine(Notifier notifier, Combine msg) { }
@@ -38,5 +42,9 @@ namespace Schema.Module
         protected virtual void OnUseExpItem(Notifier notifier, UseExpItem msg) { }
         protected virtual void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg) { }
         protected virtual void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg) { }
+        protected virtual void OnAddTrainingSlot(Notifier notifier, AddTrainingSlot msg) { }
+        protected virtual void OnUpgradeTrainingSlot(Notifier notifier, UpgradeTrainingSlot msg) { }
+        protected virtual void OnTrainingPirate(Notifier notifier, TrainingPirate msg) { }
+        protected virtual void OnCompleteTrainingPirate(Notifier notifier, CompleteTrainingPirate msg) { }
     }
 }

@@ -162,4 +162,48 @@ namespace UI.PiratesManage
             mainPanel.OnClickClose();
         }
     }
+
+    /// <summary>
+    /// Picks the pirate for a training slot (the state's data is the slot's uid) among those not
+    /// in training: the tapped pirate goes to the slot and the panel closes.
+    /// </summary>
+    public class PirateTrainingState : BaseState
+    {
+        private int slotUid;
+
+        public override void OnStartState(object data = null)
+        {
+            slotUid = (int)data;
+            mainPanel.ChangeLeftPanel(mainPanel.leftCharacterListOptionTap);
+            mainPanel.ChangeRightPanel(mainPanel.rightCharacterListTap);
+            mainPanel.ToggleActivate(mainPanel.PirateClassCullingToggles, PiratesManagePanel.UIPosType.Center);
+
+            mainPanel.leftCharacterListOptionTap.ClearOptions();
+            foreach (var pair in UserDataManager.Instance.TraningSlotDatasByCharacterId.List)
+            {
+                var pirate = UserDataManager.Instance.GetCharacterData(pair.key);
+                if (pirate != null)
+                {
+                    mainPanel.leftCharacterListOptionTap.CullingDatas.Add(pirate.Data);
+                }
+            }
+            mainPanel.leftCharacterListOptionTap.Init();
+        }
+
+        public override void OnExitState()
+        {
+            mainPanel.PirateClassCullingToggles.SetActive(false);
+        }
+
+        public override void PreState()
+        {
+            mainPanel.OnClickClose();
+        }
+
+        public override void OnSelectCoin(UIPiratesManagePirateSlot slot)
+        {
+            Galrolio.Network.Write(new Message.Module.Port.TrainingPirate { SlotUID = slotUid, CharacterUID = slot.Data.schemadata.UID }, true);
+            mainPanel.OnClickClose();
+        }
+    }
 }
