@@ -115,8 +115,9 @@ namespace UI.PiratesManage
         }
 
         /// <summary>
-        /// The class toggles (PirateClassCullingToggles): the one turned on filters the list by
-        /// the pirates' class.
+        /// The class toggles (PirateClassCullingToggles, each named after its filter): the one
+        /// turned on filters the list by the pirates' class and turns the others off, as a toggle
+        /// group does.
         /// </summary>
         public void OnToggleAll(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.All); }
         public void OnToggleRed(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Red); }
@@ -133,6 +134,13 @@ namespace UI.PiratesManage
 
             leftCharacterListOptionTap.ClassFilter = filter;
             leftCharacterListOptionTap.Init();
+            foreach (Toggle toggle in PirateClassCullingToggles.GetComponentsInChildren<Toggle>())
+            {
+                if (toggle.name != filter.ToString())
+                {
+                    toggle.isOn = false;
+                }
+            }
         }
 
         public void ChangeLeftPanel(MonoBehaviour tap)
