@@ -288,10 +288,11 @@ namespace Galrolio
     
         protected override void OnAddTrainingSlot(Notifier notifier, AddTrainingSlot msg)
         {
-            UserDataManager.Instance.SetCurrency(msg.Currency);
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
             if (msg.Result == AddTrainingSlot.ErrorCode.NotEnoughCurrency)
             {
-                Refused<PirateTrainingPanel>(panel => panel.RefreshUI());
+                TrainingRefused(TableDataManager.GetMetadata<Metadata.TrainingSlotOpen>(user.TraningSlotDatas.Count + 1).Currency);
                 return;
             }
             if (msg.Result == AddTrainingSlot.ErrorCode.Ok)
@@ -302,10 +303,12 @@ namespace Galrolio
 
         protected override void OnUpgradeTrainingSlot(Notifier notifier, UpgradeTrainingSlot msg)
         {
-            UserDataManager.Instance.SetCurrency(msg.Currency);
-            if (msg.Result == UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency)
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> slot;
+            if (msg.Result == UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency && user.TraningSlotDatas.TryGetValue(msg.SlotUID, out slot))
             {
-                Refused<PirateTrainingPanel>(panel => panel.RefreshUI());
+                TrainingRefused(TableDataManager.GetMetadata<Metadata.Training>(slot.SchemaData.Metadata + 1).Currency);
                 return;
             }
             if (msg.Result == UpgradeTrainingSlot.ErrorCode.Ok)
@@ -340,6 +343,14 @@ namespace Galrolio
                 pirate.Refresh();
             }
             SetTrainingSlot(new Schema.Data.TrainingSlot { SlotUID = msg.SlotUID, Metadata = slot.SchemaData.Metadata });
+        }
+
+        // A slot price the player cannot pay: the panel shows the amounts held, the popup the
+        // currency that is short (gold, or gems for cash).
+        static void TrainingRefused(Enums.Common.Currency currency)
+        {
+            UIManager.Instance.RefreshUI<PirateTrainingPanel>();
+            UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, currency == Enums.Common.Currency.Cash ? 120 : 4);
         }
 
         // A slot from the server takes the place of the client's; the pirate it held leaves it.
