@@ -165,6 +165,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipArmor : global::ProtoBuf.Extensible
@@ -175,6 +176,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipEvolution : global::ProtoBuf.Extensible
@@ -185,6 +187,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
             NotEnoughCurrency = 1,
         }
     }
@@ -204,6 +207,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class Evolution : global::ProtoBuf.Extensible
@@ -223,6 +227,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
             NotEnoughCurrency = 1,
         }
     }
@@ -260,11 +265,13 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class SaveShip : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Port.SaveShip.ErrorCode Result { get; set; }
+        public global::Schema.Data.Preset Preset { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
@@ -281,6 +288,7 @@ namespace Message.Module.Port
     public class SelectPreset : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Port.SelectPreset.ErrorCode Result { get; set; }
+        public int Slot { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
@@ -381,6 +389,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class UseRandomBoxItem : global::ProtoBuf.Extensible

@@ -2006,7 +2006,44 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
-            ProtoWriter.AppendExtensionData(value, writer);
+                        if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
+            }
+            if (value.Stars != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Stars, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Gold != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Gold, writer);
+            }
+            if (value.SyncExps != null)
+            {
+                foreach (var item in value.SyncExps)
+                {
+                    ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Play.RegionClear Read(global::Message.Module.Play.RegionClear value, ProtoReader reader)
         {
@@ -2028,6 +2065,32 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionClear.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.Region = reader.ReadInt32();
+                        break;
+                    case 4:
+                        value.Stars = reader.ReadInt32();
+                        break;
+                    case 5:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 6:
+                        value.Gold = reader.ReadInt32();
+                        break;
+                    case 7:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.SyncExps.Add(Read((global::Schema.Data.SyncExp)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -3754,6 +3817,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3786,6 +3850,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                                 break;
                             default:
@@ -3807,6 +3872,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3820,6 +3886,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                     break;
                 default:
@@ -3845,6 +3912,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3877,6 +3945,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                                 break;
                             default:
@@ -3898,6 +3967,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3911,6 +3981,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                     break;
                 default:
@@ -3936,6 +4007,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
@@ -3969,6 +4041,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
                             case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                                 break;
@@ -3991,6 +4064,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
@@ -4005,6 +4079,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
                 case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                     break;
@@ -4102,6 +4177,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4134,6 +4210,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                                 break;
                             default:
@@ -4155,6 +4232,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4168,6 +4246,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                     break;
                 default:
@@ -4299,6 +4378,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
@@ -4377,6 +4457,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
                             case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                                 break;
@@ -4399,6 +4480,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
@@ -4413,6 +4495,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
                 case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                     break;
@@ -4667,6 +4750,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4694,6 +4778,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                                 break;
                             default:
@@ -4715,6 +4800,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4728,6 +4814,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                     break;
                 default:
@@ -4748,6 +4835,13 @@ namespace Client.Unity
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Preset != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Preset, writer);
+                Write(value.Preset, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -4771,6 +4865,13 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SaveShip.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Preset = Read(value.Preset, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -4891,6 +4992,11 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Slot != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Slot, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SelectPreset Read(global::Message.Module.Port.SelectPreset value, ProtoReader reader)
@@ -4913,6 +5019,11 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SelectPreset.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Slot = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -5726,6 +5837,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5758,6 +5870,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                                 break;
                             default:
@@ -5779,6 +5892,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5792,6 +5906,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                     break;
                 default:
@@ -6232,11 +6347,17 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6254,6 +6375,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                                 break;
                             default:
@@ -6262,6 +6384,9 @@ namespace Client.Unity
                         }
                         break;
                     }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -6275,6 +6400,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6288,6 +6414,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                     break;
                 default:
@@ -6303,11 +6430,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6325,12 +6465,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                                 value.Result = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyMastTheme.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6346,6 +6499,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6359,6 +6513,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     value = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                     break;
                 default:
@@ -6459,11 +6614,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6481,12 +6649,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyShopItem.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6502,6 +6683,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6515,6 +6697,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                     break;
                 default:
@@ -6615,11 +6798,23 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Rewards != null)
+            {
+                foreach (var item in value.Rewards)
+                {
+                    ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6637,12 +6832,21 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                                 value.Result = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Rewards.Add(Read((global::Schema.Data.Character)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6658,6 +6862,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6671,6 +6877,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     value = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                     break;
                 default:
@@ -6699,6 +6907,9 @@ namespace Client.Unity
                     break;
                 case global::Schema.Enums.Market.Type.OneAmazon:
                     ProtoWriter.WriteInt32(4, writer);
+                    break;
+                case global::Schema.Enums.Market.Type.Huawei:
+                    ProtoWriter.WriteInt32(5, writer);
                     break;
                 case global::Schema.Enums.Market.Type.Test:
                     ProtoWriter.WriteInt32(999, writer);
@@ -7332,11 +7543,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.NextTime != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.NextTime, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7373,12 +7597,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                                 value.Result = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardAds.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.NextTime = reader.ReadInt64();
                         break;
                     }
                     default:
@@ -7394,6 +7631,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7407,6 +7645,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     value = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                     break;
                 default:
@@ -7427,6 +7666,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -7454,6 +7695,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                                 value.Result = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                                 break;
                             default:
@@ -7475,6 +7718,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7488,6 +7733,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     value = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                     break;
                 default:
@@ -7499,6 +7746,16 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Synchronize.RewardDaily value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Synchronize.RewardDaily)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Synchronize.RewardDaily), value.GetType());
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyId, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyDay, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsDailyRewardOn, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.CashDay, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsCashRewardOn, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Synchronize.RewardDaily Read(global::Message.Module.Synchronize.RewardDaily value, ProtoReader reader)
@@ -7509,6 +7766,21 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                        value.DailyId = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.DailyDay = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.IsDailyRewardOn = reader.ReadBoolean();
+                        break;
+                    case 4:
+                        value.CashDay = reader.ReadInt32();
+                        break;
+                    case 5:
+                        value.IsCashRewardOn = reader.ReadBoolean();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8417,6 +8689,16 @@ namespace Client.Unity
         private static void Write(global::Schema.Data.Decoration value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.Decoration)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.Decoration), value.GetType());
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Count != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Count, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Decoration Read(global::Schema.Data.Decoration value, ProtoReader reader)
@@ -8427,6 +8709,12 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.Count = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;

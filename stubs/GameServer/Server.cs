@@ -2,7 +2,11 @@
 // Galrolio.Network (Packet.cs, shared with the client) and decoding with Client.Unity.Serializer. It
 // keeps one small user per account id in memory and answers each request with the message back,
 // its result code set to success and the fields the client reads filled from the request and
-// that user. No game rules beyond what a reply needs; a store purchase is never verified.
+// that user; a price the client's tables name is taken from the user, and a request it can't pay
+// or that names a card it doesn't hold is refused with the message's own code. No game rules
+// beyond what a reply needs; a store purchase is never verified. Settings (environment):
+// STANDIN_TUTORIAL_STEP (new accounts' tutorial step, default 0), STANDIN_VERSION (the client
+// version it takes, default the one the client runs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,6 +27,7 @@ namespace GameServer
     {
         static readonly Dictionary<uint, Type> messages = new Dictionary<uint, Type>();
         static readonly string[] successNames = { "Success", "SUCCESS", "Ok", "Done", "None", "ERROR_SUCCESS" };
+        static readonly string[] notFoundNames = { "ErrorCantFindCharacter", "SlotNotFound", "NotFound", "NotExistCharacter" };
 
         readonly TcpListener listener;
         readonly Dictionary<string, User> users = new Dictionary<string, User>();
@@ -114,7 +119,14 @@ namespace GameServer
                             {
                                 if (msg is DeleteAccount)
                                     users.Remove(account);
-                                replies = Answer(user, msg);
+                                try
+                                {
+                                    replies = Answer(user, msg);
+                                }
+                                catch (User.UnknownCard)
+                                {
+                                    replies = Refuse(msg);
+                                }
                             }
                             foreach (object reply in replies)
                                 Packet.Write(stream, reply);
@@ -149,12 +161,24 @@ namespace GameServer
         {
             var replies = new List<object> { msg };
             Succeed(msg);
-            if (user != null && AnswerSocial(user, msg, replies))
+            if (user != null && (AnswerBoot(user, msg, replies) || AnswerSocial(user, msg, replies) || AnswerMapTool(user, msg, replies)
+                || AnswerBattle(user, msg, replies) || AnswerShop(user, msg, replies)))
                 return replies;
             if (user != null && AnswerTraining(user, msg))
                 return replies;
             switch (msg)
             {
+                case Login m when user.Withdrawn != 0:
+                    // a withdrawn account is answered with its withdrawal, which the player may cancel
+                    replies[0] = new Withdraw { CommitDate = user.Withdrawn };
+                    break;
+                case Withdraw m:
+                    m.CommitDate = user.Withdrawn = DateTime.UtcNow.Ticks;
+                    break;
+                case CancelWithdraw m:
+                    user.Withdrawn = 0;
+                    m.Idx = user.Idx;
+                    break;
                 case Login m:
                     m.UserNo = user.Idx;
                     m.GUID = user.Guid;
@@ -166,6 +190,12 @@ namespace GameServer
                     foreach (int id in user.Missions)
                         missions.Missions.Add(new Schema.Data.Mission { Id = id });
                     replies.Add(missions);
+                    break;
+                case Encript m:
+                    // the version this server takes: STANDIN_VERSION, else the one the client runs
+                    string version = Environment.GetEnvironmentVariable("STANDIN_VERSION");
+                    if (!string.IsNullOrEmpty(version))
+                        m.Versions = new List<string> { version };
                     break;
                 case ErrorLog m:
                     Console.WriteLine("Client error: " + m.Text + "\n" + m.Stack);
@@ -222,6 +252,17 @@ namespace GameServer
                         m.Result = BuyShip.ErrorCode.NotEnoughCurrency;
                     else
                         user.Ships.Add(m.Id);
+                    break;
+                case BuyDecoration m:
+                    var deco = Tables.Row("ShipDeco", "Id", m.Id);
+                    if (!Pay(user, replies, deco["Currency"], deco.Int("Price")))
+                        m.Result = BuyDecoration.ErrorCode.NotEnoughCurrency;
+                    else
+                    {
+                        int owned;
+                        user.Decorations.TryGetValue(m.Id, out owned);
+                        user.Decorations[m.Id] = owned + 1;
+                    }
                     break;
                 case ChangeName m:
                     // the first name is free (TutorialNickName), a new one costs cash
@@ -296,6 +337,7 @@ namespace GameServer
                     user.Pirate(m.UID).Rank++;
                     break;
                 case Awake m:
+                    Schema.Data.Character awoken = user.Pirate(m.UID);
                     var awake = Tables.Config("Awake");
                     m.Currency = user.Currency;
                     if (user.Currency.Gold < awake.Int("Gold") || !user.Pay("MagicBeer", awake.Int("Beer")))
@@ -304,8 +346,8 @@ namespace GameServer
                         break;
                     }
                     user.Pay("Gold", awake.Int("Gold"));
-                    m.PreAwake = user.Pirate(m.UID).Awake;
-                    m.CurAwake = ++user.Pirate(m.UID).Awake;
+                    m.PreAwake = awoken.Awake;
+                    m.CurAwake = ++awoken.Awake;
                     break;
                 case RollbackAwake m:
                     // back to the awakening before the last (each one goes a step up)
@@ -364,9 +406,11 @@ namespace GameServer
                     // the other accounts with a crew sail as rivals
                     m.WorldPvP = new Schema.Data.WorldPvP();
                     foreach (User other in Others(user).Where(o => o.Pirates.Count > 0))
-                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Crew() });
+                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Deployed(), Clear = user.Beaten.Contains(other.Idx) ? 1 : 0 });
                     break;
             }
+            if (user != null)
+                Achieve(user, msg);
             return replies;
         }
 
@@ -403,21 +447,37 @@ namespace GameServer
         }
 
         /// <summary>
+        /// The answer to a request naming a card the account doesn't hold: the message with its
+        /// code for a card not found, or no answer when it has none.
+        /// </summary>
+        static List<object> Refuse(object msg)
+        {
+            return SetResult(msg, notFoundNames) ? new List<object> { msg } : new List<object>();
+        }
+
+        /// <summary>
         /// Sets a message's Result, if it has one, to the member of its enum that means success.
         /// </summary>
         static void Succeed(object msg)
         {
+            SetResult(msg, successNames);
+        }
+
+        // Sets a message's Result to the first of these members its enum has; false when none.
+        static bool SetResult(object msg, string[] names)
+        {
             var result = msg.GetType().GetProperty("Result");
             if (result == null || !result.PropertyType.IsEnum)
-                return;
-            foreach (string name in successNames)
+                return false;
+            foreach (string name in names)
             {
                 if (Enum.IsDefined(result.PropertyType, name))
                 {
                     result.SetValue(msg, Enum.Parse(result.PropertyType, name), null);
-                    return;
+                    return true;
                 }
             }
+            return false;
         }
     }
 }

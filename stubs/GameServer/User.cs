@@ -18,6 +18,8 @@ namespace GameServer
         public readonly string Guid = System.Guid.NewGuid().ToString("N");
         public string Name = string.Empty;
         public int TutorialStep = Server.Setting("STANDIN_TUTORIAL_STEP", 0);
+        /// <summary>When the account was withdrawn (UTC ticks), 0 while it is not.</summary>
+        public long Withdrawn;
         public int Level = 5;
         public readonly Currency Currency = new Currency
         {
@@ -28,9 +30,17 @@ namespace GameServer
         // The ship the account sails (the client's "myship" map is of table id 1) is its own.
         public readonly List<int> Ships = new List<int> { 1 };
         public readonly Dictionary<int, int> Traps = new Dictionary<int, int>();
+        /// <summary>The decorations the account owns: how many of each table id.</summary>
+        public readonly Dictionary<int, int> Decorations = new Dictionary<int, int>();
+        /// <summary>The account's ship presets by slot, and the slot it sails with.</summary>
+        public readonly Dictionary<int, Preset> Presets = new Dictionary<int, Preset>();
+        public int SelectedPresetSlot = 1;
         public readonly Dictionary<int, Region> Regions = new Dictionary<int, Region>();
         public readonly List<int> Missions = new List<int> { 1, 2 };
         public readonly List<TrainingSlot> TrainingSlots = new List<TrainingSlot>();
+        // The rivals beaten on the world map (their Idx), and the number of the last fight uploaded.
+        public readonly HashSet<int> Beaten = new HashSet<int>();
+        public int LastReplay;
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;
@@ -44,11 +54,26 @@ namespace GameServer
                 AddPirate(id);
             // one rank up: grade 3, the lowest that can awaken
             Pirates[3].Rank = 1;
+            // the selected slot holds a new account's ship, the first two pirates aboard; the
+            // colosseum's slot (4) the crew of five
+            Presets[1] = Crew(2);
+            Presets[4] = ColosseumCrew();
         }
 
+        /// <summary>
+        /// The card of that uid; a uid the account doesn't hold throws UnknownCard, which refuses
+        /// the request.
+        /// </summary>
         public Character Pirate(int uid)
         {
-            return Pirates.Find(p => p.UID == uid) ?? new Character { UID = uid };
+            Character found = Pirates.Find(p => p.UID == uid);
+            if (found == null)
+                throw new UnknownCard();
+            return found;
+        }
+
+        public class UnknownCard : Exception
+        {
         }
 
         /// <summary>
@@ -119,18 +144,20 @@ namespace GameServer
         {
             var info = new UserInfo
             {
-                Name = Name, TutorialStep = TutorialStep, UserLevel = Level, Currency = Currency, SelectedPresetSlot = 1,
+                Name = Name, TutorialStep = TutorialStep, UserLevel = Level, Currency = Currency, SelectedPresetSlot = SelectedPresetSlot,
                 CannonPower = CannonPower, CannonAccuracy = CannonAccuracy, CannonImpact = CannonImpact,
             };
             info.Characters.AddRange(Pirates);
             info.Ships.AddRange(Ships);
             info.Mails.AddRange(Mails);
-            // the selected slot holds a new account's ship: the first two pirates aboard
-            info.Presets.Add(Crew(2));
-            info.Presets.Add(ColosseumCrew());
+            foreach (int slot in PresetSlots)
+                info.Presets.Add(Held(Preset(slot)));
+            info.Themes.AddRange(Themes);
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
             info.TrainingSlots.AddRange(TrainingSlots);
+            foreach (var deco in Decorations)
+                info.Decorations.Add(new Decoration { Id = deco.Key, Count = deco.Value });
             return info;
         }
     }

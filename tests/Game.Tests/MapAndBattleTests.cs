@@ -229,7 +229,9 @@ namespace Game.Tests
                 // Not owned: the move handle shows its price.
                 Assert.Equal("100", Find("UIObjectMove(Clone)/priceImageText/text").GetComponent<UnityEngine.UI.Text>().text);
                 Click("Done");
-                Assert.Single(UserDataManager.Instance.ShipDeploySerialData.DecoObjs);
+                // bought from the server, then placed
+                Until(() => UserDataManager.Instance.ShipDeploySerialData.DecoObjs.Count == 1);
+                Assert.Equal(900, (int)UserDataManager.Instance.GameMoney);
                 Assert.False(UIManager.Instance.TryGetPanel(out UI.UIObjectMove _));
             });
         }
@@ -325,7 +327,8 @@ namespace Game.Tests
                 Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
                 var battle = Scene.InGameScene.Instance;
                 Assert.Equal(Enums.Ingame.GameMode.RegionBattlePVP, battle.CurMode);
-                Assert.Equal(5, battle.enemyShip.GetComponentsInChildren<Character>().Length);
+                // the rival's deployed ship: a new account's, its first two pirates aboard
+                Assert.Equal(2, battle.enemyShip.GetComponentsInChildren<Character>().Length);
 
                 // leaving the live fight counts as a loss, reported with the fight's replay
                 Until(() => battle.IsActivateBattle);

@@ -68,7 +68,9 @@ namespace Game.Tests
             Assert.Equal(new[] { 4 }, Shown(crew));
             Toggle("Red").isOn = true;
             Assert.False(Toggle("Blue").isOn);
-            Assert.Equal(new[] { 1, 2, 3, 5, 6, 7 }, Shown(crew));
+            var red = new[] { Enums.CardMeta.ClassType.Sword, Enums.CardMeta.ClassType.Pistol };
+            Assert.Equal(user.CharacterDatas.List.Where(pair => pair.value != null && red.Contains(pair.value.Data.metadata.Class)).Select(pair => pair.key).OrderBy(uid => uid), Shown(crew));
+            Assert.Contains(1, Shown(crew));
             // a state's own filter stays: a combine's materials are of grade 1, the Lancer of 3
             crew.ChangeState(typeof(PirateCombineState), TableDataManager.GetMetadata<Metadata.Combine>(1));
             Assert.NotEmpty(Shown(crew));
@@ -168,7 +170,8 @@ namespace Game.Tests
             Assert.True(user.TraningSlotDatasByCharacterId.ContainsKey(1));
             Assert.Equal(before, user.GetCharacterData(1).SchemaData.Exp);
 
-            TimeSpan left = new DateTime(slot.Slot.ExpireTime) - DateTime.UtcNow;
+            // the sleep's whole milliseconds, and a little more
+            TimeSpan left = new DateTime(slot.Slot.ExpireTime) - DateTime.UtcNow + TimeSpan.FromMilliseconds(50);
             if (left > TimeSpan.Zero)
                 Thread.Sleep(left);
             training.GetComponentsInChildren<PirateTrainingSlot>().Single().OnClickComplete();

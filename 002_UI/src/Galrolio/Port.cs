@@ -25,6 +25,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             var card = user.AddCard(msg.Character) as Data.Card;
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel.PiratesCombieSucceed(card);
         }
 
@@ -47,6 +48,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             user.AddCard(msg.Character);
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel_New.OnReciveMsg(msg.Character.UID);
         }
 
@@ -56,6 +58,9 @@ namespace Galrolio
             {
                 UIManager.Instance.Hide<PirateEvolutionPanel>();
                 Refused<PirateEvolutionPanel_New>(panel => panel.OnClickClose());
+            }
+            if (msg.Result != EvolutionEx.ErrorCode.Ok)
+            {
                 return;
             }
 
@@ -71,6 +76,7 @@ namespace Galrolio
                 pirate.Refresh();
             }
             user.OnRefreshCharacterData();
+            Override.Achievements.Evolution.Instance.AddRecord(0);
 
             PirateEvolutionPanel_New.OnReciveMsg();
             PirateEvolutionPanel.PiratesEvoutionSucceed();
@@ -86,6 +92,9 @@ namespace Galrolio
             if (msg.Result == Awake.ErrorCode.CanTNotEnough)
             {
                 Refused<PirateAwakePanel_New>(panel => UIManager.Instance.Hide<PirateAwakePanel_New>());
+            }
+            if (msg.Result != Awake.ErrorCode.Ok)
+            {
                 return;
             }
             var pirate = user.GetCharacterData(msg.UID);
@@ -100,6 +109,10 @@ namespace Galrolio
 
         protected override void OnRollbackAwake(Notifier notifier, RollbackAwake msg)
         {
+            if (msg.Result != RollbackAwake.ErrorCode.Ok)
+            {
+                return;
+            }
             var pirate = UserDataManager.Instance.GetCharacterData(msg.UID);
             if (pirate != null)
             {
@@ -183,6 +196,7 @@ namespace Galrolio
         {
             if (UserDataManager.Instance.EquipItem(characterUid, itemUid) != null)
             {
+                Override.Achievements.EquipItem.Instance.AddRecord(0);
                 PirateItemEquipPanel_New.OnReciveMsg();
             }
         }
@@ -194,7 +208,7 @@ namespace Galrolio
             var user = UserDataManager.Instance;
             var pirate = user.GetCharacterData(msg.CharacterUID);
             SchemaDataMatch<Schema.Data.Character, Data.Item> item;
-            if (pirate == null || !user.ItemDatas.TryGetValue(msg.ItemUID, out item))
+            if (msg.Result != UseExpItem.ErrorCode.Ok || pirate == null || !user.ItemDatas.TryGetValue(msg.ItemUID, out item))
             {
                 return;
             }
@@ -220,6 +234,11 @@ namespace Galrolio
             {
                 setBack(panel);
             }
+            Refused();
+        }
+
+        public static void Refused()
+        {
             UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
         }
 

@@ -18,6 +18,11 @@ namespace Schema.Module
             Bind<GetUserInfo>(OnGetUserInfo);
             Bind<Mission>(OnMission);
             Bind<Currency>(OnCurrency);
+            Bind<RewardDaily>(OnRewardDaily);
+            Bind<RewardCoupon>(OnRewardCoupon);
+            Bind<LoadReplay>(OnLoadReplay);
+            Bind<RewardAchievement>(OnRewardAchievement);
+            Bind<RewardAds>(OnRewardAds);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -28,5 +33,10 @@ namespace Schema.Module
         protected virtual void OnGetUserInfo(Notifier notifier, GetUserInfo msg) { }
         protected virtual void OnMission(Notifier notifier, Mission msg) { }
         protected virtual void OnCurrency(Notifier notifier, Currency msg) { }
+        protected virtual void OnRewardDaily(Notifier notifier, RewardDaily msg) { }
+        protected virtual void OnRewardCoupon(Notifier notifier, RewardCoupon msg) { }
+        protected virtual void OnLoadReplay(Notifier notifier, LoadReplay msg) { }
+        protected virtual void OnRewardAchievement(Notifier notifier, RewardAchievement msg) { }
+        protected virtual void OnRewardAds(Notifier notifier, RewardAds msg) { }
     }
 }

@@ -1,0 +1,84 @@
+// Stand-in for the game's server: its answers for the shop, achievements, missions and ads. Prices
+// and rewards are the client's shipped tables' (Shop, Achievement, Mission); a price is taken with
+// User.Pay, and the message's own error code refuses a player who holds too little.
+using System.Collections.Generic;
+using Message.Module.Port;
+using Message.Module.Shop;
+using Message.Module.Synchronize;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        /// <summary>
+        /// Fills the reply (msg) of these messages; false for other messages.
+        /// </summary>
+        bool AnswerShop(User user, object msg, List<object> replies)
+        {
+            switch (msg)
+            {
+                case BuyShopItem m:
+                    // a currency product: its price taken, its amount given on the currency its tab names
+                    var product = Tables.Row("Shop", "Id", m.Id);
+                    if (product == null || product["Currency"] == "None" || !user.Pay(product["Currency"], product.Int("Price")))
+                        m.Result = BuyShopItem.ErrorCode.ErrorNotEnoughCurrency;
+                    else
+                        user.Give(product["Tab"], product.Int("Amount"));
+                    m.Currency = user.Currency;
+                    return true;
+                case RewardAds m:
+                    // the shop's offer of that kind of ad, once its cooldown from the last one is over
+                    var offer = Tables.Rows("Shop").Find(row => row.ContainsKey("Ads") && row["Ads"] == m.Type.ToString());
+                    long next;
+                    if (offer == null || user.NextAds.TryGetValue(m.Type, out next) && next > System.DateTime.UtcNow.Ticks)
+                    {
+                        m.Result = RewardAds.ErrorCode.TooSoon;
+                        return true;
+                    }
+                    user.Give(offer["Tab"], offer.Int("Amount"));
+                    m.NextTime = user.NextAds[m.Type] = System.DateTime.UtcNow.AddSeconds(offer.Int("Cooldown")).Ticks;
+                    m.Currency = user.Currency;
+                    return true;
+                case RewardAchievement m:
+                    // a step (Type, its id) finished and not yet claimed gives its reward
+                    var step = Tables.Row("Achievement", "Id", m.Type);
+                    if (step == null || user.Claimed.Contains(m.Type) || Score(user, step) < step.Int("Value1"))
+                    {
+                        m.Result = RewardAchievement.ErrorCode.ERROR_ETC;
+                        return true;
+                    }
+                    user.Claimed.Add(m.Type);
+                    user.Give(step["RewardType"], step.Int("RewardValue"));
+                    m.RewardId = m.Type;
+                    m.Currency = user.Currency;
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// What an achievement step counts: the player's level, or the deeds of its rule (the kind's
+        /// name before the underscore).
+        /// </summary>
+        static int Score(User user, Dictionary<string, string> step)
+        {
+            string rule = step["Type"].Split('_')[0];
+            if (rule == "UserLv")
+                return user.Level;
+            int done;
+            user.Deeds.TryGetValue(rule, out done);
+            return done;
+        }
+
+        /// <summary>
+        /// Counts the deeds the achievements count, once the request has gone through.
+        /// </summary>
+        static void Achieve(User user, object msg)
+        {
+            if (msg is Combine combine && combine.Result == Combine.ErrorCode.Ok || msg is CombineEx combineEx && combineEx.Character != null)
+                user.Count("Compose");
+            else if (msg is EvolutionEx evolution && evolution.Result == EvolutionEx.ErrorCode.Ok)
+                user.Count("Evolution");
+        }
+    }
+}
