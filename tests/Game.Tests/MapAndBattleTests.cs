@@ -20,7 +20,7 @@ namespace Game.Tests
 
         // The title scene started as the Player starts it, on a fresh persistent folder, signed in
         // to a server stand-in on a free port (the server a player picks in the server selection)
-        // whose new accounts start at that tutorial step.
+        // whose new accounts start at that tutorial step (then past the tutorial again).
         internal static void FromTitle(Action job, int tutorialStep, string rival = null)
         {
             Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", tutorialStep.ToString());
@@ -51,6 +51,7 @@ namespace Game.Tests
                 NetworkManager.Instance.Reset();
                 NetworkManager.networkIP = string.Empty;
                 server.Stop();
+                Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
             }
         }
 

@@ -50,7 +50,6 @@ namespace Game.Tests
         // A server stand-in on a free port for the job, which gets the port.
         static void WithServer(Action<int> job)
         {
-            Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
             int port = StandIn.FreePort();
             var server = new GameServer.Server(port);
             server.Start();

@@ -30,6 +30,7 @@ namespace Game.Tests
                 var title = UnityEngine.Object.FindObjectOfType<Scene.TitleScene>();
                 GameObject stove = Field<GameObject>(title, "StoveLogo"), cyvadex = Field<GameObject>(title, "CyvadexLogo");
                 Assert.True(stove.activeSelf);
+                Assert.False(cyvadex.activeSelf);
                 Tap();
                 Assert.False(stove.activeSelf);
                 Assert.True(cyvadex.activeSelf);
