@@ -164,6 +164,8 @@ namespace GameServer
             if (user != null && (AnswerBoot(user, msg, replies) || AnswerSocial(user, msg, replies) || AnswerMapTool(user, msg, replies)
                 || AnswerBattle(user, msg, replies) || AnswerShop(user, msg, replies)))
                 return replies;
+            if (user != null && AnswerTraining(user, msg))
+                return replies;
             switch (msg)
             {
                 case Login m when user.Withdrawn != 0:

@@ -40,6 +40,7 @@ namespace GameServer
         // The rivals beaten on the world map (their Idx), and the number of the last fight uploaded.
         public readonly HashSet<int> Beaten = new HashSet<int>();
         public int LastReplay;
+        public readonly List<TrainingSlot> TrainingSlots = new List<TrainingSlot>();
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;
@@ -156,6 +157,7 @@ namespace GameServer
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
             foreach (var deco in Decorations)
                 info.Decorations.Add(new Decoration { Id = deco.Key, Count = deco.Value });
+            info.TrainingSlots.AddRange(TrainingSlots);
             return info;
         }
     }

@@ -304,5 +304,84 @@ namespace Galrolio
                 panel.RefreshUI();
             }
         }
+    
+        protected override void OnAddTrainingSlot(Notifier notifier, AddTrainingSlot msg)
+        {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            if (msg.Result == AddTrainingSlot.ErrorCode.NotEnoughCurrency)
+            {
+                TrainingRefused(TableDataManager.GetMetadata<Metadata.TrainingSlotOpen>(user.TraningSlotDatas.Count + 1).Currency);
+                return;
+            }
+            if (msg.Result == AddTrainingSlot.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        protected override void OnUpgradeTrainingSlot(Notifier notifier, UpgradeTrainingSlot msg)
+        {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> slot;
+            if (msg.Result == UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency && user.TraningSlotDatas.TryGetValue(msg.SlotUID, out slot))
+            {
+                TrainingRefused(TableDataManager.GetMetadata<Metadata.Training>(slot.SchemaData.Metadata + 1).Currency);
+                return;
+            }
+            if (msg.Result == UpgradeTrainingSlot.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        protected override void OnTrainingPirate(Notifier notifier, TrainingPirate msg)
+        {
+            if (msg.Result == TrainingPirate.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        // The reply's pirate holds the experience the training gave; its slot is empty again. No
+        // pirate: the training has time left.
+        protected override void OnCompleteTrainingPirate(Notifier notifier, CompleteTrainingPirate msg)
+        {
+            var user = UserDataManager.Instance;
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> slot;
+            if (msg.Character == null || !user.TraningSlotDatas.TryGetValue(msg.SlotUID, out slot))
+            {
+                return;
+            }
+
+            var pirate = user.GetCharacterData(msg.Character.UID);
+            if (pirate != null)
+            {
+                pirate.SchemaData.Exp = msg.Character.Exp;
+                pirate.Refresh();
+            }
+            SetTrainingSlot(new Schema.Data.TrainingSlot { SlotUID = msg.SlotUID, Metadata = slot.SchemaData.Metadata });
+        }
+
+        // A slot price the player cannot pay: the panel shows the amounts held, the popup the
+        // currency that is short (gold, or gems for cash).
+        static void TrainingRefused(Enums.Common.Currency currency)
+        {
+            UIManager.Instance.RefreshUI<PirateTrainingPanel>();
+            UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, currency == Enums.Common.Currency.Cash ? 120 : 4);
+        }
+
+        // A slot from the server takes the place of the client's; the pirate it held leaves it.
+        static void SetTrainingSlot(Schema.Data.TrainingSlot slot)
+        {
+            var user = UserDataManager.Instance;
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> old;
+            if (user.TraningSlotDatas.TryGetValue(slot.SlotUID, out old))
+            {
+                user.TraningSlotDatasByCharacterId.Remove(old.SchemaData.CharacterUID);
+            }
+            user.AddTraningSlot(slot);
+        }
     }
 }
