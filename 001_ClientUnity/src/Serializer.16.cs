@@ -2276,11 +2276,22 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -2298,12 +2309,23 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                            case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                                 value.Result = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionStart.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Region = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -2319,6 +2341,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -2332,6 +2355,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     value = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                     break;
                 default:

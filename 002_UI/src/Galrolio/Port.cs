@@ -303,6 +303,7 @@ namespace Galrolio
                 panel.OnUpgrade();
                 panel.RefreshUI();
             }
+            UIManager.Instance.RefreshUI<MapToolMapObjectPanel>();
         }
     
         protected override void OnAddTrainingSlot(Notifier notifier, AddTrainingSlot msg)

@@ -105,7 +105,7 @@ namespace Scene
             return prepareObj;
         }
 
-        // The current preset's ship, frozen for editing, the camera on it.
+        // The current preset's ship, frozen for editing, the camera on it; the trap count shows it.
         private void BuildShip()
         {
             OffPickObj();
@@ -125,6 +125,7 @@ namespace Scene
             NaviManager.Instance.BuildQuadTree();
             CameraManager.Instance.SetPos(myShip.GetPos());
             CameraManager.Instance.SetOrthoSize(10f);
+            UIManager.Instance.RefreshUI<MapToolMapObjectCountInfo>();
         }
 
         /// <summary>
