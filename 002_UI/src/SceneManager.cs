@@ -66,6 +66,10 @@ public class SceneManager : PersistentSingleton<SceneManager>
         nextScene = sceneType;
         nextSceneOption = option;
         UIManager.Instance.Clear();
+        // The pooled effects lie in the scene being left and go with it; the kept manager's pools
+        // let go of them.
+        if (Effect.EffectManager.Instance != null)
+            Effect.EffectManager.Instance.DestoryUnuseEffect();
 
         var att = (Scene.Base.SceneName)Attribute.GetCustomAttribute(sceneType, typeof(Scene.Base.SceneName));
         UnityEngine.SceneManagement.SceneManager.LoadScene(att != null ? att.Name : sceneType.Name);
