@@ -225,9 +225,12 @@ namespace Message.Module.Synchronize
     public class RewardMission : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Synchronize.RewardMission.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public enum ErrorCode
         {
             None = 0,
+            NotDone = 1,
         }
     }
     public class RewardStars : global::ProtoBuf.Extensible

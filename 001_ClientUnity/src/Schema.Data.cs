@@ -78,6 +78,8 @@ namespace Schema.Data
     public class Mission : global::ProtoBuf.Extensible
     {
         public int Id { get; set; }
+        public int Value { get; set; }
+        public bool Rewarded { get; set; }
     }
     public class PersanlRankingItem : global::ProtoBuf.Extensible
     {

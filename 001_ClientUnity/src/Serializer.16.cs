@@ -7438,11 +7438,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7460,12 +7473,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                                 value.Result = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardMission.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -7481,6 +7507,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7494,6 +7521,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     value = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                     break;
                 default:
@@ -8707,6 +8735,16 @@ namespace Client.Unity
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Id, writer);
             }
+            if (value.Value != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Value, writer);
+            }
+            if (value.Rewarded)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.Rewarded, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mission Read(global::Schema.Data.Mission value, ProtoReader reader)
@@ -8720,6 +8758,16 @@ namespace Client.Unity
                     case 1:
                     {
                         value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Value = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Rewarded = reader.ReadBoolean();
                         break;
                     }
                     default:

@@ -39,6 +39,19 @@ namespace GameServer
                     m.NextTime = user.NextAds[m.Type] = System.DateTime.UtcNow.AddSeconds(offer.Int("Cooldown")).Ticks;
                     m.Currency = user.Currency;
                     return true;
+                case RewardMission m:
+                    // one of the account's missions, done and not yet rewarded, gives its reward
+                    var mission = Tables.Row("Mission", "Id", m.Id);
+                    if (mission == null || !user.Missions.Contains(m.Id) || user.MissionsRewarded.Contains(m.Id) || Done(user, mission["Type"]) < mission.Int("Value"))
+                    {
+                        m.Result = RewardMission.ErrorCode.NotDone;
+                        return true;
+                    }
+                    user.MissionsRewarded.Add(m.Id);
+                    user.Give(mission["RewardType"], mission.Int("RewardValue"));
+                    m.Currency = user.Currency;
+                    replies.Add(Missions(user));
+                    return true;
                 case RewardAchievement m:
                     // a step (Type, its id) finished and not yet claimed gives its reward
                     var step = Tables.Row("Achievement", "Id", m.Type);
@@ -63,22 +76,43 @@ namespace GameServer
         static int Score(User user, Dictionary<string, string> step)
         {
             string rule = step["Type"].Split('_')[0];
-            if (rule == "UserLv")
-                return user.Level;
+            return rule == "UserLv" ? user.Level : Done(user, rule);
+        }
+
+        static int Done(User user, string deed)
+        {
             int done;
-            user.Deeds.TryGetValue(rule, out done);
+            user.Deeds.TryGetValue(deed, out done);
             return done;
         }
 
         /// <summary>
-        /// Counts the deeds the achievements count, once the request has gone through.
+        /// The account's daily missions, each with the deeds done towards it.
         /// </summary>
-        static void Achieve(User user, object msg)
+        static Mission Missions(User user)
+        {
+            var missions = new Mission();
+            foreach (int id in user.Missions)
+            {
+                var row = Tables.Row("Mission", "Id", id);
+                missions.Missions.Add(new Schema.Data.Mission { Id = id, Value = row == null ? 0 : Done(user, row["Type"]), Rewarded = user.MissionsRewarded.Contains(id) });
+            }
+            return missions;
+        }
+
+        /// <summary>
+        /// Counts the deeds the achievements and missions count, once the request has gone
+        /// through, and tells the client its missions then.
+        /// </summary>
+        static void Achieve(User user, object msg, List<object> replies)
         {
             if (msg is Combine combine && combine.Result == Combine.ErrorCode.Ok || msg is CombineEx combineEx && combineEx.Character != null)
                 user.Count("Compose");
             else if (msg is EvolutionEx evolution && evolution.Result == EvolutionEx.ErrorCode.Ok)
                 user.Count("Evolution");
+            else
+                return;
+            replies.Add(Missions(user));
         }
     }
 }

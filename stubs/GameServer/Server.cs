@@ -160,10 +160,7 @@ namespace GameServer
                     m.Platform = Schema.Enums.Platform.Type.Default;
                     replies.Add(user.Info());
                     replies.Add(SelfInfo(user));
-                    var missions = new Mission();
-                    foreach (int id in user.Missions)
-                        missions.Missions.Add(new Schema.Data.Mission { Id = id });
-                    replies.Add(missions);
+                    replies.Add(Missions(user));
                     break;
                 case ErrorLog m:
                     Console.WriteLine("Client error: " + m.Text + "\n" + m.Stack);
@@ -301,7 +298,7 @@ namespace GameServer
                     break;
             }
             if (user != null)
-                Achieve(user, msg);
+                Achieve(user, msg, replies);
             return replies;
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for the game's server: what one account keeps for the shop and the achievements.
+// Stand-in for the game's server: what one account keeps for the shop, achievements, missions and ads.
 using System.Collections.Generic;
 using Schema.Data;
 
@@ -10,6 +10,8 @@ namespace GameServer
         public readonly Dictionary<string, int> Deeds = new Dictionary<string, int>();
         /// <summary>The achievement steps whose reward was given.</summary>
         public readonly List<int> Claimed = new List<int>();
+        /// <summary>The daily missions whose reward was given.</summary>
+        public readonly List<int> MissionsRewarded = new List<int>();
         /// <summary>When each kind of rewarded ad may play again (UTC ticks).</summary>
         public readonly Dictionary<Schema.Enums.Ads.Type, long> NextAds = new Dictionary<Schema.Enums.Ads.Type, long>();
 

@@ -88,6 +88,21 @@ namespace Game.Tests
             Assert.Equal(0, (int)user.CashMoney);
         }
 
+        // Pirate 1 combined with its first material, from the crew screen.
+        void Combine()
+        {
+            harbour.OnClickPirates();
+            var crew = Panel<PiratesManagePanel>();
+            crew.rightCharacterListTap.GetSlot(1).OnClick();
+            crew.OnClickCombine();
+            var combine = Panel<PirateCombinePanel_New>();
+            var material = combine.GetComponentsInChildren<PirateCombineSlot_New>().First(slot => slot.Data != null);
+            int materialUid = material.Data.schemadata.UID;
+            material.OnClickSlot();
+            combine.OnClickConfirm();
+            Until(() => !user.CharacterDatas.ContainsKey(materialUid));
+        }
+
         [Fact]
         public void AnAchievementIsClaimedOnceACombineFinishesIt()
         {
@@ -100,24 +115,28 @@ namespace Game.Tests
             Assert.Contains("Not available yet", Texts(PopupOnTop()));
             UIManager.Instance.Hide<AchievementsPanel>();
 
-            // pirate 1 combined with its first material
-            harbour.OnClickPirates();
-            var crew = Panel<PiratesManagePanel>();
-            crew.rightCharacterListTap.GetSlot(1).OnClick();
-            crew.OnClickCombine();
-            var combine = Panel<PirateCombinePanel_New>();
-            var material = combine.GetComponentsInChildren<PirateCombineSlot_New>().First(slot => slot.Data != null);
-            int materialUid = material.Data.schemadata.UID;
-            material.OnClickSlot();
-            combine.OnClickConfirm();
-            Until(() => !user.CharacterDatas.ContainsKey(materialUid));
-
+            Combine();
             harbour.OnClickAchievements();
             compose = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
             Assert.Contains("1 / 1", Texts(compose));
             compose.OnClickClaim();
             Until(() => user.GameMoney == gold + 100);
             Assert.False(Field<GameObject>(compose, "claimButton").activeSelf);
+        }
+
+        [Fact]
+        public void TheDailyCombineMissionIsRewardedOnceTheServerCountsACombine()
+        {
+            int gold = user.GameMoney;
+            Combine();
+            Until(() => user.Missions.Single(mission => mission.Id == 1).Value == 1);
+            harbour.OnClickMissions();
+            // the first mission: one combine, 50 gold
+            var combineMission = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
+            Assert.Contains("1 / 1", Texts(combineMission));
+            combineMission.OnClickClaim();
+            Until(() => user.GameMoney == gold + 50 && user.Missions.Single(mission => mission.Id == 1).Rewarded);
+            Assert.False(Field<GameObject>(combineMission, "claimButton").activeSelf);
         }
 
         [Fact]

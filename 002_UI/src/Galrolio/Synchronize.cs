@@ -59,6 +59,22 @@ namespace Galrolio
         protected override void OnMission(Notifier notifier, Mission msg)
         {
             UserDataManager.Instance.Missions = msg.Missions;
+            global::UI.AchievementsPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+                panel.RefreshUI();
+        }
+
+        // A finished mission's reward given (the missions as they stand come next), or the claim
+        // refused.
+        protected override void OnRewardMission(Notifier notifier, RewardMission msg)
+        {
+            UIManager.Instance.Hide<global::UI.NetworkPreWaitPanel>();
+            if (msg.Result != RewardMission.ErrorCode.None)
+            {
+                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+                return;
+            }
+            UserDataManager.Instance.SetCurrency(msg.Currency);
         }
 
         // The reward of an achievement step (RewardId) given, or the claim refused.

@@ -20,6 +20,7 @@ namespace Schema.Module
             Bind<Currency>(OnCurrency);
             Bind<RewardAchievement>(OnRewardAchievement);
             Bind<RewardAds>(OnRewardAds);
+            Bind<RewardMission>(OnRewardMission);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -32,5 +33,6 @@ namespace Schema.Module
         protected virtual void OnCurrency(Notifier notifier, Currency msg) { }
         protected virtual void OnRewardAchievement(Notifier notifier, RewardAchievement msg) { }
         protected virtual void OnRewardAds(Notifier notifier, RewardAds msg) { }
+        protected virtual void OnRewardMission(Notifier notifier, RewardMission msg) { }
     }
 }
