@@ -22,6 +22,8 @@ namespace GameServer
                     var product = Tables.Row("Shop", "Id", m.Id);
                     if (product == null || product["Currency"] == "None" || !user.Pay(product["Currency"], product.Int("Price")))
                         m.Result = BuyShopItem.ErrorCode.ErrorNotEnoughCurrency;
+                    else if (product["Tab"] == "Card")
+                        replies.Add(OpenPack(user));
                     else
                         user.Give(product["Tab"], product.Int("Amount"));
                     m.Currency = user.Currency;
@@ -98,6 +100,56 @@ namespace GameServer
                 missions.Missions.Add(new Schema.Data.Mission { Id = id, Value = row == null ? 0 : Done(user, row["Type"]), Rewarded = user.MissionsRewarded.Contains(id) });
             }
             return missions;
+        }
+
+        /// <summary>
+        /// A premium pack opened: one retry for each card of the pack (the PlatinumPack table), each
+        /// as likely, and a first card drawn.
+        /// </summary>
+        static RetryBoost OpenPack(User user)
+        {
+            user.Retries.Clear();
+            user.RetryCard = 0;
+            var cards = Tables.Rows("PlatinumPack");
+            foreach (var row in cards)
+                user.Retries.Add(new Schema.Data.RetryBoost { Id = row.Int("Id"), Card = row.Int("Card"), Level = 1, PER = 100 / cards.Count });
+            var reply = new RetryBoost { Currency = user.Currency };
+            Draw(user, reply);
+            return reply;
+        }
+
+        /// <summary>
+        /// A card of the pack not drawn before takes the place of the last one drawn.
+        /// </summary>
+        static void Draw(User user, RetryBoost reply)
+        {
+            var left = user.Retries.FindAll(retry => retry.UID == 0);
+            var drawn = left[random.Next(left.Count)];
+            if (user.RetryCard != 0)
+                user.RemovePirates(new[] { user.RetryCard });
+            reply.DeleteCharacter = user.RetryCard;
+            reply.NewCharacter = user.AddPirate(drawn.Card);
+            user.RetryCard = drawn.UID = reply.NewCharacter.UID;
+            reply.Retries.AddRange(user.Retries);
+        }
+
+        static readonly System.Random random = new System.Random();
+
+        /// <summary>
+        /// After the request has gone through (its price taken): a retry boost draws again while
+        /// the pack has retries left; then the deeds are counted.
+        /// </summary>
+        static void AfterAnswer(User user, object msg, List<object> replies)
+        {
+            var retry = msg as RetryBoost;
+            if (retry != null && retry.Result == RetryBoost.ErrorCode.Done)
+            {
+                if (user.Retries.Exists(r => r.UID == 0))
+                    Draw(user, retry);
+                else
+                    retry.Result = RetryBoost.ErrorCode.OutofRetry;
+            }
+            Achieve(user, msg, replies);
         }
 
         /// <summary>

@@ -298,7 +298,7 @@ namespace GameServer
                     break;
             }
             if (user != null)
-                Achieve(user, msg, replies);
+                AfterAnswer(user, msg, replies);
             return replies;
         }
 

@@ -12,6 +12,9 @@ namespace GameServer
         public readonly List<int> Claimed = new List<int>();
         /// <summary>The daily missions whose reward was given.</summary>
         public readonly List<int> MissionsRewarded = new List<int>();
+        /// <summary>The retries of the premium pack last opened, and the card it gave last.</summary>
+        public readonly List<RetryBoost> Retries = new List<RetryBoost>();
+        public int RetryCard;
         /// <summary>When each kind of rewarded ad may play again (UTC ticks).</summary>
         public readonly Dictionary<Schema.Enums.Ads.Type, long> NextAds = new Dictionary<Schema.Enums.Ads.Type, long>();
 

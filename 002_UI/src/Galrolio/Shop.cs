@@ -35,10 +35,27 @@ namespace Galrolio
             ColosseumInfoPanel.OnRecieveBoostMessege();
         }
 
+        // A premium pack's card drawn (on opening it, or in place of the last one, DeleteCharacter):
+        // the pack's retries and cards are kept for the retry panel, which shows the card.
         protected override void OnRetryBoost(Notifier notifier, RetryBoost msg)
         {
             UIManager.Instance.Hide<NetworkPreWaitPanel>();
             UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result != RetryBoost.ErrorCode.Done)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+                return;
+            }
+            if (msg.DeleteCharacter != 0)
+                UserDataManager.Instance.RemoveCard(msg.DeleteCharacter);
+            GlobalSave.Instance.listRetryBoost = msg.Retries;
+            GlobalSave.Instance.listPremiumPack = msg.Retries.ConvertAll(retry => retry.Card);
+            var card = UserDataManager.Instance.AddCard(msg.NewCharacter) as Data.Card;
+            PremiumRetryBoostPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+                panel.CreateSeletedCard(card);
+            else
+                UIManager.Instance.Show<PremiumRetryBoostPanel>().Init(card);
         }
 
         protected override void OnDailyRewardTimeLeap(Notifier notifier, DailyRewardTimeLeap msg)
