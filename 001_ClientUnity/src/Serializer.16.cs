@@ -2006,7 +2006,44 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
-            ProtoWriter.AppendExtensionData(value, writer);
+                        if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
+            }
+            if (value.Stars != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Stars, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Gold != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Gold, writer);
+            }
+            if (value.SyncExps != null)
+            {
+                foreach (var item in value.SyncExps)
+                {
+                    ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Play.RegionClear Read(global::Message.Module.Play.RegionClear value, ProtoReader reader)
         {
@@ -2028,6 +2065,32 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionClear.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.Region = reader.ReadInt32();
+                        break;
+                    case 4:
+                        value.Stars = reader.ReadInt32();
+                        break;
+                    case 5:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 6:
+                        value.Gold = reader.ReadInt32();
+                        break;
+                    case 7:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.SyncExps.Add(Read((global::Schema.Data.SyncExp)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -3718,6 +3781,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3750,6 +3814,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                                 break;
                             default:
@@ -3771,6 +3836,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3784,6 +3850,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                     break;
                 default:
@@ -3809,6 +3876,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3841,6 +3909,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                                 break;
                             default:
@@ -3862,6 +3931,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3875,6 +3945,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                     break;
                 default:
@@ -3900,6 +3971,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3932,6 +4005,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                                 break;
                             default:
@@ -3953,6 +4028,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3966,6 +4043,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                     break;
                 default:
@@ -4062,6 +4141,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4094,6 +4174,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                                 break;
                             default:
@@ -4115,6 +4196,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4128,6 +4210,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                     break;
                 default:
@@ -4259,6 +4342,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4336,6 +4421,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                                 break;
                             default:
@@ -4357,6 +4444,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4370,6 +4459,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                     break;
                 default:
@@ -4623,6 +4714,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4650,6 +4742,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                                 break;
                             default:
@@ -4671,6 +4764,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4684,6 +4778,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                     break;
                 default:
@@ -4704,6 +4799,13 @@ namespace Client.Unity
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Preset != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Preset, writer);
+                Write(value.Preset, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -4727,6 +4829,13 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SaveShip.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Preset = Read(value.Preset, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -4847,6 +4956,11 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Slot != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Slot, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SelectPreset Read(global::Message.Module.Port.SelectPreset value, ProtoReader reader)
@@ -4869,6 +4983,11 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SelectPreset.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Slot = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -5200,6 +5319,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5237,6 +5357,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                                 break;
                             default:
@@ -5258,6 +5379,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5271,6 +5393,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                     break;
                 default:
@@ -5362,6 +5485,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5389,6 +5513,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                                 break;
                             default:
@@ -5410,6 +5535,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5423,6 +5549,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                     break;
                 default:
@@ -5590,6 +5717,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5622,6 +5750,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                                 break;
                             default:
@@ -5643,6 +5772,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5656,6 +5786,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                     break;
                 default:
@@ -6167,11 +6298,24 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6189,12 +6333,25 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                                 value.Result = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyMastTheme.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6210,6 +6367,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6223,6 +6381,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     value = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                     break;
                 default:
@@ -6243,6 +6402,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6270,6 +6430,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                                 break;
                             default:
@@ -6291,6 +6452,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6304,6 +6466,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                     break;
                 default:
@@ -6423,6 +6586,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6450,6 +6614,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                                 break;
                             default:
@@ -6471,6 +6636,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6484,6 +6650,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                     break;
                 default:
@@ -6499,11 +6666,23 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Rewards != null)
+            {
+                foreach (var item in value.Rewards)
+                {
+                    ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6521,12 +6700,21 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                                 value.Result = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Rewards.Add(Read((global::Schema.Data.Character)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6542,6 +6730,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6555,6 +6745,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     value = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                     break;
                 default:
@@ -7342,6 +7534,8 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -7369,6 +7563,8 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                                 value.Result = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                                 break;
                             default:
@@ -7390,6 +7586,8 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7403,6 +7601,8 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     value = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                     break;
                 default:
@@ -7414,6 +7614,16 @@ namespace Client.Unity
         private static void Write(global::Message.Module.Synchronize.RewardDaily value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Synchronize.RewardDaily)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Synchronize.RewardDaily), value.GetType());
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyId, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyDay, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsDailyRewardOn, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.CashDay, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsCashRewardOn, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Synchronize.RewardDaily Read(global::Message.Module.Synchronize.RewardDaily value, ProtoReader reader)
@@ -7424,6 +7634,21 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                        value.DailyId = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.DailyDay = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.IsDailyRewardOn = reader.ReadBoolean();
+                        break;
+                    case 4:
+                        value.CashDay = reader.ReadInt32();
+                        break;
+                    case 5:
+                        value.IsCashRewardOn = reader.ReadBoolean();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;

@@ -23,6 +23,7 @@ namespace GameServer
     {
         static readonly Dictionary<uint, Type> messages = new Dictionary<uint, Type>();
         static readonly string[] successNames = { "Success", "SUCCESS", "Ok", "Done", "None", "ERROR_SUCCESS" };
+        static readonly string[] notFoundNames = { "ErrorCantFindCharacter", "SlotNotFound", "NotFound", "NotExistCharacter" };
 
         readonly TcpListener listener;
         readonly Dictionary<string, User> users = new Dictionary<string, User>();
@@ -114,7 +115,14 @@ namespace GameServer
                             {
                                 if (msg is DeleteAccount)
                                     users.Remove(account);
-                                replies = Answer(user, msg);
+                                try
+                                {
+                                    replies = Answer(user, msg);
+                                }
+                                catch (User.UnknownCard)
+                                {
+                                    replies = Refuse(msg);
+                                }
                             }
                             foreach (object reply in replies)
                                 Packet.Write(stream, reply);
@@ -149,10 +157,22 @@ namespace GameServer
         {
             var replies = new List<object> { msg };
             Succeed(msg);
-            if (user != null && (AnswerSocial(user, msg, replies) || AnswerShop(user, msg, replies)))
+            if (user != null && (AnswerBoot(user, msg, replies) || AnswerSocial(user, msg, replies) || AnswerMapTool(user, msg, replies)
+                || AnswerBattle(user, msg, replies) || AnswerShop(user, msg, replies)))
                 return replies;
             switch (msg)
             {
+                case Login m when user.Withdrawn != 0:
+                    // a withdrawn account is answered with its withdrawal, which the player may cancel
+                    replies[0] = new Withdraw { CommitDate = user.Withdrawn };
+                    break;
+                case Withdraw m:
+                    m.CommitDate = user.Withdrawn = DateTime.UtcNow.Ticks;
+                    break;
+                case CancelWithdraw m:
+                    user.Withdrawn = 0;
+                    m.Idx = user.Idx;
+                    break;
                 case Login m:
                     m.UserNo = user.Idx;
                     m.GUID = user.Guid;
@@ -161,6 +181,12 @@ namespace GameServer
                     replies.Add(user.Info());
                     replies.Add(SelfInfo(user));
                     replies.Add(Missions(user));
+                    break;
+                case Encript m:
+                    // the version this server takes: STANDIN_VERSION, else the one the client runs
+                    string version = Environment.GetEnvironmentVariable("STANDIN_VERSION");
+                    if (!string.IsNullOrEmpty(version))
+                        m.Versions = new List<string> { version };
                     break;
                 case ErrorLog m:
                     Console.WriteLine("Client error: " + m.Text + "\n" + m.Stack);
@@ -211,53 +237,119 @@ namespace GameServer
                     m.Currency = user.Currency;
                     break;
                 case BuyShip m:
-                    user.Ships.Add(m.Id);
+                    // a ship of gold, else of cash
+                    var ship = Tables.Row("Ship", "Id", m.Id);
+                    if (!Pay(user, replies, ship.Int("Gold") > 0 ? "Gold" : "Cash", Math.Max(ship.Int("Gold"), ship.Int("Cash"))))
+                        m.Result = BuyShip.ErrorCode.NotEnoughCurrency;
+                    else
+                        user.Ships.Add(m.Id);
                     break;
                 case ChangeName m:
-                    user.Name = m.Name;
+                    // the first name is free (TutorialNickName), a new one costs cash
+                    if (!Pay(user, replies, "Cash", Tables.Config("NameChange").Int("User")))
+                        m.Result = ChangeName.ErrorCode.NotEnoughCurrency;
+                    else
+                        user.Name = m.Name;
                     break;
                 case Message.Module.Play.TutorialNickName m:
                     user.Name = m.Name;
                     break;
                 case Message.Module.Shop.RetryBoost m:
                     m.Currency = user.Currency;
+                    // its codes name no currency: too little cash leaves the card not retried
+                    if (!user.Pay("Cash", Tables.Config("Boost").Int("Retry")))
+                        m.Result = Message.Module.Shop.RetryBoost.ErrorCode.NotRetry;
                     break;
 
                 case UpgradeCannon m:
+                    // the levels sent are the targets; each level passed costs its row's price
+                    int cannonPrice = Price("AccuracyPrice", user.CannonAccuracy, m.Accuracy) + Price("PowerPrice", user.CannonPower, m.Power) + Price("ImpactPrice", user.CannonImpact, m.Impact);
+                    if (!Pay(user, replies, "Gold", cannonPrice))
+                    {
+                        m.Result = UpgradeCannon.ErrorCode.NotEnoughCurrency;
+                        break;
+                    }
                     user.CannonPower = m.Power;
                     user.CannonAccuracy = m.Accuracy;
                     user.CannonImpact = m.Impact;
                     break;
                 case UpgradeTrap m:
                     int level;
-                    user.Traps[m.Id] = (user.Traps.TryGetValue(m.Id, out level) ? level : 1) + 1;
+                    level = user.Traps.TryGetValue(m.Id, out level) ? level : 1;
+                    if (!Pay(user, replies, "Gold", Tables.Row("MapObjectUpgradePrice", "Id", m.Id).Int("Lv" + level)))
+                        m.Result = UpgradeTrap.ErrorCode.NotEnoughCurrency;
+                    else
+                        user.Traps[m.Id] = level + 1;
                     break;
                 case Combine m:
-                    Schema.Data.Character combined = user.AddPirate(user.Pirate(m.Materials[0]).Id);
-                    combined.Rank = user.Pirate(m.Materials[0]).Rank + 1;
+                    Schema.Data.Character material = user.Pirate(m.Materials[0]);
+                    m.Currency = user.Currency;
+                    if (!user.Pay("Gold", Tables.Row("Combine", "Rank", User.Grade(material)).Int("Gold")))
+                    {
+                        m.Result = Combine.ErrorCode.ErrorNotEnoughCurrency;
+                        break;
+                    }
+                    Schema.Data.Character combined = user.AddPirate(material.Id);
+                    combined.Rank = material.Rank + 1;
                     user.RemovePirates(m.Materials);
                     m.Character = combined;
-                    m.Currency = user.Currency;
                     break;
                 case CombineEx m:
-                    m.Character = user.Pirate(m.Materials[0]);
-                    user.RemovePirates(m.Materials.GetRange(1, m.Materials.Count - 1));
+                    // the first material is the result, one rank up; the others are used up
+                    Schema.Data.Character result = user.Pirate(m.Materials[0]);
                     m.Currency = user.Currency;
+                    if (!user.Pay("Gold", Tables.Row("Combine", "Rank", User.Grade(result)).Int("Gold")))
+                    {
+                        m.Result = CombineEx.ErrorCode.ErrorNotEnoughCurrency;
+                        break;
+                    }
+                    result.Rank++;
+                    user.RemovePirates(m.Materials.Skip(1));
+                    m.Character = result;
                     break;
                 case EvolutionEx m:
+                    if (!Pay(user, replies, "Gold", Tables.Row("Evolution", "Rank", User.Grade(user.Pirate(m.UID))).Int("Gold")))
+                    {
+                        m.Result = EvolutionEx.ErrorCode.NotEnoughCurrency;
+                        break;
+                    }
                     user.RemovePirates(m.Materials);
                     user.Pirate(m.UID).Rank++;
                     break;
                 case Awake m:
-                    m.PreAwake = user.Pirate(m.UID).Awake;
-                    m.CurAwake = ++user.Pirate(m.UID).Awake;
+                    Schema.Data.Character awoken = user.Pirate(m.UID);
+                    var awake = Tables.Config("Awake");
                     m.Currency = user.Currency;
+                    if (user.Currency.Gold < awake.Int("Gold") || !user.Pay("MagicBeer", awake.Int("Beer")))
+                    {
+                        m.Result = Awake.ErrorCode.CanTNotEnough;
+                        break;
+                    }
+                    user.Pay("Gold", awake.Int("Gold"));
+                    m.PreAwake = awoken.Awake;
+                    m.CurAwake = ++awoken.Awake;
                     break;
                 case RollbackAwake m:
                     // back to the awakening before the last (each one goes a step up)
                     user.Pirate(m.UID).Awake = Math.Max(0, user.Pirate(m.UID).Awake - 1);
                     break;
                 case EquipEvolution m:
+                    // the source is an item, or a pirate whose worn weapon or armour of the
+                    // material's id goes one rank up (rank 0: the item's table row's)
+                    Schema.Data.Character source = user.Pirate(m.SourceUID);
+                    bool loose = !User.IsPirate(source), worn = !loose && source.Weapon == user.Pirate(m.MaterialUID).Id;
+                    int rank = loose ? User.ItemRank(source.Id, source.Rank) : worn ? User.ItemRank(source.Weapon, source.WeaponRank) : User.ItemRank(source.Armor, source.ArmorRank);
+                    if (!Pay(user, replies, "Gold", Tables.Row("EquipEvolution", "Rank", rank).Int("Gold")))
+                    {
+                        m.Result = EquipEvolution.ErrorCode.NotEnoughCurrency;
+                        break;
+                    }
+                    if (loose)
+                        source.Rank = rank + 1;
+                    else if (worn)
+                        source.WeaponRank = rank + 1;
+                    else
+                        source.ArmorRank = rank + 1;
                     user.RemovePirates(new[] { m.MaterialUID });
                     break;
                 case EquipWeapon m:
@@ -294,7 +386,7 @@ namespace GameServer
                     // the other accounts with a crew sail as rivals
                     m.WorldPvP = new Schema.Data.WorldPvP();
                     foreach (User other in Others(user).Where(o => o.Pirates.Count > 0))
-                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Crew() });
+                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Deployed(), Clear = user.Beaten.Contains(other.Idx) ? 1 : 0 });
                     break;
             }
             if (user != null)
@@ -303,21 +395,69 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Takes a price that the client's tables name from the user; the client learns the amounts
+        /// the user then holds from a Currency message before the reply. False, and nothing taken,
+        /// when the user holds too little.
+        /// </summary>
+        static bool Pay(User user, List<object> replies, string currency, int amount)
+        {
+            replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
+            return user.Pay(currency, amount);
+        }
+
+        /// <summary>
+        /// The gold for raising a cannon stat from one level to another: the ShipStat row of each
+        /// level passed.
+        /// </summary>
+        static int Price(string column, int from, int to)
+        {
+            int price = 0;
+            for (int lv = from; lv < to; lv++)
+                price += Tables.Row("ShipStat", "Lv", lv).Int(column);
+            return price;
+        }
+
+        /// <summary>
+        /// A whole-number setting of the server (an environment variable), or its default.
+        /// </summary>
+        public static int Setting(string name, int value)
+        {
+            int set;
+            return int.TryParse(Environment.GetEnvironmentVariable(name), out set) ? set : value;
+        }
+
+        /// <summary>
+        /// The answer to a request naming a card the account doesn't hold: the message with its
+        /// code for a card not found, or no answer when it has none.
+        /// </summary>
+        static List<object> Refuse(object msg)
+        {
+            return SetResult(msg, notFoundNames) ? new List<object> { msg } : new List<object>();
+        }
+
+        /// <summary>
         /// Sets a message's Result, if it has one, to the member of its enum that means success.
         /// </summary>
         static void Succeed(object msg)
         {
+            SetResult(msg, successNames);
+        }
+
+        // Sets a message's Result to the first of these members its enum has; false when none.
+        static bool SetResult(object msg, string[] names)
+        {
             var result = msg.GetType().GetProperty("Result");
             if (result == null || !result.PropertyType.IsEnum)
-                return;
-            foreach (string name in successNames)
+                return false;
+            foreach (string name in names)
             {
                 if (Enum.IsDefined(result.PropertyType, name))
                 {
                     result.SetValue(msg, Enum.Parse(result.PropertyType, name), null);
-                    return;
+                    return true;
                 }
             }
+            return false;
         }
     }
 }

@@ -106,7 +106,6 @@ namespace Game.Tests
         [Fact]
         public void AnAchievementIsClaimedOnceACombineFinishesIt()
         {
-            int gold = user.GameMoney;
             harbour.OnClickAchievements();
             // the first row is the combine's first step: 100 gold for one combine
             var compose = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
@@ -116,6 +115,7 @@ namespace Game.Tests
             UIManager.Instance.Hide<AchievementsPanel>();
 
             Combine();
+            int gold = user.GameMoney;
             harbour.OnClickAchievements();
             compose = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
             Assert.Contains("1 / 1", Texts(compose));
@@ -127,9 +127,9 @@ namespace Game.Tests
         [Fact]
         public void TheDailyCombineMissionIsRewardedOnceTheServerCountsACombine()
         {
-            int gold = user.GameMoney;
             Combine();
             Until(() => user.Missions.Single(mission => mission.Id == 1).Value == 1);
+            int gold = user.GameMoney;
             harbour.OnClickMissions();
             // the first mission: one combine, 50 gold
             var combineMission = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();

@@ -9,13 +9,17 @@ namespace Galrolio
     {
         protected override void OnCombine(Notifier notifier, Combine msg)
         {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            if (msg.Result == Combine.ErrorCode.ErrorNotEnoughCurrency)
+            {
+                Refused<PirateCombinePanel>(panel => panel.OnClickClose());
+            }
             if (msg.Result != Combine.ErrorCode.Ok)
             {
                 return;
             }
 
-            var user = UserDataManager.Instance;
-            user.SetCurrency(msg.Currency);
             foreach (int uid in msg.Materials)
             {
                 user.RemoveCard(uid, false);
@@ -28,13 +32,17 @@ namespace Galrolio
         //첫 재료가 결과, 나머지는 소모된다.
         protected override void OnCombineEx(Notifier notifier, CombineEx msg)
         {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            if (msg.Result == CombineEx.ErrorCode.ErrorNotEnoughCurrency)
+            {
+                Refused<PirateCombinePanel_New>(panel => panel.OnClickClose());
+            }
             if (msg.Character == null)
             {
                 return;
             }
 
-            var user = UserDataManager.Instance;
-            user.SetCurrency(msg.Currency);
             foreach (int uid in msg.Materials)
             {
                 user.RemoveCard(uid, false);
@@ -46,6 +54,16 @@ namespace Galrolio
 
         protected override void OnEvolutionEx(Notifier notifier, EvolutionEx msg)
         {
+            if (msg.Result == EvolutionEx.ErrorCode.NotEnoughCurrency)
+            {
+                UIManager.Instance.Hide<PirateEvolutionPanel>();
+                Refused<PirateEvolutionPanel_New>(panel => panel.OnClickClose());
+            }
+            if (msg.Result != EvolutionEx.ErrorCode.Ok)
+            {
+                return;
+            }
+
             var user = UserDataManager.Instance;
             foreach (int uid in msg.Materials)
             {
@@ -71,6 +89,14 @@ namespace Galrolio
         {
             var user = UserDataManager.Instance;
             user.SetCurrency(msg.Currency);
+            if (msg.Result == Awake.ErrorCode.CanTNotEnough)
+            {
+                Refused<PirateAwakePanel_New>(panel => UIManager.Instance.Hide<PirateAwakePanel_New>());
+            }
+            if (msg.Result != Awake.ErrorCode.Ok)
+            {
+                return;
+            }
             var pirate = user.GetCharacterData(msg.UID);
             if (pirate != null)
             {
@@ -83,6 +109,10 @@ namespace Galrolio
 
         protected override void OnRollbackAwake(Notifier notifier, RollbackAwake msg)
         {
+            if (msg.Result != RollbackAwake.ErrorCode.Ok)
+            {
+                return;
+            }
             var pirate = UserDataManager.Instance.GetCharacterData(msg.UID);
             if (pirate != null)
             {
@@ -134,6 +164,8 @@ namespace Galrolio
                 card.Armor.SetRank(card.Armor.GetRank() + 1);
                 pirate.SchemaData.ArmorRank = card.Armor.GetRank();
             }
+            // the pirate's stats count the item's new rank
+            card.Refresh();
         }
 
         protected override void OnEquipWeapon(Notifier notifier, EquipWeapon msg)
@@ -176,7 +208,7 @@ namespace Galrolio
             var user = UserDataManager.Instance;
             var pirate = user.GetCharacterData(msg.CharacterUID);
             SchemaDataMatch<Schema.Data.Character, Data.Item> item;
-            if (pirate == null || !user.ItemDatas.TryGetValue(msg.ItemUID, out item))
+            if (msg.Result != UseExpItem.ErrorCode.Ok || pirate == null || !user.ItemDatas.TryGetValue(msg.ItemUID, out item))
             {
                 return;
             }
@@ -189,6 +221,20 @@ namespace Galrolio
             {
                 crew.ChangeState(typeof(UI.PiratesManage.PirateInfoState), pirate.Data);
             }
+        }
+
+        /// <summary>
+        /// A price the server refused (the amounts it holds came with the reply): the panel that
+        /// asked is set back, under the popup for too little that the panels show before asking.
+        /// </summary>
+        public static void Refused<T>(System.Action<T> setBack) where T : UnityEngine.MonoBehaviour
+        {
+            T panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                setBack(panel);
+            }
+            UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
         }
 
         protected override void OnToggleFavorite(Notifier notifier, ToggleFavorite msg)
@@ -214,18 +260,36 @@ namespace Galrolio
             }
         }
 
+        // The bought levels become the ship's, and the open upgrade panel drops them from its
+        // pending ones.
         protected override void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg)
         {
+            if (msg.Result == UpgradeCannon.ErrorCode.NotEnoughCurrency)
+            {
+                Refused<CannonUpgradePanel>(panel => panel.OnReset());
+                return;
+            }
             var ship = UserDataManager.Instance.CurrentShipMatchDatas;
             ship.SchemaData.AccuracyLevel = msg.Accuracy;
             ship.SchemaData.ImpactLevel = msg.Impact;
             ship.SchemaData.PowerLevel = msg.Power;
             ship.Refresh();
             UserDataManager.Instance.OnRefreshShipStatData();
+
+            CannonUpgradePanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.OnReset();
+            }
         }
 
         protected override void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg)
         {
+            if (msg.Result == UpgradeTrap.ErrorCode.NotEnoughCurrency)
+            {
+                Refused<ObjUpgradePanel>(panel => panel.RefreshUI());
+                return;
+            }
             var user = UserDataManager.Instance;
             user.SetTrapLv(msg.Id, user.GetTrapLv(msg.Id) + 1);
 
