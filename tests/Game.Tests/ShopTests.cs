@@ -154,5 +154,29 @@ namespace Game.Tests
             Frames(10);
             Assert.Equal(gold + 200, (int)user.GameMoney);
         }
+
+        [Fact]
+        public void APremiumPacksCardIsRetriedForAnotherWhileRetriesAreLeft()
+        {
+            // the retry's price, 10 gems
+            Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = 10 });
+            Until(() => user.CashMoney == 10);
+            UIManager.Instance.Show<ResourcePanel>().GoldPlusClick();
+            Runtime.Frame();
+            // the premium pack of the card page: a first card of the two, one retry left
+            Panel<PirateCoinShopPanel>().OnClickTab((int)Enums.Common.Shop.Card);
+            Product(8).onClick.Invoke();
+            Until(() => UIManager.Instance.TryGetPanel(out PremiumRetryBoostPanel _));
+            var retry = Panel<PremiumRetryBoostPanel>();
+            Assert.Contains("1 retries left", Texts(retry));
+            int first = GlobalSave.Instance.listRetryBoost.Single(r => r.UID != 0).UID;
+            Assert.True(user.CharacterDatas.ContainsKey(first));
+
+            retry.OnRetryBoost();
+            Until(() => Texts(retry).Contains("0 retries left"));
+            Assert.Equal(0, (int)user.CashMoney);
+            Assert.False(user.CharacterDatas.ContainsKey(first));
+            Assert.True(user.CharacterDatas.ContainsKey(GlobalSave.Instance.listRetryBoost.Max(r => r.UID)));
+        }
     }
 }
