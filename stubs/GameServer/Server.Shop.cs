@@ -18,7 +18,8 @@ namespace GameServer
             switch (msg)
             {
                 case BuyShopItem m:
-                    // a currency product: its price taken, its amount given on the currency its tab names
+                    // a currency product: its price taken, its amount given on the currency its tab names,
+                    // or on the card page a premium pack opened
                     var product = Tables.Row("Shop", "Id", m.Id);
                     if (product == null || product["Currency"] == "None" || !user.Pay(product["Currency"], product.Int("Price")))
                         m.Result = BuyShopItem.ErrorCode.ErrorNotEnoughCurrency;
