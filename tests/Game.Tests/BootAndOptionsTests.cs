@@ -14,13 +14,6 @@ namespace Game.Tests
             Runtime.Frame();
         }
 
-        // The harbour reached as the Player reaches it, the account past the tutorial.
-        static void WithHarbour(Action job)
-        {
-            Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
-            MapAndBattleTests.WithHarbour(job);
-        }
-
         // Frames, at the pace of the clock, until done (a scene change takes some seconds of play).
         static void Play(Func<bool> done)
         {
@@ -65,7 +58,7 @@ namespace Game.Tests
         [Fact]
         public void EscapeInTheHarbourShowsTheQuitPopup()
         {
-            WithHarbour(() =>
+            MapAndBattleTests.WithHarbour(() =>
             {
                 MapAndBattleTests.Click("Option");
                 Press(KeyCode.Escape);
@@ -150,7 +143,7 @@ namespace Game.Tests
         [Fact]
         public void LogoutSignsTheSameAccountInAgain()
         {
-            WithHarbour(() =>
+            MapAndBattleTests.WithHarbour(() =>
             {
                 int account = AuthenticationManager.Instance.UserNo;
                 var harbour = Scene.PortScene.Instance;
@@ -162,6 +155,42 @@ namespace Game.Tests
                 Assert.NotEqual(0, account);
                 Assert.Equal(account, AuthenticationManager.Instance.UserNo);
             });
+        }
+
+        // The map-tool entry, played as the editor plays it: the title and the patch (download,
+        // terms) lead into the map tool, with no login.
+        [Fact]
+        public void TheMapToolEntryReachesTheMapTool()
+        {
+            int port = StandIn.FreePort();
+            var server = new GameServer.Server(port);
+            server.Start();
+            try
+            {
+                string persistent = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BootAndOptionsTests", "maptool");
+                if (System.IO.Directory.Exists(persistent))
+                    System.IO.Directory.Delete(persistent, true);
+                StandIn.Boot(System.IO.Path.Combine("BootAndOptionsTests", "maptool"));
+                NetworkManager.Instance.Reset();
+                NetworkManager.networkIP = "127.0.0.1";
+                NetworkManager.port = port;
+                UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
+                Runtime.LoadScene("GoMaptoolScene");
+                Play(() => Runtime.Objects.Any(go => go.name == "Download" && go.activeInHierarchy));
+                MapAndBattleTests.Click("Download");
+                Play(() => Runtime.Objects.Any(go => go.name == "AgreeToggle" && go.activeInHierarchy));
+                MapAndBattleTests.Click("AgreeToggle");
+                MapAndBattleTests.Click("buttonImage");
+                Play(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _));
+                Assert.Equal(0, AuthenticationManager.Instance.UserNo);
+            }
+            finally
+            {
+                Scene.PatchScene.IsMapToolEditor = false;
+                NetworkManager.Instance.Reset();
+                NetworkManager.networkIP = string.Empty;
+                server.Stop();
+            }
         }
     }
 }

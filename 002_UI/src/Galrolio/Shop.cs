@@ -28,6 +28,21 @@ namespace Galrolio
             UIManager.Instance.RefreshUI<MapToolShipInfoPanel>();
         }
 
+        // A decoration bought as it was dropped on the deck: one more owned, and it joins the deck.
+        protected override void OnBuyDecoration(Notifier notifier, BuyDecoration msg)
+        {
+            if (msg.Result == BuyDecoration.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused();
+                return;
+            }
+            UserDataManager.Instance.SetDecoData(msg.Id, UserDataManager.Instance.GetDecoCount(msg.Id) + 1);
+            if (Scene.MapToolScene.Instance != null)
+            {
+                Scene.MapToolScene.Instance.PlaceBoughtDeco();
+            }
+        }
+
         /// <summary>
         /// A bought theme is the player's and goes on the ship in the map tool at once; a refused
         /// one (too little gold) says the purchase failed.

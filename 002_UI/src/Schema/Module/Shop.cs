@@ -12,6 +12,7 @@ namespace Schema.Module
         {
             Bind<PurchaseItem>(OnPurchaseItem);
             Bind<BuyShip>(OnBuyShip);
+            Bind<BuyDecoration>(OnBuyDecoration);
             Bind<BuyMastTheme>(OnBuyMastTheme);
             Bind<ChangeName>(OnChangeName);
             Bind<Boost>(OnBoost);
@@ -22,6 +23,7 @@ namespace Schema.Module
 
         protected virtual void OnPurchaseItem(Notifier notifier, PurchaseItem msg) { }
         protected virtual void OnBuyShip(Notifier notifier, BuyShip msg) { }
+        protected virtual void OnBuyDecoration(Notifier notifier, BuyDecoration msg) { }
         protected virtual void OnBuyMastTheme(Notifier notifier, BuyMastTheme msg) { }
         protected virtual void OnChangeName(Notifier notifier, ChangeName msg) { }
         protected virtual void OnBoost(Notifier notifier, Boost msg) { }
