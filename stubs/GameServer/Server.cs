@@ -186,10 +186,7 @@ namespace GameServer
                     m.Platform = Schema.Enums.Platform.Type.Default;
                     replies.Add(user.Info());
                     replies.Add(SelfInfo(user));
-                    var missions = new Mission();
-                    foreach (int id in user.Missions)
-                        missions.Missions.Add(new Schema.Data.Mission { Id = id });
-                    replies.Add(missions);
+                    replies.Add(Missions(user));
                     break;
                 case Encript m:
                     // the version this server takes: STANDIN_VERSION, else the one the client runs
@@ -413,7 +410,7 @@ namespace GameServer
                     break;
             }
             if (user != null)
-                Achieve(user, msg);
+                AfterAnswer(user, msg, replies);
             return replies;
         }
 

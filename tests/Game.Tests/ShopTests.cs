@@ -88,6 +88,21 @@ namespace Game.Tests
             Assert.Equal(0, (int)user.CashMoney);
         }
 
+        // Pirate 1 combined with its first material, from the crew screen.
+        void Combine()
+        {
+            harbour.OnClickPirates();
+            var crew = Panel<PiratesManagePanel>();
+            crew.rightCharacterListTap.GetSlot(1).OnClick();
+            crew.OnClickCombine();
+            var combine = Panel<PirateCombinePanel_New>();
+            var material = combine.GetComponentsInChildren<PirateCombineSlot_New>().First(slot => slot.Data != null);
+            int materialUid = material.Data.schemadata.UID;
+            material.OnClickSlot();
+            combine.OnClickConfirm();
+            Until(() => !user.CharacterDatas.ContainsKey(materialUid));
+        }
+
         [Fact]
         public void AnAchievementIsClaimedOnceACombineFinishesIt()
         {
@@ -99,18 +114,7 @@ namespace Game.Tests
             Assert.Contains("Not available yet", Texts(PopupOnTop()));
             UIManager.Instance.Hide<AchievementsPanel>();
 
-            // pirate 1 combined with its first material
-            harbour.OnClickPirates();
-            var crew = Panel<PiratesManagePanel>();
-            crew.rightCharacterListTap.GetSlot(1).OnClick();
-            crew.OnClickCombine();
-            var combine = Panel<PirateCombinePanel_New>();
-            var material = combine.GetComponentsInChildren<PirateCombineSlot_New>().First(slot => slot.Data != null);
-            int materialUid = material.Data.schemadata.UID;
-            material.OnClickSlot();
-            combine.OnClickConfirm();
-            Until(() => !user.CharacterDatas.ContainsKey(materialUid));
-
+            Combine();
             int gold = user.GameMoney;
             harbour.OnClickAchievements();
             compose = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
@@ -118,6 +122,21 @@ namespace Game.Tests
             compose.OnClickClaim();
             Until(() => user.GameMoney == gold + 100);
             Assert.False(Field<GameObject>(compose, "claimButton").activeSelf);
+        }
+
+        [Fact]
+        public void TheDailyCombineMissionIsRewardedOnceTheServerCountsACombine()
+        {
+            Combine();
+            Until(() => user.Missions.Single(mission => mission.Id == 1).Value == 1);
+            int gold = user.GameMoney;
+            harbour.OnClickMissions();
+            // the first mission: one combine, 50 gold
+            var combineMission = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
+            Assert.Contains("1 / 1", Texts(combineMission));
+            combineMission.OnClickClaim();
+            Until(() => user.GameMoney == gold + 50 && user.Missions.Single(mission => mission.Id == 1).Rewarded);
+            Assert.False(Field<GameObject>(combineMission, "claimButton").activeSelf);
         }
 
         [Fact]
@@ -134,6 +153,30 @@ namespace Game.Tests
             Assert.Contains("The next ad is not ready yet", Texts(PopupOnTop()));
             Frames(10);
             Assert.Equal(gold + 200, (int)user.GameMoney);
+        }
+
+        [Fact]
+        public void APremiumPacksCardIsRetriedForAnotherWhileRetriesAreLeft()
+        {
+            // the retry's price, 10 gems
+            Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = 10 });
+            Until(() => user.CashMoney == 10);
+            UIManager.Instance.Show<ResourcePanel>().GoldPlusClick();
+            Runtime.Frame();
+            // the premium pack of the card page: a first card of the two, one retry left
+            Panel<PirateCoinShopPanel>().OnClickTab((int)Enums.Common.Shop.Card);
+            Product(8).onClick.Invoke();
+            Until(() => UIManager.Instance.TryGetPanel(out PremiumRetryBoostPanel _));
+            var retry = Panel<PremiumRetryBoostPanel>();
+            Assert.Contains("1 retries left", Texts(retry));
+            int first = GlobalSave.Instance.listRetryBoost.Single(r => r.UID != 0).UID;
+            Assert.True(user.CharacterDatas.ContainsKey(first));
+
+            retry.OnRetryBoost();
+            Until(() => Texts(retry).Contains("0 retries left"));
+            Assert.Equal(0, (int)user.CashMoney);
+            Assert.False(user.CharacterDatas.ContainsKey(first));
+            Assert.True(user.CharacterDatas.ContainsKey(GlobalSave.Instance.listRetryBoost.Max(r => r.UID)));
         }
     }
 }
