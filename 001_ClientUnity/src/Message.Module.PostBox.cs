@@ -5,6 +5,7 @@ namespace Message.Module.PostBox
 {
     public class AddMail : global::ProtoBuf.Extensible
     {
+        public global::Schema.Data.Mail Mail { get; set; }
     }
     public class MailList : global::ProtoBuf.Extensible
     {
@@ -12,6 +13,7 @@ namespace Message.Module.PostBox
     public class OpenMail : global::ProtoBuf.Extensible
     {
         public global::Message.Module.PostBox.OpenMail.ErrorCode Result { get; set; }
+        public int UID { get; set; }
         public enum ErrorCode
         {
             Success = 0,

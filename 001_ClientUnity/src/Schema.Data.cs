@@ -74,6 +74,8 @@ namespace Schema.Data
         public global::Schema.Enums.Mail.Type Type { get; set; }
         public bool Expire { get; set; }
         public int Attach { get; set; }
+        public string Sender { get; set; }
+        public string Message { get; set; }
     }
     public class Mission : global::ProtoBuf.Extensible
     {

@@ -5809,6 +5809,13 @@ namespace Client.Unity
         private static void Write(global::Message.Module.PostBox.AddMail value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.PostBox.AddMail)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.PostBox.AddMail), value.GetType());
+            if (value.Mail != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Mail, writer);
+                Write(value.Mail, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.AddMail Read(global::Message.Module.PostBox.AddMail value, ProtoReader reader)
@@ -5819,6 +5826,13 @@ namespace Client.Unity
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Mail = Read((global::Schema.Data.Mail)null, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -5859,6 +5873,11 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.UID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.UID, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.OpenMail Read(global::Message.Module.PostBox.OpenMail value, ProtoReader reader)
@@ -5881,6 +5900,11 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Message.Module.PostBox.OpenMail.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.UID = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -8590,6 +8614,16 @@ namespace Client.Unity
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Attach, writer);
             }
+            if (value.Sender != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                ProtoWriter.WriteString(value.Sender, writer);
+            }
+            if (value.Message != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.Message, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mail Read(global::Schema.Data.Mail value, ProtoReader reader)
@@ -8631,6 +8665,16 @@ namespace Client.Unity
                     case 4:
                     {
                         value.Attach = reader.ReadInt32();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.Sender = reader.ReadString();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.Message = reader.ReadString();
                         break;
                     }
                     default:

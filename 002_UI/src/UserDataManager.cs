@@ -359,8 +359,7 @@ public class UserDataManager : MonoBehaviour
     public ushort ColosseumLose { get; internal set; }
 
     /// <summary>
-    /// Remove then Add replaces an existing UID. Add alone would throw on a duplicate key. Mail
-    /// types other than Normal and PvP are dropped, so nothing here fills PlunderMailDatas.
+    /// Remove then Add replaces an existing UID. Add alone would throw on a duplicate key.
     /// </summary>
     public void AddMail(Schema.Data.Mail mail)
     {
@@ -376,6 +375,12 @@ public class UserDataManager : MonoBehaviour
             case Schema.Enums.Mail.Type.PvP:
                 PVPMailDatas.Remove(mail.UID);
                 PVPMailDatas.Add(mail.UID, mail);
+                break;
+
+            case Schema.Enums.Mail.Type.Attack:
+            case Schema.Enums.Mail.Type.Defense:
+                PlunderMailDatas.Remove(mail.UID);
+                PlunderMailDatas.Add(mail.UID, mail);
                 break;
 
             default:
@@ -439,6 +444,7 @@ public class UserDataManager : MonoBehaviour
         // 메일
         NormalMailDatas.Clear();
         PVPMailDatas.Clear();
+        PlunderMailDatas.Clear();
 
         LogbookDatas.Clear();
         TraningSlotDatasByCharacterId.Clear();

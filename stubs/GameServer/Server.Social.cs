@@ -1,6 +1,5 @@
 // Stand-in for the game's server: its answers for plunder, the colosseum, rankings, guilds,
-// friends and mail. Opponents are the other accounts, or made-up ones with some of the player's
-// pirates when there are too few; guilds live in memory.
+// friends and mail. Opponents are the other accounts; guilds live in memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,8 +12,7 @@ namespace GameServer
     public partial class Server
     {
         const int Opponents = 3;
-        // The treasure a raided island gives and the voyage home; the client's tables are not read here.
-        const int Haul = 100;
+        // The voyage home (no table names it).
         static readonly TimeSpan Voyage = TimeSpan.FromMinutes(10);
         static readonly DateTime SeasonBegin = DateTime.UtcNow.Date;
         static readonly DateTime SeasonEnd = SeasonBegin.AddDays(7);
@@ -42,7 +40,7 @@ namespace GameServer
                     m.EndSeason = m.NextSeason = SeasonEnd.Ticks;
                     break;
                 case Message.Module.Plunder.TakeTreasure m:
-                    user.Treasure = Haul;
+                    user.Treasure = Tables.Row("Plunder", "Id", m.Id).Int("StartTreasure");
                     user.VoyageBegin = DateTime.UtcNow.Ticks;
                     user.VoyageEnd = DateTime.UtcNow.Add(Voyage).Ticks;
                     break;
@@ -55,12 +53,28 @@ namespace GameServer
                     user.VoyageBegin = user.VoyageEnd = 0;
                     break;
                 case Message.Module.Plunder.Search m:
+                    // the search's price (Config's Plunder RefreshGold)
+                    if (!user.Pay("Gold", Config("RefreshGold")))
+                        m.Result = Message.Module.Plunder.Search.ErrorCode.SystemError;
+                    else
+                        foreach (User other in Others(user).Where(o => o.Pirates.Count > 0).Take(Opponents))
+                            m.Infos.Add(new Message.Module.Plunder.Search.Info { Idx = other.Idx, Name = other.Name, Treasure = other.Treasure, UserLevel = other.Level, Preset = other.Crew() });
                     m.Currency = user.Currency;
-                    foreach (User other in Others(user).Take(Opponents))
-                        m.Infos.Add(new Message.Module.Plunder.Search.Info { Idx = other.Idx, Name = other.Name, Treasure = other.Treasure, UserLevel = other.Level, Preset = other.Crew() });
-                    // Made-up raiders (no account, Idx 0) fill the rest: raider n sails with n of the player's pirates.
-                    for (int n = 1; m.Infos.Count < Opponents; n++)
-                        m.Infos.Add(new Message.Module.Plunder.Search.Info { Name = "Raider " + n, Treasure = Haul, UserLevel = user.Level, Preset = user.Crew(n) });
+                    break;
+                case Message.Module.Plunder.PlunderStart m:
+                    user.Raiding = m.Idx;
+                    break;
+                case Message.Module.Plunder.PlunderClear m:
+                    // the raid won: the raided account's treasure aboard goes to the raider; each is told by mail
+                    User raided = ByIdx(user.Raiding);
+                    user.Raiding = 0;
+                    if (raided == null)
+                        break;
+                    int haul = raided.Treasure;
+                    raided.Treasure = 0;
+                    user.Treasure += haul;
+                    raided.Mail(Schema.Enums.Mail.Type.Defense, user.Name, "Raided you: " + haul + " treasure taken");
+                    replies.Insert(0, new Message.Module.PostBox.AddMail { Mail = user.Mail(Schema.Enums.Mail.Type.Attack, raided.Name, "Raided: " + haul + " treasure taken") });
                     break;
                 case Message.Module.Plunder.PersnalRanking m:
                     Rank(m.Infos, Ranked(u => u.PlunderTotal), u => u.PlunderTotal);
@@ -112,6 +126,13 @@ namespace GameServer
                     break;
 
                 case Message.Module.PostBox.OpenMail m:
+                    // the attachment is gold
+                    Mail opened = user.Mails.Find(mail => mail.UID == m.UID);
+                    if (opened == null)
+                        break;
+                    user.Mails.Remove(opened);
+                    user.Currency.Gold += opened.Attach;
+                    replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
                     break;
 
                 default:
@@ -269,6 +290,12 @@ namespace GameServer
                 guilds.Remove(guild);
             else if (user.GuildGrade == Grade.Captin)
                 guild.Members[0].GuildGrade = Grade.Captin;
+        }
+
+        // A value of the client's Config table (its attribute names are unique).
+        static int Config(string name)
+        {
+            return Tables.Rows("Config").Find(row => row.ContainsKey(name)).Int(name);
         }
 
         User ByIdx(int idx)

@@ -18,8 +18,20 @@ namespace GameServer
         public Guild Guild;
         public Schema.Enums.GuildGrade.Type GuildGrade;
 
-        /// <summary>A new account finds one welcome mail with an attachment in its mailbox.</summary>
-        public readonly List<Mail> Mails = new List<Mail> { new Mail { UID = 1, Type = Schema.Enums.Mail.Type.Normal, Attach = 1 } };
+        /// <summary>The account raided by the last raid it started (PlunderStart), until its clear.</summary>
+        public int Raiding;
+        int lastMail = 1;
+
+        /// <summary>A new account finds one welcome mail with 100 gold attached in its mailbox.</summary>
+        public readonly List<Mail> Mails = new List<Mail> { new Mail { UID = 1, Type = Schema.Enums.Mail.Type.Normal, Attach = 100, Sender = "Harbour master", Message = "Welcome aboard" } };
+
+        /// <summary>Puts a new mail in the mailbox.</summary>
+        public Mail Mail(Schema.Enums.Mail.Type type, string sender, string message, int attach = 0)
+        {
+            var mail = new Mail { UID = ++lastMail, Type = type, Sender = sender, Message = message, Attach = attach };
+            Mails.Add(mail);
+            return mail;
+        }
 
         /// <summary>
         /// The crew other players meet: the first ship of the table (id 1, room for 5) with the

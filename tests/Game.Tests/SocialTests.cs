@@ -99,7 +99,7 @@ namespace Game.Tests
                 Confirm();
                 Until(() => UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
                 var ships = Shown<PlunderShip>(UIManager.Instance.Get<PlunderSearchPanel>());
-                Assert.Equal(new[] { "Blackbeard", "Raider 1", "Raider 2" }, ships.Select(s => s.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).First(t => t.Length > 1)));
+                Assert.Equal(new[] { "Blackbeard" }, ships.Select(s => s.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).First(t => t.Length > 1)));
 
                 ships[0].GetComponentInChildren<UICoin2D>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
                 UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();

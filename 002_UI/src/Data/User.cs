@@ -55,7 +55,7 @@ namespace Data
         public void Init(Message.Module.Plunder.PersnalInfo info)
         {
             InitUserData();
-            PlunderScore = info.Treasure;
+            PlunderScore = (int)info.Total;
         }
 
         public void Init(Schema.Data.PersanlRankingItem item, RankType type)

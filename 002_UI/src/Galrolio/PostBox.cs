@@ -9,5 +9,16 @@ namespace Galrolio
         {
             global::UI.Mail.MailPanel.OnOpenMail(msg);
         }
+
+        /// <summary>
+        /// A new mail goes to its tab, shown at once when the mailbox is open.
+        /// </summary>
+        protected override void OnAddMail(Notifier notifier, AddMail msg)
+        {
+            UserDataManager.Instance.AddMail(msg.Mail);
+            global::UI.Mail.MailPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+                panel.RefreshUI();
+        }
     }
 }

@@ -4,7 +4,8 @@ namespace UI
 {
     /// <summary>
     /// The victory screen. Its crew slots play levelUpEffectPrefap on a level up; ok goes back to
-    /// where the mode was entered from, as the defeat screen does (a raid through the server).
+    /// where the mode was entered from, as the defeat screen does (a raid through the server, the
+    /// free sail to the raid scene).
     /// </summary>
     [UIManager.UIAtt("ClearPanel")]
     public class ClearPanel : UI
@@ -22,6 +23,10 @@ namespace UI
             {
                 // The server's reply sails on with the plunder (Galrolio.Plunder.OnPlunderClear).
                 Galrolio.Network.Write(new Message.Module.Plunder.PlunderClear(), true);
+            }
+            else if (mode == Enums.Ingame.GameMode.PlunderFree)
+            {
+                SceneManager.Instance.LoadScene<Scene.PlunderScene>(new Scene.PlunderScene.Option());
             }
             else
             {

@@ -106,7 +106,7 @@ namespace UI
         }
     
         /// <summary>
-        /// Zero treasure means no voyage is under way; the gauges are left as they are and
+        /// Zero treasure means no voyage is under way: no treasure and no time left are shown and
         /// FixedUpdate stops updating.
         /// </summary>
         public void OnPersnalInfo(Message.Module.Plunder.PersnalInfo msg)
@@ -115,6 +115,8 @@ namespace UI
             if (msg.Treasure == 0)
             {
                 curState = Enums.Plunder.State.Treasure;
+                CurJewelry.text = TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(TextCategory.System, 419)).GetSubstituteText(0);
+                PortLeftTime.text = TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(TextCategory.System, 469)).GetSubstituteText(0, 0, 0);
                 return;
             }
             curState = Enums.Plunder.State.GoingHome;
@@ -166,6 +168,7 @@ namespace UI
             if (sec < 0)
             {
                 sec = 0;
+                timeSpan = TimeSpan.Zero;
             }
 
             PortLeftTime.text = TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(TextCategory.System, 469)).GetSubstituteText(timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);

@@ -11,8 +11,10 @@ namespace Schema.Module
         protected PostBox()
         {
             Bind<OpenMail>(OnOpenMail);
+            Bind<AddMail>(OnAddMail);
         }
 
         protected virtual void OnOpenMail(Notifier notifier, OpenMail msg) { }
+        protected virtual void OnAddMail(Notifier notifier, AddMail msg) { }
     }
 }

@@ -82,7 +82,7 @@ namespace UI.Mail
             }
 
             openingUID = uid;
-            Galrolio.Network.Write(new Message.Module.PostBox.OpenMail(), true);
+            Galrolio.Network.Write(new Message.Module.PostBox.OpenMail { UID = uid }, true);
         }
 
         public static void OnOpenMail(Message.Module.PostBox.OpenMail msg)

@@ -3,10 +3,14 @@ using UnityEngine;
 namespace UI.Mail
 {
     /// <summary>
-    /// One mail in the list: marks for an attachment and for expiry.
+    /// One mail in the list: its sender and text, marks for an attachment and for expiry.
     /// </summary>
     public class MailSlot : UI
     {
+        [SerializeField]
+        private UnityEngine.UI.Text titleText;
+        [SerializeField]
+        private UnityEngine.UI.Text messageText;
         [SerializeField]
         private GameObject attachMark;
         [SerializeField]
@@ -22,6 +26,8 @@ namespace UI.Mail
 
         public override void RefreshUI()
         {
+            titleText.text = Data.Sender;
+            messageText.text = Data.Message;
             attachMark.SetActive(Data.Attach > 0);
             expireMark.SetActive(Data.Expire);
         }

@@ -1,0 +1,123 @@
+using UI;
+using UI.Communication;
+
+namespace Game.Tests
+{
+    // Two accounts of the game server stand-in meeting through plunder, the colosseum, the
+    // community screen and the mailbox; the client signs in as one, a raw session plays the other.
+    [Collection("StandIn")]
+    public class CommunityTests : IDisposable
+    {
+        const string Account = "community-player";
+
+        readonly int port = StandIn.FreePort();
+        readonly GameServer.Server server;
+
+        public CommunityTests()
+        {
+            Device();
+            server = new GameServer.Server(port);
+            server.Start();
+        }
+
+        // A fresh client, as on another device.
+        static void Device()
+        {
+            NetworkManager.Instance.Reset();
+            StandIn.Boot("CommunityTests");
+            new GameObject("Config").AddComponent<Config>().Load();
+            var root = new GameObject("Root");
+            root.AddComponent<GlobalSave>();
+            root.AddComponent<UserDataManager>();
+            root.AddComponent<AuthenticationManager>();
+            Scene.InGameScene.SceneOption = null;
+        }
+
+        public void Dispose()
+        {
+            NetworkManager.Instance.Reset();
+            server.Stop();
+        }
+
+        UserDataManager Login(string account = Account)
+        {
+            Galrolio.Authentication.Idx = 0;
+            StandIn.SignIn(account, port);
+            Until(() => UserDataManager.Instance.OnLogin && UserDataManager.Instance.IsGuildDataReceived);
+            return UserDataManager.Instance;
+        }
+
+        // Frames with time for the server's replies, for a request whose refusal changes nothing.
+        static void Settle()
+        {
+            for (int i = 0; i < 30; i++)
+            {
+                Frames(1);
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static void Confirm()
+        {
+            PopupOnTop().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
+        }
+
+        static PlunderPanel Plunder()
+        {
+            var plunder = UIManager.Instance.Show<PlunderPanel>();
+            Until(() => UserDataManager.Instance.PlunderFinishTime != DateTime.MinValue);
+            return plunder;
+        }
+
+        // ---- plunder
+
+        [Fact]
+        public void ThePlunderSearchIsRefusedWhenShortOfItsGold()
+        {
+            using (var earlier = new Session(port, Account))
+            {
+                earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Plunder.RefreshGold - 1 });
+                var user = Login();
+                Plunder().OnSearch();
+                Confirm();
+                Settle();
+                Assert.False(UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
+                Assert.Equal(Config.Plunder.RefreshGold - 1, (int)user.GameMoney);
+            }
+        }
+
+        [Fact]
+        public void AWonRaidMovesTheRaidedTreasureAndTheRaidedAccountSeesIt()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var earlier = new Session(port, Account))
+            {
+                rival.Send(new Message.Module.Plunder.TakeTreasure { Id = 2 });
+                earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
+                var user = Login();
+                Plunder().OnSearch();
+                Confirm();
+                Until(() => UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
+                var ship = UIManager.Instance.Get<PlunderSearchPanel>().GetComponentsInChildren<PlunderShip>().Single(s => s.name.EndsWith("(Clone)"));
+                ship.GetComponentInChildren<UICoin2D>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+                UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();
+                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderSearch);
+
+                var scene = new GameObject("InGameScene").AddComponent<Scene.InGameScene>();
+                scene.CurMode = Enums.Ingame.GameMode.PlunderSearch;
+                UIManager.Instance.Show<ClearPanel>().OnClickOk();
+                Until(() => user.PlunderMailDatas.Count == 1);
+                UIManager.Instance.Hide<PlunderPanel>();
+                Until(() => Field<int>(Plunder(), "Treasure") == 250);
+
+                Device();
+                user = Login("rival");
+                Assert.Equal(Schema.Enums.Mail.Type.Defense, user.PlunderMailDatas.Values.Single().Type);
+                var plunder = Plunder();
+                Until(() => Field<Enums.Plunder.State>(plunder, "curState") == Enums.Plunder.State.Treasure);
+                Assert.Equal(0, Field<int>(plunder, "Treasure"));
+            }
+        }
+    }
+}
