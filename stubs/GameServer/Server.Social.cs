@@ -14,6 +14,8 @@ namespace GameServer
         const int Opponents = 3;
         // The voyage home (no table names it).
         static readonly TimeSpan Voyage = TimeSpan.FromMinutes(10);
+        // The colosseum score a win adds (no table names it).
+        const int Win = 100;
         static readonly DateTime SeasonBegin = DateTime.UtcNow.Date;
         static readonly DateTime SeasonEnd = SeasonBegin.AddDays(7);
 
@@ -93,21 +95,38 @@ namespace GameServer
                     break;
 
                 case Message.Module.Colosseum.PersnalInfo m:
-                    m.Rank = Ranked(u => 0).IndexOf(user) + 1;
+                    m.Rank = Ranked(u => u.ColosseumTotal).IndexOf(user) + 1;
                     m.Rate = m.Rank * 100 / users.Count;
+                    m.Total = user.ColosseumTotal;
                     m.BeginSeason = SeasonBegin.Ticks;
                     m.EndSeason = SeasonEnd.Ticks;
                     break;
+                case Message.Module.Colosseum.Clear m:
+                    if (m.Win)
+                    {
+                        user.ColosseumScore += Win;
+                        user.ColosseumWins++;
+                    }
+                    else
+                        user.ColosseumLosses++;
+                    m.Total = user.ColosseumTotal;
+                    m.Rank = Ranked(u => u.ColosseumTotal).IndexOf(user) + 1;
+                    m.Rate = m.Rank * 100 / users.Count;
+                    m.Currency = user.Currency;
+                    break;
                 case Message.Module.Colosseum.PersnalRanking m:
-                    m.MyRank = RankByIdx(m.Infos, user);
+                    Rank(m.Infos, Ranked(u => u.ColosseumTotal), u => u.ColosseumTotal);
+                    m.MyRank = Ranked(u => u.ColosseumTotal).IndexOf(user) + 1;
+                    m.MyTotal = user.ColosseumTotal;
                     break;
                 case Message.Module.Colosseum.GuildRanking m:
-                    RankGuilds(m.Infos, g => 0);
+                    RankGuilds(m.Infos, g => g.Members.Sum(u => u.ColosseumScore));
                     break;
                 case Message.Module.Colosseum.Search m:
                     // The rival is another account with a crew, else a crew like the player's own.
                     User rival = Others(user).FirstOrDefault(u => u.Pirates.Count > 0);
                     m.Name = rival != null ? rival.Name : "Pirate " + (users.Count + 1);
+                    m.Score = rival != null ? rival.ColosseumScore : 0;
                     m.Characters.AddRange((rival ?? user).Crew().AllCharacters);
                     user.Currency.Ticket = Math.Max(0, user.Currency.Ticket - 1);
                     m.Currency = user.Currency;

@@ -15,6 +15,20 @@ namespace GameServer
         /// <summary>Treasure brought home this season.</summary>
         public long PlunderTotal;
 
+        /// <summary>The colosseum's score, wins and losses this season.</summary>
+        public int ColosseumScore;
+        public int ColosseumWins;
+        public int ColosseumLosses;
+
+        /// <summary>
+        /// The three in one number, as the client reads a colosseum total: the score in the high 32
+        /// bits, the wins in the next 16, the losses below them counted down from 0xFFFF.
+        /// </summary>
+        public long ColosseumTotal
+        {
+            get { return ((long)ColosseumScore << 32) | ((long)ColosseumWins << 16) | (0xFFFFL - ColosseumLosses); }
+        }
+
         public Guild Guild;
         public Schema.Enums.GuildGrade.Type GuildGrade;
 

@@ -119,5 +119,29 @@ namespace Game.Tests
                 Assert.Equal(0, Field<int>(plunder, "Treasure"));
             }
         }
+
+        // ---- colosseum
+
+        [Fact]
+        public void AColosseumWinRaisesTheScoreAndTheRank()
+        {
+            using (new Session(port, "rival", "Blackbeard"))
+            {
+                var user = Login();
+                var colosseum = UIManager.Instance.Show<ColosseumInfoPanel>();
+                colosseum.Init();
+                Until(() => user.ColosseumPersnalInfo != null);
+                colosseum.OnClickStart();
+                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.Colosseum);
+
+                var scene = new GameObject("InGameScene").AddComponent<Scene.InGameScene>();
+                scene.CurMode = Enums.Ingame.GameMode.Colosseum;
+                UIManager.Instance.Show<ClearPanel>();
+                Assert.Equal(2, user.ColosseumPersnalInfo.Rank);
+                Until(() => user.ColosseumWin == 1);
+                Assert.True(user.ColosseumScore > 0);
+                Assert.Equal(1, user.ColosseumPersnalInfo.Rank);
+            }
+        }
     }
 }

@@ -21,6 +21,35 @@ namespace Galrolio
             ColosseumInfoPanel.ReciveMessege();
         }
 
+        /// <summary>
+        /// A colosseum battle's result: the new score, wins and losses; the clear screen shows a
+        /// promotion.
+        /// </summary>
+        protected override void OnClear(Notifier notifier, Clear msg)
+        {
+            var user = UserDataManager.Instance;
+            int before = user.ColosseumScore;
+            user.ColosseumScore = UserDataManager.ScoreInfo.GetScore(msg.Total);
+            user.ColosseumWin = UserDataManager.ScoreInfo.GetWin(msg.Total);
+            user.ColosseumLose = UserDataManager.ScoreInfo.GetLose(msg.Total);
+            user.ColosseumRate = msg.Rate;
+            if (user.ColosseumPersnalInfo != null)
+            {
+                user.ColosseumPersnalInfo.Total = msg.Total;
+                user.ColosseumPersnalInfo.Rank = msg.Rank;
+                user.ColosseumPersnalInfo.Rate = msg.Rate;
+            }
+            if (msg.Currency != null)
+            {
+                user.SetCurrency(msg.Currency);
+            }
+            ClearPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.OnColosseumClear(before, user.ColosseumScore);
+            }
+        }
+
         protected override void OnPersnalRanking(Notifier notifier, PersnalRanking msg)
         {
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);

@@ -138,6 +138,14 @@ namespace Scene
             enemyShip.CreateShip(enemy, false);
             myShip.SetPos(new Vector3(-(myShip.GetShipLength() + ShipGap) * 0.5f, 0f, 0f));
             enemyShip.SetPos(new Vector3((enemyShip.GetShipLength() + ShipGap) * 0.5f, 0f, 0f));
+            // The colosseum's crews stay out of the fight until they stand on their decks, then search.
+            if (CurMode == Enums.Ingame.GameMode.Colosseum)
+            {
+                foreach (Character c in CharacterManager.Instance.CharacterList)
+                {
+                    c.AddStatusEffect(typeof(StatusEffect.ColosseumReady));
+                }
+            }
             if (UserDataManager.Instance.CurrentShipMatchDatas != null && myShip.CharacterCannon != null)
             {
                 myShip.CharacterCannon.Init(UserDataManager.Instance.CurrentShipMatchDatas.Data);

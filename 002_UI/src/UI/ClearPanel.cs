@@ -11,6 +11,37 @@ namespace UI
     public class ClearPanel : UI
     {
         public Transform levelUpEffectPrefap;
+        [SerializeField] private ColoClearPanelRankList rankList;
+
+        /// <summary>
+        /// A colosseum win is reported; the reply shows the grade (OnColosseumClear).
+        /// </summary>
+        void Start()
+        {
+            if (Scene.InGameScene.Instance.CurMode == Enums.Ingame.GameMode.Colosseum)
+            {
+                Galrolio.Network.Write(new Message.Module.Colosseum.Clear { Win = true }, true);
+            }
+        }
+
+        /// <summary>
+        /// The grade strip at the grade of the score before, sliding on when the win promotes.
+        /// </summary>
+        public void OnColosseumClear(int before, int after)
+        {
+            Metadata.Colosseum from = Metadata.Colosseum.GetGradeByScore(before);
+            Metadata.Colosseum to = Metadata.Colosseum.GetGradeByScore(after);
+            if (from == null || to == null)
+            {
+                return;
+            }
+            rankList.gameObject.SetActive(true);
+            rankList.Init(from.Id);
+            if (to.Id > from.Id)
+            {
+                rankList.RankUp();
+            }
+        }
 
         public void OnClickOk()
         {

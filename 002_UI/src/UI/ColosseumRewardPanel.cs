@@ -4,8 +4,8 @@ using UnityEngine.UI;
 namespace UI
 {
     /// <summary>
-    /// The season's reward screen: the grade the player's colosseum score reaches now, and the
-    /// score of the next grade.
+    /// The season's reward screen: the grade the player's colosseum score reaches now and its
+    /// reward, and the score and reward of the next grade.
     /// </summary>
     [UIManager.UIAtt("ColosseumRewardPanel")]
     public class ColosseumRewardPanel : UI
@@ -13,6 +13,8 @@ namespace UI
         [SerializeField] Text gradeText;
         [SerializeField] Text scoreText;
         [SerializeField] Text nextScoreText;
+        [SerializeField] ColosseumRewardPanelSlot rewardSlot;
+        [SerializeField] ColosseumRewardPanelSlot nextRewardSlot;
 
         public override bool IsStackable()
         {
@@ -32,6 +34,10 @@ namespace UI
 
             Metadata.Colosseum next = grade == null ? null : TableDataManager.GetMetadata<Metadata.Colosseum>(grade.Id + 1);
             nextScoreText.text = next == null ? string.Empty : next.Promotion.ToString();
+            if (grade != null)
+                rewardSlot.Init(TableDataManager.GetMetadata<Metadata.Card>(grade.Reward));
+            if (next != null)
+                nextRewardSlot.Init(TableDataManager.GetMetadata<Metadata.Card>(next.Reward));
         }
 
         public void OnClickClose()

@@ -304,6 +304,7 @@ namespace UI
             }
             else if (InGameScene.Instance.CurMode == GameMode.Colosseum)
             {
+                Galrolio.Network.Write(new Message.Module.Colosseum.Clear { Win = false }, true);
                 Scene.PortScene.Option option = new Scene.PortScene.Option();
                 SceneManager.Instance.LoadScene<PortScene>(option);
                 // After Colosseum, the boarding characters are refreshed as the port scene loads.

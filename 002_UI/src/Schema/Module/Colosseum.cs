@@ -14,11 +14,13 @@ namespace Schema.Module
             Bind<PersnalRanking>(OnPersnalRanking);
             Bind<GuildRanking>(OnGuildRanking);
             Bind<Search>(OnSearch);
+            Bind<Clear>(OnClear);
         }
 
         protected virtual void OnPersnalInfo(Notifier notifier, PersnalInfo msg) { }
         protected virtual void OnPersnalRanking(Notifier notifier, PersnalRanking msg) { }
         protected virtual void OnGuildRanking(Notifier notifier, GuildRanking msg) { }
         protected virtual void OnSearch(Notifier notifier, Search msg) { }
+        protected virtual void OnClear(Notifier notifier, Clear msg) { }
     }
 }
