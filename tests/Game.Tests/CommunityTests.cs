@@ -143,5 +143,23 @@ namespace Game.Tests
                 Assert.Equal(1, user.ColosseumPersnalInfo.Rank);
             }
         }
+
+        // ---- mail
+
+        [Fact]
+        public void OpeningAMailGrantsItsAttachmentAndItStaysGoneAfterANewLogin()
+        {
+            var user = Login();
+            int gold = user.GameMoney;
+            var mail = UIManager.Instance.Show<UI.Mail.MailPanel>();
+            mail.Init();
+            int attach = Assert.Single(mail.CurTap.SlotList).Value.Data.Attach;
+            mail.OnClickOpen();
+            Until(() => mail.CurTap.SlotList.Count == 0);
+            Assert.Equal(gold + attach, (int)user.GameMoney);
+
+            Device();
+            Assert.Empty(Login().NormalMailDatas);
+        }
     }
 }
