@@ -68,7 +68,8 @@ namespace Game.Tests
             Assert.Equal(new[] { 4 }, Shown(crew));
             Toggle("Red").isOn = true;
             Assert.False(Toggle("Blue").isOn);
-            Assert.Equal(new[] { 1, 2, 3, 5, 6, 7 }, Shown(crew));
+            // the Red pirates, the first day's reward among them
+            Assert.Equal(new[] { 1, 2, 3, 5, 6, 7, 10 }, Shown(crew));
             // a state's own filter stays: a combine's materials are of grade 1, the Lancer of 3
             crew.ChangeState(typeof(PirateCombineState), TableDataManager.GetMetadata<Metadata.Combine>(1));
             Assert.NotEmpty(Shown(crew));

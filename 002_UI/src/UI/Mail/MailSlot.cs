@@ -3,10 +3,15 @@ using UnityEngine;
 namespace UI.Mail
 {
     /// <summary>
-    /// One mail in the list: marks for an attachment and for expiry, and a PvP report's replay.
+    /// One mail in the list: its sender and text, marks for an attachment and for expiry, and a
+    /// PvP report's replay.
     /// </summary>
     public class MailSlot : UI
     {
+        [SerializeField]
+        private UnityEngine.UI.Text titleText;
+        [SerializeField]
+        private UnityEngine.UI.Text messageText;
         [SerializeField]
         private GameObject attachMark;
         [SerializeField]
@@ -24,6 +29,8 @@ namespace UI.Mail
 
         public override void RefreshUI()
         {
+            titleText.text = Data.Sender;
+            messageText.text = Data.Message;
             attachMark.SetActive(Data.Attach > 0);
             expireMark.SetActive(Data.Expire);
             replayButton.SetActive(Data.Type == Schema.Enums.Mail.Type.PvP && Data.Attach > 0);
