@@ -2276,11 +2276,22 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -2298,12 +2309,23 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                            case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                                 value.Result = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionStart.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Region = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -2319,6 +2341,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -2332,6 +2355,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     value = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                     break;
                 default:
@@ -6060,6 +6084,13 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.PostBox.AddMail value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.PostBox.AddMail)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.PostBox.AddMail), value.GetType());
+            if (value.Mail != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Mail, writer);
+                Write(value.Mail, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.AddMail Read(global::Message.Module.PostBox.AddMail value, ProtoReader reader)
@@ -6070,6 +6101,13 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Mail = Read((global::Schema.Data.Mail)null, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -6110,6 +6148,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.UID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.UID, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.OpenMail Read(global::Message.Module.PostBox.OpenMail value, ProtoReader reader)
@@ -6132,6 +6175,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                                 reader.ThrowEnumException(typeof(global::Message.Module.PostBox.OpenMail.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.UID = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -7795,11 +7843,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7817,12 +7878,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                                 value.Result = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardMission.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -7838,6 +7912,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7851,6 +7926,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     value = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                     break;
                 default:
@@ -9022,6 +9098,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Attach, writer);
             }
+            if (value.Sender != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                ProtoWriter.WriteString(value.Sender, writer);
+            }
+            if (value.Message != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.Message, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mail Read(global::Schema.Data.Mail value, ProtoReader reader)
@@ -9065,6 +9151,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                         value.Attach = reader.ReadInt32();
                         break;
                     }
+                    case 5:
+                    {
+                        value.Sender = reader.ReadString();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.Message = reader.ReadString();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -9080,6 +9176,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Id, writer);
             }
+            if (value.Value != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Value, writer);
+            }
+            if (value.Rewarded)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.Rewarded, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mission Read(global::Schema.Data.Mission value, ProtoReader reader)
@@ -9093,6 +9199,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                     case 1:
                     {
                         value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Value = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Rewarded = reader.ReadBoolean();
                         break;
                     }
                     default:

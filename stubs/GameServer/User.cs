@@ -1,6 +1,7 @@
 // Stand-in for the game's server: the state it keeps for one account.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Message.Module.Authentication;
 using Schema.Data;
 
@@ -37,10 +38,10 @@ namespace GameServer
         public int SelectedPresetSlot = 1;
         public readonly Dictionary<int, Region> Regions = new Dictionary<int, Region>();
         public readonly List<int> Missions = new List<int> { 1, 2 };
-        public readonly List<TrainingSlot> TrainingSlots = new List<TrainingSlot>();
         // The rivals beaten on the world map (their Idx), and the number of the last fight uploaded.
         public readonly HashSet<int> Beaten = new HashSet<int>();
         public int LastReplay;
+        public readonly List<TrainingSlot> TrainingSlots = new List<TrainingSlot>();
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;
@@ -135,6 +136,9 @@ namespace GameServer
             {
                 region = new Region { RegionId = id, Pos = id, RefreshTime = DateTime.UtcNow.Ticks };
                 region.Infos.Add(new Region.Info { Id = id });
+                // the coin ships sail in the first region
+                if (id == 1)
+                    region.Infos.AddRange(Tables.Rows("RegionEnemy").Where(row => row["Figure"] == "Coin").Select(row => new Region.Info { Id = row.Int("Id") }));
                 Regions.Add(id, region);
             }
             return region;
@@ -155,9 +159,9 @@ namespace GameServer
             info.Themes.AddRange(Themes);
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
-            info.TrainingSlots.AddRange(TrainingSlots);
             foreach (var deco in Decorations)
                 info.Decorations.Add(new Decoration { Id = deco.Key, Count = deco.Value });
+            info.TrainingSlots.AddRange(TrainingSlots);
             return info;
         }
     }

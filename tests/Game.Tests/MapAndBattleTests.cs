@@ -20,7 +20,7 @@ namespace Game.Tests
 
         // The title scene started as the Player starts it, on a fresh persistent folder, signed in
         // to a server stand-in on a free port (the server a player picks in the server selection)
-        // whose new accounts start at that tutorial step.
+        // whose new accounts start at that tutorial step (then past the tutorial again).
         internal static void FromTitle(Action job, int tutorialStep, string rival = null)
         {
             Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", tutorialStep.ToString());
@@ -51,6 +51,7 @@ namespace Game.Tests
                 NetworkManager.Instance.Reset();
                 NetworkManager.networkIP = string.Empty;
                 server.Stop();
+                Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
             }
         }
 
@@ -318,7 +319,7 @@ namespace Game.Tests
             WithHarbour(() =>
             {
                 Click("WorldMap");
-                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 1);
+                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 2); // the region's ship, the coin ship, the rival
                 var rival = UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Single(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
                 Tap(rival.transform.position);
                 Assert.Equal("Blackbeard", Find("enemyNameText").GetComponent<UnityEngine.UI.Text>().text);

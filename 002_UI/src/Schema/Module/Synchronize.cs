@@ -23,6 +23,7 @@ namespace Schema.Module
             Bind<LoadReplay>(OnLoadReplay);
             Bind<RewardAchievement>(OnRewardAchievement);
             Bind<RewardAds>(OnRewardAds);
+            Bind<RewardMission>(OnRewardMission);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -38,5 +39,6 @@ namespace Schema.Module
         protected virtual void OnLoadReplay(Notifier notifier, LoadReplay msg) { }
         protected virtual void OnRewardAchievement(Notifier notifier, RewardAchievement msg) { }
         protected virtual void OnRewardAds(Notifier notifier, RewardAds msg) { }
+        protected virtual void OnRewardMission(Notifier notifier, RewardMission msg) { }
     }
 }
