@@ -3505,10 +3505,26 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Port.AddTrainingSlot value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.AddTrainingSlot)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.AddTrainingSlot), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3527,10 +3543,26 @@ ProtoWriter.AppendExtensionData(value, writer);
                 {
                     case 1:
                     {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 3:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                            case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.AddTrainingSlot.ErrorCode)raw;
                                 break;
                             default:
@@ -3552,6 +3584,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3565,6 +3599,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.AddTrainingSlot.ErrorCode)raw;
                     break;
                 default:
@@ -5091,10 +5127,28 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Port.TrainingPirate value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.TrainingPirate)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.TrainingPirate), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.SlotUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.SlotUID, writer);
+            }
+            if (value.CharacterUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.CharacterUID, writer);
+            }
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5113,10 +5167,28 @@ ProtoWriter.AppendExtensionData(value, writer);
                 {
                     case 1:
                     {
+                        value.SlotUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.CharacterUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.TrainingPirate.ErrorCode)raw;
                                 break;
                             default:
@@ -5138,6 +5210,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5151,6 +5224,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.TrainingPirate.ErrorCode)raw;
                     break;
                 default:
@@ -5429,10 +5503,31 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Port.UpgradeTrainingSlot value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.UpgradeTrainingSlot)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.UpgradeTrainingSlot), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.SlotUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.SlotUID, writer);
+            }
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5451,10 +5546,31 @@ ProtoWriter.AppendExtensionData(value, writer);
                 {
                     case 1:
                     {
+                        value.SlotUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                            case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode)raw;
                                 break;
                             default:
@@ -5476,6 +5592,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5489,6 +5607,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode)raw;
                     break;
                 default:
@@ -5964,6 +6084,13 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.PostBox.AddMail value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.PostBox.AddMail)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.PostBox.AddMail), value.GetType());
+            if (value.Mail != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Mail, writer);
+                Write(value.Mail, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.AddMail Read(global::Message.Module.PostBox.AddMail value, ProtoReader reader)
@@ -5974,6 +6101,13 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Mail = Read((global::Schema.Data.Mail)null, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -6014,6 +6148,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.UID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.UID, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.OpenMail Read(global::Message.Module.PostBox.OpenMail value, ProtoReader reader)
@@ -6036,6 +6175,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                                 reader.ThrowEnumException(typeof(global::Message.Module.PostBox.OpenMail.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.UID = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -7699,11 +7843,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7721,12 +7878,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                                 value.Result = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardMission.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -7742,6 +7912,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7755,6 +7926,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     value = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                     break;
                 default:
@@ -8926,6 +9098,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Attach, writer);
             }
+            if (value.Sender != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                ProtoWriter.WriteString(value.Sender, writer);
+            }
+            if (value.Message != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.Message, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mail Read(global::Schema.Data.Mail value, ProtoReader reader)
@@ -8969,6 +9151,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                         value.Attach = reader.ReadInt32();
                         break;
                     }
+                    case 5:
+                    {
+                        value.Sender = reader.ReadString();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.Message = reader.ReadString();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8984,6 +9176,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Id, writer);
             }
+            if (value.Value != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Value, writer);
+            }
+            if (value.Rewarded)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.Rewarded, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mission Read(global::Schema.Data.Mission value, ProtoReader reader)
@@ -8997,6 +9199,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                     case 1:
                     {
                         value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Value = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Rewarded = reader.ReadBoolean();
                         break;
                     }
                     default:

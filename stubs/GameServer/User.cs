@@ -1,6 +1,7 @@
 // Stand-in for the game's server: the state it keeps for one account.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Message.Module.Authentication;
 using Schema.Data;
 
@@ -40,6 +41,7 @@ namespace GameServer
         // The rivals beaten on the world map (their Idx), and the number of the last fight uploaded.
         public readonly HashSet<int> Beaten = new HashSet<int>();
         public int LastReplay;
+        public readonly List<TrainingSlot> TrainingSlots = new List<TrainingSlot>();
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;
@@ -125,7 +127,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A region of the world map holds the enemy whose table id is the region's number.
+        /// A region of the world map holds the enemies of the client's RegionEnemy rows that name it.
         /// </summary>
         public Region Region(int id)
         {
@@ -133,7 +135,10 @@ namespace GameServer
             if (!Regions.TryGetValue(id, out region))
             {
                 region = new Region { RegionId = id, Pos = id, RefreshTime = DateTime.UtcNow.AddSeconds(Server.Setting("STANDIN_REGION_REFRESH", 3600)).Ticks };
-                region.Infos.Add(new Region.Info { Id = id });
+                region.Infos.AddRange(Tables.Rows("RegionEnemy").Where(row => row.Int("Region") == id).Select(row => new Region.Info { Id = row.Int("Id") }));
+                // the coin ships sail in the first region
+                if (id == 1)
+                    region.Infos.AddRange(Tables.Rows("RegionEnemy").Where(row => row["Figure"] == "Coin").Select(row => new Region.Info { Id = row.Int("Id") }));
                 Regions.Add(id, region);
             }
             return region;
@@ -156,6 +161,7 @@ namespace GameServer
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
             foreach (var deco in Decorations)
                 info.Decorations.Add(new Decoration { Id = deco.Key, Count = deco.Value });
+            info.TrainingSlots.AddRange(TrainingSlots);
             return info;
         }
     }
