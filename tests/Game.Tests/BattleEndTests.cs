@@ -18,12 +18,13 @@ namespace Game.Tests
             Assert.True(done());
         }
 
-        // The harbour, signed in to a server stand-in on a free port.
-        static void WithHarbour(Action job)
+        // The harbour, signed in to a server stand-in on a free port (with a rival account there).
+        static void WithHarbour(Action job, string rival = null)
         {
             int port = FreePort();
             var server = new GameServer.Server(port);
             server.Start();
+            using (rival == null ? null : new Session(port, rival, rival))
             try
             {
                 Boot("BattleEndTests");
@@ -84,6 +85,37 @@ namespace Game.Tests
             return Scene.InGameScene.Instance;
         }
 
+        // Harbour -> world map -> the rival's ship -> the fight against its crew.
+        static Scene.InGameScene StartPvP()
+        {
+            Click("WorldMap");
+            Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 1, 600);
+            var rival = UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Single(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
+            Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(rival.transform.position));
+            Press();
+            Click("Start");
+            Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.IsActivateBattle, 600);
+            Assert.Equal(Enums.Ingame.GameMode.RegionBattlePVP, Scene.InGameScene.Instance.CurMode);
+            return Scene.InGameScene.Instance;
+        }
+
+        // The crew fired in point mode, a pirate at a time, until the battle is over.
+        static void FireTheCrew(Scene.InGameScene battle)
+        {
+            if (ClientOption.Instance.cannonMode == Enums.Ingame.CannonMode.Normal)
+                Click("CannonMode");
+            for (int i = 0; i < 5 && battle.GetState() == Scene.InGameScene.GameState.Battle; i++)
+            {
+                Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle || (Find("DeckCoinSlot" + i) != null && !battle.myShip.CharacterCannon.onFireChar), 3000);
+                if (battle.GetState() != Scene.InGameScene.GameState.Battle)
+                    break;
+                Click("DeckCoinSlot" + i);
+                Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(battle.enemyShip.GetPos() + new Vector2(0, 0.5f)));
+                Press();
+            }
+            Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle, 6000);
+        }
+
         [Fact]
         public void AWonRegionBattleSendsItsClearAndTheClearPanelShowsTheRewardAndTheCrewAndTheMapMarksTheRegion()
         {
@@ -99,19 +131,7 @@ namespace Game.Tests
                 Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
                 int gold = UserDataManager.Instance.GameMoney;
                 var battle = StartRegionBattle();
-                // the crew fired in point mode, a pirate at a time, until the enemy is beaten
-                if (ClientOption.Instance.cannonMode == Enums.Ingame.CannonMode.Normal)
-                    Click("CannonMode");
-                for (int i = 0; i < 5 && battle.GetState() == Scene.InGameScene.GameState.Battle; i++)
-                {
-                    Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle || (Find("DeckCoinSlot" + i) != null && !battle.myShip.CharacterCannon.onFireChar), 3000);
-                    if (battle.GetState() != Scene.InGameScene.GameState.Battle)
-                        break;
-                    Click("DeckCoinSlot" + i);
-                    Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(battle.enemyShip.GetPos() + new Vector2(0, 0.5f)));
-                    Press();
-                }
-                Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle, 6000);
+                FireTheCrew(battle);
                 Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
 
                 // the reward of the RegionEnemy row: 100 gold, and 40 experience to each pirate of the
@@ -162,6 +182,47 @@ namespace Game.Tests
                 Assert.True(most > 8, "never aimed: " + most + " at " + at);
                 Assert.False(cannon.IsLoaded);
             });
+        }
+
+        [Fact]
+        public void APvPFightThatEndsByItselfIsKeptByTheServerAndItsReportPlaysIt()
+        {
+            WithHarbour(() =>
+            {
+                FireTheCrew(StartPvP());
+                Panel<UI.UILose>();
+
+                // the rival's PvP report carries the fight (the server's first kept replay): from
+                // the harbour's mailbox, its replay plays the fight the server sends
+                UserDataManager.Instance.AddMail(new Schema.Data.Mail { UID = 2, Type = Schema.Enums.Mail.Type.PvP, Attach = 1 });
+                Click("Close");
+                Until(() => UIManager.Instance.TryGetPanel(out UI.RegionPanel _), 600);
+                Click("Cloud");
+                Click("Port");
+                Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
+                Click("Mail");
+                Click("PvPTab");
+                Click("listParent/slotPrefap(Clone)/replayButton");
+                Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete && Scene.InGameScene.Instance.CurMode == Enums.Ingame.GameMode.RegionReplayPVP, 600);
+                Panel<UI.UIReplayPanel>();
+                Until(() => Scene.InGameScene.Instance.GetState() == Scene.InGameScene.GameState.End, 6000);
+                Panel<UI.UILose>();
+            }, rival: "Blackbeard");
+        }
+
+        [Fact]
+        public void LeavingAPvPFightEndsTheBattle()
+        {
+            WithHarbour(() =>
+            {
+                var battle = StartPvP();
+                Click("backButton");
+                PopupOnTop().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
+                Frames(300);
+                Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
+                Panel<UI.UILose>();
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.ClearPanel _));
+            }, rival: "Blackbeard");
         }
     }
 }
