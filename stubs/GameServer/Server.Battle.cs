@@ -41,7 +41,6 @@ namespace GameServer
                     // The fight is kept, and reported to the rival by a PvP mail that carries it.
                     m.Replay.Id = replays.Count + 1;
                     replays.Add(m.Replay.Id, m.Replay);
-                    user.LastReplay = m.Replay.Id;
                     User rival = ByIdx(m.Idx);
                     if (rival != null)
                         rival.Mails.Add(new Mail { UID = rival.Mails.Select(mail => mail.UID).DefaultIfEmpty().Max() + 1, Type = Schema.Enums.Mail.Type.PvP, Attach = m.Replay.Id });
@@ -49,10 +48,6 @@ namespace GameServer
                 case Message.Module.Synchronize.LoadReplay m:
                     Replay kept;
                     m.Replay = replays.TryGetValue(m.No, out kept) ? kept : null;
-                    break;
-                case Message.Module.Port.LoadWorldPvPReplay m:
-                    // The player's last world PvP fight, sent as a replay's load.
-                    replies[0] = new Message.Module.Synchronize.LoadReplay { No = user.LastReplay, Replay = replays.TryGetValue(user.LastReplay, out kept) ? kept : null };
                     break;
                 default:
                     return false;

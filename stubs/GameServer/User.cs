@@ -30,9 +30,8 @@ namespace GameServer
         public readonly Dictionary<int, int> Traps = new Dictionary<int, int>();
         public readonly Dictionary<int, Region> Regions = new Dictionary<int, Region>();
         public readonly List<int> Missions = new List<int> { 1, 2 };
-        // The rivals beaten on the world map (their Idx), and the number of the last fight uploaded.
+        // The rivals beaten on the world map (their Idx).
         public readonly HashSet<int> Beaten = new HashSet<int>();
-        public int LastReplay;
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;

@@ -27,6 +27,10 @@ namespace Game.Tests
             using (rival == null ? null : new Session(port, rival, rival))
             try
             {
+                // a new device: no settings or records kept from an earlier run
+                string persistent = Path.Combine(Path.GetTempPath(), "BattleEndTests");
+                if (Directory.Exists(persistent))
+                    Directory.Delete(persistent, true);
                 Boot("BattleEndTests");
                 Time.fixedDeltaTime = 0.04f;
                 NetworkManager.Instance.Reset();
@@ -102,8 +106,7 @@ namespace Game.Tests
         // The crew fired in point mode, a pirate at a time, until the battle is over.
         static void FireTheCrew(Scene.InGameScene battle)
         {
-            if (ClientOption.Instance.cannonMode == Enums.Ingame.CannonMode.Normal)
-                Click("CannonMode");
+            Click("CannonMode");
             for (int i = 0; i < 5 && battle.GetState() == Scene.InGameScene.GameState.Battle; i++)
             {
                 Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle || (Find("DeckCoinSlot" + i) != null && !battle.myShip.CharacterCannon.onFireChar), 3000);
@@ -148,6 +151,7 @@ namespace Game.Tests
                 Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0, 600);
                 Assert.True(UnityEngine.Object.FindObjectsOfType<WorldmapShip>()[0].GetIsClear());
                 Assert.NotNull(Find("WorldMapShip(Clone)/IconX"));
+                Assert.NotNull(Find("WorldMapShip(Clone)/starCnt0"));
             });
         }
 
@@ -158,9 +162,6 @@ namespace Game.Tests
             {
                 var battle = StartRegionBattle();
                 var cannon = battle.myShip.CharacterCannon;
-                // the drag cannon (the point mode, kept from an earlier run, is switched back)
-                if (ClientOption.Instance.cannonMode == Enums.Ingame.CannonMode.Point)
-                    Click("CannonMode");
                 Click("DeckCoinSlot0");
                 Frames(90);
                 // the battle starts on the firing line: the cannon is on screen

@@ -25,6 +25,12 @@ namespace Galrolio
         protected override void OnRegionClear(Notifier notifier, RegionClear msg)
         {
             UserDataManager.Instance.SetCurrency(msg.Currency);
+            // A region's record is its best clear, one more than the stars won (the world map shows the stars).
+            Override.Achievements.ClearRegion record = Override.Achievements.ClearRegion.Instance;
+            if (record != null && record.GetRecord(msg.Id) < msg.Stars + 1)
+            {
+                record.SetRecord(msg.Id, msg.Stars + 1);
+            }
             UI.ClearPanel panel;
             if (UIManager.Instance.TryGetPanel(out panel))
             {

@@ -30,7 +30,7 @@ namespace Galrolio
             UserDataManager.Instance.SetCurrency(msg.Value);
         }
 
-        // A fight the server keeps (asked for by LoadReplay or LoadWorldPvPReplay): it plays.
+        // A fight the server keeps (asked for by a PvP report's replay): it plays.
         protected override void OnLoadReplay(Notifier notifier, LoadReplay msg)
         {
             if (msg.Replay != null)
