@@ -23,17 +23,22 @@ namespace Message.Module.Shop
     public class BuyDecoration : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.BuyDecoration.ErrorCode Result { get; set; }
+        public int Id { get; set; }
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class BuyMastTheme : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.BuyMastTheme.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughGold = 1,
         }
     }
     public class BuyShip : global::ProtoBuf.Extensible
@@ -43,14 +48,18 @@ namespace Message.Module.Shop
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class BuyShopItem : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.BuyShopItem.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public enum ErrorCode
         {
             Done = 0,
+            ErrorNotEnoughCurrency = 1,
         }
     }
     public class ChangeName : global::ProtoBuf.Extensible
@@ -60,14 +69,18 @@ namespace Message.Module.Shop
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class DailyRewardTimeLeap : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode Result { get; set; }
+        public System.Collections.Generic.List<global::Schema.Data.Character> Rewards { get; set; } = new System.Collections.Generic.List<global::Schema.Data.Character>();
         public enum ErrorCode
         {
             Done = 0,
+            NotEnoughCash = 1,
+            AlreadyReceived = 2,
         }
     }
     public class PurchaseItem : global::ProtoBuf.Extensible

@@ -2276,11 +2276,22 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -2298,12 +2309,23 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                            case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                                 value.Result = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionStart.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Region = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -2319,6 +2341,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -2332,6 +2355,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     value = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                     break;
                 default:
@@ -3481,10 +3505,26 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Port.AddTrainingSlot value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.AddTrainingSlot)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.AddTrainingSlot), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3503,10 +3543,26 @@ ProtoWriter.AppendExtensionData(value, writer);
                 {
                     case 1:
                     {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 3:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                            case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.AddTrainingSlot.ErrorCode)raw;
                                 break;
                             default:
@@ -3528,6 +3584,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3541,6 +3599,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.AddTrainingSlot.ErrorCode)raw;
                     break;
                 default:
@@ -3781,6 +3841,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3813,6 +3874,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                                 break;
                             default:
@@ -3834,6 +3896,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3847,6 +3910,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipAccessory.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipAccessory.ErrorCode)raw;
                     break;
                 default:
@@ -3872,6 +3936,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3904,6 +3969,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                                 break;
                             default:
@@ -3925,6 +3991,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3938,6 +4005,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipArmor.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipArmor.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipArmor.ErrorCode)raw;
                     break;
                 default:
@@ -3963,6 +4031,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3995,6 +4065,8 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                            case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                                 break;
                             default:
@@ -4016,6 +4088,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4029,6 +4103,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotFound:
+                case (int)global::Message.Module.Port.EquipEvolution.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EquipEvolution.ErrorCode)raw;
                     break;
                 default:
@@ -4125,6 +4201,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4157,6 +4234,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                                 break;
                             default:
@@ -4178,6 +4256,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4191,6 +4270,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EquipWeapon.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.EquipWeapon.ErrorCode)raw;
                     break;
                 default:
@@ -4322,6 +4402,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4399,6 +4481,8 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                            case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                                 break;
                             default:
@@ -4420,6 +4504,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4433,6 +4519,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotFound:
+                case (int)global::Message.Module.Port.EvolutionEx.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.EvolutionEx.ErrorCode)raw;
                     break;
                 default:
@@ -4686,6 +4774,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -4713,6 +4802,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                                 break;
                             default:
@@ -4734,6 +4824,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -4747,6 +4838,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.RollbackAwake.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.RollbackAwake.ErrorCode)raw;
                     break;
                 default:
@@ -4767,6 +4859,13 @@ ProtoWriter.AppendExtensionData(value, writer);
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Preset != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Preset, writer);
+                Write(value.Preset, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -4790,6 +4889,13 @@ ProtoWriter.AppendExtensionData(value, writer);
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SaveShip.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Preset = Read(value.Preset, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -4910,6 +5016,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.Slot != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Slot, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Port.SelectPreset Read(global::Message.Module.Port.SelectPreset value, ProtoReader reader)
@@ -4932,6 +5043,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                                 reader.ThrowEnumException(typeof(global::Message.Module.Port.SelectPreset.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Slot = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -5011,10 +5127,28 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Port.TrainingPirate value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.TrainingPirate)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.TrainingPirate), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.SlotUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.SlotUID, writer);
+            }
+            if (value.CharacterUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.CharacterUID, writer);
+            }
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5033,10 +5167,28 @@ ProtoWriter.AppendExtensionData(value, writer);
                 {
                     case 1:
                     {
+                        value.SlotUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.CharacterUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.TrainingPirate.ErrorCode)raw;
                                 break;
                             default:
@@ -5058,6 +5210,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5071,6 +5224,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.TrainingPirate.ErrorCode)raw;
                     break;
                 default:
@@ -5263,6 +5417,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5300,6 +5455,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                                 break;
                             default:
@@ -5321,6 +5477,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5334,6 +5491,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeCannon.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeCannon.ErrorCode)raw;
                     break;
                 default:
@@ -5345,10 +5503,31 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Port.UpgradeTrainingSlot value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.UpgradeTrainingSlot)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.UpgradeTrainingSlot), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.SlotUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.SlotUID, writer);
+            }
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5367,10 +5546,31 @@ ProtoWriter.AppendExtensionData(value, writer);
                 {
                     case 1:
                     {
+                        value.SlotUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                            case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode)raw;
                                 break;
                             default:
@@ -5392,6 +5592,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5405,6 +5607,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode)raw;
                     break;
                 default:
@@ -5425,6 +5629,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5452,6 +5657,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                                 break;
                             default:
@@ -5473,6 +5679,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5486,6 +5693,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeTrap.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Port.UpgradeTrap.ErrorCode)raw;
                     break;
                 default:
@@ -5653,6 +5861,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5685,6 +5894,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                                 value.Result = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                                 break;
                             default:
@@ -5706,6 +5916,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5719,6 +5930,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UseExpItem.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UseExpItem.ErrorCode.NotFound:
                     value = (global::Message.Module.Port.UseExpItem.ErrorCode)raw;
                     break;
                 default:
@@ -5872,6 +6084,13 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.PostBox.AddMail value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.PostBox.AddMail)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.PostBox.AddMail), value.GetType());
+            if (value.Mail != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Mail, writer);
+                Write(value.Mail, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.AddMail Read(global::Message.Module.PostBox.AddMail value, ProtoReader reader)
@@ -5882,6 +6101,13 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Mail = Read((global::Schema.Data.Mail)null, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -5922,6 +6148,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.UID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.UID, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.OpenMail Read(global::Message.Module.PostBox.OpenMail value, ProtoReader reader)
@@ -5944,6 +6175,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                                 reader.ThrowEnumException(typeof(global::Message.Module.PostBox.OpenMail.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.UID = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -6159,11 +6395,17 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6181,6 +6423,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                                 break;
                             default:
@@ -6189,6 +6432,9 @@ ProtoWriter.AppendExtensionData(value, writer);
                         }
                         break;
                     }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -6202,6 +6448,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6215,6 +6462,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                     break;
                 default:
@@ -6230,11 +6478,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6252,12 +6513,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                                 value.Result = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyMastTheme.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6273,6 +6547,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6286,6 +6561,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyMastTheme.ErrorCode.NotEnoughGold:
                     value = (global::Message.Module.Shop.BuyMastTheme.ErrorCode)raw;
                     break;
                 default:
@@ -6306,6 +6582,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6333,6 +6610,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                                 break;
                             default:
@@ -6354,6 +6632,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6367,6 +6646,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShip.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShip.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShip.ErrorCode)raw;
                     break;
                 default:
@@ -6382,11 +6662,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6404,12 +6697,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyShopItem.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6425,6 +6731,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6438,6 +6745,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                     break;
                 default:
@@ -6458,6 +6766,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -6485,6 +6794,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                                 break;
                             default:
@@ -6506,6 +6816,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6519,6 +6830,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.ChangeName.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.ChangeName.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.ChangeName.ErrorCode)raw;
                     break;
                 default:
@@ -6534,11 +6846,23 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Rewards != null)
+            {
+                foreach (var item in value.Rewards)
+                {
+                    ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    ProtoWriter.EndSubItem(token, writer);
+                }
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6556,12 +6880,21 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                            case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                                 value.Result = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Rewards.Add(Read((global::Schema.Data.Character)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6577,6 +6910,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6590,6 +6925,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.NotEnoughCash:
+                case (int)global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode.AlreadyReceived:
                     value = (global::Message.Module.Shop.DailyRewardTimeLeap.ErrorCode)raw;
                     break;
                 default:
@@ -6618,6 +6955,9 @@ ProtoWriter.AppendExtensionData(value, writer);
                     break;
                 case global::Schema.Enums.Market.Type.OneAmazon:
                     ProtoWriter.WriteInt32(4, writer);
+                    break;
+                case global::Schema.Enums.Market.Type.Huawei:
+                    ProtoWriter.WriteInt32(5, writer);
                     break;
                 case global::Schema.Enums.Market.Type.Test:
                     ProtoWriter.WriteInt32(999, writer);
@@ -7251,11 +7591,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.NextTime != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.NextTime, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7292,12 +7645,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                                 value.Result = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardAds.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.NextTime = reader.ReadInt64();
                         break;
                     }
                     default:
@@ -7313,6 +7679,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7326,6 +7693,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     value = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                     break;
                 default:
@@ -7346,6 +7714,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -7373,6 +7743,8 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                            case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                                 value.Result = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                                 break;
                             default:
@@ -7394,6 +7766,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7407,6 +7781,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.InvalidCode:
+                case (int)global::Message.Module.Synchronize.RewardCoupon.ErrorCode.AlreadyUsed:
                     value = (global::Message.Module.Synchronize.RewardCoupon.ErrorCode)raw;
                     break;
                 default:
@@ -7418,6 +7794,16 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Synchronize.RewardDaily value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Synchronize.RewardDaily)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Synchronize.RewardDaily), value.GetType());
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyId, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.DailyDay, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsDailyRewardOn, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.CashDay, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value.IsCashRewardOn, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Synchronize.RewardDaily Read(global::Message.Module.Synchronize.RewardDaily value, ProtoReader reader)
@@ -7428,6 +7814,21 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                        value.DailyId = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.DailyDay = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.IsDailyRewardOn = reader.ReadBoolean();
+                        break;
+                    case 4:
+                        value.CashDay = reader.ReadInt32();
+                        break;
+                    case 5:
+                        value.IsCashRewardOn = reader.ReadBoolean();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -7442,11 +7843,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7464,12 +7878,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                                 value.Result = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardMission.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -7485,6 +7912,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7498,6 +7926,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     value = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                     break;
                 default:
@@ -8336,6 +8765,16 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Schema.Data.Decoration value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.Decoration)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.Decoration), value.GetType());
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Count != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Count, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Decoration Read(global::Schema.Data.Decoration value, ProtoReader reader)
@@ -8346,6 +8785,12 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.Count = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8653,6 +9098,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Attach, writer);
             }
+            if (value.Sender != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                ProtoWriter.WriteString(value.Sender, writer);
+            }
+            if (value.Message != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.Message, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mail Read(global::Schema.Data.Mail value, ProtoReader reader)
@@ -8696,6 +9151,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                         value.Attach = reader.ReadInt32();
                         break;
                     }
+                    case 5:
+                    {
+                        value.Sender = reader.ReadString();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.Message = reader.ReadString();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8711,6 +9176,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Id, writer);
             }
+            if (value.Value != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Value, writer);
+            }
+            if (value.Rewarded)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.Rewarded, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mission Read(global::Schema.Data.Mission value, ProtoReader reader)
@@ -8724,6 +9199,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                     case 1:
                     {
                         value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Value = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Rewarded = reader.ReadBoolean();
                         break;
                     }
                     default:

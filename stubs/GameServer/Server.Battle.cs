@@ -21,17 +21,23 @@ namespace GameServer
             {
                 case RegionClear m:
                     // The enemy's row names the reward: its gold to the player, its experience to
-                    // each pirate of the selected slot's crew (as the login gives it).
+                    // each pirate of the crew it sails with.
                     Dictionary<string, string> enemy = Tables.Row("RegionEnemy", "Id", m.Id);
                     m.Gold = enemy.Int("Gold");
                     user.Currency.Gold += m.Gold;
-                    foreach (Character pirate in user.Crew(2).AllCharacters)
+                    foreach (Character pirate in user.Deployed().AllCharacters)
                     {
                         pirate.Exp += enemy.Int("Exp");
                         m.SyncExps.Add(new SyncExp { CharacterUID = pirate.UID, CharacterExp = pirate.Exp });
                     }
                     user.Region(m.Region).Infos.ForEach(info => info.Clear |= info.Id == m.Id);
                     m.Currency = user.Currency;
+                    break;
+                case CoinModeClear m:
+                    // Coin mode pays its score in the coin ship's gold a point.
+                    m.Currency = user.Currency;
+                    user.Currency.Gold += m.Score * Tables.Row("RegionEnemy", "Id", m.Id).Int("Gold");
+                    replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
                     break;
                 case WorldPvPClearEx m:
                     if (m.Win)

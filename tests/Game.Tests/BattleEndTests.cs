@@ -38,8 +38,10 @@ namespace Game.Tests
                 NetworkManager.port = port;
                 UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
                 Runtime.LoadScene("TitleScene");
-                Frames(540);
-                Click("Download");
+                // the download consent shows once the patch scene asks (once per persistent folder)
+                Until(() => Find("Download") != null || Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 900);
+                if (Find("Download") != null)
+                    Click("Download");
                 Until(() => Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
                 if (Find("AgreeToggle") != null)
                 {
@@ -93,9 +95,9 @@ namespace Game.Tests
         static Scene.InGameScene StartPvP()
         {
             Click("WorldMap");
-            Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 1, 600);
-            var rival = UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Single(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
-            Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(rival.transform.position));
+            Func<WorldmapShip> rival = () => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().SingleOrDefault(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
+            Until(() => rival() != null, 600);
+            Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(rival().transform.position));
             Press();
             Click("Start");
             Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.IsActivateBattle, 600);
@@ -138,13 +140,13 @@ namespace Game.Tests
                 Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
 
                 // the reward of the RegionEnemy row: 100 gold, and 40 experience to each pirate of the
-                // crew the server knows (the login's two); the clear panel shows the whole crew
+                // crew, which the clear panel shows
                 var clear = Panel<UI.ClearPanel>();
                 Until(() => clear.GetComponentsInChildren<UI.Clear.ClearPanelCharacterSlot>().Length > 0, 300);
                 Assert.Equal("100", Find("goldText").GetComponent<UnityEngine.UI.Text>().text);
                 Assert.Equal(gold + 100, (int)UserDataManager.Instance.GameMoney);
                 Assert.Equal(5, clear.GetComponentsInChildren<UI.Clear.ClearPanelCharacterSlot>().Length);
-                Assert.Equal(new[] { 40, 40, 0, 0, 0 }, UserDataManager.Instance.ShipDeployData.AllCharacters.Select(pirate => UserDataManager.Instance.GetCharacterData(pirate.UID).SchemaData.Exp));
+                Assert.Equal(new[] { 40, 40, 40, 40, 40 }, UserDataManager.Instance.ShipDeployData.AllCharacters.Select(pirate => UserDataManager.Instance.GetCharacterData(pirate.UID).SchemaData.Exp));
 
                 // back on the world map the beaten ship is crossed out and opens no battle
                 Click("Ok");
@@ -190,14 +192,16 @@ namespace Game.Tests
         {
             WithHarbour(() =>
             {
+                // the rival sails with two pirates: beaten, and crossed out on the world map
                 FireTheCrew(StartPvP());
-                Panel<UI.UILose>();
+                Panel<UI.ClearPanel>();
+                Click("Ok");
+                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Any(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null), 600);
+                Assert.True(UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Single(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null).GetIsClear());
 
                 // the rival's PvP report carries the fight (the server's first kept replay): from
                 // the harbour's mailbox, its replay plays the fight the server sends
                 UserDataManager.Instance.AddMail(new Schema.Data.Mail { UID = 2, Type = Schema.Enums.Mail.Type.PvP, Attach = 1 });
-                Click("Close");
-                Until(() => UIManager.Instance.TryGetPanel(out UI.RegionPanel _), 600);
                 Click("Cloud");
                 Click("Port");
                 Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
@@ -207,7 +211,7 @@ namespace Game.Tests
                 Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete && Scene.InGameScene.Instance.CurMode == Enums.Ingame.GameMode.RegionReplayPVP, 600);
                 Panel<UI.UIReplayPanel>();
                 Until(() => Scene.InGameScene.Instance.GetState() == Scene.InGameScene.GameState.End, 6000);
-                Panel<UI.UILose>();
+                Panel<UI.ClearPanel>();
             }, rival: "Blackbeard");
         }
 

@@ -82,8 +82,9 @@ namespace Game.Tests
         {
             harbour.OnClickPirates();
             var crew = Panel<PiratesManagePanel>();
-            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7 }, crew.rightCharacterListTap.AcquireSlots.Select(slot => slot.Data.schemadata.UID));
-            Assert.Contains("7/50", Texts(crew));
+            // the account's seven pirates and the first day's reward
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 10 }, crew.rightCharacterListTap.AcquireSlots.Select(slot => slot.Data.schemadata.UID));
+            Assert.Contains("8/50", Texts(crew));
 
             crew.rightCharacterListTap.GetSlot(3).OnClick();
             Assert.IsType<PirateInfoState>(crew.CurState);
@@ -160,6 +161,9 @@ namespace Game.Tests
         [Fact]
         public void TheAwakeningListHoldsGradeThreeAndAnAwakeningRollsBackToTheOneBefore()
         {
+            // two awakenings' gold
+            Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 2000 }, true);
+            Until(() => user.GameMoney == 2000);
             var crew = Crew(1);
             crew.OnClickAwake();
             var shown = crew.rightCharacterListTap.AcquireSlots.Where(slot => slot.gameObject.activeSelf).ToArray();
@@ -309,6 +313,9 @@ namespace Game.Tests
             SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
             Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out MaptoolMainPanel _));
 
+            // four cannon levels (1000 gold) and a trap level (100)
+            Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 1100 }, true);
+            Until(() => user.GameMoney == 1100);
             Panel<MaptoolMainPanel>().OnClickCannon();
             var cannon = Panel<CannonUpgradePanel>();
             Runtime.Frame();

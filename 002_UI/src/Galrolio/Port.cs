@@ -9,41 +9,61 @@ namespace Galrolio
     {
         protected override void OnCombine(Notifier notifier, Combine msg)
         {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            if (msg.Result == Combine.ErrorCode.ErrorNotEnoughCurrency)
+            {
+                Refused<PirateCombinePanel>(panel => panel.OnClickClose());
+            }
             if (msg.Result != Combine.ErrorCode.Ok)
             {
                 return;
             }
 
-            var user = UserDataManager.Instance;
-            user.SetCurrency(msg.Currency);
             foreach (int uid in msg.Materials)
             {
                 user.RemoveCard(uid, false);
             }
             var card = user.AddCard(msg.Character) as Data.Card;
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel.PiratesCombieSucceed(card);
         }
 
         //첫 재료가 결과, 나머지는 소모된다.
         protected override void OnCombineEx(Notifier notifier, CombineEx msg)
         {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            if (msg.Result == CombineEx.ErrorCode.ErrorNotEnoughCurrency)
+            {
+                Refused<PirateCombinePanel_New>(panel => panel.OnClickClose());
+            }
             if (msg.Character == null)
             {
                 return;
             }
 
-            var user = UserDataManager.Instance;
-            user.SetCurrency(msg.Currency);
             foreach (int uid in msg.Materials)
             {
                 user.RemoveCard(uid, false);
             }
             user.AddCard(msg.Character);
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel_New.OnReciveMsg(msg.Character.UID);
         }
 
         protected override void OnEvolutionEx(Notifier notifier, EvolutionEx msg)
         {
+            if (msg.Result == EvolutionEx.ErrorCode.NotEnoughCurrency)
+            {
+                UIManager.Instance.Hide<PirateEvolutionPanel>();
+                Refused<PirateEvolutionPanel_New>(panel => panel.OnClickClose());
+            }
+            if (msg.Result != EvolutionEx.ErrorCode.Ok)
+            {
+                return;
+            }
+
             var user = UserDataManager.Instance;
             foreach (int uid in msg.Materials)
             {
@@ -56,6 +76,7 @@ namespace Galrolio
                 pirate.Refresh();
             }
             user.OnRefreshCharacterData();
+            Override.Achievements.Evolution.Instance.AddRecord(0);
 
             PirateEvolutionPanel_New.OnReciveMsg();
             PirateEvolutionPanel.PiratesEvoutionSucceed();
@@ -68,6 +89,14 @@ namespace Galrolio
         {
             var user = UserDataManager.Instance;
             user.SetCurrency(msg.Currency);
+            if (msg.Result == Awake.ErrorCode.CanTNotEnough)
+            {
+                Refused<PirateAwakePanel_New>(panel => UIManager.Instance.Hide<PirateAwakePanel_New>());
+            }
+            if (msg.Result != Awake.ErrorCode.Ok)
+            {
+                return;
+            }
             var pirate = user.GetCharacterData(msg.UID);
             if (pirate != null)
             {
@@ -80,6 +109,10 @@ namespace Galrolio
 
         protected override void OnRollbackAwake(Notifier notifier, RollbackAwake msg)
         {
+            if (msg.Result != RollbackAwake.ErrorCode.Ok)
+            {
+                return;
+            }
             var pirate = UserDataManager.Instance.GetCharacterData(msg.UID);
             if (pirate != null)
             {
@@ -131,6 +164,8 @@ namespace Galrolio
                 card.Armor.SetRank(card.Armor.GetRank() + 1);
                 pirate.SchemaData.ArmorRank = card.Armor.GetRank();
             }
+            // the pirate's stats count the item's new rank
+            card.Refresh();
         }
 
         protected override void OnEquipWeapon(Notifier notifier, EquipWeapon msg)
@@ -161,6 +196,7 @@ namespace Galrolio
         {
             if (UserDataManager.Instance.EquipItem(characterUid, itemUid) != null)
             {
+                Override.Achievements.EquipItem.Instance.AddRecord(0);
                 PirateItemEquipPanel_New.OnReciveMsg();
             }
         }
@@ -172,7 +208,7 @@ namespace Galrolio
             var user = UserDataManager.Instance;
             var pirate = user.GetCharacterData(msg.CharacterUID);
             SchemaDataMatch<Schema.Data.Character, Data.Item> item;
-            if (pirate == null || !user.ItemDatas.TryGetValue(msg.ItemUID, out item))
+            if (msg.Result != UseExpItem.ErrorCode.Ok || pirate == null || !user.ItemDatas.TryGetValue(msg.ItemUID, out item))
             {
                 return;
             }
@@ -185,6 +221,25 @@ namespace Galrolio
             {
                 crew.ChangeState(typeof(UI.PiratesManage.PirateInfoState), pirate.Data);
             }
+        }
+
+        /// <summary>
+        /// A price the server refused (the amounts it holds came with the reply): the panel that
+        /// asked is set back, under the popup for too little that the panels show before asking.
+        /// </summary>
+        public static void Refused<T>(System.Action<T> setBack) where T : UnityEngine.MonoBehaviour
+        {
+            T panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                setBack(panel);
+            }
+            Refused();
+        }
+
+        public static void Refused()
+        {
+            UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
         }
 
         protected override void OnToggleFavorite(Notifier notifier, ToggleFavorite msg)
@@ -210,18 +265,36 @@ namespace Galrolio
             }
         }
 
+        // The bought levels become the ship's, and the open upgrade panel drops them from its
+        // pending ones.
         protected override void OnUpgradeCannon(Notifier notifier, UpgradeCannon msg)
         {
+            if (msg.Result == UpgradeCannon.ErrorCode.NotEnoughCurrency)
+            {
+                Refused<CannonUpgradePanel>(panel => panel.OnReset());
+                return;
+            }
             var ship = UserDataManager.Instance.CurrentShipMatchDatas;
             ship.SchemaData.AccuracyLevel = msg.Accuracy;
             ship.SchemaData.ImpactLevel = msg.Impact;
             ship.SchemaData.PowerLevel = msg.Power;
             ship.Refresh();
             UserDataManager.Instance.OnRefreshShipStatData();
+
+            CannonUpgradePanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.OnReset();
+            }
         }
 
         protected override void OnUpgradeTrap(Notifier notifier, UpgradeTrap msg)
         {
+            if (msg.Result == UpgradeTrap.ErrorCode.NotEnoughCurrency)
+            {
+                Refused<ObjUpgradePanel>(panel => panel.RefreshUI());
+                return;
+            }
             var user = UserDataManager.Instance;
             user.SetTrapLv(msg.Id, user.GetTrapLv(msg.Id) + 1);
 
@@ -230,6 +303,86 @@ namespace Galrolio
                 panel.OnUpgrade();
                 panel.RefreshUI();
             }
+            UIManager.Instance.RefreshUI<MapToolMapObjectPanel>();
+        }
+    
+        protected override void OnAddTrainingSlot(Notifier notifier, AddTrainingSlot msg)
+        {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            if (msg.Result == AddTrainingSlot.ErrorCode.NotEnoughCurrency)
+            {
+                TrainingRefused(TableDataManager.GetMetadata<Metadata.TrainingSlotOpen>(user.TraningSlotDatas.Count + 1).Currency);
+                return;
+            }
+            if (msg.Result == AddTrainingSlot.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        protected override void OnUpgradeTrainingSlot(Notifier notifier, UpgradeTrainingSlot msg)
+        {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> slot;
+            if (msg.Result == UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency && user.TraningSlotDatas.TryGetValue(msg.SlotUID, out slot))
+            {
+                TrainingRefused(TableDataManager.GetMetadata<Metadata.Training>(slot.SchemaData.Metadata + 1).Currency);
+                return;
+            }
+            if (msg.Result == UpgradeTrainingSlot.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        protected override void OnTrainingPirate(Notifier notifier, TrainingPirate msg)
+        {
+            if (msg.Result == TrainingPirate.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        // The reply's pirate holds the experience the training gave; its slot is empty again. No
+        // pirate: the training has time left.
+        protected override void OnCompleteTrainingPirate(Notifier notifier, CompleteTrainingPirate msg)
+        {
+            var user = UserDataManager.Instance;
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> slot;
+            if (msg.Character == null || !user.TraningSlotDatas.TryGetValue(msg.SlotUID, out slot))
+            {
+                return;
+            }
+
+            var pirate = user.GetCharacterData(msg.Character.UID);
+            if (pirate != null)
+            {
+                pirate.SchemaData.Exp = msg.Character.Exp;
+                pirate.Refresh();
+            }
+            SetTrainingSlot(new Schema.Data.TrainingSlot { SlotUID = msg.SlotUID, Metadata = slot.SchemaData.Metadata });
+        }
+
+        // A slot price the player cannot pay: the panel shows the amounts held, the popup the
+        // currency that is short (gold, or gems for cash).
+        static void TrainingRefused(Enums.Common.Currency currency)
+        {
+            UIManager.Instance.RefreshUI<PirateTrainingPanel>();
+            UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, currency == Enums.Common.Currency.Cash ? 120 : 4);
+        }
+
+        // A slot from the server takes the place of the client's; the pirate it held leaves it.
+        static void SetTrainingSlot(Schema.Data.TrainingSlot slot)
+        {
+            var user = UserDataManager.Instance;
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> old;
+            if (user.TraningSlotDatas.TryGetValue(slot.SlotUID, out old))
+            {
+                user.TraningSlotDatasByCharacterId.Remove(old.SchemaData.CharacterUID);
+            }
+            user.AddTraningSlot(slot);
         }
     }
 }

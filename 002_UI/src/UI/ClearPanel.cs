@@ -4,7 +4,8 @@ namespace UI
 {
     /// <summary>
     /// The victory screen. Its crew slots play levelUpEffectPrefap on a level up; ok goes back to
-    /// where the mode was entered from, as the defeat screen does (a raid through the server).
+    /// where the mode was entered from, as the defeat screen does (a raid through the server, the
+    /// free sail to the raid scene).
     /// </summary>
     [UIManager.UIAtt("ClearPanel")]
     public class ClearPanel : UI
@@ -12,6 +13,7 @@ namespace UI
         public Transform levelUpEffectPrefap;
         [SerializeField] Clear.ClearPanelCharacterSlot slotPrefab;
         [SerializeField] UnityEngine.UI.Text goldText;
+        [SerializeField] private ColoClearPanelRankList rankList;
 
         /// <summary>
         /// The server's reward for a won region battle: the gold, and a slot for each pirate of
@@ -38,6 +40,36 @@ namespace UI
             }
         }
 
+        /// <summary>
+        /// A colosseum win is reported; the reply shows the grade (OnColosseumClear).
+        /// </summary>
+        void Start()
+        {
+            if (Scene.InGameScene.Instance.CurMode == Enums.Ingame.GameMode.Colosseum)
+            {
+                Galrolio.Network.Write(new Message.Module.Colosseum.Clear { Win = true }, true);
+            }
+        }
+
+        /// <summary>
+        /// The grade strip at the grade of the score before, sliding on when the win promotes.
+        /// </summary>
+        public void OnColosseumClear(int before, int after)
+        {
+            Metadata.Colosseum from = Metadata.Colosseum.GetGradeByScore(before);
+            Metadata.Colosseum to = Metadata.Colosseum.GetGradeByScore(after);
+            if (from == null || to == null)
+            {
+                return;
+            }
+            rankList.gameObject.SetActive(true);
+            rankList.Init(from.Id);
+            if (to.Id > from.Id)
+            {
+                rankList.RankUp();
+            }
+        }
+
         public void OnClickOk()
         {
             Enums.Ingame.GameMode mode = Scene.InGameScene.Instance.CurMode;
@@ -49,6 +81,10 @@ namespace UI
             {
                 // The server's reply sails on with the plunder (Galrolio.Plunder.OnPlunderClear).
                 Galrolio.Network.Write(new Message.Module.Plunder.PlunderClear(), true);
+            }
+            else if (mode == Enums.Ingame.GameMode.PlunderFree)
+            {
+                SceneManager.Instance.LoadScene<Scene.PlunderScene>(new Scene.PlunderScene.Option());
             }
             else
             {

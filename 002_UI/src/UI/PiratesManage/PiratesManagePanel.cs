@@ -114,6 +114,35 @@ namespace UI.PiratesManage
             CurState = next;
         }
 
+        /// <summary>
+        /// The class toggles (PirateClassCullingToggles, each named after its filter): the one
+        /// turned on filters the list by the pirates' class and turns the others off, as a toggle
+        /// group does.
+        /// </summary>
+        public void OnToggleAll(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.All); }
+        public void OnToggleRed(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Red); }
+        public void OnToggleGreen(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Green); }
+        public void OnToggleBlue(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Blue); }
+        public void OnToggleGray(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Gray); }
+
+        private void SetClassFilter(bool isOn, Enums.CardMeta.ClassFilter filter)
+        {
+            if (!isOn)
+            {
+                return;
+            }
+
+            leftCharacterListOptionTap.ClassFilter = filter;
+            leftCharacterListOptionTap.Init();
+            foreach (Toggle toggle in PirateClassCullingToggles.GetComponentsInChildren<Toggle>())
+            {
+                if (toggle.name != filter.ToString())
+                {
+                    toggle.isOn = false;
+                }
+            }
+        }
+
         public void ChangeLeftPanel(MonoBehaviour tap)
         {
             leftCharacterListOptionTap.gameObject.SetActive(tap == leftCharacterListOptionTap);

@@ -1,0 +1,173 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace Game.Tests
+{
+    // The battle's spells, active skills and modes, run by the engine stand-in on the shipped
+    // tables and maps.
+    [Collection("StandIn")]
+    public class BattleModesTests
+    {
+        // A battle against the world map's first enemy, as PortScene starts one, in that mode.
+        static Scene.InGameScene Battle(Enums.Ingame.GameMode mode, Action<Scene.InGameScene.Option> option = null)
+        {
+            Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleModesTests"), StandIn.AssetBundlesDir(), 0.04f);
+            Time.fixedDeltaTime = 0.04f;
+            TableDataManager.Load();
+            var resources = ResourceManagerNew.Instance;
+            resources.GlobalCharacter = resources.Load("prefabs.unity3d", "Character") as GameObject;
+            resources.GlobalCharacter_Fly = resources.Load("prefabs.unity3d", "Character_Fly") as GameObject;
+            resources.GlobalMapObjGuage = resources.Load("prefabs.unity3d", "MapOjbectGuageUI") as GameObject;
+            new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            var user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
+            user.UserLevel = 5;
+            for (int uid = 1; uid <= 2; uid++)
+                user.CharacterDatas.Add(uid, new Schema.Data.Character { UID = uid, Id = 100 + uid });
+            user.ShipDeploySerialData = ShipMap.LoadShipMap("myship");
+
+            Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
+            Scene.InGameScene.SceneOption.RegionBattleNormal = new Scene.InGameScene.Option.RegionBattleOption();
+            Scene.InGameScene.SceneOption.RegionBattleNormal.CurrentRegionEnemy = TableDataManager.GetMetadata<Metadata.RegionEnemy>(1);
+            Scene.InGameScene.SceneOption.Mode = mode;
+            Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.RegionEnemyIniter);
+            option?.Invoke(Scene.InGameScene.SceneOption);
+            SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
+            StandIn.Frames(3);
+            return Scene.InGameScene.Instance;
+        }
+
+        static void Click(string name)
+        {
+            GameObject target = Runtime.Objects.First(go => go.name == name && go.activeInHierarchy);
+            UnityEngine.EventSystems.EventSystem.StandInClick(target);
+            Runtime.Frame();
+        }
+
+        static float EnemyHp(Scene.InGameScene scene) => scene.enemyShip.GetCharactersInShip().Sum(c => c.CurHp);
+
+        [Fact]
+        public void ASpellFromTheSpellDeckStrikesTheEnemyCrewForItsMana()
+        {
+            var scene = Battle(Enums.Ingame.GameMode.RegionBattlePVP);
+            float hp = EnemyHp(scene);
+            int mana = UserDataManager.Instance.SpellMana;
+
+            // The second spell of the deck is the electric strike (cost 30).
+            Click("SpellDeckCoinSlot1");
+            StandIn.Frames(30);
+            Assert.Equal(mana - 30, (int)UserDataManager.Instance.SpellMana);
+            // Both enemies stand in its area: 60 each.
+            Assert.Equal(hp - 120, EnemyHp(scene));
+
+            // Too little mana: nothing is cast.
+            UserDataManager.Instance.SpellMana = 10;
+            hp = EnemyHp(scene);
+            Click("SpellDeckCoinSlot1");
+            StandIn.Frames(30);
+            Assert.Equal(10, (int)UserDataManager.Instance.SpellMana);
+            Assert.Equal(hp, EnemyHp(scene));
+        }
+    
+        [Fact]
+        public void AFiredPirateWithAnActiveSkillShowsItsButtonAndThePressRunsTheSkill()
+        {
+            var scene = Battle(Enums.Ingame.GameMode.RegionBattleNormal);
+            // The deckhand (uid 1) carries the meteor, pressed while it flies; the gunner none.
+            Character gunner = scene.myShip.GetCharactersInShip().Single(c => c.GetUID() == 2);
+            Character deckhand = scene.myShip.GetCharactersInShip().Single(c => c.GetUID() == 1);
+            CharacterCannon cannon = scene.myShip.CharacterCannon;
+            Vector2 aim = scene.enemyShip.GetPos() + Vector2.up * 3f;
+
+            cannon.MsgLoadCharacter(gunner);
+            cannon.SetTargetPos(aim);
+            cannon.MsgFireCharacter();
+            StandIn.Frames(2);
+            Assert.True(gunner.GetIsFiring());
+            Assert.False(UIManager.Instance.TryGetPanel(out UI.SkillActiveButton _));
+            for (int i = 0; i < 250 && gunner.GetIsFiring(); i++)
+                Runtime.Frame();
+
+            cannon.MsgLoadCharacter(deckhand);
+            cannon.SetTargetPos(aim);
+            cannon.MsgFireCharacter();
+            StandIn.Frames(2);
+            Assert.True(UIManager.Instance.TryGetPanel(out UI.SkillActiveButton button));
+            Assert.Same(deckhand, button.Owner);
+
+            Click("SkillButton");
+            Assert.False(UIManager.Instance.TryGetPanel(out UI.SkillActiveButton _));
+            // A meteor of three times the deckhand's attack bursts for 30 at once, more than the
+            // crews' blows in one frame.
+            float biggest = 0;
+            for (int i = 0; i < 150; i++)
+            {
+                float before = EnemyHp(scene);
+                Runtime.Frame();
+                biggest = Math.Max(biggest, before - EnemyHp(scene));
+            }
+            Assert.True(biggest >= 30, "the meteors hurt nobody: " + biggest);
+        }
+    
+        [Fact]
+        public void TheTutorialBattleSailsAgainstItsLogbookShipRunsItsScriptAndAWinIsTheNextStep()
+        {
+            // As PatchScene starts it for an account at step 0.
+            var scene = Battle(Enums.Ingame.GameMode.Tutorial, option =>
+            {
+                Data.Logbook logbook = Data.Logbook.GenerateDataWithSchemaData(5000);
+                option.IniterType = typeof(Scene.InGameScene.LogbookOpenIniter);
+                option.LogbookOpen = new Scene.InGameScene.Option.LogbookOpenOption { CurLogbookData = logbook };
+            });
+            Assert.Equal(0, UserDataManager.Instance.TutorialStep);
+            Assert.NotEmpty(scene.enemyShip.GetCharactersInShip());
+            Assert.True(StageEventManager.Instance.IsRunning);
+            // Each tap passes one step of its script.
+            for (int i = 0; i < 4; i++)
+            {
+                Input.StandInTap(new Vector2(640, 360));
+                do
+                    Runtime.Frame();
+                while (Input.StandInBusy);
+            }
+            Assert.False(StageEventManager.Instance.IsRunning);
+
+            foreach (Character enemy in scene.enemyShip.GetCharactersInShip())
+                enemy.DecHP((MapObject)null, 1000).Process();
+            StandIn.Frames(5);
+            Assert.Equal(Scene.InGameScene.GameState.End, scene.GetState());
+            Assert.Equal(1, UserDataManager.Instance.TutorialStep);
+            // Its script has run: a later tutorial battle does not run it again.
+            UserDataManager.Instance.RunPopStageEvent("Tutorial_Battle");
+            Assert.False(StageEventManager.Instance.IsRunning);
+        }
+    
+        [Fact]
+        public void ACoinShipsBattleCountsTheEnemiesSunkOnItsCoinPanel()
+        {
+            var scene = Battle(Enums.Ingame.GameMode.RegionBattleNormal, option =>
+                option.RegionBattleNormal.CurrentRegionEnemy = TableDataManager.GetMetadata<Metadata.RegionEnemy>(2));
+            Assert.True(UIManager.Instance.TryGetPanel(out UI.CoinModePanel panel));
+            Assert.Equal(0, GlobalSave.Instance.GetCoinModeScore());
+
+            List<Character> enemies = scene.enemyShip.GetCharactersInShip();
+            enemies[0].DecHP((MapObject)null, 1000).Process();
+            StandIn.Frames(25);
+            Assert.Equal(1, GlobalSave.Instance.GetCoinModeScore());
+            Assert.Contains("1", StandIn.Texts(panel));
+
+            enemies[1].DecHP((MapObject)null, 1000).Process();
+            StandIn.Frames(25);
+            Assert.Equal(Scene.InGameScene.GameState.End, scene.GetState());
+            Assert.Equal(2, GlobalSave.Instance.GetCoinModeScore());
+            Assert.False(UIManager.Instance.TryGetPanel(out UI.CoinModePanel _));
+        }
+
+        [Fact]
+        public void AnOrdinaryEnemysBattleIsNoCoinMode()
+        {
+            Battle(Enums.Ingame.GameMode.RegionBattleNormal);
+            Assert.False(UIManager.Instance.TryGetPanel(out UI.CoinModePanel _));
+        }
+    }
+}

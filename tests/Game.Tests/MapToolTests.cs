@@ -1,0 +1,278 @@
+using System.IO;
+using System.Threading;
+
+namespace Game.Tests
+{
+    // The map tool's presets, crew, masts and themes, and the world map's rudders, reached from
+    // the harbour as the Player reaches them, against the game server stand-in.
+    [Collection("StandIn")]
+    public class MapToolTests
+    {
+        static void Until(Func<bool> done, int frames = 600)
+        {
+            for (int i = 0; i < frames && !done(); i++)
+            {
+                Runtime.Frame();
+                Thread.Sleep(2);
+            }
+        }
+
+        // A new start of the client (its persistent data gone), through the title to the harbour,
+        // signed in to the server stand-in on that port.
+        static void Harbour(int port)
+        {
+            string persistent = Path.Combine(Path.GetTempPath(), "MapToolTests", System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
+            if (Directory.Exists(persistent))
+                Directory.Delete(persistent, true);
+            NetworkManager.Instance.Reset();
+            Runtime.Boot(persistent, StandIn.AssetBundlesDir(), 1f / 30f);
+            foreach (var old in Runtime.Roots())
+                UnityEngine.Object.Destroy(old);
+            Runtime.Frame();
+            Time.fixedDeltaTime = 0.04f;
+            NetworkManager.Instance.Reset();
+            NetworkManager.networkIP = "127.0.0.1";
+            NetworkManager.port = port;
+            UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
+            Runtime.LoadScene("TitleScene");
+            Wait(18);
+            Click("Download");
+            Until(() => Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+            if (Find("AgreeToggle") != null)
+            {
+                Click("AgreeToggle");
+                Click("buttonImage");
+            }
+            Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+            Assert.True(UIManager.Instance.TryGetPanel(out UI.InPortPanel _), "stopped in " + Runtime.ActiveScene);
+        }
+
+        // A server stand-in on a free port for the job, which gets the port.
+        static void WithServer(Action<int> job)
+        {
+            int port = StandIn.FreePort();
+            var server = new GameServer.Server(port);
+            server.Start();
+            try
+            {
+                job(port);
+            }
+            finally
+            {
+                NetworkManager.Instance.Reset();
+                NetworkManager.networkIP = string.Empty;
+                server.Stop();
+            }
+        }
+
+        static void Wait(float seconds)
+        {
+            for (int i = 0; i < seconds * 30; i++)
+            {
+                Runtime.Frame();
+                if (i % 10 == 0)
+                    Thread.Sleep(5);
+            }
+        }
+
+        // The active object of that name or path ending, a clickable one first.
+        static GameObject Find(string name)
+        {
+            GameObject found = null;
+            foreach (var go in Runtime.Objects)
+            {
+                if ((go.name != name && !Runtime.PathOf(go).EndsWith("/" + name)) || !go.activeInHierarchy)
+                    continue;
+                if (go.GetComponent<UnityEngine.EventSystems.IPointerClickHandler>() != null)
+                    return go;
+                found = found ?? go;
+            }
+            return found;
+        }
+
+        static void Click(string name)
+        {
+            GameObject target = Find(name);
+            Assert.True(target != null, "no " + name);
+            UnityEngine.EventSystems.EventSystem.StandInClick(target);
+            Runtime.Frame();
+        }
+
+        static void OpenMapTool()
+        {
+            Click("MapTool");
+            Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _));
+        }
+
+        static void LeaveMapTool()
+        {
+            Click("MaptoolMainPanel(Clone)/Back");
+            Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+        }
+
+        [Fact]
+        public void TheEditedPresetsAndTheSelectedSlotAreKeptAfterANewLogin()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                OpenMapTool();
+                Click("Crew");
+                Click("AutoBoarding");
+                Click("MapToolCharacterListPanel(Clone)/Back");
+                // the second slot, the first saved as it was left
+                Click("DeckSlots1");
+                Assert.Equal(2, UserDataManager.Instance.SelectedPresetSlot);
+                Click("Traps");
+                Click("mapObjectImage");
+                Click("Done");
+                LeaveMapTool();
+
+                Harbour(port);
+                var user = UserDataManager.Instance;
+                Assert.Equal(2, user.SelectedPresetSlot);
+                Assert.Equal(5, user.ShipPresets[1].Characters.Count);
+                Assert.Equal(2, user.ShipPresets[2].Characters.Count);
+                Assert.Single(user.ShipPresets[2].MapObjs);
+                Assert.Single(user.ShipDeploySerialData.MapObjs);
+            });
+        }
+
+        // The crew list's slots on screen.
+        static UI.UIMapToolCoinSlot[] ShownSlots() =>
+            UnityEngine.Object.FindObjectsOfType<UI.UIMapToolCoinSlot>().Where(s => s.gameObject.activeInHierarchy && s.name.StartsWith("MaptoolCoinSlot")).ToArray();
+
+        [Fact]
+        public void ACrewSlotPutsItsPirateOnTheShipWithinTheLimitAndATapTakesItOff()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                OpenMapTool();
+                var ship = Scene.MapToolScene.Instance.GetMyShip();
+                Click("Crew");
+                var slot = ShownSlots().First();
+                int uid = slot.Data.schemadata.UID;
+                Click(slot.name + "/pivot");
+                Click("Done");
+                Assert.Equal(3, ship.GetCharactersInShip().Count);
+                Assert.True(UserDataManager.Instance.BoardingCharacterDatas.ContainsKey(uid));
+
+                // with the crew list open again, its slot is gone, and a tap on a pirate aboard
+                // takes it off and its slot shows again
+                Click("Crew");
+                Assert.DoesNotContain(ShownSlots(), s => s.Data.schemadata.UID == uid);
+                var pirate = ship.GetCharactersInShip().First();
+                uid = pirate.GetUID();
+                Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(pirate.GetWorldPos()));
+                do
+                    Runtime.Frame();
+                while (Input.StandInBusy);
+                Assert.Equal(2, ship.GetCharactersInShip().Count);
+                Assert.False(UserDataManager.Instance.BoardingCharacterDatas.ContainsKey(uid));
+                Assert.Contains(ShownSlots(), s => s.Data.schemadata.UID == uid);
+
+                // a full ship takes no one more
+                Click("AutoBoarding");
+                slot = ShownSlots().First();
+                Click(slot.name + "/pivot");
+                Assert.Equal(5, ship.GetCharactersInShip().Count);
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.MapToolEditPanel _));
+            });
+        }
+
+        [Fact]
+        public void APlacedMastIsKeptAfterANewLoginAndItsCountStopsAtTheTablesLimit()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                OpenMapTool();
+                Click("MastsAndYards");
+                Click("listIcon1/Text");
+                Click("Done");
+                Assert.Equal(1, Scene.MapToolScene.Instance.GetMyShip().GetMastYardCount(2));
+                // one middle mast is the most a ship carries
+                Click("MastsAndYards");
+                Assert.Equal("1 / 1", Find("listIcon1/Text").GetComponent<UnityEngine.UI.Text>().text);
+                Click("listIcon1/Text");
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.MapToolEditPanel _));
+                Click("MapToolYardMastListPanel(Clone)/Back");
+                LeaveMapTool();
+
+                Harbour(port);
+                Assert.Equal(2, UserDataManager.Instance.ShipDeploySerialData.Masts.Single().talbeID);
+                OpenMapTool();
+                Assert.Equal(1, Scene.MapToolScene.Instance.GetMyShip().GetMastYardCount(2));
+            });
+        }
+
+        [Fact]
+        public void AThemeSlotBuysItsThemeForItsGoldAndPutsItOnTheMasts()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                OpenMapTool();
+                var ship = Scene.MapToolScene.Instance.GetMyShip();
+                Click("MastsAndYards");
+                Click("listIcon0/Text");
+                Click("Done");
+                Click("Themes");
+                Click("themePrefab(Clone)/Icon");
+                Until(() => UserDataManager.Instance.haveThemes.Contains(2));
+                Assert.Equal(2, UserDataManager.Instance.ShipDeploySerialData.Theme);
+                Assert.Equal(500, (int)UserDataManager.Instance.GameMoney);
+                Assert.True(ship.naviStage.transform.Find("Mast_Short_2") != null);
+                Assert.True(Find("themePrefab(Clone)/useState") != null);
+
+                // the next theme costs more gold than is left: refused, nothing taken
+                var dear = UnityEngine.Object.FindObjectsOfType<UI.UIThemeSlot>().Single(slot => slot.gameObject.activeInHierarchy && Field<Metadata.MastTheme>(slot, "metadata").Id == 3);
+                UnityEngine.EventSystems.EventSystem.StandInClick(dear.transform.Find("Icon").gameObject);
+                Until(() => Popups() > 0);
+                Assert.Equal("Not enough gold", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.DoesNotContain(3, UserDataManager.Instance.haveThemes);
+                Assert.Equal(500, (int)UserDataManager.Instance.GameMoney);
+                Assert.Equal(2, UserDataManager.Instance.ShipDeploySerialData.Theme);
+            });
+        }
+
+        [Fact]
+        public void ARegionStartPaysItsRudderThroughTheServerAndIsRefusedWhenShort()
+        {
+            WithServer(port =>
+            {
+                Harbour(port);
+                Click("WorldMap");
+                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0);
+                TapShip();
+                Click("Start");
+                Until(() => Scene.InGameScene.Instance != null);
+                Assert.Equal(59, UserDataManager.Instance.Rudder);
+                Assert.True(UserDataManager.Instance.RefreshRudder > DateTime.UtcNow);
+
+                // no rudder left: the start is refused over the map, no battle
+                Harbour(port);
+                Galrolio.Network.Write(new Message.Module.Tool.SetRudder { Rudder = 0, RefreshTime = DateTime.UtcNow.AddMinutes(10).Ticks });
+                Until(() => UserDataManager.Instance.Rudder == 0);
+                Click("WorldMap");
+                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0);
+                TapShip();
+                Click("Start");
+                Wait(1);
+                Assert.Equal("Not enough materials", Find("textUIs0").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.NotNull(Scene.WorldmapScene.Instance);
+                Assert.Null(Scene.InGameScene.Instance);
+            });
+        }
+
+        // A tap on the world map's first enemy ship, where the camera shows it.
+        static void TapShip()
+        {
+            Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(UnityEngine.Object.FindObjectsOfType<WorldmapShip>()[0].transform.position));
+            do
+                Runtime.Frame();
+            while (Input.StandInBusy);
+        }
+    }
+}
