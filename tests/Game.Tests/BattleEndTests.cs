@@ -18,14 +18,19 @@ namespace Game.Tests
             Assert.True(done());
         }
 
-        // The harbour, signed in to a server stand-in on a free port.
-        static void WithHarbour(Action job)
+        // The harbour, signed in to a server stand-in on a free port (with a rival account there).
+        static void WithHarbour(Action job, string rival = null)
         {
             int port = FreePort();
             var server = new GameServer.Server(port);
             server.Start();
+            using (rival == null ? null : new Session(port, rival, rival))
             try
             {
+                // a new device: no settings or records kept from an earlier run
+                string persistent = Path.Combine(Path.GetTempPath(), "BattleEndTests");
+                if (Directory.Exists(persistent))
+                    Directory.Delete(persistent, true);
                 Boot("BattleEndTests");
                 Time.fixedDeltaTime = 0.04f;
                 NetworkManager.Instance.Reset();
@@ -86,6 +91,36 @@ namespace Game.Tests
             return Scene.InGameScene.Instance;
         }
 
+        // Harbour -> world map -> the rival's ship -> the fight against its crew.
+        static Scene.InGameScene StartPvP()
+        {
+            Click("WorldMap");
+            Func<WorldmapShip> rival = () => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().SingleOrDefault(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
+            Until(() => rival() != null, 600);
+            Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(rival().transform.position));
+            Press();
+            Click("Start");
+            Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.IsActivateBattle, 600);
+            Assert.Equal(Enums.Ingame.GameMode.RegionBattlePVP, Scene.InGameScene.Instance.CurMode);
+            return Scene.InGameScene.Instance;
+        }
+
+        // The crew fired in point mode, a pirate at a time, until the battle is over.
+        static void FireTheCrew(Scene.InGameScene battle)
+        {
+            Click("CannonMode");
+            for (int i = 0; i < 5 && battle.GetState() == Scene.InGameScene.GameState.Battle; i++)
+            {
+                Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle || (Find("DeckCoinSlot" + i) != null && !battle.myShip.CharacterCannon.onFireChar), 3000);
+                if (battle.GetState() != Scene.InGameScene.GameState.Battle)
+                    break;
+                Click("DeckCoinSlot" + i);
+                Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(battle.enemyShip.GetPos() + new Vector2(0, 0.5f)));
+                Press();
+            }
+            Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle, 6000);
+        }
+
         [Fact]
         public void AWonRegionBattleSendsItsClearAndTheClearPanelShowsTheRewardAndTheCrewAndTheMapMarksTheRegion()
         {
@@ -101,35 +136,24 @@ namespace Game.Tests
                 Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
                 int gold = UserDataManager.Instance.GameMoney;
                 var battle = StartRegionBattle();
-                // the crew fired in point mode, a pirate at a time, until the enemy is beaten
-                if (ClientOption.Instance.cannonMode == Enums.Ingame.CannonMode.Normal)
-                    Click("CannonMode");
-                for (int i = 0; i < 5 && battle.GetState() == Scene.InGameScene.GameState.Battle; i++)
-                {
-                    Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle || (Find("DeckCoinSlot" + i) != null && !battle.myShip.CharacterCannon.onFireChar), 3000);
-                    if (battle.GetState() != Scene.InGameScene.GameState.Battle)
-                        break;
-                    Click("DeckCoinSlot" + i);
-                    Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(battle.enemyShip.GetPos() + new Vector2(0, 0.5f)));
-                    Press();
-                }
-                Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle, 6000);
+                FireTheCrew(battle);
                 Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
 
                 // the reward of the RegionEnemy row: 100 gold, and 40 experience to each pirate of the
-                // crew the server knows (the login's two); the clear panel shows the whole crew
+                // crew, which the clear panel shows
                 var clear = Panel<UI.ClearPanel>();
                 Until(() => clear.GetComponentsInChildren<UI.Clear.ClearPanelCharacterSlot>().Length > 0, 300);
                 Assert.Equal("100", Find("goldText").GetComponent<UnityEngine.UI.Text>().text);
                 Assert.Equal(gold + 100, (int)UserDataManager.Instance.GameMoney);
                 Assert.Equal(5, clear.GetComponentsInChildren<UI.Clear.ClearPanelCharacterSlot>().Length);
-                Assert.Equal(new[] { 40, 40, 0, 0, 0 }, UserDataManager.Instance.ShipDeployData.AllCharacters.Select(pirate => UserDataManager.Instance.GetCharacterData(pirate.UID).SchemaData.Exp));
+                Assert.Equal(new[] { 40, 40, 40, 40, 40 }, UserDataManager.Instance.ShipDeployData.AllCharacters.Select(pirate => UserDataManager.Instance.GetCharacterData(pirate.UID).SchemaData.Exp));
 
                 // back on the world map the beaten ship is crossed out and opens no battle
                 Click("Ok");
                 Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0, 600);
                 Assert.True(UnityEngine.Object.FindObjectsOfType<WorldmapShip>()[0].GetIsClear());
                 Assert.NotNull(Find("WorldMapShip(Clone)/IconX"));
+                Assert.NotNull(Find("WorldMapShip(Clone)/starCnt0"));
             });
         }
 
@@ -140,9 +164,6 @@ namespace Game.Tests
             {
                 var battle = StartRegionBattle();
                 var cannon = battle.myShip.CharacterCannon;
-                // the drag cannon (the point mode, kept from an earlier run, is switched back)
-                if (ClientOption.Instance.cannonMode == Enums.Ingame.CannonMode.Point)
-                    Click("CannonMode");
                 Click("DeckCoinSlot0");
                 Frames(90);
                 // the battle starts on the firing line: the cannon is on screen
@@ -164,6 +185,49 @@ namespace Game.Tests
                 Assert.True(most > 8, "never aimed: " + most + " at " + at);
                 Assert.False(cannon.IsLoaded);
             });
+        }
+
+        [Fact]
+        public void APvPFightThatEndsByItselfIsKeptByTheServerAndItsReportPlaysIt()
+        {
+            WithHarbour(() =>
+            {
+                // the rival sails with two pirates: beaten, and crossed out on the world map
+                FireTheCrew(StartPvP());
+                Panel<UI.ClearPanel>();
+                Click("Ok");
+                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Any(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null), 600);
+                Assert.True(UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Single(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null).GetIsClear());
+
+                // the rival's PvP report carries the fight (the server's first kept replay): from
+                // the harbour's mailbox, its replay plays the fight the server sends
+                UserDataManager.Instance.AddMail(new Schema.Data.Mail { UID = 2, Type = Schema.Enums.Mail.Type.PvP, Attach = 1 });
+                Click("Cloud");
+                Click("Port");
+                Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
+                Click("Mail");
+                Click("PvPTab");
+                Click("listParent/slotPrefap(Clone)/replayButton");
+                Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete && Scene.InGameScene.Instance.CurMode == Enums.Ingame.GameMode.RegionReplayPVP, 600);
+                Panel<UI.UIReplayPanel>();
+                Until(() => Scene.InGameScene.Instance.GetState() == Scene.InGameScene.GameState.End, 6000);
+                Panel<UI.ClearPanel>();
+            }, rival: "Blackbeard");
+        }
+
+        [Fact]
+        public void LeavingAPvPFightEndsTheBattle()
+        {
+            WithHarbour(() =>
+            {
+                var battle = StartPvP();
+                Click("backButton");
+                PopupOnTop().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
+                Frames(300);
+                Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
+                Panel<UI.UILose>();
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.ClearPanel _));
+            }, rival: "Blackbeard");
         }
     }
 }

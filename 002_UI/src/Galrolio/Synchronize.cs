@@ -48,7 +48,7 @@ namespace Galrolio
             UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, text);
         }
 
-        // A fight the server keeps (asked for by LoadReplay or LoadWorldPvPReplay): it plays.
+        // A fight the server keeps (asked for by a PvP report's replay): it plays.
         protected override void OnLoadReplay(Notifier notifier, LoadReplay msg)
         {
             if (msg.Replay != null)
