@@ -68,6 +68,7 @@ namespace Message.Module.Guild
         public enum ErrorCode
         {
             Success = 0,
+            Fail = 1,
         }
     }
     public class DropMember : global::ProtoBuf.Extensible
@@ -82,6 +83,11 @@ namespace Message.Module.Guild
     public class GuildInfomation : global::ProtoBuf.Extensible
     {
         public int GuildNo { get; set; }
+        public string Name { get; set; }
+        public int Level { get; set; }
+        public int JoinLevel { get; set; }
+        public bool IsPublic { get; set; }
+        public string MasterName { get; set; }
     }
     public class GuildMembers : global::ProtoBuf.Extensible
     {
@@ -119,6 +125,7 @@ namespace Message.Module.Guild
         public enum ErrorCode
         {
             Success = 0,
+            Fail = 1,
         }
     }
     public class RejectInvite : global::ProtoBuf.Extensible

@@ -29,6 +29,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Guild.CreateGuild.ErrorCode.Success:
+                case global::Message.Module.Guild.CreateGuild.ErrorCode.Fail:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -66,6 +67,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Guild.CreateGuild.ErrorCode.Success:
+                            case (int)global::Message.Module.Guild.CreateGuild.ErrorCode.Fail:
                                 value.Result = (global::Message.Module.Guild.CreateGuild.ErrorCode)raw;
                                 break;
                             default:
@@ -87,6 +89,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Guild.CreateGuild.ErrorCode.Success:
+                case global::Message.Module.Guild.CreateGuild.ErrorCode.Fail:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -100,6 +103,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Guild.CreateGuild.ErrorCode.Success:
+                            case (int)global::Message.Module.Guild.CreateGuild.ErrorCode.Fail:
                     value = (global::Message.Module.Guild.CreateGuild.ErrorCode)raw;
                     break;
                 default:
@@ -197,6 +201,31 @@ namespace Client.Unity
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.GuildNo, writer);
             }
+            if (value.Name != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(value.Name, writer);
+            }
+            if (value.Level != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Level, writer);
+            }
+            if (value.JoinLevel != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.JoinLevel, writer);
+            }
+            if (value.IsPublic)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.IsPublic, writer);
+            }
+            if (value.MasterName != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.MasterName, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Guild.GuildInfomation Read(global::Message.Module.Guild.GuildInfomation value, ProtoReader reader)
@@ -210,6 +239,31 @@ namespace Client.Unity
                     case 1:
                     {
                         value.GuildNo = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Name = reader.ReadString();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Level = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.JoinLevel = reader.ReadInt32();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.IsPublic = reader.ReadBoolean();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.MasterName = reader.ReadString();
                         break;
                     }
                     default:
@@ -491,6 +545,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Guild.NameChange.ErrorCode.Success:
+                case global::Message.Module.Guild.NameChange.ErrorCode.Fail:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -518,6 +573,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Guild.NameChange.ErrorCode.Success:
+                            case (int)global::Message.Module.Guild.NameChange.ErrorCode.Fail:
                                 value.Result = (global::Message.Module.Guild.NameChange.ErrorCode)raw;
                                 break;
                             default:
@@ -539,6 +595,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Guild.NameChange.ErrorCode.Success:
+                case global::Message.Module.Guild.NameChange.ErrorCode.Fail:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -552,6 +609,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Guild.NameChange.ErrorCode.Success:
+                            case (int)global::Message.Module.Guild.NameChange.ErrorCode.Fail:
                     value = (global::Message.Module.Guild.NameChange.ErrorCode)raw;
                     break;
                 default:

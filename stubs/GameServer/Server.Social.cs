@@ -28,6 +28,13 @@ namespace GameServer
         /// </summary>
         bool AnswerSocial(User user, object msg, List<object> replies)
         {
+            // at login, the guild's chat so far
+            if (msg is Message.Module.Authentication.Login && user.Guild != null)
+            {
+                var chats = new Message.Module.Synchronize.GuildChat();
+                chats.Chats.AddRange(user.Guild.Chats);
+                replies.Add(chats);
+            }
             switch (msg)
             {
                 case Message.Module.Plunder.PersnalInfo m:
@@ -170,6 +177,13 @@ namespace GameServer
                         m.Infos.Add(new Searching.Info { GuildNo = g.No, Name = g.Name, Level = g.Level, JoinLevel = g.JoinLevel, IsPublic = g.Public, MasterName = g.Master.Name });
                     break;
                 case CreateGuild m:
+                    // the guild's price (Config's Guild CreateGold)
+                    replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
+                    if (!user.Pay("Gold", Config("CreateGold")))
+                    {
+                        m.Result = CreateGuild.ErrorCode.Fail;
+                        break;
+                    }
                     Leave(user);
                     guild = new Guild { No = ++lastGuildNo, Name = m.Name, JoinLevel = m.JoinLevel, Public = m.Public };
                     guilds.Add(guild);
@@ -267,8 +281,42 @@ namespace GameServer
                     replies.Insert(0, SelfInfo(user));
                     break;
                 case NameChange m:
-                    if (guild != null)
+                    // the rename's price (Config's NameChange Guild, in gems as a player's rename)
+                    replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
+                    if (guild == null || !user.Pay("Cash", Config("Guild", "User")))
+                        m.Result = NameChange.ErrorCode.Fail;
+                    else
                         guild.Name = m.GuildName;
+                    break;
+                case GuildInfomation m:
+                    Guild shown = guilds.Find(g => g.No == m.GuildNo);
+                    if (shown != null)
+                    {
+                        m.Name = shown.Name;
+                        m.Level = shown.Level;
+                        m.JoinLevel = shown.JoinLevel;
+                        m.IsPublic = shown.Public;
+                        m.MasterName = shown.Master.Name;
+                    }
+                    break;
+                case Chat m:
+                    // a line of the guild's chat, told at once to the other members online (no grade: the
+                    // chat's wire form has none of the grades the game uses)
+                    if (guild == null)
+                    {
+                        m.Result = Chat.ErrorCode.NotFoundGuild;
+                        break;
+                    }
+                    var line = new Message.Module.Synchronize.GuildChat.Data { No = guild.Chats.Count + 1, Nick = user.Name, Message = m.Message, Timestamp = DateTime.UtcNow.Ticks };
+                    guild.Chats.Add(line);
+                    m.GuildNo = guild.No;
+                    m.ChatNo = line.No;
+                    m.Nick = line.Nick;
+                    m.Timestamp = line.Timestamp;
+                    var told = new Message.Module.Synchronize.GuildChat();
+                    told.Chats.Add(line);
+                    foreach (User member in guild.Members.Where(u => u != user && u.Push != null))
+                        member.Push(told);
                     break;
                 default:
                     return false;
@@ -311,10 +359,10 @@ namespace GameServer
                 guild.Members[0].GuildGrade = Grade.Captin;
         }
 
-        // A value of the client's Config table (its attribute names are unique).
-        static int Config(string name)
+        // A value of the client's Config table: of the element with that attribute (and the other one named).
+        static int Config(string name, string beside = null)
         {
-            return Tables.Rows("Config").Find(row => row.ContainsKey(name)).Int(name);
+            return Tables.Rows("Config").Find(row => row.ContainsKey(name) && (beside == null || row.ContainsKey(beside))).Int(name);
         }
 
         User ByIdx(int idx)

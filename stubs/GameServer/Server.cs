@@ -102,6 +102,18 @@ namespace GameServer
                             {
                                 account = login.Id ?? string.Empty;
                                 user = SignIn(account);
+                                // what other sessions tell this account (a guild's chat) goes out on this connection
+                                user.Push = reply =>
+                                {
+                                    try
+                                    {
+                                        lock (stream)
+                                            Packet.Write(stream, reply);
+                                    }
+                                    catch (System.Exception e) when (e is IOException || e is ObjectDisposedException)
+                                    {
+                                    }
+                                };
                             }
                             if (user == null && !(msg is Encript))
                             {
@@ -116,8 +128,9 @@ namespace GameServer
                                     users.Remove(account);
                                 replies = Answer(user, msg);
                             }
-                            foreach (object reply in replies)
-                                Packet.Write(stream, reply);
+                            lock (stream)
+                                foreach (object reply in replies)
+                                    Packet.Write(stream, reply);
                         }
                         catch (System.Exception e) when (!(e is IOException))
                         {

@@ -29,6 +29,9 @@ namespace GameServer
             get { return ((long)ColosseumScore << 32) | ((long)ColosseumWins << 16) | (0xFFFFL - ColosseumLosses); }
         }
 
+        /// <summary>Sends a message on the account's connection (null while it has none).</summary>
+        public Action<object> Push;
+
         public Guild Guild;
         public Schema.Enums.GuildGrade.Type GuildGrade;
 
@@ -71,7 +74,7 @@ namespace GameServer
 
     /// <summary>
     /// A guild kept in the server's memory: its members with their grades, the players asking to
-    /// join and the players it invited (with who invited them).
+    /// join, the players it invited (with who invited them) and its chat.
     /// </summary>
     class Guild
     {
@@ -83,6 +86,7 @@ namespace GameServer
         public readonly List<User> Members = new List<User>();
         public readonly List<User> Applicants = new List<User>();
         public readonly Dictionary<User, User> Invited = new Dictionary<User, User>();
+        public readonly List<Message.Module.Synchronize.GuildChat.Data> Chats = new List<Message.Module.Synchronize.GuildChat.Data>();
 
         public User Master
         {

@@ -144,6 +144,27 @@ namespace Game.Tests
             }
         }
 
+        // ---- guild
+
+        [Fact]
+        public void AGuildChatLineReachesTheOtherMember()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var earlier = new Session(port, Account))
+            {
+                rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                earlier.Send(new Message.Module.Guild.RequestJoin { GuildNo = 1 });
+                rival.Send(new Message.Module.Guild.AcceptJoin { Target = 2 });
+                var user = Login();
+                Until(() => user.GuildData.GetMasterName() == "Blackbeard");
+                var chat = UIManager.Instance.Show<ChattingPanel>();
+
+                rival.Send(new Message.Module.Guild.Chat { Message = "Ahoy" });
+                Until(() => Texts(chat).Contains("Blackbeard: Ahoy"));
+            }
+        }
+
         // ---- mail
 
         [Fact]

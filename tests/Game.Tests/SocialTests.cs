@@ -173,6 +173,8 @@ namespace Game.Tests
         [Fact]
         public void CreatingAGuildMakesThePlayerTheCaptainOfItsRoster()
         {
+            using (var earlier = new Session(port, Account))
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
             var user = Login();
             var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
             community.OnClickGuildTap(true);
@@ -198,6 +200,7 @@ namespace Game.Tests
         // A guild the player made in an earlier session, which the rival (account 1) asked to join.
         void GuildWithApplicant(Session rival, Session earlier)
         {
+            earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
             earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs", JoinLevel = 1 });
             rival.Send(new Message.Module.Guild.RequestJoin { GuildNo = 1 });
         }
@@ -234,6 +237,7 @@ namespace Game.Tests
             using (var earlier = new Session(port, Account))
             {
                 Login();
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
                 earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
                 var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
                 community.OnClickGuildTap(true);
@@ -273,6 +277,7 @@ namespace Game.Tests
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
             {
+                rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
                 rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
                 Login();
                 UIManager.Instance.Show<PlunderPanel>().OnClickRankButton();

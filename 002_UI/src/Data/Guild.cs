@@ -21,6 +21,8 @@ namespace Data
         public int PlunderRanking;
         public int PlunderScore;
         public Schema.Enums.GuildGrade.Type InviterGade;
+        /// <summary>The guild's chat lines, of the player's own guild.</summary>
+        public readonly System.Collections.Generic.List<Message.Module.Synchronize.GuildChat.Data> Chats = new System.Collections.Generic.List<Message.Module.Synchronize.GuildChat.Data>();
 
         string masterName = string.Empty;
         string inviterName = string.Empty;
@@ -88,6 +90,12 @@ namespace Data
             Level = msg.MyGuildLevel;
         }
 
+        public void Init(Message.Module.Guild.GuildInfomation info)
+        {
+            Set(info.GuildNo, info.Name, info.Level, info.MasterName);
+            JoinLevel = info.JoinLevel;
+            IsPublic = info.IsPublic;
+        }
         void Set(int no, string name, int level, string master)
         {
             No = no;

@@ -12,6 +12,6 @@ namespace Enums
         Apply = 353,
         WaitForApproval = 355,
         Text_InviteUser = 357,
-        Reject = 358,
+        Reject = 361,
     }
 }

@@ -39,8 +39,34 @@ namespace Galrolio
 
         protected override void OnNameChange(Notifier notifier, NameChange msg)
         {
+            if (msg.Result != NameChange.ErrorCode.Success)
+                return;
             UserDataManager.Instance.GuildData.Name = msg.GuildName;
             UserDataManager.Instance.OnRefreshUserName();
+            global::UI.Communication.GuildInfoPanel.OnGuildChanged(UserDataManager.Instance.GuildData.No);
+        }
+
+        /// <summary>
+        /// The player's own line, as the server kept it.
+        /// </summary>
+        protected override void OnChat(Notifier notifier, Chat msg)
+        {
+            if (msg.Result != Chat.ErrorCode.Success)
+                return;
+            global::UI.ChattingPanel.OnChats(new[] { new Message.Module.Synchronize.GuildChat.Data { No = msg.ChatNo, Grade = msg.Grade, Nick = msg.Nick, Message = msg.Message, Timestamp = msg.Timestamp } });
+        }
+
+        /// <summary>
+        /// A guild's details: the player's own guild and an open details panel take them.
+        /// </summary>
+        protected override void OnGuildInfomation(Notifier notifier, GuildInfomation msg)
+        {
+            if (msg.GuildNo == UserDataManager.Instance.GuildData.No)
+                UserDataManager.Instance.GuildData.Init(msg);
+            global::UI.Communication.GuildInfoPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel) && panel.Data.No == msg.GuildNo && panel.Data != UserDataManager.Instance.GuildData)
+                panel.Data.Init(msg);
+            global::UI.Communication.GuildInfoPanel.OnGuildChanged(msg.GuildNo);
         }
 
         void Relay(object msg)

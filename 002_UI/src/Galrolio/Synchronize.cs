@@ -54,6 +54,14 @@ namespace Galrolio
                 user.GuildData = new Data.Guild { No = msg.GuildNo };
             user.GuildData.Name = msg.GuildName ?? string.Empty;
             user.IsGuildDataReceived = true;
+            // the guild's level and master
+            if (msg.GuildNo != 0)
+                Network.Write(new Message.Module.Guild.GuildInfomation { GuildNo = msg.GuildNo }, true);
+        }
+
+        protected override void OnGuildChat(Notifier notifier, GuildChat msg)
+        {
+            global::UI.ChattingPanel.OnChats(msg.Chats);
         }
 
         protected override void OnMission(Notifier notifier, Mission msg)

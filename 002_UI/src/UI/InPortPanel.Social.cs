@@ -16,5 +16,13 @@ namespace UI
         {
             UIManager.Instance.Show<Mail.MailPanel>().Init();
         }
+
+        /// <summary>
+        /// The harbour opens the guild chat on its next frame.
+        /// </summary>
+        public void OnClickChatting()
+        {
+            Scene.PortScene.Instance.OnChatting = true;
+        }
     }
 }

@@ -28,6 +28,8 @@ namespace Schema.Module
             Bind<LeaveGuild>(OnLeaveGuild);
             Bind<RequestInvite>(OnRequestInvite);
             Bind<NameChange>(OnNameChange);
+            Bind<Chat>(OnChat);
+            Bind<GuildInfomation>(OnGuildInfomation);
         }
 
         protected virtual void OnSearching(Notifier notifier, Searching msg) { }
@@ -47,6 +49,8 @@ namespace Schema.Module
         protected virtual void OnWaitAcceptJoinList(Notifier notifier, WaitAcceptJoinList msg) { }
         protected virtual void OnLeaveGuild(Notifier notifier, LeaveGuild msg) { }
         protected virtual void OnRequestInvite(Notifier notifier, RequestInvite msg) { }
+        protected virtual void OnChat(Notifier notifier, Chat msg) { }
+        protected virtual void OnGuildInfomation(Notifier notifier, GuildInfomation msg) { }
         protected virtual void OnNameChange(Notifier notifier, NameChange msg) { }
     }
 }

@@ -18,6 +18,7 @@ namespace Schema.Module
             Bind<GetUserInfo>(OnGetUserInfo);
             Bind<Mission>(OnMission);
             Bind<Currency>(OnCurrency);
+            Bind<GuildChat>(OnGuildChat);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -28,5 +29,6 @@ namespace Schema.Module
         protected virtual void OnGetUserInfo(Notifier notifier, GetUserInfo msg) { }
         protected virtual void OnMission(Notifier notifier, Mission msg) { }
         protected virtual void OnCurrency(Notifier notifier, Currency msg) { }
+        protected virtual void OnGuildChat(Notifier notifier, GuildChat msg) { }
     }
 }

@@ -6,7 +6,8 @@ namespace UI.Communication
 {
     /// <summary>
     /// Details of one guild. The join button shows only to a player without a guild who meets the
-    /// guild's join level; the reply reaches the join tab, which lists the request.
+    /// guild's join level; the reply reaches the join tab, which lists the request. A member of
+    /// the guild leaves it or renames it here.
     /// </summary>
     [UIManager.UIAtt("GuildInfoPanel")]
     public class GuildInfoPanel : UI
@@ -23,6 +24,12 @@ namespace UI.Communication
         private GameObject publicMark;
         [SerializeField]
         private GameObject joinButton;
+        [SerializeField]
+        private GameObject leaveButton;
+        [SerializeField]
+        private GameObject renameButton;
+        [SerializeField]
+        private InputField renameInput;
 
         public Data.Guild Data;
 
@@ -50,6 +57,50 @@ namespace UI.Communication
             joinLevelText.text = Data.JoinLevel.ToString() + " Lv";
             publicMark.SetActive(Data.IsPublic);
             joinButton.SetActive(CanJoin());
+            bool own = Data.No != 0 && Data.No == UserDataManager.Instance.GuildData.No;
+            leaveButton.SetActive(own);
+            renameButton.SetActive(own);
+            renameInput.gameObject.SetActive(own);
+        }
+
+        /// <summary>
+        /// The details panel of that guild, when open, shows its new details.
+        /// </summary>
+        public static void OnGuildChanged(int guildNo)
+        {
+            GuildInfoPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel) && panel.Data.No == guildNo)
+            {
+                panel.RefreshUI();
+            }
+        }
+
+        /// <summary>
+        /// The reply takes the player back to the guild search (MemberGuildTap.CallbackLeaveGuildMsg).
+        /// </summary>
+        public void OnClickLeave()
+        {
+            Network.Write(new Message.Module.Guild.LeaveGuild(), true);
+            OnClickClose();
+        }
+
+        /// <summary>
+        /// A new name of the guild's length, for the rename's gems.
+        /// </summary>
+        public void OnClickRename()
+        {
+            string name = renameInput.text;
+            if (name.Length < Config.StringLength.MinGuildName || name.Length > Config.StringLength.MaxGuildName)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 530);
+                return;
+            }
+            if (UserDataManager.Instance.CashMoney < Config.NameChange.Guild)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 120);
+                return;
+            }
+            Network.Write(new Message.Module.Guild.NameChange { GuildName = name }, true);
         }
 
         private bool CanJoin()
