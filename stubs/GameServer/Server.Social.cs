@@ -35,6 +35,10 @@ namespace GameServer
                 chats.Chats.AddRange(user.Guild.Chats);
                 replies.Add(chats);
             }
+            // the account's id on a platform it links (Instagram), by which its friends name it
+            var link = msg as Message.Module.Synchronize.LinkAccount;
+            if (link != null && !string.IsNullOrEmpty(link.Id))
+                user.Linked.Add(link.Id);
             switch (msg)
             {
                 case Message.Module.Plunder.PersnalInfo m:
@@ -143,10 +147,11 @@ namespace GameServer
                     break;
 
                 case Message.Module.Social.FriendList m:
+                    // each id names an account by its sign-in or by a platform it linked
                     foreach (string account in m.Accounts)
                     {
                         User friend;
-                        if (users.TryGetValue(account, out friend))
+                        if (users.TryGetValue(account, out friend) || (friend = users.Values.FirstOrDefault(u => u.Linked.Contains(account))) != null)
                             m.Infos.Add(new Message.Module.Social.FriendList.Info { Idx = friend.Idx, Name = friend.Name, Level = friend.Level, LastConnect = DateTime.UtcNow.Ticks });
                     }
                     break;

@@ -29,6 +29,9 @@ namespace GameServer
             get { return ((long)ColosseumScore << 32) | ((long)ColosseumWins << 16) | (0xFFFFL - ColosseumLosses); }
         }
 
+        /// <summary>The account's ids on the platforms it linked.</summary>
+        public readonly HashSet<string> Linked = new HashSet<string>();
+
         /// <summary>Sends a message on the account's connection (null while it has none).</summary>
         public Action<object> Push;
 

@@ -144,6 +144,35 @@ namespace Game.Tests
             }
         }
 
+        // ---- friends
+
+        [Fact]
+        public void AnAccountLinkedOnAFollowedDeviceIsListedAsAFriend()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            {
+                rival.Send(new Message.Module.Synchronize.LinkAccount { Id = Instagram.InstagramAPI.UserIdOf("rival-phone"), Platform = Schema.Enums.Platform.Type.Instagram });
+                Login();
+                var instagram = Instagram.InstagramAPI.Instance;
+                instagram.OnUserFollowsRetrieved += OptionPanel.OnInstagramFollow;
+                Environment.SetEnvironmentVariable("STANDIN_FOLLOWS", "rival-phone");
+                instagram.AccessToken = "token";
+                try
+                {
+                    var community = UIManager.Instance.Show<CommunicationPanel>();
+                    community.Init(CommunicationPanel.Initer.Colosseum, null);
+                    community.OnClickFriendTap(true);
+                    Until(() => community.GetComponentsInChildren<PlayerInfoSlot>().Any(s => s.name.EndsWith("(Clone)") && s.UserData.Name == "Blackbeard"));
+                }
+                finally
+                {
+                    instagram.OnUserFollowsRetrieved -= OptionPanel.OnInstagramFollow;
+                    Environment.SetEnvironmentVariable("STANDIN_FOLLOWS", null);
+                    instagram.AccessToken = string.Empty;
+                }
+            }
+        }
+
         // ---- guild
 
         [Fact]

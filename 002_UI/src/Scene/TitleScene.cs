@@ -54,6 +54,7 @@ namespace Scene
 			Partytrack.start(0, "YOUR_PARTYTRACK_APP_KEY");
 			AuthenticationManager.MainPlatform = Authentication.Google.Load();
 			AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+			AuthenticationManager.FacebookPlatform = Authentication.Facebook.Load();
 
 			Instagram.InstagramAPI.Instance.OnLogin += UI.OptionPanel.OnLoginInstagram;
 			Instagram.InstagramAPI.Instance.OnLoginCanceled += UI.OptionPanel.OnInstagramLoginCanceled;

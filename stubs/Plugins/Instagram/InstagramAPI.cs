@@ -1,6 +1,10 @@
 // Stand-in for the Instagram API plug-in (Instagram): Auth signs in at once as a user made from the
-// device, who follows no one.
+// device, who follows the users of the devices the setting STANDIN_FOLLOWS names (device names as
+// STANDIN_DEVICE gives them, separated by commas).
 using System;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using UnityEngine;
 
 namespace Instagram
@@ -50,8 +54,19 @@ namespace Instagram
         {
             if (IsLoggedIn)
             {
-                OnUserFollowsRetrieved?.Invoke(this, new User[0]);
+                string follows = Environment.GetEnvironmentVariable("STANDIN_FOLLOWS") ?? string.Empty;
+                OnUserFollowsRetrieved?.Invoke(this, follows.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(device => new User { Id = UserIdOf(device.Trim()) }).ToArray());
             }
+        }
+
+        /// <summary>
+        /// The user made from a device of that name: its device id (SystemInfo.deviceUniqueIdentifier there).
+        /// </summary>
+        public static string UserIdOf(string device)
+        {
+            using (var sha = SHA1.Create())
+                return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(device)).Select(b => b.ToString("x2")));
         }
     }
 }
