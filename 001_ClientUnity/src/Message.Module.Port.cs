@@ -5,10 +5,14 @@ namespace Message.Module.Port
 {
     public class AddTrainingSlot : global::ProtoBuf.Extensible
     {
+        public global::Schema.Data.TrainingSlot Slot { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public global::Message.Module.Port.AddTrainingSlot.ErrorCode Result { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
+            ErrorArgument = 2,
         }
     }
     public class AddTrapSlot : global::ProtoBuf.Extensible
@@ -161,6 +165,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipArmor : global::ProtoBuf.Extensible
@@ -171,6 +176,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class EquipEvolution : global::ProtoBuf.Extensible
@@ -181,6 +187,8 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
+            NotEnoughCurrency = 1,
         }
     }
     public class EquipSkin : global::ProtoBuf.Extensible
@@ -199,6 +207,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class Evolution : global::ProtoBuf.Extensible
@@ -218,6 +227,8 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
+            NotEnoughCurrency = 1,
         }
     }
     public class FirePirates : global::ProtoBuf.Extensible
@@ -254,11 +265,13 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class SaveShip : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Port.SaveShip.ErrorCode Result { get; set; }
+        public global::Schema.Data.Preset Preset { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
@@ -275,6 +288,7 @@ namespace Message.Module.Port
     public class SelectPreset : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Port.SelectPreset.ErrorCode Result { get; set; }
+        public int Slot { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
@@ -287,10 +301,14 @@ namespace Message.Module.Port
     }
     public class TrainingPirate : global::ProtoBuf.Extensible
     {
+        public int SlotUID { get; set; }
+        public int CharacterUID { get; set; }
+        public global::Schema.Data.TrainingSlot Slot { get; set; }
         public global::Message.Module.Port.TrainingPirate.ErrorCode Result { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
+            ErrorArgument = 1,
         }
     }
     public class Transcendence : global::ProtoBuf.Extensible
@@ -321,14 +339,20 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class UpgradeTrainingSlot : global::ProtoBuf.Extensible
     {
+        public int SlotUID { get; set; }
+        public global::Schema.Data.TrainingSlot Slot { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode Result { get; set; }
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
+            ErrorArgument = 2,
         }
     }
     public class UpgradeTrap : global::ProtoBuf.Extensible
@@ -338,6 +362,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class UseBoostItem : global::ProtoBuf.Extensible
@@ -364,6 +389,7 @@ namespace Message.Module.Port
         public enum ErrorCode
         {
             Ok = 0,
+            NotFound = 2,
         }
     }
     public class UseRandomBoxItem : global::ProtoBuf.Extensible

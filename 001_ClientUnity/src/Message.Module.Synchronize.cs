@@ -202,9 +202,12 @@ namespace Message.Module.Synchronize
     {
         public global::Schema.Enums.Ads.Type Type { get; set; }
         public global::Message.Module.Synchronize.RewardAds.ErrorCode Result { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
+        public long NextTime { get; set; }
         public enum ErrorCode
         {
             None = 0,
+            TooSoon = 1,
         }
     }
     public class RewardCoupon : global::ProtoBuf.Extensible
@@ -214,17 +217,27 @@ namespace Message.Module.Synchronize
         public enum ErrorCode
         {
             None = 0,
+            InvalidCode = 1,
+            AlreadyUsed = 2,
         }
     }
     public class RewardDaily : global::ProtoBuf.Extensible
     {
+        public int DailyId { get; set; }
+        public int DailyDay { get; set; }
+        public bool IsDailyRewardOn { get; set; }
+        public int CashDay { get; set; }
+        public bool IsCashRewardOn { get; set; }
     }
     public class RewardMission : global::ProtoBuf.Extensible
     {
         public global::Message.Module.Synchronize.RewardMission.ErrorCode Result { get; set; }
+        public int Id { get; set; }
+        public global::Schema.Data.Currency Currency { get; set; }
         public enum ErrorCode
         {
             None = 0,
+            NotDone = 1,
         }
     }
     public class RewardStars : global::ProtoBuf.Extensible

@@ -43,6 +43,8 @@ namespace Schema.Data
     }
     public class Decoration : global::ProtoBuf.Extensible
     {
+        public int Id { get; set; }
+        public int Count { get; set; }
     }
     public class GuildMember : global::ProtoBuf.Extensible
     {
@@ -80,6 +82,8 @@ namespace Schema.Data
     public class Mission : global::ProtoBuf.Extensible
     {
         public int Id { get; set; }
+        public int Value { get; set; }
+        public bool Rewarded { get; set; }
     }
     public class PersanlRankingItem : global::ProtoBuf.Extensible
     {

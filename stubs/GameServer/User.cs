@@ -1,13 +1,15 @@
 // Stand-in for the game's server: the state it keeps for one account.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Message.Module.Authentication;
 using Schema.Data;
 
 namespace GameServer
 {
     /// <summary>
-    /// An account starts past the tutorial (step 4), so its login leads to the harbour, with full
+    /// An account starts at the tutorial's first step (0), or at the step the server's setting
+    /// STANDIN_TUTORIAL_STEP names (4: past the tutorial, so its login leads to the harbour), with full
     /// tickets and rudders, at level 5 (the crew screens' open levels), a few pirates and items of
     /// the shipped Card rows and a ship of table id 0 (the client's own "myship" map).
     /// </summary>
@@ -16,7 +18,9 @@ namespace GameServer
         public readonly int Idx;
         public readonly string Guid = System.Guid.NewGuid().ToString("N");
         public string Name = string.Empty;
-        public int TutorialStep = 4;
+        public int TutorialStep = Server.Setting("STANDIN_TUTORIAL_STEP", 0);
+        /// <summary>When the account was withdrawn (UTC ticks), 0 while it is not.</summary>
+        public long Withdrawn;
         public int Level = 5;
         public readonly Currency Currency = new Currency
         {
@@ -27,8 +31,17 @@ namespace GameServer
         // The ship the account sails (the client's "myship" map is of table id 1) is its own.
         public readonly List<int> Ships = new List<int> { 1 };
         public readonly Dictionary<int, int> Traps = new Dictionary<int, int>();
+        /// <summary>The decorations the account owns: how many of each table id.</summary>
+        public readonly Dictionary<int, int> Decorations = new Dictionary<int, int>();
+        /// <summary>The account's ship presets by slot, and the slot it sails with.</summary>
+        public readonly Dictionary<int, Preset> Presets = new Dictionary<int, Preset>();
+        public int SelectedPresetSlot = 1;
         public readonly Dictionary<int, Region> Regions = new Dictionary<int, Region>();
         public readonly List<int> Missions = new List<int> { 1, 2 };
+        // The rivals beaten on the world map (their Idx), and the number of the last fight uploaded.
+        public readonly HashSet<int> Beaten = new HashSet<int>();
+        public int LastReplay;
+        public readonly List<TrainingSlot> TrainingSlots = new List<TrainingSlot>();
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;
@@ -42,11 +55,26 @@ namespace GameServer
                 AddPirate(id);
             // one rank up: grade 3, the lowest that can awaken
             Pirates[3].Rank = 1;
+            // the selected slot holds a new account's ship, the first two pirates aboard; the
+            // colosseum's slot (4) the crew of five
+            Presets[1] = Crew(2);
+            Presets[4] = ColosseumCrew();
         }
 
+        /// <summary>
+        /// The card of that uid; a uid the account doesn't hold throws UnknownCard, which refuses
+        /// the request.
+        /// </summary>
         public Character Pirate(int uid)
         {
-            return Pirates.Find(p => p.UID == uid) ?? new Character { UID = uid };
+            Character found = Pirates.Find(p => p.UID == uid);
+            if (found == null)
+                throw new UnknownCard();
+            return found;
+        }
+
+        public class UnknownCard : Exception
+        {
         }
 
         /// <summary>
@@ -61,6 +89,28 @@ namespace GameServer
                 return false;
             held.SetValue(Currency, have - amount, null);
             return true;
+        }
+
+        /// <summary>
+        /// A card's grade, as the client reads it: its table row's rank raised by its own ranks.
+        /// </summary>
+        public static int Grade(Character card)
+        {
+            return Tables.Row("Card", "Id", card.Id).Int("Rank") + card.Rank;
+        }
+
+        /// <summary>
+        /// An item's rank: its own, or its table row's while it has none.
+        /// </summary>
+        public static int ItemRank(int id, int rank)
+        {
+            return rank > 0 ? rank : Tables.Row("Card", "Id", id).Int("Rank");
+        }
+
+        public static bool IsPirate(Character card)
+        {
+            var row = Tables.Row("Card", "Id", card.Id);
+            return row != null && row["CharType"] == "Pirate";
         }
 
         public Character AddPirate(int id)
@@ -86,6 +136,9 @@ namespace GameServer
             {
                 region = new Region { RegionId = id, Pos = id, RefreshTime = DateTime.UtcNow.Ticks };
                 region.Infos.Add(new Region.Info { Id = id });
+                // the coin ships sail in the first region
+                if (id == 1)
+                    region.Infos.AddRange(Tables.Rows("RegionEnemy").Where(row => row["Figure"] == "Coin").Select(row => new Region.Info { Id = row.Int("Id") }));
                 Regions.Add(id, region);
             }
             return region;
@@ -95,17 +148,20 @@ namespace GameServer
         {
             var info = new UserInfo
             {
-                Name = Name, TutorialStep = TutorialStep, UserLevel = Level, Currency = Currency, SelectedPresetSlot = 1,
+                Name = Name, TutorialStep = TutorialStep, UserLevel = Level, Currency = Currency, SelectedPresetSlot = SelectedPresetSlot,
                 CannonPower = CannonPower, CannonAccuracy = CannonAccuracy, CannonImpact = CannonImpact,
             };
             info.Characters.AddRange(Pirates);
             info.Ships.AddRange(Ships);
             info.Mails.AddRange(Mails);
-            // the selected slot holds a new account's ship: the first two pirates aboard
-            info.Presets.Add(Crew(2));
-            info.Presets.Add(ColosseumCrew());
+            foreach (int slot in PresetSlots)
+                info.Presets.Add(Held(Preset(slot)));
+            info.Themes.AddRange(Themes);
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
+            foreach (var deco in Decorations)
+                info.Decorations.Add(new Decoration { Id = deco.Key, Count = deco.Value });
+            info.TrainingSlots.AddRange(TrainingSlots);
             return info;
         }
     }

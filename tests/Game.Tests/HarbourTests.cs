@@ -21,6 +21,8 @@ namespace Game.Tests
             AuthenticationManager.StovePlatform = Authentication.Stove.Load();
             AuthenticationManager.MainPlatform = Authentication.Google.Load();
             AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+            // a new player: no achievement records on the device
+            PlayerPrefs.DeleteAll();
             Override.Achievements.Achievement.Load(null);
             int port = StandIn.FreePort();
             server = new GameServer.Server(port);
@@ -106,6 +108,9 @@ namespace Game.Tests
             Assert.Equal(7, days.Length);
             Assert.Equal("Day 7", Field<UnityEngine.UI.Text>(days[6], "nameText").text);
 
+            // the leap's price in gems
+            Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = Config.Daily.TimeLeapCash }, true);
+            Until(() => user.CashMoney == Config.Daily.TimeLeapCash);
             daily.OnAllGetBtn();
             Popup().PlayButtonEvent(0);
             Until(() => !Field<GameObject>(daily, "AllGetBtn").activeSelf);
@@ -172,7 +177,8 @@ namespace Game.Tests
             UnityEngine.Object.FindObjectOfType<UI.UIPopup>().ClosePopup();
             Runtime.Frame();
 
-            user.SetCashMoney(Config.NameChange.User);
+            Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = Config.NameChange.User }, true);
+            Until(() => user.CashMoney == Config.NameChange.User);
             rename.OnClickOK();
             Assert.Contains("Rename for 100 gems?", Texts(Popup()));
             Popup().PlayButtonEvent(0);

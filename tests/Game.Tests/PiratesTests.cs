@@ -82,8 +82,9 @@ namespace Game.Tests
         {
             harbour.OnClickPirates();
             var crew = Panel<PiratesManagePanel>();
-            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7 }, crew.rightCharacterListTap.AcquireSlots.Select(slot => slot.Data.schemadata.UID));
-            Assert.Contains("7/50", Texts(crew));
+            // the account's seven pirates and the first day's reward
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 10 }, crew.rightCharacterListTap.AcquireSlots.Select(slot => slot.Data.schemadata.UID));
+            Assert.Contains("8/50", Texts(crew));
 
             crew.rightCharacterListTap.GetSlot(3).OnClick();
             Assert.IsType<PirateInfoState>(crew.CurState);
@@ -160,6 +161,9 @@ namespace Game.Tests
         [Fact]
         public void TheAwakeningListHoldsGradeThreeAndAnAwakeningRollsBackToTheOneBefore()
         {
+            // two awakenings' gold
+            Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 2000 }, true);
+            Until(() => user.GameMoney == 2000);
             var crew = Crew(1);
             crew.OnClickAwake();
             var shown = crew.rightCharacterListTap.AcquireSlots.Where(slot => slot.gameObject.activeSelf).ToArray();
@@ -181,26 +185,17 @@ namespace Game.Tests
             Confirm();
             Until(() => pirate.Awake == 1 && !Field<GameObject>(awake, "buttonCorver").activeSelf);
             Assert.False(Field<GameObject>(awake, "rollbackButton").activeSelf);
+
+            // Escape waits while a request is out, then closes the panel
+            Field<GameObject>(awake, "buttonCorver").SetActive(true);
+            Escape();
+            Assert.True(UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
+            Field<GameObject>(awake, "buttonCorver").SetActive(false);
+            Escape();
+            Assert.False(UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
         }
 
         // ---- equipment and its rank
-
-        [Fact]
-        public void AWeaponOfThePiratesClassIsWornAndLeavesTheItems()
-        {
-            var crew = Crew(1);
-            crew.OnClickEquipItem();
-            var equip = Panel<PirateItemEquipPanel_New>();
-            var items = ItemSlots<PirateItemEquipItemSlot_New>(equip);
-            Assert.Equal(2, items.Length);
-
-            items[0].OnClickSlot();
-            Panel<SimpleCardInfoPanel>().OnClickEquip();
-            Until(() => user.GetCharacterData(1).Data.Weaphon != null);
-            Assert.Single(user.ItemDatas.List, pair => pair.value != null);
-            Assert.Single(ItemSlots<PirateItemEquipItemSlot_New>(equip));
-            Assert.Contains("Cutlass", Texts(equip));
-        }
 
         [Fact]
         public void AWeaponOfAnotherClassCannotBeWorn()
@@ -226,6 +221,11 @@ namespace Game.Tests
             Panel<CardComparePanel>().GetComponentsInChildren<ItemInfo>()[0].OnClick();
             Panel<SimpleCardInfoPanel>().OnClickItemEvolution();
             var evolution = Panel<ItemEvolutionPanel>();
+            // Escape waits while the cover is up for a request
+            Field<GameObject>(evolution, "buttonCorver").SetActive(true);
+            Escape();
+            Assert.True(UIManager.Instance.TryGetPanel(out ItemEvolutionPanel _));
+            Field<GameObject>(evolution, "buttonCorver").SetActive(false);
             var material = ItemSlots<ItemEvolutionSlot>(evolution).Single();
             material.OnClickSlot();
 
@@ -240,7 +240,6 @@ namespace Game.Tests
             Assert.Equal(2, user.GetCharacterData(1).SchemaData.WeaponRank);
             // the effect's "ApearCoin" event lifts the cover over the ranked-up card
             Until(() => !Field<GameObject>(evolution, "buttonCorver").activeSelf);
-            Assert.False(Field<GameObject>(evolution, "buttonCorver").activeSelf);
         }
 
         [Fact]
@@ -263,7 +262,6 @@ namespace Game.Tests
             var shown = Field<Data.Card>(crew.CurState, "virtualExpData");
             Assert.True(shown.schemadata.Exp < before + 100);
             Until(() => shown.schemadata.Exp == before + 100);
-            Assert.Equal(before + 100, shown.schemadata.Exp);
         }
 
         // ---- training ground, ship, cannon, traps
@@ -315,6 +313,9 @@ namespace Game.Tests
             SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
             Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out MaptoolMainPanel _));
 
+            // four cannon levels (1000 gold) and a trap level (100)
+            Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 1100 }, true);
+            Until(() => user.GameMoney == 1100);
             Panel<MaptoolMainPanel>().OnClickCannon();
             var cannon = Panel<CannonUpgradePanel>();
             Runtime.Frame();

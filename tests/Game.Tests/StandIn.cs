@@ -17,6 +17,9 @@ namespace Game.Tests
     // of the client's socket.
     static class StandIn
     {
+        // New accounts of the server stand-in start past the tutorial, at the harbour.
+        static StandIn() => Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
+
         // The repository's 002_UI/AssetBundles, found from this source file.
         public static string AssetBundlesDir([CallerFilePath] string source = "")
         {
@@ -69,6 +72,14 @@ namespace Game.Tests
                 Thread.Sleep(10);
             }
             Assert.True(done());
+        }
+
+        // The back key, as the scene manager polls it.
+        public static void Escape()
+        {
+            SceneManager.Instance.ToString();
+            Input.StandInKey(KeyCode.Escape);
+            Frames(2);
         }
 
         public static T Panel<T>() where T : MonoBehaviour

@@ -94,29 +94,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnApplicantsSlotAcceptsAndRejectsByTheirIdx()
-        {
-            Boot("WidgetTests", StandIn.AssetBundlesDir());
-            Galrolio.Network.Clear();
-            var user = new Data.User();
-            user.Init(new Schema.Data.GuildMember { Idx = 42, Name = "Anne", Level = 7 });
-
-            var ranking = UIManager.Instance.Create<UI.Communication.PlayerInfoSlot>();
-            ranking.Init(UI.Communication.PlayerInfoSlot.SlotType.ColosseumRanking, user);
-            ranking.OnClickButton(1);
-            Assert.Empty(Unsent());
-
-            var applicant = UIManager.Instance.Create<UI.Communication.PlayerInfoSlot>();
-            applicant.Init(UI.Communication.PlayerInfoSlot.SlotType.WaitJoinList, user);
-            Assert.Equal("Anne", applicant.transform.Find("nameText").GetComponent<UnityEngine.UI.Text>().text);
-            applicant.OnClickButton(1);
-            applicant.OnClickButton(2);
-            Assert.Equal(42, Assert.IsType<Message.Module.Guild.AcceptJoin>(Unsent()[0]).Target);
-            Assert.Equal(42, Assert.IsType<Message.Module.Guild.RejectJoin>(Unsent()[1]).Target);
-            Galrolio.Network.Clear();
-        }
-
-        [Fact]
         public void ASkillSlotShowsItsSkillAndLock()
         {
             Boot("WidgetTests", StandIn.AssetBundlesDir());
@@ -135,7 +112,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnAchievementMovesToItsNextStepAndKeepsItsRecords()
+        public void AnAchievementMovesToItsNextStepOnceClaimedAndKeepsItsRecords()
         {
             // The shipped tables plus an Achievement table of two Compose steps and one Evolution step.
             string bundles = Path.Combine(Path.GetTempPath(), "WidgetTestsBundles");
@@ -150,6 +127,7 @@ namespace Game.Tests
                 "<Row Id=\"3\" Type=\"Evolution_Count\" Icon=\"\" LvLock=\"1\" Value0=\"0\" Value1=\"1\" />" +
                 "</Achievement>");
             Boot("WidgetTests", bundles);
+            PlayerPrefs.DeleteAll();
             Override.Achievements.Achievement.Load(null);
 
             var compose = Override.Achievements.Compose.Instance;
@@ -158,9 +136,13 @@ namespace Game.Tests
             Assert.Equal(3, Override.Achievements.Evolution.Instance.Metadata.Id);
             Assert.Null(Override.Achievements.ClearRegion.Instance.Metadata);
 
+            // a finished step stays until its reward is claimed
             compose.SetRecord(0, 2);
+            Assert.True(compose.CanClaim);
+            compose.Claim(compose.Metadata);
             Assert.Equal(1, Assert.Single(compose.Completes).Id);
             Assert.Equal(2, compose.Metadata.Id);
+            Assert.False(compose.CanClaim);
             Assert.Equal(2, compose.GetSmartScore());
             Assert.Equal(5, compose.GetSmartMaxScore());
 

@@ -21,6 +21,17 @@ namespace Galrolio
             }
         }
 
+        // The reward of a won region battle: the new amounts, and the crew's experience on the clear panel.
+        protected override void OnRegionClear(Notifier notifier, RegionClear msg)
+        {
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            UI.ClearPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.Init(msg);
+            }
+        }
+
         // The rival the world map's ship was picked for; its preset was kept when it was picked.
         protected override void OnWorldPvPStart(Notifier notifier, WorldPvPStart msg)
         {
@@ -30,6 +41,12 @@ namespace Galrolio
             Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattlePVP;
             Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.PVPSchemaIniter);
             SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
+        }
+
+        // The world map enemy's battle, its rudders taken (or refused) by the server.
+        protected override void OnRegionStart(Notifier notifier, RegionStart msg)
+        {
+            UI.BattleInfoPanel.OnRegionStart(msg.Result == RegionStart.ErrorCode.SUCCESS);
         }
     }
 }

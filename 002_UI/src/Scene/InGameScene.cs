@@ -58,6 +58,7 @@ namespace Scene
         private float autoPlayTime = 0f;
         private Character pickMyCard;
         private float danceTime = 0f;
+        private int coinEnemies = 0;
         private List<DanceNote> danceNotes = new List<DanceNote>();
 
         /// <summary>
@@ -136,6 +137,7 @@ namespace Scene
 
             myShip.CreateShip(mine, true);
             enemyShip.CreateShip(enemy, false);
+            coinEnemies = enemyShip.GetCharactersInShip().Count;
             myShip.SetPos(new Vector3(-(myShip.GetShipLength() + ShipGap) * 0.5f, 0f, 0f));
             enemyShip.SetPos(new Vector3((enemyShip.GetShipLength() + ShipGap) * 0.5f, 0f, 0f));
             // The colosseum's crews stay out of the fight until they stand on their decks, then search.
@@ -152,17 +154,15 @@ namespace Scene
             }
             NaviManager.Instance.BuildQuadTree();
 
-            GameObject controllers = userController.gameObject;
-            controllers.AddComponent<Controller.CannonController>();
-            controllers.AddComponent<Controller.CannonPointController>();
-            controllers.AddComponent<Controller.CharacterController>();
+            // The scene's controllers (on userController) woke before the ships were made.
+            Controller.CannonController.Refresh();
+            Controller.CannonPointController.Refresh();
 
+            // The firing line, from the cannon to the far end of the enemy ship, as the cannon frames it.
             CameraManager.Instance.SetCameraLimit(CamLimit);
             CameraManager.Instance.SetPos(myShip.GetPos());
             CameraManager.Instance.SetOrthoSize(10f);
-            CameraEvent.LookShip look = new CameraEvent.LookShip();
-            look.Init(enemyShip);
-            CameraManager.Instance.RegistCameraEvent(look);
+            CameraManager.Instance.RollbackCurCamera();
 
             UIManager.Instance.Show<ControllPanel>();
             InGameDeckPanel deckPanel = UIManager.Instance.Show<InGameDeckPanel>();
@@ -171,6 +171,26 @@ namespace Scene
             if (CurMode == Enums.Ingame.GameMode.RegionReplayPVP)
             {
                 UIManager.Instance.Show<UIReplayPanel>();
+            }
+
+            // A coin ship's battle is coin mode: its panel counts the score that the enemies sunk raise.
+            if (IsCoinMode())
+            {
+                GlobalSave.Instance.ResetCoinModeScore();
+                UIManager.Instance.Show<CoinModePanel>().RefreshCoin(0);
+                Galrolio.Network.Write(new Message.Module.Play.CoinModeStart { Id = SceneOption.RegionBattleNormal.CurrentRegionEnemy.Id });
+            }
+
+            // The tutorial battle runs the script of this scene's Tutorial row over the fight.
+            if (CurMode == Enums.Ingame.GameMode.Tutorial)
+            {
+                foreach (Metadata.Tutorial tutorial in TableDataManager.GetMetadatas<Metadata.Tutorial>())
+                {
+                    if (tutorial.Scene == GetType().Name)
+                    {
+                        UserDataManager.Instance.RunPopStageEvent(tutorial.Script);
+                    }
+                }
             }
 
             LoadComplete = true;
@@ -276,6 +296,7 @@ namespace Scene
                 ReplayManager.Instance.SaveAction(Replay.ActionType.SpellChange, (int)type);
             }
             UserDataManager.Instance.DecreaseSpellMana(cost);
+            ResourceManagerNew.Instance.Load(spell.Metadata);
             spell.Init();
             Effect.BaseEffect.CreateEffectFromPrefab(spell.Metadata.Effect2Prefab, enemyShip.GetPos(), spell);
 
@@ -337,7 +358,23 @@ namespace Scene
             {
                 return;
             }
+            // The deck's back left the fight (InGameDeckPanel.Back sets the mode to Unknown): it is over.
+            if (CurMode == Enums.Ingame.GameMode.Unknown)
+            {
+                state = GameState.End;
+                IsActivateBattle = false;
+                autoPlay = false;
+                return;
+            }
             UpdateAutoPlay();
+            if (IsCoinMode())
+            {
+                int sunk = coinEnemies - enemyShip.GetCharactersInShip().Count;
+                if (sunk > GlobalSave.Instance.GetCoinModeScore())
+                {
+                    GlobalSave.Instance.IncCoinModeScore(sunk - GlobalSave.Instance.GetCoinModeScore());
+                }
+            }
             CheckBattleEnd();
         }
 
@@ -428,14 +465,65 @@ namespace Scene
             }
         }
 
+        public bool IsCoinMode()
+        {
+            return CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null
+                && SceneOption.RegionBattleNormal.CurrentRegionEnemy != null && SceneOption.RegionBattleNormal.CurrentRegionEnemy.Figure == Enums.Region.FigureType.Coin;
+        }
+
         private void EndBattle(bool win, Enums.Ingame.FailType failType)
         {
             state = GameState.End;
             IsActivateBattle = false;
             autoPlay = false;
             UIManager.Instance.Hide<InGameDeckPanel>();
+            // One star a shot of gunpowder left, and one for the win: a first shot's win earns three.
+            int stars = win ? Mathf.Clamp(UserDataManager.Instance.GunpowderCost / 100 + 1, 1, 3) : 0;
+            if (IsCoinMode())
+            {
+                // Coin mode sends its score, won or lost; the server pays it out.
+                Galrolio.Network.Write(new Message.Module.Play.CoinModeClear
+                {
+                    Id = SceneOption.RegionBattleNormal.CurrentRegionEnemy.Id,
+                    Score = GlobalSave.Instance.GetCoinModeScore(),
+                    Stars = stars
+                });
+                UIManager.Instance.Hide<CoinModePanel>();
+            }
+            else if (win && CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null)
+            {
+                // The server's reward fills the clear panel (Galrolio.Play.OnRegionClear).
+                Galrolio.Network.Write(new Message.Module.Play.RegionClear
+                {
+                    Id = SceneOption.RegionBattleNormal.CurrentRegionEnemy.Id,
+                    Region = GlobalSave.Instance.pvpRegion,
+                    Stars = stars
+                }, true);
+            }
+            else if (CurMode == Enums.Ingame.GameMode.RegionBattlePVP)
+            {
+                // The fight's result and its record, as a withdrawal sends them (InGameDeckPanel.Back).
+                Galrolio.Network.Write(new Message.Module.Play.WorldPvPClearEx
+                {
+                    Win = win,
+                    Idx = GlobalSave.Instance.pvpIdx,
+                    Region = GlobalSave.Instance.pvpRegion,
+                    Replay = ReplayManager.Instance.ToServerReplay(SceneOption.PVP.pvpEnemyPreset),
+                    Stars = stars
+                });
+            }
+            else if (win && CurMode == Enums.Ingame.GameMode.Tutorial)
+            {
+                // The tutorial battle won: the next step, kept by the server.
+                Galrolio.Network.Write(new Message.Module.Play.TutorialStep());
+                UserDataManager.Instance.TutorialStep++;
+            }
             if (win)
             {
+                // a region's record is its best clear, one more than its stars (none counted here)
+                Metadata.RegionEnemy region = CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null ? SceneOption.RegionBattleNormal.CurrentRegionEnemy : null;
+                if (region != null && Override.Achievements.ClearRegion.Instance.GetRecord(region.Id) == 0)
+                    Override.Achievements.ClearRegion.Instance.SetRecord(region.Id, 1);
                 UIManager.Instance.Show<ClearPanel>();
             }
             else

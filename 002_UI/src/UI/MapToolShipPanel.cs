@@ -70,11 +70,20 @@ namespace UI
         }
 
        
+        /// <summary>
+        /// The hide calls target the map object panels rather than this one, and this panel only
+        /// plays its close animation.
+        /// </summary>
         public void OnClickBack()
         {
+            // A ship still previewed goes back to the saved one, as the preview's own Back does.
+            MapToolShipInfoPanel previewed;
+            if (UIManager.Instance.TryGetPanel<MapToolShipInfoPanel>(out previewed))
+                previewed.OnClickBack();
             animator.Play("CloseForBack");
 
-            UIManager.Instance.Hide<MapToolShipPanel>();
+            UIManager.Instance.Hide<MapToolMapObjectCountInfo>();
+            UIManager.Instance.Hide<MapToolMapObjectPanel>();
 
             UIManager.Instance.Show<MaptoolMainPanel>();
 
