@@ -144,6 +144,56 @@ namespace Game.Tests
             }
         }
 
+        // ---- friends
+
+        [Fact]
+        public void AnAccountLinkedOnAFollowedDeviceIsListedAsAFriend()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            {
+                rival.Send(new Message.Module.Synchronize.LinkAccount { Id = Instagram.InstagramAPI.UserIdOf("rival-phone"), Platform = Schema.Enums.Platform.Type.Instagram });
+                Login();
+                var instagram = Instagram.InstagramAPI.Instance;
+                instagram.OnUserFollowsRetrieved += OptionPanel.OnInstagramFollow;
+                Environment.SetEnvironmentVariable("STANDIN_FOLLOWS", "rival-phone");
+                instagram.AccessToken = "token";
+                try
+                {
+                    var community = UIManager.Instance.Show<CommunicationPanel>();
+                    community.Init(CommunicationPanel.Initer.Colosseum, null);
+                    community.OnClickFriendTap(true);
+                    Until(() => community.GetComponentsInChildren<PlayerInfoSlot>().Any(s => s.name.EndsWith("(Clone)") && s.UserData.Name == "Blackbeard"));
+                }
+                finally
+                {
+                    instagram.OnUserFollowsRetrieved -= OptionPanel.OnInstagramFollow;
+                    Environment.SetEnvironmentVariable("STANDIN_FOLLOWS", null);
+                    instagram.AccessToken = string.Empty;
+                }
+            }
+        }
+
+        // ---- guild
+
+        [Fact]
+        public void AGuildChatLineReachesTheOtherMember()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var earlier = new Session(port, Account))
+            {
+                rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                earlier.Send(new Message.Module.Guild.RequestJoin { GuildNo = 1 });
+                rival.Send(new Message.Module.Guild.AcceptJoin { Target = 2 });
+                var user = Login();
+                Until(() => user.GuildData.GetMasterName() == "Blackbeard");
+                var chat = UIManager.Instance.Show<ChattingPanel>();
+
+                rival.Send(new Message.Module.Guild.Chat { Message = "Ahoy" });
+                Until(() => Texts(chat).Contains("Blackbeard: Ahoy"));
+            }
+        }
+
         // ---- mail
 
         [Fact]

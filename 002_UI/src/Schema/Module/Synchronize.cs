@@ -18,6 +18,7 @@ namespace Schema.Module
             Bind<GetUserInfo>(OnGetUserInfo);
             Bind<Mission>(OnMission);
             Bind<Currency>(OnCurrency);
+            Bind<GuildChat>(OnGuildChat);
             Bind<RewardDaily>(OnRewardDaily);
             Bind<RewardCoupon>(OnRewardCoupon);
             Bind<LoadReplay>(OnLoadReplay);
@@ -34,6 +35,7 @@ namespace Schema.Module
         protected virtual void OnGetUserInfo(Notifier notifier, GetUserInfo msg) { }
         protected virtual void OnMission(Notifier notifier, Mission msg) { }
         protected virtual void OnCurrency(Notifier notifier, Currency msg) { }
+        protected virtual void OnGuildChat(Notifier notifier, GuildChat msg) { }
         protected virtual void OnRewardDaily(Notifier notifier, RewardDaily msg) { }
         protected virtual void OnRewardCoupon(Notifier notifier, RewardCoupon msg) { }
         protected virtual void OnLoadReplay(Notifier notifier, LoadReplay msg) { }
