@@ -24,7 +24,7 @@ namespace GameServer
                     return false;
                 case DailyRewardTimeLeap m:
                     // the rest of the week once, for the price the client's Config names
-                    int price = Tables.Rows("Config").Find(row => row.ContainsKey("TimeLeapCash")).Int("TimeLeapCash");
+                    int price = Tables.Config("Daily").Int("TimeLeapCash");
                     if (user.DailyDay >= User.DailyDays)
                         m.Result = DailyRewardTimeLeap.ErrorCode.AlreadyReceived;
                     else if (!user.Pay("Cash", price))

@@ -38,12 +38,11 @@ namespace GameServer
                     // a region enemy costs the rudders of the client's Config key: NPC for a
                     // normal one, Special for a boss or special one
                     var enemy = Tables.Row("RegionEnemy", "Id", m.Id);
-                    var key = Tables.Rows("Config").Find(row => row.ContainsKey("NPC"));
-                    if (!user.Pay("Rudder", key.Int(enemy != null && enemy["Type"] != "Normal" ? "Special" : "NPC")))
+                    if (!user.Pay("Rudder", Tables.Config("Key").Int(enemy != null && enemy["Type"] != "Normal" ? "Special" : "NPC")))
                         m.Result = Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder;
-                    // a rudder spent starts the wait for the next one, the key's Refresh seconds
+                    // a rudder spent starts the wait for the next one
                     else if (user.Currency.RefreshRudder < System.DateTime.UtcNow.Ticks)
-                        user.Currency.RefreshRudder = System.DateTime.UtcNow.AddSeconds(key.Int("Refresh")).Ticks;
+                        user.Currency.RefreshRudder = NextRefresh("Key");
                     replies.Insert(0, new Message.Module.Synchronize.RefreshRudder { Rudder = user.Currency.Rudder, RefreshKeyTime = user.Currency.RefreshRudder });
                     return true;
                 case Message.Module.WorldMap.RegionRefresh m:

@@ -238,15 +238,32 @@ namespace GameServer
                     m.UID = created.UID;
                     break;
 
+                // The client asks once a wait is over: one comes back, and the next wait (the
+                // Refresh seconds of the client's Config element) starts.
                 case RefreshRudder m:
+                    if (user.Currency.RefreshRudder <= DateTime.UtcNow.Ticks)
+                    {
+                        user.Currency.Rudder++;
+                        user.Currency.RefreshRudder = NextRefresh("Key");
+                    }
                     m.Rudder = user.Currency.Rudder;
                     m.RefreshKeyTime = user.Currency.RefreshRudder;
                     break;
                 case RefreshTicket m:
+                    if (user.Currency.RefreshTicket <= DateTime.UtcNow.Ticks)
+                    {
+                        user.Currency.Ticket++;
+                        user.Currency.RefreshTicket = NextRefresh("Ticket");
+                    }
                     m.Ticket = user.Currency.Ticket;
                     m.RefreshTicketTime = user.Currency.RefreshTicket;
                     break;
                 case RefreshBlackRudder m:
+                    if (user.Currency.RefreshBlackRudder <= DateTime.UtcNow.Ticks)
+                    {
+                        user.Currency.BlackRudder++;
+                        user.Currency.RefreshBlackRudder = NextRefresh("PlunderRudder");
+                    }
                     m.BlackRudder = user.Currency.BlackRudder;
                     m.RefreshBlackRudderTime = user.Currency.RefreshBlackRudder;
                     break;
@@ -448,6 +465,15 @@ namespace GameServer
             for (int lv = from; lv < to; lv++)
                 price += Tables.Row("ShipStat", "Lv", lv).Int(column);
             return price;
+        }
+
+        /// <summary>
+        /// When the next of a currency that comes back with time is due: the Refresh seconds of
+        /// its element of the client's Config from now.
+        /// </summary>
+        public static long NextRefresh(string element)
+        {
+            return DateTime.UtcNow.AddSeconds(Tables.Config(element).Int("Refresh")).Ticks;
         }
 
         /// <summary>
