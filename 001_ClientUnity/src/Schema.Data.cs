@@ -43,6 +43,8 @@ namespace Schema.Data
     }
     public class Decoration : global::ProtoBuf.Extensible
     {
+        public int Id { get; set; }
+        public int Count { get; set; }
     }
     public class GuildMember : global::ProtoBuf.Extensible
     {
@@ -74,10 +76,14 @@ namespace Schema.Data
         public global::Schema.Enums.Mail.Type Type { get; set; }
         public bool Expire { get; set; }
         public int Attach { get; set; }
+        public string Sender { get; set; }
+        public string Message { get; set; }
     }
     public class Mission : global::ProtoBuf.Extensible
     {
         public int Id { get; set; }
+        public int Value { get; set; }
+        public bool Rewarded { get; set; }
     }
     public class PersanlRankingItem : global::ProtoBuf.Extensible
     {

@@ -29,6 +29,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Guild.CreateGuild.ErrorCode.Success:
+                case global::Message.Module.Guild.CreateGuild.ErrorCode.Fail:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -66,6 +67,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Guild.CreateGuild.ErrorCode.Success:
+                            case (int)global::Message.Module.Guild.CreateGuild.ErrorCode.Fail:
                                 value.Result = (global::Message.Module.Guild.CreateGuild.ErrorCode)raw;
                                 break;
                             default:
@@ -87,6 +89,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Guild.CreateGuild.ErrorCode.Success:
+                case global::Message.Module.Guild.CreateGuild.ErrorCode.Fail:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -100,6 +103,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Guild.CreateGuild.ErrorCode.Success:
+                            case (int)global::Message.Module.Guild.CreateGuild.ErrorCode.Fail:
                     value = (global::Message.Module.Guild.CreateGuild.ErrorCode)raw;
                     break;
                 default:
@@ -197,6 +201,31 @@ namespace Client.Unity
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.GuildNo, writer);
             }
+            if (value.Name != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(value.Name, writer);
+            }
+            if (value.Level != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Level, writer);
+            }
+            if (value.JoinLevel != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.JoinLevel, writer);
+            }
+            if (value.IsPublic)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.IsPublic, writer);
+            }
+            if (value.MasterName != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.MasterName, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Guild.GuildInfomation Read(global::Message.Module.Guild.GuildInfomation value, ProtoReader reader)
@@ -210,6 +239,31 @@ namespace Client.Unity
                     case 1:
                     {
                         value.GuildNo = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Name = reader.ReadString();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Level = reader.ReadInt32();
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.JoinLevel = reader.ReadInt32();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.IsPublic = reader.ReadBoolean();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.MasterName = reader.ReadString();
                         break;
                     }
                     default:
@@ -491,6 +545,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Guild.NameChange.ErrorCode.Success:
+                case global::Message.Module.Guild.NameChange.ErrorCode.Fail:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -518,6 +573,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Guild.NameChange.ErrorCode.Success:
+                            case (int)global::Message.Module.Guild.NameChange.ErrorCode.Fail:
                                 value.Result = (global::Message.Module.Guild.NameChange.ErrorCode)raw;
                                 break;
                             default:
@@ -539,6 +595,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Guild.NameChange.ErrorCode.Success:
+                case global::Message.Module.Guild.NameChange.ErrorCode.Fail:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -552,6 +609,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Guild.NameChange.ErrorCode.Success:
+                            case (int)global::Message.Module.Guild.NameChange.ErrorCode.Fail:
                     value = (global::Message.Module.Guild.NameChange.ErrorCode)raw;
                     break;
                 default:
@@ -2276,11 +2334,22 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Region != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Region, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -2298,12 +2367,23 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                            case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                                 value.Result = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Play.RegionStart.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Region = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -2319,6 +2399,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -2332,6 +2413,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Play.RegionStart.ErrorCode.SUCCESS:
+                case (int)global::Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder:
                     value = (global::Message.Module.Play.RegionStart.ErrorCode)raw;
                     break;
                 default:
@@ -3481,10 +3563,26 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Port.AddTrainingSlot value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.AddTrainingSlot)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.AddTrainingSlot), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -3503,10 +3601,26 @@ ProtoWriter.AppendExtensionData(value, writer);
                 {
                     case 1:
                     {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 3:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                            case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.AddTrainingSlot.ErrorCode)raw;
                                 break;
                             default:
@@ -3528,6 +3642,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -3541,6 +3657,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case (int)global::Message.Module.Port.AddTrainingSlot.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.AddTrainingSlot.ErrorCode)raw;
                     break;
                 default:
@@ -5067,10 +5185,28 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Port.TrainingPirate value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.TrainingPirate)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.TrainingPirate), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.SlotUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.SlotUID, writer);
+            }
+            if (value.CharacterUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.CharacterUID, writer);
+            }
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5089,10 +5225,28 @@ ProtoWriter.AppendExtensionData(value, writer);
                 {
                     case 1:
                     {
+                        value.SlotUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.CharacterUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.TrainingPirate.ErrorCode)raw;
                                 break;
                             default:
@@ -5114,6 +5268,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5127,6 +5282,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.TrainingPirate.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.TrainingPirate.ErrorCode)raw;
                     break;
                 default:
@@ -5405,10 +5561,31 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Port.UpgradeTrainingSlot value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Port.UpgradeTrainingSlot)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Port.UpgradeTrainingSlot), value.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value.SlotUID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.SlotUID, writer);
+            }
+            if (value.Slot != null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Slot, writer);
+                Write(value.Slot, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -5427,10 +5604,31 @@ ProtoWriter.AppendExtensionData(value, writer);
                 {
                     case 1:
                     {
+                        value.SlotUID = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Slot = Read(value.Slot, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
                             case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                            case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                            case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                                 value.Result = (global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode)raw;
                                 break;
                             default:
@@ -5452,6 +5650,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -5465,6 +5665,8 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.Ok:
+                case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency:
+                case (int)global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode.ErrorArgument:
                     value = (global::Message.Module.Port.UpgradeTrainingSlot.ErrorCode)raw;
                     break;
                 default:
@@ -5940,6 +6142,13 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.PostBox.AddMail value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.PostBox.AddMail)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.PostBox.AddMail), value.GetType());
+            if (value.Mail != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Mail, writer);
+                Write(value.Mail, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.AddMail Read(global::Message.Module.PostBox.AddMail value, ProtoReader reader)
@@ -5950,6 +6159,13 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Mail = Read((global::Schema.Data.Mail)null, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -5990,6 +6206,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
             }
+            if (value.UID != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.UID, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.PostBox.OpenMail Read(global::Message.Module.PostBox.OpenMail value, ProtoReader reader)
@@ -6012,6 +6233,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                                 reader.ThrowEnumException(typeof(global::Message.Module.PostBox.OpenMail.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.UID = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -6227,11 +6453,17 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6249,6 +6481,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                                 break;
                             default:
@@ -6257,6 +6490,9 @@ ProtoWriter.AppendExtensionData(value, writer);
                         }
                         break;
                     }
+                    case 2:
+                        value.Id = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -6270,6 +6506,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6283,6 +6520,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyDecoration.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyDecoration.ErrorCode)raw;
                     break;
                 default:
@@ -6482,11 +6720,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -6504,12 +6755,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                            case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                                 value.Result = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Shop.BuyShopItem.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -6525,6 +6789,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -6538,6 +6803,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.Done:
+                case (int)global::Message.Module.Shop.BuyShopItem.ErrorCode.ErrorNotEnoughCurrency:
                     value = (global::Message.Module.Shop.BuyShopItem.ErrorCode)raw;
                     break;
                 default:
@@ -6747,6 +7013,9 @@ ProtoWriter.AppendExtensionData(value, writer);
                     break;
                 case global::Schema.Enums.Market.Type.OneAmazon:
                     ProtoWriter.WriteInt32(4, writer);
+                    break;
+                case global::Schema.Enums.Market.Type.Huawei:
+                    ProtoWriter.WriteInt32(5, writer);
                     break;
                 case global::Schema.Enums.Market.Type.Test:
                     ProtoWriter.WriteInt32(999, writer);
@@ -7380,11 +7649,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            if (value.NextTime != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(value.NextTime, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7421,12 +7703,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                                 value.Result = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardAds.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        break;
+                    }
+                    case 4:
+                    {
+                        value.NextTime = reader.ReadInt64();
                         break;
                     }
                     default:
@@ -7442,6 +7737,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7455,6 +7751,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardAds.ErrorCode.TooSoon:
                     value = (global::Message.Module.Synchronize.RewardAds.ErrorCode)raw;
                     break;
                 default:
@@ -7604,11 +7901,24 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, value.Result);
                     break;
+            }
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Currency != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Currency, writer);
+                Write(value.Currency, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -7626,12 +7936,25 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                            case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                                 value.Result = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Message.Module.Synchronize.RewardMission.ErrorCode), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Currency = Read(value.Currency, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:
@@ -7647,6 +7970,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -7660,6 +7984,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.None:
+                case (int)global::Message.Module.Synchronize.RewardMission.ErrorCode.NotDone:
                     value = (global::Message.Module.Synchronize.RewardMission.ErrorCode)raw;
                     break;
                 default:
@@ -8498,6 +8823,16 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Schema.Data.Decoration value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Schema.Data.Decoration)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Schema.Data.Decoration), value.GetType());
+            if (value.Id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Id, writer);
+            }
+            if (value.Count != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Count, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Decoration Read(global::Schema.Data.Decoration value, ProtoReader reader)
@@ -8508,6 +8843,12 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                        value.Id = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.Count = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8815,6 +9156,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Attach, writer);
             }
+            if (value.Sender != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+                ProtoWriter.WriteString(value.Sender, writer);
+            }
+            if (value.Message != null)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+                ProtoWriter.WriteString(value.Message, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mail Read(global::Schema.Data.Mail value, ProtoReader reader)
@@ -8858,6 +9209,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                         value.Attach = reader.ReadInt32();
                         break;
                     }
+                    case 5:
+                    {
+                        value.Sender = reader.ReadString();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.Message = reader.ReadString();
+                        break;
+                    }
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8873,6 +9234,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value.Id, writer);
             }
+            if (value.Value != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.Value, writer);
+            }
+            if (value.Rewarded)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(value.Rewarded, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.Mission Read(global::Schema.Data.Mission value, ProtoReader reader)
@@ -8886,6 +9257,16 @@ ProtoWriter.AppendExtensionData(value, writer);
                     case 1:
                     {
                         value.Id = reader.ReadInt32();
+                        break;
+                    }
+                    case 2:
+                    {
+                        value.Value = reader.ReadInt32();
+                        break;
+                    }
+                    case 3:
+                    {
+                        value.Rewarded = reader.ReadBoolean();
                         break;
                     }
                     default:

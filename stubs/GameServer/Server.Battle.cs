@@ -21,11 +21,11 @@ namespace GameServer
             {
                 case RegionClear m:
                     // The enemy's row names the reward: its gold to the player, its experience to
-                    // each pirate of the selected slot's crew (as the login gives it).
+                    // each pirate of the crew it sails with.
                     Dictionary<string, string> enemy = Tables.Row("RegionEnemy", "Id", m.Id);
                     m.Gold = enemy.Int("Gold");
                     user.Currency.Gold += m.Gold;
-                    foreach (Character pirate in user.Crew(2).AllCharacters)
+                    foreach (Character pirate in user.Deployed().AllCharacters)
                     {
                         pirate.Exp += enemy.Int("Exp");
                         m.SyncExps.Add(new SyncExp { CharacterUID = pirate.UID, CharacterExp = pirate.Exp });
@@ -47,7 +47,6 @@ namespace GameServer
                     // The fight is kept, and reported to the rival by a PvP mail that carries it.
                     m.Replay.Id = replays.Count + 1;
                     replays.Add(m.Replay.Id, m.Replay);
-                    user.LastReplay = m.Replay.Id;
                     User rival = ByIdx(m.Idx);
                     if (rival != null)
                         rival.Mails.Add(new Mail { UID = rival.Mails.Select(mail => mail.UID).DefaultIfEmpty().Max() + 1, Type = Schema.Enums.Mail.Type.PvP, Attach = m.Replay.Id });
@@ -55,10 +54,6 @@ namespace GameServer
                 case Message.Module.Synchronize.LoadReplay m:
                     Replay kept;
                     m.Replay = replays.TryGetValue(m.No, out kept) ? kept : null;
-                    break;
-                case Message.Module.Port.LoadWorldPvPReplay m:
-                    // The player's last world PvP fight, sent as a replay's load.
-                    replies[0] = new Message.Module.Synchronize.LoadReplay { No = user.LastReplay, Replay = replays.TryGetValue(user.LastReplay, out kept) ? kept : null };
                     break;
                 default:
                     return false;

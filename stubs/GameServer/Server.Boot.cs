@@ -17,14 +17,14 @@ namespace GameServer
         {
             switch (msg)
             {
-                case Login m:
+                case Login m when user.Withdrawn == 0:
                     // before the user's info, which then holds the day's card
                     bool moved = user.MoveDailyOn();
                     replies.Add(new RewardDaily { DailyId = user.DailyId, DailyDay = user.DailyDay, IsDailyRewardOn = moved });
                     return false;
                 case DailyRewardTimeLeap m:
                     // the rest of the week once, for the price the client's Config names
-                    int price = Tables.Rows("Config").Find(row => row.ContainsKey("TimeLeapCash")).Int("TimeLeapCash");
+                    int price = Tables.Config("Daily").Int("TimeLeapCash");
                     if (user.DailyDay >= User.DailyDays)
                         m.Result = DailyRewardTimeLeap.ErrorCode.AlreadyReceived;
                     else if (!user.Pay("Cash", price))

@@ -34,6 +34,22 @@ namespace GameServer
                         user.Themes.Add(m.Id);
                     m.Currency = user.Currency;
                     return true;
+                case Message.Module.Play.RegionStart m:
+                    // a region enemy costs the rudders of the client's Config key: NPC for a
+                    // normal one, Special for a boss or special one
+                    var enemy = Tables.Row("RegionEnemy", "Id", m.Id);
+                    if (!user.Pay("Rudder", Tables.Config("Key").Int(enemy != null && enemy["Type"] != "Normal" ? "Special" : "NPC")))
+                        m.Result = Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder;
+                    // a rudder spent starts the wait for the next one
+                    else if (user.Currency.RefreshRudder < System.DateTime.UtcNow.Ticks)
+                        user.Currency.RefreshRudder = NextRefresh("Key");
+                    replies.Insert(0, new Message.Module.Synchronize.RefreshRudder { Rudder = user.Currency.Rudder, RefreshKeyTime = user.Currency.RefreshRudder });
+                    return true;
+                case Message.Module.WorldMap.RegionRefresh m:
+                    // the region's enemies come anew, none beaten, until its next refresh time
+                    user.Regions.Remove(m.Region);
+                    user.Region(m.Region);
+                    return true;
             }
             return false;
         }

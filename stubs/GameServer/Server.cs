@@ -2,7 +2,11 @@
 // Galrolio.Network (Packet.cs, shared with the client) and decoding with Client.Unity.Serializer. It
 // keeps one small user per account id in memory and answers each request with the message back,
 // its result code set to success and the fields the client reads filled from the request and
-// that user. No game rules beyond what a reply needs; a store purchase is never verified.
+// that user; a price the client's tables name is taken from the user, and a request it can't pay
+// or that names a card it doesn't hold is refused with the message's own code. No game rules
+// beyond what a reply needs; a store purchase is never verified. Settings (environment):
+// STANDIN_TUTORIAL_STEP (new accounts' tutorial step, default 0), STANDIN_VERSION (the client
+// version it takes, default the one the client runs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -103,6 +107,18 @@ namespace GameServer
                             {
                                 account = login.Id ?? string.Empty;
                                 user = SignIn(account);
+                                // what other sessions tell this account (a guild's chat) goes out on this connection
+                                user.Push = reply =>
+                                {
+                                    try
+                                    {
+                                        lock (stream)
+                                            Packet.Write(stream, reply);
+                                    }
+                                    catch (System.Exception e) when (e is IOException || e is ObjectDisposedException)
+                                    {
+                                    }
+                                };
                             }
                             if (user == null && !(msg is Encript))
                             {
@@ -124,8 +140,9 @@ namespace GameServer
                                     replies = Refuse(msg);
                                 }
                             }
-                            foreach (object reply in replies)
-                                Packet.Write(stream, reply);
+                            lock (stream)
+                                foreach (object reply in replies)
+                                    Packet.Write(stream, reply);
                         }
                         catch (System.Exception e) when (!(e is IOException))
                         {
@@ -157,7 +174,10 @@ namespace GameServer
         {
             var replies = new List<object> { msg };
             Succeed(msg);
-            if (user != null && (AnswerBoot(user, msg, replies) || AnswerSocial(user, msg, replies) || AnswerMapTool(user, msg, replies) || AnswerBattle(user, msg, replies)))
+            if (user != null && (AnswerBoot(user, msg, replies) || AnswerSocial(user, msg, replies) || AnswerMapTool(user, msg, replies)
+                || AnswerBattle(user, msg, replies) || AnswerShop(user, msg, replies)))
+                return replies;
+            if (user != null && AnswerTraining(user, msg))
                 return replies;
             switch (msg)
             {
@@ -179,10 +199,7 @@ namespace GameServer
                     m.Platform = Schema.Enums.Platform.Type.Default;
                     replies.Add(user.Info());
                     replies.Add(SelfInfo(user));
-                    var missions = new Mission();
-                    foreach (int id in user.Missions)
-                        missions.Missions.Add(new Schema.Data.Mission { Id = id });
-                    replies.Add(missions);
+                    replies.Add(Missions(user));
                     break;
                 case Encript m:
                     // the version this server takes: STANDIN_VERSION, else the one the client runs
@@ -221,15 +238,32 @@ namespace GameServer
                     m.UID = created.UID;
                     break;
 
+                // The client asks once a wait is over: one comes back, and the next wait (the
+                // Refresh seconds of the client's Config element) starts.
                 case RefreshRudder m:
+                    if (user.Currency.RefreshRudder <= DateTime.UtcNow.Ticks)
+                    {
+                        user.Currency.Rudder++;
+                        user.Currency.RefreshRudder = NextRefresh("Key");
+                    }
                     m.Rudder = user.Currency.Rudder;
                     m.RefreshKeyTime = user.Currency.RefreshRudder;
                     break;
                 case RefreshTicket m:
+                    if (user.Currency.RefreshTicket <= DateTime.UtcNow.Ticks)
+                    {
+                        user.Currency.Ticket++;
+                        user.Currency.RefreshTicket = NextRefresh("Ticket");
+                    }
                     m.Ticket = user.Currency.Ticket;
                     m.RefreshTicketTime = user.Currency.RefreshTicket;
                     break;
                 case RefreshBlackRudder m:
+                    if (user.Currency.RefreshBlackRudder <= DateTime.UtcNow.Ticks)
+                    {
+                        user.Currency.BlackRudder++;
+                        user.Currency.RefreshBlackRudder = NextRefresh("PlunderRudder");
+                    }
                     m.BlackRudder = user.Currency.BlackRudder;
                     m.RefreshBlackRudderTime = user.Currency.RefreshBlackRudder;
                     break;
@@ -245,6 +279,17 @@ namespace GameServer
                         m.Result = BuyShip.ErrorCode.NotEnoughCurrency;
                     else
                         user.Ships.Add(m.Id);
+                    break;
+                case BuyDecoration m:
+                    var deco = Tables.Row("ShipDeco", "Id", m.Id);
+                    if (!Pay(user, replies, deco["Currency"], deco.Int("Price")))
+                        m.Result = BuyDecoration.ErrorCode.NotEnoughCurrency;
+                    else
+                    {
+                        int owned;
+                        user.Decorations.TryGetValue(m.Id, out owned);
+                        user.Decorations[m.Id] = owned + 1;
+                    }
                     break;
                 case ChangeName m:
                     // the first name is free (TutorialNickName), a new one costs cash
@@ -394,6 +439,8 @@ namespace GameServer
                         m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Deployed(), Clear = user.Beaten.Contains(other.Idx) ? 1 : 0 });
                     break;
             }
+            if (user != null)
+                AfterAnswer(user, msg, replies);
             return replies;
         }
 
@@ -418,6 +465,15 @@ namespace GameServer
             for (int lv = from; lv < to; lv++)
                 price += Tables.Row("ShipStat", "Lv", lv).Int(column);
             return price;
+        }
+
+        /// <summary>
+        /// When the next of a currency that comes back with time is due: the Refresh seconds of
+        /// its element of the client's Config from now.
+        /// </summary>
+        public static long NextRefresh(string element)
+        {
+            return DateTime.UtcNow.AddSeconds(Tables.Config(element).Int("Refresh")).Ticks;
         }
 
         /// <summary>

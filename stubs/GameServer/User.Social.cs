@@ -15,11 +15,43 @@ namespace GameServer
         /// <summary>Treasure brought home this season.</summary>
         public long PlunderTotal;
 
+        /// <summary>The colosseum's score, wins and losses this season.</summary>
+        public int ColosseumScore;
+        public int ColosseumWins;
+        public int ColosseumLosses;
+
+        /// <summary>
+        /// The three in one number, as the client reads a colosseum total: the score in the high 32
+        /// bits, the wins in the next 16, the losses below them counted down from 0xFFFF.
+        /// </summary>
+        public long ColosseumTotal
+        {
+            get { return ((long)ColosseumScore << 32) | ((long)ColosseumWins << 16) | (0xFFFFL - ColosseumLosses); }
+        }
+
+        /// <summary>The account's ids on the platforms it linked.</summary>
+        public readonly HashSet<string> Linked = new HashSet<string>();
+
+        /// <summary>Sends a message on the account's connection (null while it has none).</summary>
+        public Action<object> Push;
+
         public Guild Guild;
         public Schema.Enums.GuildGrade.Type GuildGrade;
 
-        /// <summary>A new account finds one welcome mail with an attachment in its mailbox.</summary>
-        public readonly List<Mail> Mails = new List<Mail> { new Mail { UID = 1, Type = Schema.Enums.Mail.Type.Normal, Attach = 1 } };
+        /// <summary>The account raided by the last raid it started (PlunderStart), until its clear.</summary>
+        public int Raiding;
+        int lastMail = 1;
+
+        /// <summary>A new account finds one welcome mail with 100 gold attached in its mailbox.</summary>
+        public readonly List<Mail> Mails = new List<Mail> { new Mail { UID = 1, Type = Schema.Enums.Mail.Type.Normal, Attach = 100, Sender = "Harbour master", Message = "Welcome aboard" } };
+
+        /// <summary>Puts a new mail in the mailbox.</summary>
+        public Mail Mail(Schema.Enums.Mail.Type type, string sender, string message, int attach = 0)
+        {
+            var mail = new Mail { UID = ++lastMail, Type = type, Sender = sender, Message = message, Attach = attach };
+            Mails.Add(mail);
+            return mail;
+        }
 
         /// <summary>
         /// A crew of the account's first pirates on the first ship of the table (id 1, room for 5):
@@ -84,7 +116,7 @@ namespace GameServer
 
     /// <summary>
     /// A guild kept in the server's memory: its members with their grades, the players asking to
-    /// join and the players it invited (with who invited them).
+    /// join, the players it invited (with who invited them) and its chat.
     /// </summary>
     class Guild
     {
@@ -96,6 +128,7 @@ namespace GameServer
         public readonly List<User> Members = new List<User>();
         public readonly List<User> Applicants = new List<User>();
         public readonly Dictionary<User, User> Invited = new Dictionary<User, User>();
+        public readonly List<Message.Module.Synchronize.GuildChat.Data> Chats = new List<Message.Module.Synchronize.GuildChat.Data>();
 
         public User Master
         {

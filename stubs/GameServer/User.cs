@@ -31,14 +31,16 @@ namespace GameServer
         // The ship the account sails (the client's "myship" map is of table id 1) is its own.
         public readonly List<int> Ships = new List<int> { 1 };
         public readonly Dictionary<int, int> Traps = new Dictionary<int, int>();
+        /// <summary>The decorations the account owns: how many of each table id.</summary>
+        public readonly Dictionary<int, int> Decorations = new Dictionary<int, int>();
         /// <summary>The account's ship presets by slot, and the slot it sails with.</summary>
         public readonly Dictionary<int, Preset> Presets = new Dictionary<int, Preset>();
         public int SelectedPresetSlot = 1;
         public readonly Dictionary<int, Region> Regions = new Dictionary<int, Region>();
         public readonly List<int> Missions = new List<int> { 1, 2 };
-        // The rivals beaten on the world map (their Idx), and the number of the last fight uploaded.
+        // The rivals beaten on the world map (their Idx).
         public readonly HashSet<int> Beaten = new HashSet<int>();
-        public int LastReplay;
+        public readonly List<TrainingSlot> TrainingSlots = new List<TrainingSlot>();
         public int CannonPower = 1;
         public int CannonAccuracy = 1;
         public int CannonImpact = 1;
@@ -124,15 +126,15 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A region of the world map holds the enemy whose table id is the region's number.
+        /// A region of the world map holds the enemies of the client's RegionEnemy rows that name it.
         /// </summary>
         public Region Region(int id)
         {
             Region region;
             if (!Regions.TryGetValue(id, out region))
             {
-                region = new Region { RegionId = id, Pos = id, RefreshTime = DateTime.UtcNow.Ticks };
-                region.Infos.Add(new Region.Info { Id = id });
+                region = new Region { RegionId = id, Pos = id, RefreshTime = DateTime.UtcNow.AddSeconds(Server.Setting("STANDIN_REGION_REFRESH", 3600)).Ticks };
+                region.Infos.AddRange(Tables.Rows("RegionEnemy").Where(row => row.Int("Region") == id).Select(row => new Region.Info { Id = row.Int("Id") }));
                 // the coin ships sail in the first region
                 if (id == 1)
                     region.Infos.AddRange(Tables.Rows("RegionEnemy").Where(row => row["Figure"] == "Coin").Select(row => new Region.Info { Id = row.Int("Id") }));
@@ -156,6 +158,9 @@ namespace GameServer
             info.Themes.AddRange(Themes);
             foreach (var trap in Traps)
                 info.Traps.Add(new Trap { Id = trap.Key, Level = trap.Value });
+            foreach (var deco in Decorations)
+                info.Decorations.Add(new Decoration { Id = deco.Key, Count = deco.Value });
+            info.TrainingSlots.AddRange(TrainingSlots);
             return info;
         }
     }

@@ -99,7 +99,7 @@ namespace Game.Tests
                 Confirm();
                 Until(() => UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
                 var ships = Shown<PlunderShip>(UIManager.Instance.Get<PlunderSearchPanel>());
-                Assert.Equal(new[] { "Blackbeard", "Raider 1", "Raider 2" }, ships.Select(s => s.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).First(t => t.Length > 1)));
+                Assert.Equal(new[] { "Blackbeard" }, ships.Select(s => s.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).First(t => t.Length > 1)));
 
                 ships[0].GetComponentInChildren<UICoin2D>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
                 UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();
@@ -172,6 +172,8 @@ namespace Game.Tests
         [Fact]
         public void CreatingAGuildMakesThePlayerTheCaptainOfItsRoster()
         {
+            using (var earlier = new Session(port, Account))
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
             var user = Login();
             var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
             community.OnClickGuildTap(true);
@@ -197,6 +199,7 @@ namespace Game.Tests
         // A guild the player made in an earlier session, which the rival (account 1) asked to join.
         void GuildWithApplicant(Session rival, Session earlier)
         {
+            earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
             earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs", JoinLevel = 1 });
             rival.Send(new Message.Module.Guild.RequestJoin { GuildNo = 1 });
         }
@@ -233,6 +236,7 @@ namespace Game.Tests
             using (var earlier = new Session(port, Account))
             {
                 Login();
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
                 earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
                 var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
                 community.OnClickGuildTap(true);
@@ -272,6 +276,7 @@ namespace Game.Tests
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
             {
+                rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
                 rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
                 Login();
                 UIManager.Instance.Show<PlunderPanel>().OnClickRankButton();

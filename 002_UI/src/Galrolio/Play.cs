@@ -25,6 +25,12 @@ namespace Galrolio
         protected override void OnRegionClear(Notifier notifier, RegionClear msg)
         {
             UserDataManager.Instance.SetCurrency(msg.Currency);
+            // A region's record is its best clear, one more than the stars won (the world map shows the stars).
+            Override.Achievements.ClearRegion record = Override.Achievements.ClearRegion.Instance;
+            if (record != null && record.GetRecord(msg.Id) < msg.Stars + 1)
+            {
+                record.SetRecord(msg.Id, msg.Stars + 1);
+            }
             UI.ClearPanel panel;
             if (UIManager.Instance.TryGetPanel(out panel))
             {
@@ -41,6 +47,12 @@ namespace Galrolio
             Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattlePVP;
             Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.PVPSchemaIniter);
             SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
+        }
+
+        // The world map enemy's battle, its rudders taken (or refused) by the server.
+        protected override void OnRegionStart(Notifier notifier, RegionStart msg)
+        {
+            UI.BattleInfoPanel.OnRegionStart(msg.Result == RegionStart.ErrorCode.SUCCESS);
         }
     }
 }

@@ -25,6 +25,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             var card = user.AddCard(msg.Character) as Data.Card;
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel.PiratesCombieSucceed(card);
         }
 
@@ -47,6 +48,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             user.AddCard(msg.Character);
+            Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel_New.OnReciveMsg(msg.Character.UID);
         }
 
@@ -74,6 +76,7 @@ namespace Galrolio
                 pirate.Refresh();
             }
             user.OnRefreshCharacterData();
+            Override.Achievements.Evolution.Instance.AddRecord(0);
 
             PirateEvolutionPanel_New.OnReciveMsg();
             PirateEvolutionPanel.PiratesEvoutionSucceed();
@@ -193,6 +196,7 @@ namespace Galrolio
         {
             if (UserDataManager.Instance.EquipItem(characterUid, itemUid) != null)
             {
+                Override.Achievements.EquipItem.Instance.AddRecord(0);
                 PirateItemEquipPanel_New.OnReciveMsg();
             }
         }
@@ -230,6 +234,11 @@ namespace Galrolio
             {
                 setBack(panel);
             }
+            Refused();
+        }
+
+        public static void Refused()
+        {
             UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
         }
 
@@ -294,6 +303,86 @@ namespace Galrolio
                 panel.OnUpgrade();
                 panel.RefreshUI();
             }
+            UIManager.Instance.RefreshUI<MapToolMapObjectPanel>();
+        }
+    
+        protected override void OnAddTrainingSlot(Notifier notifier, AddTrainingSlot msg)
+        {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            if (msg.Result == AddTrainingSlot.ErrorCode.NotEnoughCurrency)
+            {
+                TrainingRefused(TableDataManager.GetMetadata<Metadata.TrainingSlotOpen>(user.TraningSlotDatas.Count + 1).Currency);
+                return;
+            }
+            if (msg.Result == AddTrainingSlot.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        protected override void OnUpgradeTrainingSlot(Notifier notifier, UpgradeTrainingSlot msg)
+        {
+            var user = UserDataManager.Instance;
+            user.SetCurrency(msg.Currency);
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> slot;
+            if (msg.Result == UpgradeTrainingSlot.ErrorCode.NotEnoughCurrency && user.TraningSlotDatas.TryGetValue(msg.SlotUID, out slot))
+            {
+                TrainingRefused(TableDataManager.GetMetadata<Metadata.Training>(slot.SchemaData.Metadata + 1).Currency);
+                return;
+            }
+            if (msg.Result == UpgradeTrainingSlot.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        protected override void OnTrainingPirate(Notifier notifier, TrainingPirate msg)
+        {
+            if (msg.Result == TrainingPirate.ErrorCode.Ok)
+            {
+                SetTrainingSlot(msg.Slot);
+            }
+        }
+
+        // The reply's pirate holds the experience the training gave; its slot is empty again. No
+        // pirate: the training has time left.
+        protected override void OnCompleteTrainingPirate(Notifier notifier, CompleteTrainingPirate msg)
+        {
+            var user = UserDataManager.Instance;
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> slot;
+            if (msg.Character == null || !user.TraningSlotDatas.TryGetValue(msg.SlotUID, out slot))
+            {
+                return;
+            }
+
+            var pirate = user.GetCharacterData(msg.Character.UID);
+            if (pirate != null)
+            {
+                pirate.SchemaData.Exp = msg.Character.Exp;
+                pirate.Refresh();
+            }
+            SetTrainingSlot(new Schema.Data.TrainingSlot { SlotUID = msg.SlotUID, Metadata = slot.SchemaData.Metadata });
+        }
+
+        // A slot price the player cannot pay: the panel shows the amounts held, the popup the
+        // currency that is short (gold, or gems for cash).
+        static void TrainingRefused(Enums.Common.Currency currency)
+        {
+            UIManager.Instance.RefreshUI<PirateTrainingPanel>();
+            UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, currency == Enums.Common.Currency.Cash ? 120 : 4);
+        }
+
+        // A slot from the server takes the place of the client's; the pirate it held leaves it.
+        static void SetTrainingSlot(Schema.Data.TrainingSlot slot)
+        {
+            var user = UserDataManager.Instance;
+            SchemaDataMatch<Schema.Data.TrainingSlot, Data.TrainingSlot> old;
+            if (user.TraningSlotDatas.TryGetValue(slot.SlotUID, out old))
+            {
+                user.TraningSlotDatasByCharacterId.Remove(old.SchemaData.CharacterUID);
+            }
+            user.AddTraningSlot(slot);
         }
     }
 }

@@ -28,6 +28,21 @@ namespace Galrolio
             UIManager.Instance.RefreshUI<MapToolShipInfoPanel>();
         }
 
+        // A decoration bought as it was dropped on the deck: one more owned, and it joins the deck.
+        protected override void OnBuyDecoration(Notifier notifier, BuyDecoration msg)
+        {
+            if (msg.Result == BuyDecoration.ErrorCode.NotEnoughCurrency)
+            {
+                Port.Refused();
+                return;
+            }
+            UserDataManager.Instance.SetDecoData(msg.Id, UserDataManager.Instance.GetDecoCount(msg.Id) + 1);
+            if (Scene.MapToolScene.Instance != null)
+            {
+                Scene.MapToolScene.Instance.PlaceBoughtDeco();
+            }
+        }
+
         /// <summary>
         /// A bought theme is the player's and goes on the ship in the map tool at once; a refused
         /// one (too little gold) says the purchase failed.
@@ -64,6 +79,8 @@ namespace Galrolio
             ColosseumInfoPanel.OnRecieveBoostMessege();
         }
 
+        // A premium pack's card drawn (on opening it, or in place of the last one, DeleteCharacter):
+        // the pack's retries and cards are kept for the retry panel, which shows the card.
         protected override void OnRetryBoost(Notifier notifier, RetryBoost msg)
         {
             UIManager.Instance.Hide<NetworkPreWaitPanel>();
@@ -71,7 +88,23 @@ namespace Galrolio
             if (msg.Result == RetryBoost.ErrorCode.NotRetry)
             {
                 Port.Refused<PremiumRetryBoostPanel>(panel => panel.OnClickClose());
+                return;
             }
+            if (msg.Result != RetryBoost.ErrorCode.Done)
+            {
+                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+                return;
+            }
+            if (msg.DeleteCharacter != 0)
+                UserDataManager.Instance.RemoveCard(msg.DeleteCharacter);
+            GlobalSave.Instance.listRetryBoost = msg.Retries;
+            GlobalSave.Instance.listPremiumPack = msg.Retries.ConvertAll(retry => retry.Card);
+            var card = UserDataManager.Instance.AddCard(msg.NewCharacter) as Data.Card;
+            PremiumRetryBoostPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+                panel.CreateSeletedCard(card);
+            else
+                UIManager.Instance.Show<PremiumRetryBoostPanel>().Init(card);
         }
 
         // The rest of the week's rewards, or a refusal: too few gems, or the week already taken.
@@ -95,6 +128,15 @@ namespace Galrolio
             TodayReward panel;
             if (UIManager.Instance.TryGetPanel(out panel))
                 panel.AllGet();
+        }
+
+        // The server's amounts after it took the price and gave the product, or its refusal.
+        protected override void OnBuyShopItem(Notifier notifier, BuyShopItem msg)
+        {
+            UIManager.Instance.Hide<NetworkPreWaitPanel>();
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Result != BuyShopItem.ErrorCode.Done)
+                PirateCoinShopPanel.ShowShortPopup(TableDataManager.GetMetadata<Metadata.Shop>(msg.Id));
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Galrolio
             UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, text);
         }
 
-        // A fight the server keeps (asked for by LoadReplay or LoadWorldPvPReplay): it plays.
+        // A fight the server keeps (asked for by a PvP report's replay): it plays.
         protected override void OnLoadReplay(Notifier notifier, LoadReplay msg)
         {
             if (msg.Replay != null)
@@ -81,11 +81,68 @@ namespace Galrolio
                 user.GuildData = new Data.Guild { No = msg.GuildNo };
             user.GuildData.Name = msg.GuildName ?? string.Empty;
             user.IsGuildDataReceived = true;
+            // the guild's level and master
+            if (msg.GuildNo != 0)
+                Network.Write(new Message.Module.Guild.GuildInfomation { GuildNo = msg.GuildNo }, true);
+        }
+
+        protected override void OnGuildChat(Notifier notifier, GuildChat msg)
+        {
+            global::UI.ChattingPanel.OnChats(msg.Chats);
         }
 
         protected override void OnMission(Notifier notifier, Mission msg)
         {
             UserDataManager.Instance.Missions = msg.Missions;
+            global::UI.AchievementsPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+                panel.RefreshUI();
+        }
+
+        // A finished mission's reward given (the missions as they stand come next), or the claim
+        // refused.
+        protected override void OnRewardMission(Notifier notifier, RewardMission msg)
+        {
+            UIManager.Instance.Hide<global::UI.NetworkPreWaitPanel>();
+            if (msg.Result != RewardMission.ErrorCode.None)
+            {
+                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+                return;
+            }
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+        }
+
+        // The reward of an achievement step (RewardId) given, or the claim refused.
+        protected override void OnRewardAchievement(Notifier notifier, RewardAchievement msg)
+        {
+            UIManager.Instance.Hide<global::UI.NetworkPreWaitPanel>();
+            if (msg.Result != RewardAchievement.ErrorCode.ERROR_SUCCESS)
+            {
+                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+                return;
+            }
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            var step = TableDataManager.GetMetadata<Metadata.Achievement>(msg.RewardId);
+            Override.Achievements.Achievement.Find(step).Claim(step);
+            global::UI.AchievementsPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+                panel.RefreshUI();
+        }
+
+        // A finished rewarded ad's reward (the amounts after it) and when its kind may play again,
+        // or its refusal while that time has not come.
+        protected override void OnRewardAds(Notifier notifier, RewardAds msg)
+        {
+            if (msg.Result != RewardAds.ErrorCode.None)
+            {
+                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 785);
+                return;
+            }
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            if (msg.Type == Schema.Enums.Ads.Type.Boon)
+                AdsManager.Instance.NextBoonAdsTime = new System.DateTime(msg.NextTime, System.DateTimeKind.Utc);
+            else
+                AdsManager.Instance.NextInstantStepAdsTime = new System.DateTime(msg.NextTime, System.DateTimeKind.Utc);
         }
     }
 }

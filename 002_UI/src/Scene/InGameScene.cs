@@ -140,6 +140,14 @@ namespace Scene
             coinEnemies = enemyShip.GetCharactersInShip().Count;
             myShip.SetPos(new Vector3(-(myShip.GetShipLength() + ShipGap) * 0.5f, 0f, 0f));
             enemyShip.SetPos(new Vector3((enemyShip.GetShipLength() + ShipGap) * 0.5f, 0f, 0f));
+            // The colosseum's crews stay out of the fight until they stand on their decks, then search.
+            if (CurMode == Enums.Ingame.GameMode.Colosseum)
+            {
+                foreach (Character c in CharacterManager.Instance.CharacterList)
+                {
+                    c.AddStatusEffect(typeof(StatusEffect.ColosseumReady));
+                }
+            }
             if (UserDataManager.Instance.CurrentShipMatchDatas != null && myShip.CharacterCannon != null)
             {
                 myShip.CharacterCannon.Init(UserDataManager.Instance.CurrentShipMatchDatas.Data);
@@ -512,6 +520,10 @@ namespace Scene
             }
             if (win)
             {
+                // a region's record is its best clear, one more than its stars (none counted here)
+                Metadata.RegionEnemy region = CurMode == Enums.Ingame.GameMode.RegionBattleNormal && SceneOption.RegionBattleNormal != null ? SceneOption.RegionBattleNormal.CurrentRegionEnemy : null;
+                if (region != null && Override.Achievements.ClearRegion.Instance.GetRecord(region.Id) == 0)
+                    Override.Achievements.ClearRegion.Instance.SetRecord(region.Id, 1);
                 UIManager.Instance.Show<ClearPanel>();
             }
             else

@@ -29,8 +29,12 @@ namespace Scene
 		void Awake()
 		{
 			// Tells PatchScene to open PortScene next, with popup set.
-			PatchScene.NextSceneOption = new PortScene.Option() { popup = true };
-			PatchScene.NextSceneType = typeof(PortScene);
+			// A map-tool run (GoMaptoolScene) has set the map tool already.
+			if (!PatchScene.IsMapToolEditor)
+			{
+				PatchScene.NextSceneOption = new PortScene.Option() { popup = true };
+				PatchScene.NextSceneType = typeof(PortScene);
+			}
 
 			if (Application.platform == RuntimePlatform.IPhonePlayer)
 			{
@@ -54,6 +58,7 @@ namespace Scene
 			Partytrack.start(0, "YOUR_PARTYTRACK_APP_KEY");
 			AuthenticationManager.MainPlatform = Authentication.Google.Load();
 			AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+			AuthenticationManager.FacebookPlatform = Authentication.Facebook.Load();
 
 			Instagram.InstagramAPI.Instance.OnLogin += UI.OptionPanel.OnLoginInstagram;
 			Instagram.InstagramAPI.Instance.OnLoginCanceled += UI.OptionPanel.OnInstagramLoginCanceled;
