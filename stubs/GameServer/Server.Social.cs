@@ -71,7 +71,7 @@ namespace GameServer
                         m.Result = Message.Module.Plunder.Search.ErrorCode.SystemError;
                     else
                         foreach (User other in Others(user).Where(o => o.Pirates.Count > 0).Take(Opponents))
-                            m.Infos.Add(new Message.Module.Plunder.Search.Info { Idx = other.Idx, Name = other.Name, Treasure = other.Treasure, UserLevel = other.Level, Preset = other.Crew() });
+                            m.Infos.Add(new Message.Module.Plunder.Search.Info { Idx = other.Idx, Name = other.Name, Treasure = other.Treasure, UserLevel = other.Level, Preset = other.Deployed() });
                     m.Currency = user.Currency;
                     break;
                 case Message.Module.Plunder.PlunderStart m:
@@ -134,11 +134,11 @@ namespace GameServer
                     RankGuilds(m.Infos, g => g.Members.Sum(u => u.ColosseumScore));
                     break;
                 case Message.Module.Colosseum.Search m:
-                    // The rival is another account with a crew, else a crew like the player's own.
+                    // The rival is another account with a crew (its colosseum preset, slot 4), else a crew like the player's own.
                     User rival = Others(user).FirstOrDefault(u => u.Pirates.Count > 0);
                     m.Name = rival != null ? rival.Name : "Pirate " + (users.Count + 1);
                     m.Score = rival != null ? rival.ColosseumScore : 0;
-                    m.Characters.AddRange((rival ?? user).Crew().AllCharacters);
+                    m.Characters.AddRange(rival != null ? rival.Held(rival.Preset(4)).AllCharacters : user.Crew().AllCharacters);
                     user.Currency.Ticket = Math.Max(0, user.Currency.Ticket - 1);
                     m.Currency = user.Currency;
                     break;

@@ -104,7 +104,7 @@ namespace Game.Tests
                 ships[0].GetComponentInChildren<UICoin2D>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
                 UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();
                 Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderSearch);
-                Assert.Equal(5, Scene.InGameScene.SceneOption.PlunderSearch.plunderEnemyPreset.AllCharacters.Count);
+                Assert.Equal(2, Scene.InGameScene.SceneOption.PlunderSearch.plunderEnemyPreset.AllCharacters.Count);
             }
         }
 
