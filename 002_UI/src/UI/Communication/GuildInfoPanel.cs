@@ -64,7 +64,8 @@ namespace UI.Communication
         }
 
         /// <summary>
-        /// The details panel of that guild, when open, shows its new details.
+        /// The details panel of that guild and the community screen's slots of the player's own
+        /// guild, when open, show its new details.
         /// </summary>
         public static void OnGuildChanged(int guildNo)
         {
@@ -72,6 +73,11 @@ namespace UI.Communication
             if (UIManager.Instance.TryGetPanel(out panel) && panel.Data.No == guildNo)
             {
                 panel.RefreshUI();
+            }
+            CommunicationPanel community;
+            if (UIManager.Instance.TryGetPanel(out community))
+            {
+                community.RefreshUI();
             }
         }
 
