@@ -67,7 +67,7 @@ namespace GameServer
                     break;
                 case Message.Module.Plunder.Search m:
                     // the search's price (Config's Plunder RefreshGold)
-                    if (!user.Pay("Gold", Config("RefreshGold")))
+                    if (!user.Pay("Gold", Tables.Config("Plunder").Int("RefreshGold")))
                         m.Result = Message.Module.Plunder.Search.ErrorCode.SystemError;
                     else
                         foreach (User other in Others(user).Where(o => o.Pirates.Count > 0).Take(Opponents))
@@ -184,7 +184,7 @@ namespace GameServer
                 case CreateGuild m:
                     // the guild's price (Config's Guild CreateGold)
                     replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
-                    if (!user.Pay("Gold", Config("CreateGold")))
+                    if (!user.Pay("Gold", Tables.Config("Guild").Int("CreateGold")))
                     {
                         m.Result = CreateGuild.ErrorCode.Fail;
                         break;
@@ -288,7 +288,7 @@ namespace GameServer
                 case NameChange m:
                     // the rename's price (Config's NameChange Guild, in gems as a player's rename)
                     replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
-                    if (guild == null || !user.Pay("Cash", Config("Guild", "User")))
+                    if (guild == null || !user.Pay("Cash", Tables.Config("NameChange").Int("Guild")))
                         m.Result = NameChange.ErrorCode.Fail;
                     else
                         guild.Name = m.GuildName;
@@ -362,12 +362,6 @@ namespace GameServer
                 guilds.Remove(guild);
             else if (user.GuildGrade == Grade.Captin)
                 guild.Members[0].GuildGrade = Grade.Captin;
-        }
-
-        // A value of the client's Config table: of the element with that attribute (and the other one named).
-        static int Config(string name, string beside = null)
-        {
-            return Tables.Rows("Config").Find(row => row.ContainsKey(name) && (beside == null || row.ContainsKey(beside))).Int(name);
         }
 
         User ByIdx(int idx)
