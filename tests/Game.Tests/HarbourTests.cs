@@ -5,41 +5,17 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class HarbourTests : IDisposable
     {
-        readonly GameServer.Server server;
+        readonly Harbour fixture = new Harbour("HarbourTests", "harbour-test");
         readonly UserDataManager user;
         readonly UI.InPortPanel harbour;
 
-        // A fresh account logged in to its own server stand-in, the harbour menu shown.
         public HarbourTests()
         {
-            StandIn.Boot("HarbourTests");
-            new GameObject("Config").AddComponent<Config>().Load();
-            new GameObject("GlobalSave").AddComponent<GlobalSave>();
-            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
-            UserDataManager.Instance = user;
-            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
-            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
-            AuthenticationManager.MainPlatform = Authentication.Google.Load();
-            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
-            // a new player: no achievement records on the device
-            PlayerPrefs.DeleteAll();
-            Override.Achievements.Achievement.Load(null);
-            int port = StandIn.FreePort();
-            server = new GameServer.Server(port);
-            server.Start();
-            // the manager hands the replies to the client's modules
-            NetworkManager.Instance.Reset();
-            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = "harbour-test" });
-            Galrolio.Network.Connect("127.0.0.1", port);
-            Until(() => user.Missions != null);
-            harbour = UIManager.Instance.Show<UI.InPortPanel>();
+            user = UserDataManager.Instance;
+            harbour = fixture.Menu;
         }
 
-        public void Dispose()
-        {
-            Galrolio.Network.Clear();
-            server.Stop();
-        }
+        public void Dispose() => fixture.Dispose();
 
         // The popup on top, and its style.
         static UI.Popup.DefualtPopupStyle Popup()

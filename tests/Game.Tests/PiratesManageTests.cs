@@ -11,45 +11,17 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class PiratesManageTests : IDisposable
     {
-        readonly GameServer.Server server;
+        readonly Harbour fixture = new Harbour("PiratesManageTests", "pirates-manage-test");
         readonly UserDataManager user;
         readonly InPortPanel harbour;
 
-        // A fresh account logged in to its own server stand-in, the harbour menu shown.
         public PiratesManageTests()
         {
-            StandIn.Boot("PiratesManageTests");
-            new GameObject("Config").AddComponent<Config>().Load();
-            new GameObject("GlobalSave").AddComponent<GlobalSave>();
-            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
-            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
-            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
-            UserDataManager.Instance = user;
-            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
-            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
-            AuthenticationManager.MainPlatform = Authentication.Google.Load();
-            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
-            Override.Achievements.Achievement.Load(null);
-            int port = StandIn.FreePort();
-            server = new GameServer.Server(port);
-            server.Start();
-            Galrolio.Network.Clear();
-            NetworkManager.networkIP = "127.0.0.1";
-            NetworkManager.port = port;
-            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = "pirates-manage-test" });
-            Galrolio.Network.Connect("127.0.0.1", port);
-            NetworkManager.Instance.ToString();
-            Until(() => user.OnLogin);
-            harbour = UIManager.Instance.Show<InPortPanel>();
+            user = UserDataManager.Instance;
+            harbour = fixture.Menu;
         }
 
-        public void Dispose()
-        {
-            Galrolio.Network.Clear();
-            NetworkManager.networkIP = string.Empty;
-            Galrolio.Authentication.Idx = 0;
-            server.Stop();
-        }
+        public void Dispose() => fixture.Dispose();
 
         static void Press(Component panel, string path) =>
             panel.transform.Find(path).GetComponent<UnityEngine.UI.Button>().onClick.Invoke();

@@ -11,47 +11,17 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class PiratesTests : IDisposable
     {
-        readonly GameServer.Server server;
+        readonly Harbour fixture = new Harbour("PiratesTests", "pirates-test");
         readonly UserDataManager user;
         readonly InPortPanel harbour;
 
-        // A fresh account logged in to its own server stand-in, the harbour menu shown.
         public PiratesTests()
         {
-            StandIn.Boot("PiratesTests");
-            new GameObject("Config").AddComponent<Config>().Load();
-            new GameObject("GlobalSave").AddComponent<GlobalSave>();
-            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
-            // the panel effects, as the patch scene loads them
-            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
-            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
-            UserDataManager.Instance = user;
-            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
-            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
-            AuthenticationManager.MainPlatform = Authentication.Google.Load();
-            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
-            Override.Achievements.Achievement.Load(null);
-            int port = StandIn.FreePort();
-            server = new GameServer.Server(port);
-            server.Start();
-            Galrolio.Network.Clear();
-            NetworkManager.networkIP = "127.0.0.1";
-            NetworkManager.port = port;
-            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = "pirates-test" });
-            Galrolio.Network.Connect("127.0.0.1", port);
-            // the manager hands the replies to the client's handlers
-            NetworkManager.Instance.ToString();
-            Until(() => user.OnLogin);
-            harbour = UIManager.Instance.Show<InPortPanel>();
+            user = UserDataManager.Instance;
+            harbour = fixture.Menu;
         }
 
-        public void Dispose()
-        {
-            Galrolio.Network.Clear();
-            NetworkManager.networkIP = string.Empty;
-            Galrolio.Authentication.Idx = 0;
-            server.Stop();
-        }
+        public void Dispose() => fixture.Dispose();
 
         // Ok on the popup on top.
         static void Confirm()

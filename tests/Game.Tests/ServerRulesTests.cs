@@ -9,45 +9,13 @@ namespace Game.Tests
     public class ServerRulesTests : IDisposable
     {
         const string Account = "rules-test";
-        readonly GameServer.Server server;
-        readonly int port = StandIn.FreePort();
-        UserDataManager user;
+        readonly Harbour fixture = new Harbour("ServerRulesTests", Account);
+        UserDataManager user = UserDataManager.Instance;
 
-        // A fresh account (1000 gold) logged in to its own server stand-in, the harbour menu shown.
-        public ServerRulesTests()
-        {
-            StandIn.Boot("ServerRulesTests");
-            new GameObject("Config").AddComponent<Config>().Load();
-            new GameObject("GlobalSave").AddComponent<GlobalSave>();
-            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
-            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
-            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
-            Override.Achievements.Achievement.Load(null);
-            server = new GameServer.Server(port);
-            server.Start();
-            LogIn();
-            UIManager.Instance.Show<InPortPanel>();
-        }
-
-        public void Dispose()
-        {
-            Galrolio.Network.Clear();
-            NetworkManager.networkIP = string.Empty;
-            Galrolio.Authentication.Idx = 0;
-            server.Stop();
-        }
+        public void Dispose() => fixture.Dispose();
 
         // A login of the account from a client that holds nothing of it yet.
-        void LogIn()
-        {
-            Galrolio.Network.Clear();
-            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
-            UserDataManager.Instance = user;
-            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = Account });
-            Galrolio.Network.Connect("127.0.0.1", port);
-            NetworkManager.Instance.ToString();
-            Until(() => user.OnLogin);
-        }
+        void LogIn() => user = fixture.LogIn(Account);
 
         [Fact]
         public void ACannonLevelIsPaidAndLevelsBeyondTheGoldHeldAreRefused()

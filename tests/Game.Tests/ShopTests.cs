@@ -9,44 +9,17 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class ShopTests : IDisposable
     {
-        readonly GameServer.Server server;
+        readonly Harbour fixture = new Harbour("ShopTests", "shop-test");
         readonly UserDataManager user;
         readonly InPortPanel harbour;
 
         public ShopTests()
         {
-            StandIn.Boot("ShopTests");
-            new GameObject("Config").AddComponent<Config>().Load();
-            new GameObject("GlobalSave").AddComponent<GlobalSave>();
-            new GameObject("AdsManager").AddComponent<AdsManager>();
-            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
-            // the panel effects, as the patch scene loads them
-            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
-            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
-            UserDataManager.Instance = user;
-            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
-            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
-            AuthenticationManager.StovePlatform.Initialize();
-            AuthenticationManager.MainPlatform = Authentication.Google.Load();
-            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
-            // a new player: no achievement records on the device
-            PlayerPrefs.DeleteAll();
-            Override.Achievements.Achievement.Load(null);
-            int port = StandIn.FreePort();
-            server = new GameServer.Server(port);
-            server.Start();
-            NetworkManager.Instance.Reset();
-            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = "shop-test" });
-            Galrolio.Network.Connect("127.0.0.1", port);
-            Until(() => user.Missions != null);
-            harbour = UIManager.Instance.Show<InPortPanel>();
+            user = UserDataManager.Instance;
+            harbour = fixture.Menu;
         }
 
-        public void Dispose()
-        {
-            Galrolio.Network.Clear();
-            server.Stop();
-        }
+        public void Dispose() => fixture.Dispose();
 
         static bool Waiting() => UIManager.Instance.TryGetPanel(out NetworkPreWaitPanel _);
 

@@ -134,6 +134,61 @@ namespace Game.Tests
         }
     }
 
+    // A fresh account logged in to its own server stand-in, as the patch scene leaves the client:
+    // the root managers, the panel effects, the sign-in platforms, no achievement records on the
+    // device, the harbour menu shown.
+    sealed class Harbour : IDisposable
+    {
+        public readonly int Port = StandIn.FreePort();
+        public readonly GameServer.Server Server;
+        public readonly UI.InPortPanel Menu;
+
+        public Harbour(string name, string account)
+        {
+            StandIn.Boot(name);
+            new GameObject("Config").AddComponent<Config>().Load();
+            new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            new GameObject("AdsManager").AddComponent<AdsManager>();
+            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
+            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
+            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
+            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
+            AuthenticationManager.StovePlatform.Initialize();
+            AuthenticationManager.MainPlatform = Authentication.Google.Load();
+            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+            PlayerPrefs.DeleteAll();
+            Override.Achievements.Achievement.Load(null);
+            Server = new GameServer.Server(Port);
+            Server.Start();
+            LogIn(account);
+            Menu = UIManager.Instance.Show<UI.InPortPanel>();
+        }
+
+        // A login of the account from a client that holds nothing of it yet; the manager hands the
+        // replies to the client's modules.
+        public UserDataManager LogIn(string account)
+        {
+            Galrolio.Network.Clear();
+            var user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
+            UserDataManager.Instance = user;
+            NetworkManager.networkIP = "127.0.0.1";
+            NetworkManager.port = Port;
+            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = account });
+            Galrolio.Network.Connect("127.0.0.1", Port);
+            NetworkManager.Instance.ToString();
+            StandIn.Until(() => user.OnLogin && user.Missions != null);
+            return user;
+        }
+
+        public void Dispose()
+        {
+            Galrolio.Network.Clear();
+            NetworkManager.networkIP = string.Empty;
+            Galrolio.Authentication.Idx = 0;
+            Server.Stop();
+        }
+    }
+
     // What the client writes, read back from the socket as the server would.
     sealed class Wire : IDisposable
     {
