@@ -86,12 +86,7 @@ namespace Game.Tests
         [Fact]
         public void AfterABoughtCannonLevelTheOpenPanelBillsOnlyTheNextOne()
         {
-            var pools = new GameObject("Pools");
-            pools.AddComponent<CharacterPool>();
-            pools.AddComponent<MastThemePool>();
-            ResourceManagerNew.Instance.GlobalCharacter = ResourceManagerNew.Instance.Load("prefabs.unity3d", "Character") as GameObject;
-            SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
-            Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out MaptoolMainPanel _));
+            fixture.OpenMapTool();
             Panel<MaptoolMainPanel>().OnClickCannon();
             var cannon = Panel<CannonUpgradePanel>();
             Runtime.Frame();

@@ -276,12 +276,7 @@ namespace Game.Tests
         public void TheMapToolsCannonAndTrapUpgradesGoThroughTheServer()
         {
             // the root's pools and the pirate prefab the patch scene loads, for the ship's crew
-            var pools = new GameObject("Pools");
-            pools.AddComponent<CharacterPool>();
-            pools.AddComponent<MastThemePool>();
-            ResourceManagerNew.Instance.GlobalCharacter = ResourceManagerNew.Instance.Load("prefabs.unity3d", "Character") as GameObject;
-            SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
-            Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out MaptoolMainPanel _));
+            fixture.OpenMapTool();
 
             // four cannon levels (1000 gold) and a trap level (100)
             Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 1100 }, true);

@@ -20,12 +20,7 @@ namespace Game.Tests
         [Fact]
         public void ACannonLevelIsPaidAndLevelsBeyondTheGoldHeldAreRefused()
         {
-            var pools = new GameObject("Pools");
-            pools.AddComponent<CharacterPool>();
-            pools.AddComponent<MastThemePool>();
-            ResourceManagerNew.Instance.GlobalCharacter = ResourceManagerNew.Instance.Load("prefabs.unity3d", "Character") as GameObject;
-            SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
-            Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out MaptoolMainPanel _));
+            fixture.OpenMapTool();
             Panel<MaptoolMainPanel>().OnClickCannon();
             var cannon = Panel<CannonUpgradePanel>();
             Runtime.Frame();
@@ -56,15 +51,7 @@ namespace Game.Tests
         [Fact]
         public void ACombinedCardIsOneGradeUpAndStaysSoAfterANewLogin()
         {
-            UIManager.Instance.Get<InPortPanel>().OnClickPirates();
-            var crew = Panel<PiratesManagePanel>();
-            crew.rightCharacterListTap.GetSlot(1).OnClick();
-            crew.OnClickCombine();
-            var combine = Panel<PirateCombinePanel_New>();
-            var material = combine.GetComponentsInChildren<PirateCombineSlot_New>().First(slot => slot.Data != null);
-            int materialUid = material.Data.schemadata.UID;
-            material.OnClickSlot();
-            combine.OnClickConfirm();
+            int materialUid = fixture.Combine();
             Until(() => UIManager.Instance.TryGetPanel(out SimpleCardInfoPanel _));
             Assert.Equal(2, user.GetCharacterData(1).Data.Rank.Grade);
             Assert.Equal(500, (int)user.GameMoney);

@@ -61,21 +61,6 @@ namespace Game.Tests
             Assert.Equal(0, (int)user.CashMoney);
         }
 
-        // Pirate 1 combined with its first material, from the crew screen.
-        void Combine()
-        {
-            harbour.OnClickPirates();
-            var crew = Panel<PiratesManagePanel>();
-            crew.rightCharacterListTap.GetSlot(1).OnClick();
-            crew.OnClickCombine();
-            var combine = Panel<PirateCombinePanel_New>();
-            var material = combine.GetComponentsInChildren<PirateCombineSlot_New>().First(slot => slot.Data != null);
-            int materialUid = material.Data.schemadata.UID;
-            material.OnClickSlot();
-            combine.OnClickConfirm();
-            Until(() => !user.CharacterDatas.ContainsKey(materialUid));
-        }
-
         [Fact]
         public void AnAchievementIsClaimedOnceACombineFinishesIt()
         {
@@ -87,7 +72,7 @@ namespace Game.Tests
             Assert.Contains("Not available yet", Texts(PopupOnTop()));
             UIManager.Instance.Hide<AchievementsPanel>();
 
-            Combine();
+            fixture.Combine();
             int gold = user.GameMoney;
             harbour.OnClickAchievements();
             compose = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
@@ -100,7 +85,7 @@ namespace Game.Tests
         [Fact]
         public void TheDailyCombineMissionIsRewardedOnceTheServerCountsACombine()
         {
-            Combine();
+            fixture.Combine();
             Until(() => user.Missions.Single(mission => mission.Id == 1).Value == 1);
             int gold = user.GameMoney;
             harbour.OnClickMissions();

@@ -180,6 +180,35 @@ namespace Game.Tests
             return user;
         }
 
+        // Pirate 1 combined with its first material on the crew screen, once the reply took the
+        // material; the material's uid.
+        public int Combine()
+        {
+            Menu.OnClickPirates();
+            var crew = Panel<UI.PiratesManage.PiratesManagePanel>();
+            crew.rightCharacterListTap.GetSlot(1).OnClick();
+            crew.OnClickCombine();
+            var combine = Panel<UI.PirateCombinePanel_New>();
+            var material = combine.GetComponentsInChildren<UI.PirateCombineSlot_New>().First(slot => slot.Data != null);
+            int materialUid = material.Data.schemadata.UID;
+            material.OnClickSlot();
+            combine.OnClickConfirm();
+            StandIn.Until(() => !UserDataManager.Instance.CharacterDatas.ContainsKey(materialUid));
+            return materialUid;
+        }
+
+        // The map tool with its main menu, as the harbour opens it (with the root's pools and the
+        // pirate prefab the patch scene loads, for the ship's crew).
+        public void OpenMapTool()
+        {
+            var pools = new GameObject("Pools");
+            pools.AddComponent<CharacterPool>();
+            pools.AddComponent<MastThemePool>();
+            ResourceManagerNew.Instance.GlobalCharacter = ResourceManagerNew.Instance.Load("prefabs.unity3d", "Character") as GameObject;
+            SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
+            StandIn.Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _));
+        }
+
         public void Dispose()
         {
             Galrolio.Network.Clear();
