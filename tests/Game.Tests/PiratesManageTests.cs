@@ -11,45 +11,17 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class PiratesManageTests : IDisposable
     {
-        readonly GameServer.Server server;
+        readonly Harbour fixture = new Harbour("PiratesManageTests", "pirates-manage-test");
         readonly UserDataManager user;
         readonly InPortPanel harbour;
 
-        // A fresh account logged in to its own server stand-in, the harbour menu shown.
         public PiratesManageTests()
         {
-            StandIn.Boot("PiratesManageTests");
-            new GameObject("Config").AddComponent<Config>().Load();
-            new GameObject("GlobalSave").AddComponent<GlobalSave>();
-            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
-            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
-            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
-            UserDataManager.Instance = user;
-            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
-            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
-            AuthenticationManager.MainPlatform = Authentication.Google.Load();
-            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
-            Override.Achievements.Achievement.Load(null);
-            int port = StandIn.FreePort();
-            server = new GameServer.Server(port);
-            server.Start();
-            Galrolio.Network.Clear();
-            NetworkManager.networkIP = "127.0.0.1";
-            NetworkManager.port = port;
-            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = "pirates-manage-test" });
-            Galrolio.Network.Connect("127.0.0.1", port);
-            NetworkManager.Instance.ToString();
-            Until(() => user.OnLogin);
-            harbour = UIManager.Instance.Show<InPortPanel>();
+            user = UserDataManager.Instance;
+            harbour = fixture.Menu;
         }
 
-        public void Dispose()
-        {
-            Galrolio.Network.Clear();
-            NetworkManager.networkIP = string.Empty;
-            Galrolio.Authentication.Idx = 0;
-            server.Stop();
-        }
+        public void Dispose() => fixture.Dispose();
 
         static void Press(Component panel, string path) =>
             panel.transform.Find(path).GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
@@ -114,12 +86,7 @@ namespace Game.Tests
         [Fact]
         public void AfterABoughtCannonLevelTheOpenPanelBillsOnlyTheNextOne()
         {
-            var pools = new GameObject("Pools");
-            pools.AddComponent<CharacterPool>();
-            pools.AddComponent<MastThemePool>();
-            ResourceManagerNew.Instance.GlobalCharacter = ResourceManagerNew.Instance.Load("prefabs.unity3d", "Character") as GameObject;
-            SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
-            Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out MaptoolMainPanel _));
+            fixture.OpenMapTool();
             Panel<MaptoolMainPanel>().OnClickCannon();
             var cannon = Panel<CannonUpgradePanel>();
             Runtime.Frame();

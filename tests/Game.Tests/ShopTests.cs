@@ -9,44 +9,17 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class ShopTests : IDisposable
     {
-        readonly GameServer.Server server;
+        readonly Harbour fixture = new Harbour("ShopTests", "shop-test");
         readonly UserDataManager user;
         readonly InPortPanel harbour;
 
         public ShopTests()
         {
-            StandIn.Boot("ShopTests");
-            new GameObject("Config").AddComponent<Config>().Load();
-            new GameObject("GlobalSave").AddComponent<GlobalSave>();
-            new GameObject("AdsManager").AddComponent<AdsManager>();
-            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
-            // the panel effects, as the patch scene loads them
-            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
-            user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
-            UserDataManager.Instance = user;
-            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
-            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
-            AuthenticationManager.StovePlatform.Initialize();
-            AuthenticationManager.MainPlatform = Authentication.Google.Load();
-            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
-            // a new player: no achievement records on the device
-            PlayerPrefs.DeleteAll();
-            Override.Achievements.Achievement.Load(null);
-            int port = StandIn.FreePort();
-            server = new GameServer.Server(port);
-            server.Start();
-            NetworkManager.Instance.Reset();
-            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = "shop-test" });
-            Galrolio.Network.Connect("127.0.0.1", port);
-            Until(() => user.Missions != null);
-            harbour = UIManager.Instance.Show<InPortPanel>();
+            user = UserDataManager.Instance;
+            harbour = fixture.Menu;
         }
 
-        public void Dispose()
-        {
-            Galrolio.Network.Clear();
-            server.Stop();
-        }
+        public void Dispose() => fixture.Dispose();
 
         static bool Waiting() => UIManager.Instance.TryGetPanel(out NetworkPreWaitPanel _);
 
@@ -88,21 +61,6 @@ namespace Game.Tests
             Assert.Equal(0, (int)user.CashMoney);
         }
 
-        // Pirate 1 combined with its first material, from the crew screen.
-        void Combine()
-        {
-            harbour.OnClickPirates();
-            var crew = Panel<PiratesManagePanel>();
-            crew.rightCharacterListTap.GetSlot(1).OnClick();
-            crew.OnClickCombine();
-            var combine = Panel<PirateCombinePanel_New>();
-            var material = combine.GetComponentsInChildren<PirateCombineSlot_New>().First(slot => slot.Data != null);
-            int materialUid = material.Data.schemadata.UID;
-            material.OnClickSlot();
-            combine.OnClickConfirm();
-            Until(() => !user.CharacterDatas.ContainsKey(materialUid));
-        }
-
         [Fact]
         public void AnAchievementIsClaimedOnceACombineFinishesIt()
         {
@@ -114,7 +72,7 @@ namespace Game.Tests
             Assert.Contains("Not available yet", Texts(PopupOnTop()));
             UIManager.Instance.Hide<AchievementsPanel>();
 
-            Combine();
+            fixture.Combine();
             int gold = user.GameMoney;
             harbour.OnClickAchievements();
             compose = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
@@ -127,7 +85,7 @@ namespace Game.Tests
         [Fact]
         public void TheDailyCombineMissionIsRewardedOnceTheServerCountsACombine()
         {
-            Combine();
+            fixture.Combine();
             Until(() => user.Missions.Single(mission => mission.Id == 1).Value == 1);
             int gold = user.GameMoney;
             harbour.OnClickMissions();

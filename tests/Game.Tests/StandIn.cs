@@ -134,6 +134,90 @@ namespace Game.Tests
         }
     }
 
+    // A fresh account logged in to its own server stand-in, as the patch scene leaves the client:
+    // the root managers, the panel effects, the sign-in platforms, no achievement records on the
+    // device, the harbour menu shown.
+    sealed class Harbour : IDisposable
+    {
+        public readonly int Port = StandIn.FreePort();
+        public readonly GameServer.Server Server;
+        public readonly UI.InPortPanel Menu;
+
+        public Harbour(string name, string account)
+        {
+            StandIn.Boot(name);
+            new GameObject("Config").AddComponent<Config>().Load();
+            new GameObject("GlobalSave").AddComponent<GlobalSave>();
+            new GameObject("AdsManager").AddComponent<AdsManager>();
+            new GameObject("EffectManager").AddComponent<Effect.EffectManager>();
+            ResourceManagerNew.Instance.LoadAsync(Effect.EffectManager.Instance.UIPanelEffects, null, 99u);
+            new GameObject("AuthenticationManager").AddComponent<AuthenticationManager>();
+            AuthenticationManager.StovePlatform = Authentication.Stove.Load();
+            AuthenticationManager.StovePlatform.Initialize();
+            AuthenticationManager.MainPlatform = Authentication.Google.Load();
+            AuthenticationManager.DevicePlatform = Authentication.Device.Load();
+            PlayerPrefs.DeleteAll();
+            Override.Achievements.Achievement.Load(null);
+            Server = new GameServer.Server(Port);
+            Server.Start();
+            LogIn(account);
+            Menu = UIManager.Instance.Show<UI.InPortPanel>();
+        }
+
+        // A login of the account from a client that holds nothing of it yet; the manager hands the
+        // replies to the client's modules.
+        public UserDataManager LogIn(string account)
+        {
+            Galrolio.Network.Clear();
+            var user = new GameObject("UserDataManager").AddComponent<UserDataManager>();
+            UserDataManager.Instance = user;
+            NetworkManager.networkIP = "127.0.0.1";
+            NetworkManager.port = Port;
+            Galrolio.Network.SetAuth(new Message.Module.Authentication.Login { Id = account });
+            Galrolio.Network.Connect("127.0.0.1", Port);
+            NetworkManager.Instance.ToString();
+            StandIn.Until(() => user.OnLogin && user.Missions != null);
+            return user;
+        }
+
+        // Pirate 1 combined with its first material on the crew screen, once the reply took the
+        // material; the material's uid.
+        public int Combine()
+        {
+            Menu.OnClickPirates();
+            var crew = Panel<UI.PiratesManage.PiratesManagePanel>();
+            crew.rightCharacterListTap.GetSlot(1).OnClick();
+            crew.OnClickCombine();
+            var combine = Panel<UI.PirateCombinePanel_New>();
+            var material = combine.GetComponentsInChildren<UI.PirateCombineSlot_New>().First(slot => slot.Data != null);
+            int materialUid = material.Data.schemadata.UID;
+            material.OnClickSlot();
+            combine.OnClickConfirm();
+            StandIn.Until(() => !UserDataManager.Instance.CharacterDatas.ContainsKey(materialUid));
+            return materialUid;
+        }
+
+        // The map tool with its main menu, as the harbour opens it (with the root's pools and the
+        // pirate prefab the patch scene loads, for the ship's crew).
+        public void OpenMapTool()
+        {
+            var pools = new GameObject("Pools");
+            pools.AddComponent<CharacterPool>();
+            pools.AddComponent<MastThemePool>();
+            ResourceManagerNew.Instance.GlobalCharacter = ResourceManagerNew.Instance.Load("prefabs.unity3d", "Character") as GameObject;
+            SceneManager.Instance.LoadScene<Scene.MapToolScene>(new Scene.MapToolScene.Option());
+            StandIn.Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _));
+        }
+
+        public void Dispose()
+        {
+            Galrolio.Network.Clear();
+            NetworkManager.networkIP = string.Empty;
+            Galrolio.Authentication.Idx = 0;
+            Server.Stop();
+        }
+    }
+
     // What the client writes, read back from the socket as the server would.
     sealed class Wire : IDisposable
     {
