@@ -153,7 +153,7 @@ namespace Game.Tests
                 Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0, 600);
                 Assert.True(UnityEngine.Object.FindObjectsOfType<WorldmapShip>()[0].GetIsClear());
                 Assert.NotNull(Find("WorldMapShip(Clone)/IconX"));
-                Assert.NotNull(Find("WorldMapShip(Clone)/starCnt0"));
+                Assert.NotNull(Find("WorldMapShip(Clone)/starList/starCnt0"));
             });
         }
 
