@@ -1,5 +1,4 @@
-using System.IO;
-using System.Threading;
+using static Game.Tests.MapAndBattleTests;
 
 namespace Game.Tests
 {
@@ -8,69 +7,6 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class BattleEndTests
     {
-        static void Until(Func<bool> done, int frames)
-        {
-            for (int i = 0; i < frames && !done(); i++)
-            {
-                Runtime.Frame();
-                Thread.Sleep(2);
-            }
-            Assert.True(done());
-        }
-
-        // The harbour, signed in to a server stand-in on a free port (with a rival account there).
-        static void WithHarbour(Action job, string rival = null)
-        {
-            int port = FreePort();
-            var server = new GameServer.Server(port);
-            server.Start();
-            using (rival == null ? null : new Session(port, rival, rival))
-            try
-            {
-                // a new device: no settings or records kept from an earlier run
-                string persistent = Path.Combine(Path.GetTempPath(), "BattleEndTests");
-                if (Directory.Exists(persistent))
-                    Directory.Delete(persistent, true);
-                Boot("BattleEndTests");
-                Time.fixedDeltaTime = 0.04f;
-                NetworkManager.Instance.Reset();
-                NetworkManager.networkIP = "127.0.0.1";
-                NetworkManager.port = port;
-                UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
-                Runtime.LoadScene("TitleScene");
-                // the download consent shows once the patch scene asks (once per persistent folder)
-                Until(() => Find("Download") != null || Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 900);
-                if (Find("Download") != null)
-                    Click("Download");
-                Until(() => Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
-                if (Find("AgreeToggle") != null)
-                {
-                    Click("AgreeToggle");
-                    Click("buttonImage");
-                }
-                Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
-                job();
-            }
-            finally
-            {
-                NetworkManager.Instance.Reset();
-                NetworkManager.networkIP = string.Empty;
-                server.Stop();
-            }
-        }
-
-        static GameObject Find(string name) =>
-            Runtime.Objects.Where(go => (go.name == name || Runtime.PathOf(go).EndsWith("/" + name)) && go.activeInHierarchy)
-                .OrderBy(go => go.GetComponent<UnityEngine.EventSystems.IPointerClickHandler>() == null).FirstOrDefault();
-
-        static void Click(string name)
-        {
-            GameObject target = Find(name);
-            Assert.True(target != null, "no " + name);
-            UnityEngine.EventSystems.EventSystem.StandInClick(target);
-            Runtime.Frame();
-        }
-
         static void Press()
         {
             do

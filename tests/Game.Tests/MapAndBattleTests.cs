@@ -18,33 +18,19 @@ namespace Game.Tests
             Assert.True(done());
         }
 
-        // The title scene started as the Player starts it, on a fresh persistent folder, signed in
-        // to a server stand-in on a free port (the server a player picks in the server selection)
-        // whose new accounts start at that tutorial step (then past the tutorial again).
-        internal static void FromTitle(Action job, int tutorialStep, string rival = null)
+        // A server stand-in on a free port for the job, which gets the port, with another account of
+        // that name on it (with the crew every account starts with); its new accounts start at that
+        // tutorial step (then past the tutorial again).
+        internal static void WithServer(Action<int> job, int tutorialStep = 4, string rival = null)
         {
             Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", tutorialStep.ToString());
             int port = StandIn.FreePort();
             var server = new GameServer.Server(port);
             server.Start();
-            // another account of that name on the server, with the crew every account starts with
             using (rival == null ? null : new Session(port, rival, rival))
             try
             {
-                string persistent = Path.Combine(Path.GetTempPath(), "MapAndBattleTests", System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
-                if (Directory.Exists(persistent))
-                    Directory.Delete(persistent, true);
-                Runtime.Boot(persistent, StandIn.AssetBundlesDir(), 1f / 30f);
-                foreach (var old in Runtime.Roots())
-                    UnityEngine.Object.Destroy(old);
-                Runtime.Frame();
-                Time.fixedDeltaTime = 0.04f;
-                NetworkManager.Instance.Reset();
-                NetworkManager.networkIP = "127.0.0.1";
-                NetworkManager.port = port;
-                UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
-                Runtime.LoadScene("TitleScene");
-                job();
+                job(port);
             }
             finally
             {
@@ -55,20 +41,42 @@ namespace Game.Tests
             }
         }
 
-        // The harbour, reached as the Player reaches it (the boot script's commands).
-        internal static void WithHarbour(Action job, string rival = null)
+        // A new start of the client (its persistent data gone) at the title, as the Player starts
+        // it, signed in to the server stand-in on that port (the server a player picks in the
+        // server selection).
+        internal static void Title(int port)
         {
-            FromTitle(() =>
-            {
-                Wait(18);
-                Click("Download");
-                Until(() => Find("AgreeToggle") != null);
-                Click("AgreeToggle");
-                Click("buttonImage");
-                Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
-                job();
-            }, 4, rival);
+            string persistent = Path.Combine(Path.GetTempPath(), "MapAndBattleTests", System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
+            if (Directory.Exists(persistent))
+                Directory.Delete(persistent, true);
+            NetworkManager.Instance.Reset();
+            Runtime.Boot(persistent, StandIn.AssetBundlesDir(), 1f / 30f);
+            foreach (var old in Runtime.Roots())
+                UnityEngine.Object.Destroy(old);
+            Runtime.Frame();
+            Time.fixedDeltaTime = 0.04f;
+            NetworkManager.Instance.Reset();
+            NetworkManager.networkIP = "127.0.0.1";
+            NetworkManager.port = port;
+            UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
+            Runtime.LoadScene("TitleScene");
         }
+
+        // A new start of the client through the title to the harbour (the boot script's commands).
+        internal static void Harbour(int port)
+        {
+            Title(port);
+            Wait(18);
+            Click("Download");
+            Until(() => Find("AgreeToggle") != null);
+            Click("AgreeToggle");
+            Click("buttonImage");
+            Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+        }
+
+        internal static void FromTitle(Action job, int tutorialStep) => WithServer(port => { Title(port); job(); }, tutorialStep);
+
+        internal static void WithHarbour(Action job, string rival = null) => WithServer(port => { Harbour(port); job(); }, 4, rival);
 
         // Frames for that many seconds of play, at the pace of the clock (replies take real time).
         internal static void Wait(float seconds)

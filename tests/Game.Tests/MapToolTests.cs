@@ -1,5 +1,4 @@
-using System.IO;
-using System.Threading;
+using static Game.Tests.MapAndBattleTests;
 
 namespace Game.Tests
 {
@@ -8,96 +7,6 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class MapToolTests
     {
-        static void Until(Func<bool> done, int frames = 600)
-        {
-            for (int i = 0; i < frames && !done(); i++)
-            {
-                Runtime.Frame();
-                Thread.Sleep(2);
-            }
-        }
-
-        // A new start of the client (its persistent data gone), through the title to the harbour,
-        // signed in to the server stand-in on that port.
-        static void Harbour(int port)
-        {
-            string persistent = Path.Combine(Path.GetTempPath(), "MapToolTests", System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
-            if (Directory.Exists(persistent))
-                Directory.Delete(persistent, true);
-            NetworkManager.Instance.Reset();
-            Runtime.Boot(persistent, StandIn.AssetBundlesDir(), 1f / 30f);
-            foreach (var old in Runtime.Roots())
-                UnityEngine.Object.Destroy(old);
-            Runtime.Frame();
-            Time.fixedDeltaTime = 0.04f;
-            NetworkManager.Instance.Reset();
-            NetworkManager.networkIP = "127.0.0.1";
-            NetworkManager.port = port;
-            UnityEngine.Object.DontDestroyOnLoad(Runtime.CreateObject("Root", Runtime.FindType("Root")));
-            Runtime.LoadScene("TitleScene");
-            Wait(18);
-            Click("Download");
-            Until(() => Find("AgreeToggle") != null || UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
-            if (Find("AgreeToggle") != null)
-            {
-                Click("AgreeToggle");
-                Click("buttonImage");
-            }
-            Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
-            Assert.True(UIManager.Instance.TryGetPanel(out UI.InPortPanel _), "stopped in " + Runtime.ActiveScene);
-        }
-
-        // A server stand-in on a free port for the job, which gets the port.
-        static void WithServer(Action<int> job)
-        {
-            int port = StandIn.FreePort();
-            var server = new GameServer.Server(port);
-            server.Start();
-            try
-            {
-                job(port);
-            }
-            finally
-            {
-                NetworkManager.Instance.Reset();
-                NetworkManager.networkIP = string.Empty;
-                server.Stop();
-            }
-        }
-
-        static void Wait(float seconds)
-        {
-            for (int i = 0; i < seconds * 30; i++)
-            {
-                Runtime.Frame();
-                if (i % 10 == 0)
-                    Thread.Sleep(5);
-            }
-        }
-
-        // The active object of that name or path ending, a clickable one first.
-        static GameObject Find(string name)
-        {
-            GameObject found = null;
-            foreach (var go in Runtime.Objects)
-            {
-                if ((go.name != name && !Runtime.PathOf(go).EndsWith("/" + name)) || !go.activeInHierarchy)
-                    continue;
-                if (go.GetComponent<UnityEngine.EventSystems.IPointerClickHandler>() != null)
-                    return go;
-                found = found ?? go;
-            }
-            return found;
-        }
-
-        static void Click(string name)
-        {
-            GameObject target = Find(name);
-            Assert.True(target != null, "no " + name);
-            UnityEngine.EventSystems.EventSystem.StandInClick(target);
-            Runtime.Frame();
-        }
-
         static void OpenMapTool()
         {
             Click("MapTool");
