@@ -49,7 +49,7 @@ namespace GameServer
                     replays.Add(m.Replay.Id, m.Replay);
                     User rival = ByIdx(m.Idx);
                     if (rival != null)
-                        rival.Mails.Add(new Mail { UID = rival.Mails.Select(mail => mail.UID).DefaultIfEmpty().Max() + 1, Type = Schema.Enums.Mail.Type.PvP, Attach = m.Replay.Id });
+                        rival.Mail(Schema.Enums.Mail.Type.PvP, user.Name, m.Win ? "Sank your ship" : "Attacked your ship", m.Replay.Id);
                     break;
                 case Message.Module.Synchronize.LoadReplay m:
                     Replay kept;
