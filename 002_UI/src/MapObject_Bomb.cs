@@ -58,11 +58,14 @@ public class MapObject_Bomb : MapObject
             return;
         }
 
+        float fromY = transform.position.y;
         transform.Translate(pushVector * 0.04f * speed);
         pushVector.y -= 1.0f;
 
+        // The ground is searched from the height before this step's move, so a fast fall meets
+        // the deck it passed.
         Vector2 ground = new Vector2();
-        NaviSector sector = GetSmartSector(Vector2.down * 100.0f, ref ground);
+        NaviSector sector = GetSmartSector(Vector2.down * 100.0f, ref ground, Mathf.Max(0.0f, fromY - transform.position.y));
         if (sector == null)
         {
             if (GetWorldPos().y < -8.0f)
