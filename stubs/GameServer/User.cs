@@ -114,7 +114,7 @@ namespace GameServer
 
         public Character AddPirate(int id)
         {
-            var pirate = new Character { UID = ++lastUid, Id = id };
+            var pirate = new Character { UID = ++lastUid, Id = id, Count = 1 };
             Pirates.Add(pirate);
             return pirate;
         }
