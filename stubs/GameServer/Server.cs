@@ -302,7 +302,9 @@ namespace GameServer
                     user.Name = m.Name;
                     break;
                 case Message.Module.Play.TutorialStep m:
+                    // the client moves its own step on and waits for no reply
                     user.TutorialStep++;
+                    replies.Clear();
                     break;
                 case Message.Module.Shop.RetryBoost m:
                     m.Currency = user.Currency;

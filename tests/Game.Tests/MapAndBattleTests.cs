@@ -23,8 +23,8 @@ namespace Game.Tests
         // tutorial step (then past the tutorial again).
         internal static void WithServer(Action<int> job, int tutorialStep = 4, string rival = null)
         {
-            Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", tutorialStep.ToString());
             int port = StandIn.FreePort();
+            Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", tutorialStep.ToString());
             var server = new GameServer.Server(port);
             server.Start();
             using (rival == null ? null : new Session(port, rival, rival))
