@@ -163,6 +163,8 @@ namespace GameServer
                 user.Count("Compose");
             else if (msg is EvolutionEx evolution && evolution.Result == EvolutionEx.ErrorCode.Ok)
                 user.Count("Evolution");
+            else if (msg is UseExpItem use && use.Result == UseExpItem.ErrorCode.Ok)
+                user.Count("Drunken");
             else
                 return;
             replies.Add(Missions(user));

@@ -188,7 +188,7 @@ namespace Game.Tests
         {
             harbour.OnClickAchievements();
             var rows = Panel<UI.AchievementsPanel>().GetComponentsInChildren<UI.AchievementInfo>();
-            Assert.Equal(2, rows.Length);
+            Assert.Equal(3, rows.Length);
             Assert.All(rows, row => Assert.Equal("0 / 1", Field<UnityEngine.UI.Text>(row, "scoreText").text));
         }
 

@@ -83,6 +83,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void RumGivenToAPirateFinishesTheDrunkenPirateStep()
+        {
+            // a rum ration, made as the developers' tool makes an item, given from the crew panel
+            Galrolio.Network.Write(new Message.Module.Tool.CreateCharacter { Id = 301, Exp = 100 }, true);
+            Until(() => user.ItemDatas.List.Any(pair => pair.value != null && pair.value.SchemaData.Id == 301));
+            harbour.OnClickPirates();
+            var crew = Panel<PiratesManagePanel>();
+            crew.rightCharacterListTap.GetSlot(1).OnClick();
+            crew.OnClickUseItem();
+            crew.rightItemListTap.GetComponentsInChildren<UIPiratesManageItemSlot>().Single(slot => slot.Data != null).OnClick();
+            crew.OnClickConfirm();
+            Until(() => crew.CurState is PirateInfoState);
+            UIManager.Instance.Hide<PiratesManagePanel>();
+
+            int gold = user.GameMoney;
+            harbour.OnClickAchievements();
+            // the third step: 100 gold for one rum given
+            var rum = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().ElementAt(2);
+            Assert.Contains("1 / 1", Texts(rum));
+            rum.OnClickClaim();
+            Until(() => user.GameMoney == gold + 100);
+        }
+
+        [Fact]
         public void TheDailyCombineMissionIsRewardedOnceTheServerCountsACombine()
         {
             fixture.Combine();

@@ -24,6 +24,7 @@ namespace Galrolio
         // The reward of a won region battle: the new amounts, and the crew's experience on the clear panel.
         protected override void OnRegionClear(Notifier notifier, RegionClear msg)
         {
+            Override.Achievements.GoldMining.Earned(msg.Currency);
             UserDataManager.Instance.SetCurrency(msg.Currency);
             // A region's record is its best clear, one more than the stars won (the world map shows the stars).
             Override.Achievements.ClearRegion record = Override.Achievements.ClearRegion.Instance;

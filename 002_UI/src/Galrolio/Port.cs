@@ -25,6 +25,7 @@ namespace Galrolio
                 user.RemoveCard(uid, false);
             }
             var card = user.AddCard(msg.Character) as Data.Card;
+            Override.Achievements.Collection.Acquired(card);
             Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel.PiratesCombieSucceed(card);
         }
@@ -47,7 +48,7 @@ namespace Galrolio
             {
                 user.RemoveCard(uid, false);
             }
-            user.AddCard(msg.Character);
+            Override.Achievements.Collection.Acquired(user.AddCard(msg.Character));
             Override.Achievements.Compose.Instance.AddRecord(0);
             PirateCombinePanel_New.OnReciveMsg(msg.Character.UID);
         }
@@ -213,8 +214,11 @@ namespace Galrolio
                 return;
             }
 
+            int level = pirate.Data.Level;
             pirate.SchemaData.Exp += item.SchemaData.Exp;
             pirate.Refresh();
+            Override.Achievements.CardLv.Raised(pirate.Data, level);
+            Override.Achievements.DrunkenPirate.Instance.AddRecord(0);
             user.RemoveCard(msg.ItemUID);
             UI.PiratesManage.PiratesManagePanel crew;
             if (UIManager.Instance.TryGetPanel(out crew))
@@ -297,6 +301,7 @@ namespace Galrolio
             }
             var user = UserDataManager.Instance;
             user.SetTrapLv(msg.Id, user.GetTrapLv(msg.Id) + 1);
+            Override.Achievements.MapObjectUp.Instance.AddRecord(0);
 
             if (UIManager.Instance.TryGetPanel<ObjUpgradePanel>(out var panel))
             {
@@ -359,8 +364,10 @@ namespace Galrolio
             var pirate = user.GetCharacterData(msg.Character.UID);
             if (pirate != null)
             {
+                int level = pirate.Data.Level;
                 pirate.SchemaData.Exp = msg.Character.Exp;
                 pirate.Refresh();
+                Override.Achievements.CardLv.Raised(pirate.Data, level);
             }
             SetTrainingSlot(new Schema.Data.TrainingSlot { SlotUID = msg.SlotUID, Metadata = slot.SchemaData.Metadata });
         }

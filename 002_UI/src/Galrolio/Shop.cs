@@ -10,10 +10,11 @@ namespace Galrolio
         {
             UIManager.Instance.Hide<NetworkPreWaitPanel>();
             UserDataManager.PopUpServerErrorCode(msg.Result);
+            Override.Achievements.GoldMining.Earned(msg.Currency);
             UserDataManager.Instance.SetCurrency(msg.Currency);
             foreach (var reward in msg.Rewards)
             {
-                UserDataManager.Instance.AddCard(reward);
+                Override.Achievements.Collection.Acquired(UserDataManager.Instance.AddCard(reward));
             }
         }
 
@@ -100,6 +101,13 @@ namespace Galrolio
             GlobalSave.Instance.listRetryBoost = msg.Retries;
             GlobalSave.Instance.listPremiumPack = msg.Retries.ConvertAll(retry => retry.Card);
             var card = UserDataManager.Instance.AddCard(msg.NewCharacter) as Data.Card;
+            Override.Achievements.Collection.Acquired(card);
+            // the pack's first card is the pirate employed; a retry takes its place
+            if (msg.DeleteCharacter == 0)
+            {
+                Override.Achievements.Employ.Instance.AddRecord(0);
+                Override.Achievements.EmployPremium.Instance.AddRecord(0);
+            }
             PremiumRetryBoostPanel panel;
             if (UIManager.Instance.TryGetPanel(out panel))
                 panel.CreateSeletedCard(card);
@@ -122,7 +130,7 @@ namespace Galrolio
             }
             foreach (var reward in msg.Rewards)
             {
-                UserDataManager.Instance.AddCard(reward);
+                Override.Achievements.Collection.Acquired(UserDataManager.Instance.AddCard(reward));
             }
             GlobalSave.Instance.DailyDay += msg.Rewards.Count;
             TodayReward panel;
@@ -134,6 +142,7 @@ namespace Galrolio
         protected override void OnBuyShopItem(Notifier notifier, BuyShopItem msg)
         {
             UIManager.Instance.Hide<NetworkPreWaitPanel>();
+            Override.Achievements.GoldMining.Earned(msg.Currency);
             UserDataManager.Instance.SetCurrency(msg.Currency);
             if (msg.Result != BuyShopItem.ErrorCode.Done)
                 PirateCoinShopPanel.ShowShortPopup(TableDataManager.GetMetadata<Metadata.Shop>(msg.Id));

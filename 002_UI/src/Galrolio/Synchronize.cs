@@ -109,6 +109,7 @@ namespace Galrolio
                 UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
                 return;
             }
+            Override.Achievements.GoldMining.Earned(msg.Currency);
             UserDataManager.Instance.SetCurrency(msg.Currency);
         }
 
@@ -121,6 +122,7 @@ namespace Galrolio
                 UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
                 return;
             }
+            Override.Achievements.GoldMining.Earned(msg.Currency);
             UserDataManager.Instance.SetCurrency(msg.Currency);
             var step = TableDataManager.GetMetadata<Metadata.Achievement>(msg.RewardId);
             Override.Achievements.Achievement.Find(step).Claim(step);
@@ -138,6 +140,7 @@ namespace Galrolio
                 UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 785);
                 return;
             }
+            Override.Achievements.GoldMining.Earned(msg.Currency);
             UserDataManager.Instance.SetCurrency(msg.Currency);
             if (msg.Type == Schema.Enums.Ads.Type.Boon)
                 AdsManager.Instance.NextBoonAdsTime = new System.DateTime(msg.NextTime, System.DateTimeKind.Utc);

@@ -372,6 +372,7 @@ namespace Scene
                 int sunk = coinEnemies - enemyShip.GetCharactersInShip().Count;
                 if (sunk > GlobalSave.Instance.GetCoinModeScore())
                 {
+                    Override.Achievements.CoinMode.Instance.AddRecord(0, sunk - GlobalSave.Instance.GetCoinModeScore());
                     GlobalSave.Instance.IncCoinModeScore(sunk - GlobalSave.Instance.GetCoinModeScore());
                 }
             }

@@ -79,6 +79,7 @@ namespace Scene
             UserDataManager.Instance.SeletPreset(slot);
             Galrolio.Network.Write(new Message.Module.Port.SaveShip { Preset = edited });
             Galrolio.Network.Write(new Message.Module.Port.SelectPreset { Slot = slot });
+            Override.Achievements.EquipedMapObjectCnt.Instance.SetRecord(0, myShip.GetObjectInShip().Count);
             myShip.Terminate();
             MapObjectManager.Instance.TerminateAllMapObject();
             CharacterManager.Instance.TerminateAllCharacter();

@@ -160,11 +160,11 @@ namespace Override.Achievements
 		}
 
 		/// <summary>
-		/// Adds one to a record (a deed done once more).
+		/// Adds to a record (a deed done once more, or an amount earned).
 		/// </summary>
-		public void AddRecord(int key)
+		public void AddRecord(int key, int amount = 1)
 		{
-			SetRecord(key, GetRecord(key) + 1);
+			SetRecord(key, GetRecord(key) + amount);
 		}
 
 		public virtual void OnUpdate()

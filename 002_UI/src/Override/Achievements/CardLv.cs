@@ -11,5 +11,14 @@ namespace Override.Achievements
 		}
 
 		public static CardLv Instance { get; private set; }
+
+		/// <summary>
+		/// A pirate's experience rose: the level it reached counts one more pirate, if it rose.
+		/// </summary>
+		public static void Raised(Data.Card pirate, int before)
+		{
+			if (pirate.Level > before)
+				Instance.AddRecord(pirate.Level);
+		}
 	}
 }

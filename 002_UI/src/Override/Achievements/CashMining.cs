@@ -1,7 +1,7 @@
 namespace Override.Achievements
 {
 	/// <summary>
-	/// Cash earned; the record counts it.
+	/// Cash earned; record 0 counts it.
 	/// </summary>
 	public class CashMining : Achievement
 	{

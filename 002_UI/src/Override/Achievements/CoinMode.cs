@@ -1,7 +1,7 @@
 namespace Override.Achievements
 {
 	/// <summary>
-	/// Treasure coin mode played; the record counts it.
+	/// Treasure coin mode played; record 0 counts the coin-mode score won.
 	/// </summary>
 	public class CoinMode : Achievement
 	{

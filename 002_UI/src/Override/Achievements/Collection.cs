@@ -13,6 +13,18 @@ namespace Override.Achievements
 
 		public static Collection Instance { get; private set; }
 
+		/// <summary>
+		/// A card gained: a pirate counts for AcquireCard by its grade and for Collection by its id.
+		/// </summary>
+		public static void Acquired(object card)
+		{
+			var pirate = card as Data.Card;
+			if (pirate == null)
+				return;
+			AcquireCard.Instance.AddRecord(pirate.Rank.Grade);
+			Instance.AddRecord(pirate.schemadata.Id);
+		}
+
 		public override int GetSmartScore()
 		{
 			return CountRecords(1);

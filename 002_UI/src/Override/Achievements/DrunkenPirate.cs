@@ -1,7 +1,7 @@
 namespace Override.Achievements
 {
 	/// <summary>
-	/// Coins dropped by drunken pirates; record 0 counts them.
+	/// Rum given to pirates (experience items used); record 0 counts it.
 	/// </summary>
 	public class DrunkenPirate : Achievement
 	{

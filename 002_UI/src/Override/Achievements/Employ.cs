@@ -1,7 +1,7 @@
 namespace Override.Achievements
 {
 	/// <summary>
-	/// Pirates employed; the record counts them.
+	/// Pirates employed (a premium pack opened); record 0 counts them.
 	/// </summary>
 	public class Employ : Achievement
 	{

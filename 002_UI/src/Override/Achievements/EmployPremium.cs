@@ -1,7 +1,7 @@
 namespace Override.Achievements
 {
 	/// <summary>
-	/// Pirates employed with cash; the record counts them.
+	/// Pirates employed with cash (a premium pack opened); record 0 counts them.
 	/// </summary>
 	public class EmployPremium : Achievement
 	{

@@ -1,7 +1,7 @@
 namespace Override.Achievements
 {
 	/// <summary>
-	/// Map objects placed on the ship; the record holds how many.
+	/// Map objects placed on the ship; record 0 holds how many, as the map tool saves the ship.
 	/// </summary>
 	public class EquipedMapObjectCnt : Achievement
 	{

@@ -1,7 +1,7 @@
 namespace Override.Achievements
 {
 	/// <summary>
-	/// Map object upgrades; the record counts them.
+	/// Map object upgrades (traps); record 0 counts them.
 	/// </summary>
 	public class MapObjectUp : Achievement
 	{
