@@ -48,7 +48,7 @@ namespace GameServer
                     replays.Add(m.Replay.Id, m.Replay);
                     User rival = ByIdx(m.Idx);
                     if (rival != null)
-                        rival.Mail(Schema.Enums.Mail.Type.PvP, user.Name, m.Win ? "Sank your ship" : "Attacked your ship", m.Replay.Id);
+                        rival.Tell(new Message.Module.PostBox.AddMail { Mail = rival.Mail(Schema.Enums.Mail.Type.PvP, user.Name, m.Win ? "Sank your ship" : "Attacked your ship", m.Replay.Id) });
                     break;
                 case Message.Module.Synchronize.LoadReplay m:
                     Replay kept;

@@ -86,7 +86,7 @@ namespace GameServer
                     int haul = raided.Treasure;
                     raided.Treasure = 0;
                     user.Treasure += haul;
-                    raided.Mail(Schema.Enums.Mail.Type.Defense, user.Name, "Raided you: " + haul + " treasure taken");
+                    raided.Tell(new Message.Module.PostBox.AddMail { Mail = raided.Mail(Schema.Enums.Mail.Type.Defense, user.Name, "Raided you: " + haul + " treasure taken") });
                     replies.Insert(0, new Message.Module.PostBox.AddMail { Mail = user.Mail(Schema.Enums.Mail.Type.Attack, raided.Name, "Raided: " + haul + " treasure taken") });
                     break;
                 case Message.Module.Plunder.PersnalRanking m:
@@ -320,8 +320,8 @@ namespace GameServer
                     m.Timestamp = line.Timestamp;
                     var told = new Message.Module.Synchronize.GuildChat();
                     told.Chats.Add(line);
-                    foreach (User member in guild.Members.Where(u => u != user && u.Push != null))
-                        member.Push(told);
+                    foreach (User member in guild.Members.Where(u => u != user))
+                        member.Tell(told);
                     break;
                 default:
                     return false;

@@ -45,6 +45,13 @@ namespace GameServer
         /// <summary>A new account finds one welcome mail with 100 gold attached in its mailbox.</summary>
         public readonly List<Mail> Mails = new List<Mail> { new Mail { UID = 1, Type = Schema.Enums.Mail.Type.Normal, Attach = 100, Sender = "Harbour master", Message = "Welcome aboard" } };
 
+        /// <summary>Sends a message to the account's connection while it is signed in.</summary>
+        public void Tell(object msg)
+        {
+            if (Push != null)
+                Push(msg);
+        }
+
         /// <summary>Puts a new mail in the mailbox.</summary>
         public Mail Mail(Schema.Enums.Mail.Type type, string sender, string message, int attach = 0)
         {

@@ -200,6 +200,8 @@ namespace Scene
 
         public override void PreSceneExit(Type nextScene, Base.Option nextSceneOption)
         {
+            // Leaving ends the fight: the crews taken down with the scene are no result.
+            state = GameState.End;
             myShip.Terminate();
             enemyShip.Terminate();
             MapObjectManager.Instance.TerminateAllMapObject();
