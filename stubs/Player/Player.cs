@@ -110,7 +110,7 @@ static class Player
                 {
                     var hit = TopHandlerAt(point);
                     if (hit == null)
-                        Console.WriteLine("Player: nothing to tap at " + point);
+                        Console.WriteLine("Player: no button at " + point + "; the scene reads the tap");
                     else
                         EventSystem.StandInClick(hit);
                 }
