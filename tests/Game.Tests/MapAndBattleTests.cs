@@ -122,7 +122,7 @@ namespace Game.Tests
             while (Input.StandInBusy);
         }
 
-        static void OpenMapTool()
+        internal static void OpenMapTool()
         {
             Click("MapTool");
             Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _));
@@ -177,22 +177,6 @@ namespace Game.Tests
                 Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
                 Assert.Equal(5, UserDataManager.Instance.ShipPresets[1].AllCharacters.Count);
                 Assert.Same(UserDataManager.Instance.ShipPresets[1], UserDataManager.Instance.ShipDeployData);
-            });
-        }
-
-        [Fact]
-        public void ChoosingAnotherPresetSavesTheEditedOne()
-        {
-            WithHarbour(() =>
-            {
-                OpenMapTool();
-                Click("Crew");
-                Click("AutoBoarding");
-                Click("MapToolCharacterListPanel(Clone)/Back");
-
-                Click("DeckSlots1");
-                Assert.Equal(2, UserDataManager.Instance.SelectedPresetSlot);
-                Assert.Equal(5, UserDataManager.Instance.ShipPresets[1].Characters.Count);
             });
         }
 

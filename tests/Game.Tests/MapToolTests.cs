@@ -7,12 +7,6 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class MapToolTests
     {
-        static void OpenMapTool()
-        {
-            Click("MapTool");
-            Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _));
-        }
-
         static void LeaveMapTool()
         {
             Click("MaptoolMainPanel(Clone)/Back");
