@@ -6,6 +6,7 @@ global using UnityEngine.StandIn;
 global using Xunit;
 global using static Game.Tests.StandIn;
 using System.IO;
+using Engine.Framework;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
@@ -95,18 +96,6 @@ namespace Game.Tests
         // A serialized field of the object, which the game keeps private.
         public static T Field<T>(object target, string name) =>
             (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(target);
-
-        // The id of a message type on the wire.
-        public static uint Hash(string name)
-        {
-            uint hash = 2166136261;
-            foreach (char c in name)
-            {
-                hash ^= c;
-                hash *= 16777619;
-            }
-            return hash;
-        }
 
         // The client signing in to the server stand-in on that port with that account, as the
         // patch scene starts it; the caller waits for the login.
@@ -235,36 +224,22 @@ namespace Game.Tests
             stream.ReadTimeout = 5000;
         }
 
-        byte[] Read(int count)
+        // The next frame the client wrote: its message id, and its body.
+        uint ReadFrame(out MemoryStream body)
         {
-            var bytes = new byte[count];
-            for (int read = 0; read < count;)
-            {
-                int n = stream.Read(bytes, read, count - read);
-                Assert.True(n > 0, "the connection ended");
-                read += n;
-            }
-            return bytes;
-        }
-
-        uint ReadFrame(out byte[] body)
-        {
-            var head = new BinaryReader(new MemoryStream(Read(12)));
-            int length = head.ReadInt32();
-            head.ReadUInt32();
-            uint id = head.ReadUInt32();
-            body = Read(length);
-            return id;
+            uint mid, pid;
+            Assert.True(Packet.Read(stream, out mid, out pid, out body), "the connection ended");
+            return pid;
         }
 
         // The next message of this type, skipping the others.
         public T Next<T>()
         {
-            byte[] body;
-            while (ReadFrame(out body) != Hash(typeof(T).FullName))
+            MemoryStream body;
+            while (ReadFrame(out body) != Packet.Hash(typeof(T).FullName))
             {
             }
-            return (T)new Client.Unity.Serializer().Deserialize(new MemoryStream(body), null, typeof(T));
+            return (T)Packet.Model.Deserialize(body, null, typeof(T));
         }
 
         // Whether a message of this type went out before now (a marker message ends the look).
@@ -272,9 +247,9 @@ namespace Game.Tests
         {
             Galrolio.Network.Write(new Message.Module.Guild.IsGuildMember(), true);
             bool sent = false;
-            byte[] body;
-            for (uint id; (id = ReadFrame(out body)) != Hash(typeof(Message.Module.Guild.IsGuildMember).FullName);)
-                sent |= id == Hash(typeof(T).FullName);
+            MemoryStream body;
+            for (uint id; (id = ReadFrame(out body)) != Packet.Hash(typeof(Message.Module.Guild.IsGuildMember).FullName);)
+                sent |= id == Packet.Hash(typeof(T).FullName);
             return sent;
         }
 
@@ -305,22 +280,12 @@ namespace Game.Tests
 
         public void Send(object msg)
         {
-            var body = new MemoryStream();
-            new Client.Unity.Serializer().Serialize(body, msg);
-            var writer = new BinaryWriter(stream);
-            writer.Write((int)body.Length);
-            writer.Write(0u);
-            writer.Write(Hash(msg.GetType().FullName));
-            writer.Write(body.ToArray());
-            writer.Flush();
-            var reader = new BinaryReader(stream);
-            for (uint id = 0; id != Hash(msg.GetType().FullName);)
-            {
-                int length = reader.ReadInt32();
-                reader.ReadUInt32();
-                id = reader.ReadUInt32();
-                reader.ReadBytes(length);
-            }
+            Packet.Write(stream, msg);
+            uint mid, pid;
+            MemoryStream body;
+            do
+                Assert.True(Packet.Read(stream, out mid, out pid, out body), "the connection ended");
+            while (pid != Packet.Hash(msg.GetType().FullName));
         }
 
         public void Dispose()
