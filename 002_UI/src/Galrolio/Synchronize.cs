@@ -99,31 +99,32 @@ namespace Galrolio
                 panel.RefreshUI();
         }
 
+        // A claim answered: the wait ends; a refusal says so, a reward's amounts apply.
+        static bool Claimed(bool given, Schema.Data.Currency currency)
+        {
+            UIManager.Instance.Hide<global::UI.NetworkPreWaitPanel>();
+            if (!given)
+            {
+                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+                return false;
+            }
+            Override.Achievements.GoldMining.Earned(currency);
+            UserDataManager.Instance.SetCurrency(currency);
+            return true;
+        }
+
         // A finished mission's reward given (the missions as they stand come next), or the claim
         // refused.
         protected override void OnRewardMission(Notifier notifier, RewardMission msg)
         {
-            UIManager.Instance.Hide<global::UI.NetworkPreWaitPanel>();
-            if (msg.Result != RewardMission.ErrorCode.None)
-            {
-                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
-                return;
-            }
-            Override.Achievements.GoldMining.Earned(msg.Currency);
-            UserDataManager.Instance.SetCurrency(msg.Currency);
+            Claimed(msg.Result == RewardMission.ErrorCode.None, msg.Currency);
         }
 
         // The reward of an achievement step (RewardId) given, or the claim refused.
         protected override void OnRewardAchievement(Notifier notifier, RewardAchievement msg)
         {
-            UIManager.Instance.Hide<global::UI.NetworkPreWaitPanel>();
-            if (msg.Result != RewardAchievement.ErrorCode.ERROR_SUCCESS)
-            {
-                UIManager.Instance.Create<global::UI.UIPopup>().Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 121);
+            if (!Claimed(msg.Result == RewardAchievement.ErrorCode.ERROR_SUCCESS, msg.Currency))
                 return;
-            }
-            Override.Achievements.GoldMining.Earned(msg.Currency);
-            UserDataManager.Instance.SetCurrency(msg.Currency);
             var step = TableDataManager.GetMetadata<Metadata.Achievement>(msg.RewardId);
             Override.Achievements.Achievement.Find(step).Claim(step);
             global::UI.AchievementsPanel panel;
