@@ -36,7 +36,6 @@ namespace GameServer
                     // Coin mode pays its score in the coin ship's gold a point.
                     m.Currency = user.Currency;
                     user.Currency.Gold += m.Score * Tables.Row("RegionEnemy", "Id", m.Id).Int("Gold");
-                    replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
                     break;
                 case WorldPvPClearEx m:
                     if (m.Win)

@@ -164,6 +164,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void EveryRegionEnemyOfTheTablesIsFoughtAgainstTheCrewOfItsOwnMap()
+        {
+            StandIn.Boot("BattleModesTests");
+            foreach (int id in TableDataManager.GetMetadatas<Metadata.RegionEnemy>().Cast<Metadata.RegionEnemy>().Select(enemy => enemy.Id).ToList())
+            {
+                var scene = Battle(Enums.Ingame.GameMode.RegionBattleNormal, option =>
+                    option.RegionBattleNormal.CurrentRegionEnemy = TableDataManager.GetMetadata<Metadata.RegionEnemy>(id));
+                StandIn.Frames(25);
+                Assert.NotEmpty(scene.enemyShip.GetCharactersInShip());
+                Assert.Equal(Scene.InGameScene.GameState.Battle, scene.GetState());
+            }
+        }
+
+        [Fact]
         public void AnOrdinaryEnemysBattleIsNoCoinMode()
         {
             Battle(Enums.Ingame.GameMode.RegionBattleNormal);

@@ -82,7 +82,7 @@ namespace Galrolio
             InGameScene.SceneOption = new InGameScene.Option();
             InGameScene.SceneOption.PVP = new InGameScene.Option.PVPOption();
             InGameScene.SceneOption.PVP.pvpEnemyPreset = rival;
-            InGameScene.SceneOption.colo = new InGameScene.Option.ColosseumOption();
+            InGameScene.SceneOption.colo = new InGameScene.Option.ColosseumOption { Nick = msg.Name };
             InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.Colosseum;
             InGameScene.SceneOption.IniterType = typeof(InGameScene.PVPSchemaIniter);
             SceneManager.Instance.LoadScene<InGameScene>(null);

@@ -39,6 +39,19 @@ namespace Galrolio
             }
         }
 
+        // The reward of a coin ship's battle, won or lost: the gold its score earned, on the clear panel as a region's.
+        protected override void OnCoinModeClear(Notifier notifier, CoinModeClear msg)
+        {
+            int gold = msg.Currency.Gold - UserDataManager.Instance.GameMoney;
+            Override.Achievements.GoldMining.Earned(msg.Currency);
+            UserDataManager.Instance.SetCurrency(msg.Currency);
+            UI.ClearPanel panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.Init(new RegionClear { Gold = gold, SyncExps = msg.SyncExps });
+            }
+        }
+
         // The rival the world map's ship was picked for; its preset was kept when it was picked.
         protected override void OnWorldPvPStart(Notifier notifier, WorldPvPStart msg)
         {

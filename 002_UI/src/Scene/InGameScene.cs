@@ -59,6 +59,7 @@ namespace Scene
         private Character pickMyCard;
         private float danceTime = 0f;
         private int coinEnemies = 0;
+        private int coloAllies = 0;
         private List<DanceNote> danceNotes = new List<DanceNote>();
 
         /// <summary>
@@ -127,6 +128,8 @@ namespace Scene
                 {
                     int seed = UnityEngine.Random.Range(1, int.MaxValue);
                     Util.Random.SetSeed(seed);
+                    // The spells' strength is the recorder's level, as the replay sets it.
+                    GlobalSave.Instance.PvpSpellUserLv = UserDataManager.Instance.UserLevel;
                     ReplayManager.Instance.InitShipData(mine, enemy, GlobalSave.Instance.RegionEnemyLvPlus, GlobalSave.Instance.RegionEnemyRankPlus, seed, GlobalSave.Instance.pvpEnemyLevel);
                 }
                 else
@@ -167,6 +170,12 @@ namespace Scene
             UIManager.Instance.Show<ControllPanel>();
             InGameDeckPanel deckPanel = UIManager.Instance.Show<InGameDeckPanel>();
             deckPanel.Init(myShip);
+            // The colosseum's panel names the rival and counts each side's takedowns.
+            if (CurMode == Enums.Ingame.GameMode.Colosseum)
+            {
+                coloAllies = myShip.GetCharactersInShip().Count;
+                deckPanel.InitColosseum(SceneOption.colo.Nick);
+            }
             // A replay plays the record by itself: its panel sets the pace and leaves it.
             if (CurMode == Enums.Ingame.GameMode.RegionReplayPVP)
             {
@@ -378,7 +387,17 @@ namespace Scene
                     GlobalSave.Instance.IncCoinModeScore(sunk - GlobalSave.Instance.GetCoinModeScore());
                 }
             }
+            InGameDeckPanel deckPanel;
+            if (CurMode == Enums.Ingame.GameMode.Colosseum && UIManager.Instance.TryGetPanel(out deckPanel))
+            {
+                deckPanel.ColosseumUpdate(coinEnemies - CountLive(Enums.Pirate.Team.Enemy), coloAllies - CountLive(Enums.Pirate.Team.Player));
+            }
             CheckBattleEnd();
+        }
+
+        private int CountLive(Enums.Pirate.Team team)
+        {
+            return CharacterManager.Instance.CharacterList.FindAll(c => c != null && c.IsLive && c.gameObject.activeSelf && c.GetCurTeam() == team).Count;
         }
 
         /// <summary>
@@ -629,6 +648,7 @@ namespace Scene
                 public static GameObject Effect_Colosseum_Promotion_Sun;
 
                 public List<Character> Character_Ally = new List<Character>();
+                public string Nick;
             }
         }
         #endregion
