@@ -49,7 +49,7 @@ namespace Game.Tests
         [Fact]
         public void ASpellFromTheSpellDeckStrikesTheEnemyCrewForItsMana()
         {
-            var scene = Battle(Enums.Ingame.GameMode.RegionBattlePVP);
+            var scene = Battle(Enums.Ingame.GameMode.RegionBattlePVP, option => UserDataManager.Instance.UserLevel = 2);
             float hp = EnemyHp(scene);
             int mana = UserDataManager.Instance.SpellMana;
 
@@ -57,8 +57,8 @@ namespace Game.Tests
             Click("SpellDeckCoinSlot1");
             StandIn.Frames(30);
             Assert.Equal(mana - 30, (int)UserDataManager.Instance.SpellMana);
-            // Both enemies stand in its area: 60 each.
-            Assert.Equal(hp - 120, EnemyHp(scene));
+            // Both enemies stand in its area: 60 and 10 a level of the player's, 80 each.
+            Assert.Equal(hp - 160, EnemyHp(scene));
 
             // Too little mana: nothing is cast.
             UserDataManager.Instance.SpellMana = 10;
