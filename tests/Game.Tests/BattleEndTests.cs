@@ -7,54 +7,17 @@ namespace Game.Tests
     [Collection("StandIn")]
     public class BattleEndTests
     {
-        static void Press()
-        {
-            do
-                Runtime.Frame();
-            while (Input.StandInBusy);
-        }
-
-        // Harbour -> world map -> the region's enemy ship -> its battle.
-        static Scene.InGameScene StartRegionBattle()
-        {
-            Click("WorldMap");
-            Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0, 600);
-            Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(UnityEngine.Object.FindObjectsOfType<WorldmapShip>()[0].transform.position));
-            Press();
-            Click("Start");
-            Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete, 600);
-            Frames(30);
-            return Scene.InGameScene.Instance;
-        }
-
         // Harbour -> world map -> the rival's ship -> the fight against its crew.
         static Scene.InGameScene StartPvP()
         {
             Click("WorldMap");
             Func<WorldmapShip> rival = () => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().SingleOrDefault(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
             Until(() => rival() != null, 600);
-            Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(rival().transform.position));
-            Press();
+            Tap(rival().transform.position);
             Click("Start");
             Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.IsActivateBattle, 600);
             Assert.Equal(Enums.Ingame.GameMode.RegionBattlePVP, Scene.InGameScene.Instance.CurMode);
             return Scene.InGameScene.Instance;
-        }
-
-        // The crew fired in point mode, a pirate at a time, until the battle is over.
-        static void FireTheCrew(Scene.InGameScene battle)
-        {
-            Click("CannonMode");
-            for (int i = 0; i < 5 && battle.GetState() == Scene.InGameScene.GameState.Battle; i++)
-            {
-                Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle || (Find("DeckCoinSlot" + i) != null && !battle.myShip.CharacterCannon.onFireChar), 3000);
-                if (battle.GetState() != Scene.InGameScene.GameState.Battle)
-                    break;
-                Click("DeckCoinSlot" + i);
-                Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(battle.enemyShip.GetPos() + new Vector2(0, 0.5f)));
-                Press();
-            }
-            Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle, 6000);
         }
 
         [Fact]
@@ -63,8 +26,7 @@ namespace Game.Tests
             WithHarbour(() =>
             {
                 // the whole crew aboard (the map tool's auto boarding)
-                Click("MapTool");
-                Until(() => Scene.MapToolScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _), 600);
+                OpenMapTool();
                 Click("Crew");
                 Click("AutoBoarding");
                 Click("MapToolCharacterListPanel(Clone)/Back");
@@ -94,36 +56,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ALongDragKeepsTheCannonsPowerAtItsMaximum()
-        {
-            WithHarbour(() =>
-            {
-                var battle = StartRegionBattle();
-                var cannon = battle.myShip.CharacterCannon;
-                Click("DeckCoinSlot0");
-                Frames(90);
-                // the battle starts on the firing line: the cannon is on screen
-                Vector3 at = CameraManager.GetMainCamera().WorldToScreenPoint(cannon.transform.position);
-                Assert.InRange(at.x, 0, Screen.width);
-                Assert.InRange(at.y, 0, Screen.height);
-
-                // pulled back far past the full pull (0.3 of the screen's height): the charge glows
-                float most = 0;
-                Input.StandInDrag(at, at + new Vector3(-250, -250, 0), 20);
-                for (int i = 0; i < 20; i++)
-                {
-                    Runtime.Frame();
-                    most = Mathf.Max(most, cannon.Power);
-                    Assert.True(cannon.Power <= cannon.GetPower(), cannon.Power + " over " + cannon.GetPower());
-                }
-                Press();
-                Assert.True(!cannon.IsLoaded, "most " + most + " at " + at + " max " + cannon.GetPower() + " " + UserDataManager.Instance.GunpowderCost);
-                Assert.True(most > 8, "never aimed: " + most + " at " + at);
-                Assert.False(cannon.IsLoaded);
-            });
-        }
-
-        [Fact]
         public void APvPFightThatEndsByItselfIsKeptByTheServerAndItsReportPlaysIt()
         {
             WithHarbour(() =>
@@ -148,21 +80,6 @@ namespace Game.Tests
                 Panel<UI.UIReplayPanel>();
                 Until(() => Scene.InGameScene.Instance.GetState() == Scene.InGameScene.GameState.End, 6000);
                 Panel<UI.ClearPanel>();
-            }, rival: "Blackbeard");
-        }
-
-        [Fact]
-        public void LeavingAPvPFightEndsTheBattle()
-        {
-            WithHarbour(() =>
-            {
-                var battle = StartPvP();
-                Click("backButton");
-                PopupOnTop().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
-                Frames(300);
-                Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
-                Panel<UI.UILose>();
-                Assert.False(UIManager.Instance.TryGetPanel(out UI.ClearPanel _));
             }, rival: "Blackbeard");
         }
     }

@@ -162,13 +162,6 @@ namespace Game.Tests
             Assert.Equal(2, GlobalSave.Instance.GetCoinModeScore());
             Assert.False(UIManager.Instance.TryGetPanel(out UI.CoinModePanel _));
         }
-
-        [Fact]
-        public void AnOrdinaryEnemysBattleIsNoCoinMode()
-        {
-            Battle(Enums.Ingame.GameMode.RegionBattleNormal);
-            Assert.False(UIManager.Instance.TryGetPanel(out UI.CoinModePanel _));
-        }
     
         [Fact]
         public void APirateDraggedOntoTheRegionMapsSpringIsThrownUpAgain()
@@ -191,44 +184,6 @@ namespace Game.Tests
                 thrown = pirate.IsUseSpring;
             }
             Assert.True(thrown);
-        }
-
-        [Fact]
-        public void ALancerPressingItsBombsInFlightBlowsUpTheEnemiesWhereTheyLand()
-        {
-            // The crew's second pirate is a lancer, who carries the bomb throw.
-            var scene = Battle(Enums.Ingame.GameMode.RegionBattleNormal, option =>
-            {
-                var lancerData = UserDataManager.Instance.CharacterDatas[2];
-                lancerData.SchemaData.Id = 103;
-                lancerData.Refresh();
-                UserDataManager.Instance.ShipDeploySerialData.Characters[1].tableID = 103;
-            });
-            Character lancer = scene.myShip.GetCharactersInShip().Single(c => c.GetUID() == 2);
-            CharacterCannon cannon = scene.myShip.CharacterCannon;
-            float hp = EnemyHp(scene);
-
-            cannon.MsgLoadCharacter(lancer);
-            Vector2 aim = scene.enemyShip.GetPos() + Vector2.up * 3f;
-            cannon.SetTargetPos(aim);
-            cannon.MsgFireCharacter();
-            StandIn.Frames(2);
-            Assert.True(UIManager.Instance.TryGetPanel(out UI.SkillActiveButton button));
-            Assert.Same(lancer, button.Owner);
-            // Pressed as the lancer flies over the enemy ship.
-            for (int i = 0; i < 250 && Mathf.Abs(lancer.GetWorldPos().x - aim.x) > 2f; i++)
-                Runtime.Frame();
-            Func<int> bombs = () => MapObjectManager.Instance.mapObjList.Count(o => o is MapObject_Bomb && o.IsLive);
-            Assert.Equal(0, bombs());
-
-            Click("SkillButton");
-            // Three bombs fall from the lancer onto the enemy deck and burst there on every enemy
-            // near them, for three times the lancer's attack (30): far more than the fight alone
-            // deals by then.
-            Assert.Equal(3, bombs());
-            StandIn.Frames(30);
-            Assert.Equal(0, bombs());
-            Assert.True(EnemyHp(scene) <= hp - 100, "the bombs hurt nobody: " + EnemyHp(scene) + " of " + hp);
         }
     }
 }

@@ -117,6 +117,7 @@ namespace Game.Tests
                 daily.InitDaily(GlobalSave.Instance.DailyId, GlobalSave.Instance.DailyDay);
                 daily.CallbackAllGetBtn();
                 Until(() => !Field<GameObject>(daily, "AllGetBtn").activeSelf);
+                Assert.All(daily.GetComponentsInChildren<UI.RewardSlot>(), day => Assert.True(Field<GameObject>(day, "getAlready").activeSelf));
                 Assert.Equal(7, GlobalSave.Instance.DailyDay);
                 Assert.Equal(cards + 6, user.CharacterDatas.Count + user.ItemDatas.Count);
                 Assert.Equal(5, (int)user.CashMoney);

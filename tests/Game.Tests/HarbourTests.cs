@@ -74,26 +74,6 @@ namespace Game.Tests
         // ---- rewards
 
         [Fact]
-        public void TheTimeLeapTakesEveryDayOfTheDailyReward()
-        {
-            // as the port scene shows it
-            UIManager.Instance.Show<UI.TodayReward>().InitDaily(GlobalSave.Instance.DailyId, GlobalSave.Instance.DailyDay);
-            Runtime.Frame();
-            var daily = Panel<UI.TodayReward>();
-            var days = daily.GetComponentsInChildren<UI.RewardSlot>();
-            Assert.Equal(7, days.Length);
-            Assert.Equal("Day 7", Field<UnityEngine.UI.Text>(days[6], "nameText").text);
-
-            // the leap's price in gems
-            Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = Config.Daily.TimeLeapCash }, true);
-            Until(() => user.CashMoney == Config.Daily.TimeLeapCash);
-            daily.OnAllGetBtn();
-            Popup().PlayButtonEvent(0);
-            Until(() => !Field<GameObject>(daily, "AllGetBtn").activeSelf);
-            Assert.All(days, day => Assert.True(Field<GameObject>(day, "getAlready").activeSelf));
-        }
-
-        [Fact]
         public void TheCashRewardShowsTheDaysCard()
         {
             harbour.OnClickCashReward();
@@ -114,16 +94,6 @@ namespace Game.Tests
         }
 
         // ---- shop and currencies
-
-        [Fact]
-        public void ThePlusButtonsOpenTheShopOnTheirPage()
-        {
-            var bar = UIManager.Instance.Show<UI.ResourcePanel>();
-            bar.RudderPlusClick();
-            var pages = Field<Transform>(Panel<UI.PirateCoinShopPanel>(), "pages");
-            Assert.Equal(new[] { "Rudder" }, Enumerable.Range(0, pages.childCount).Select(pages.GetChild)
-                .Where(page => page.gameObject.activeSelf).Select(page => page.name));
-        }
 
         [Fact]
         public void ThePlatinumPackShowsItsCards()
@@ -182,24 +152,6 @@ namespace Game.Tests
         }
 
         // ---- achievements, missions, guide
-
-        [Fact]
-        public void AchievementsListTheStepOfEachRule()
-        {
-            harbour.OnClickAchievements();
-            var rows = Panel<UI.AchievementsPanel>().GetComponentsInChildren<UI.AchievementInfo>();
-            Assert.Equal(3, rows.Length);
-            Assert.All(rows, row => Assert.Equal("0 / 1", Field<UnityEngine.UI.Text>(row, "scoreText").text));
-        }
-
-        [Fact]
-        public void MissionsListTheAccountsDailyMissions()
-        {
-            harbour.OnClickMissions();
-            var panel = Panel<UI.AchievementsPanel>();
-            Assert.Equal(2, panel.GetComponentsInChildren<UI.AchievementInfo>().Length);
-            Assert.Contains("Daily missions", Texts(panel));
-        }
 
         [Fact]
         public void AGuidePlaysItsStageEvent()

@@ -114,7 +114,7 @@ namespace Game.Tests
         }
 
         // A tap on the screen where the scene's camera shows that world point, as the Player's `tap`.
-        static void Tap(Vector3 world)
+        internal static void Tap(Vector3 world)
         {
             Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(world));
             do
@@ -129,7 +129,7 @@ namespace Game.Tests
         }
 
         // Harbour -> world map -> the enemy ship the server placed -> its battle.
-        static Scene.InGameScene StartRegionBattle()
+        internal static Scene.InGameScene StartRegionBattle()
         {
             Click("WorldMap");
             Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 0);
@@ -141,43 +141,20 @@ namespace Game.Tests
             return Scene.InGameScene.Instance;
         }
 
-        // Each pirate left aboard, loaded from the deck and fired at the enemy deck by a tap in
-        // point mode, until the battle is over.
-        static void FireTheCrew(Scene.InGameScene battle)
+        // Each pirate left aboard, loaded from the deck once the cannon is free and fired at the
+        // enemy deck by a tap in point mode, until the battle is over.
+        internal static void FireTheCrew(Scene.InGameScene battle)
         {
             Click("CannonMode");
             for (int i = 0; i < 5 && battle.GetState() == Scene.InGameScene.GameState.Battle; i++)
             {
-                GameObject slot = Find("DeckCoinSlot" + i);
-                if (slot == null)
-                    continue;
-                UnityEngine.EventSystems.EventSystem.StandInClick(slot);
+                Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle || (Find("DeckCoinSlot" + i) != null && !battle.myShip.CharacterCannon.onFireChar), 3000);
+                if (battle.GetState() != Scene.InGameScene.GameState.Battle)
+                    break;
+                Click("DeckCoinSlot" + i);
                 Tap(battle.enemyShip.GetPos() + new Vector2(0, 0.5f));
-                StandIn.Frames(60);
             }
             Until(() => battle.GetState() != Scene.InGameScene.GameState.Battle, 6000);
-        }
-
-        [Fact]
-        public void MapToolBoardsTheCrewAndLeavingSavesTheShipIntoThePreset()
-        {
-            WithHarbour(() =>
-            {
-                OpenMapTool();
-                var ship = Scene.MapToolScene.Instance.GetMyShip();
-                Assert.Equal(2, ship.GetCharactersInShip().Count);
-
-                Click("Crew");
-                Click("AutoBoarding");
-                Assert.Equal(5, ship.GetCharactersInShip().Count);
-                Assert.Equal(5, UserDataManager.Instance.BoardingCharacterDatas.Count);
-
-                Click("MapToolCharacterListPanel(Clone)/Back");
-                Click("MaptoolMainPanel(Clone)/Back");
-                Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
-                Assert.Equal(5, UserDataManager.Instance.ShipPresets[1].AllCharacters.Count);
-                Assert.Same(UserDataManager.Instance.ShipPresets[1], UserDataManager.Instance.ShipDeployData);
-            });
         }
 
         [Fact]
@@ -270,38 +247,17 @@ namespace Game.Tests
                 StandIn.Frames(60);
 
                 Vector3 at = CameraManager.GetMainCamera().WorldToScreenPoint(cannon.transform.position);
+                // pulled back past the full pull: the power stays at the cannon's maximum
                 Input.StandInDrag(at, at + new Vector3(-200, -150, 0), 15);
                 do
+                {
                     Runtime.Frame();
+                    Assert.True(cannon.Power <= cannon.GetPower(), cannon.Power + " over " + cannon.GetPower());
+                }
                 while (Input.StandInBusy);
                 Assert.False(cannon.IsLoaded);
                 StandIn.Frames(10);
                 Assert.Contains(CharacterManager.Instance.CharacterList, c => c != null && c.GetCurTeam() == Enums.Pirate.Team.Player && c.GetIsFiring());
-            });
-        }
-
-        [Fact]
-        public void AWonBattleGoesBackToTheWorldMapAndOnToTheHarbour()
-        {
-            WithHarbour(() =>
-            {
-                OpenMapTool();
-                Click("Crew");
-                Click("AutoBoarding");
-                Click("MapToolCharacterListPanel(Clone)/Back");
-                Click("MaptoolMainPanel(Clone)/Back");
-                Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
-
-                var battle = StartRegionBattle();
-                FireTheCrew(battle);
-                Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
-                Panel<UI.ClearPanel>();
-
-                Click("Ok");
-                Until(() => Scene.WorldmapScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.RegionPanel _));
-                Click("Cloud");
-                Click("Port");
-                Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
             });
         }
 
@@ -329,6 +285,8 @@ namespace Game.Tests
                 PopupOnTop().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
                 Assert.True(UIManager.Instance.TryGetPanel(out UI.UILose _));
                 Assert.Equal(Enums.Ingame.GameMode.Unknown, battle.CurMode);
+                Until(() => battle.GetState() == Scene.InGameScene.GameState.End);
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.ClearPanel _));
             }, rival: "Blackbeard");
         }
 
@@ -385,7 +343,6 @@ namespace Game.Tests
 
                 Click("GunPowderBtn");
                 Until(() => battle.GetState() == Scene.InGameScene.GameState.Battle);
-                Assert.Equal(Scene.InGameScene.GameState.Battle, battle.GetState());
                 Assert.Equal(300, (int)UserDataManager.Instance.GunpowderCost);
                 Assert.False(UIManager.Instance.TryGetPanel(out UI.UILose _));
                 Panel<UI.InGameDeckPanel>();

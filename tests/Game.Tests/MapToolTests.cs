@@ -22,6 +22,7 @@ namespace Game.Tests
                 OpenMapTool();
                 Click("Crew");
                 Click("AutoBoarding");
+                Assert.Equal(5, Scene.MapToolScene.Instance.GetMyShip().GetCharactersInShip().Count);
                 Click("MapToolCharacterListPanel(Clone)/Back");
                 // the second slot, the first saved as it was left
                 Click("DeckSlots1");

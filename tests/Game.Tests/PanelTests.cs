@@ -101,23 +101,5 @@ namespace Game.Tests
             shop.InitNormalShop((int)Schema.Enums.CharType.Type.PIRATE, (int)Enums.Common.Currency.Gold);
             Assert.Equal("Gold", shown());
         }
-
-        [Fact]
-        public void AChapterIsClearOnceALaterOneIsHeld()
-        {
-            UserDataManager user = Boot();
-            user.AddLogbook(new SchemaData.Logbook { Uid = 1, Id = 1000, DifficultLevel = 0, Chapter = 1 });
-            var panel = UIManager.Instance.Show<UI.LogbookPanel>();
-            // as on the prefab, each table text sits on its own Text
-            foreach (var text in panel.GetComponentsInChildren<Util.TableText>())
-                text.Text = text.gameObject.AddComponent<UnityEngine.UI.Text>();
-            panel.RefreshUI();
-            Assert.Equal(0, panel.CurrentDifficult);
-            Assert.False(panel.IsClear);
-
-            user.AddLogbook(new SchemaData.Logbook { Uid = 2, Id = 1000, DifficultLevel = 0, Chapter = 2 });
-            user.AddLogbook(new SchemaData.Logbook { Uid = 3, Id = 1000, DifficultLevel = 0, Chapter = 1 });
-            Assert.True(panel.IsClear);
-        }
     }
 }

@@ -53,37 +53,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AWornWeaponsRankUpShowsAndGivesTheNextRanksStats()
-        {
-            harbour.OnClickPirates();
-            var crew = Panel<PiratesManagePanel>();
-            crew.rightCharacterListTap.GetSlot(1).OnClick();
-            crew.OnClickEquipItem();
-            Panel<PirateItemEquipPanel_New>().GetComponentsInChildren<PirateItemEquipItemSlot_New>().First(slot => slot.Data != null).OnClickSlot();
-            Panel<SimpleCardInfoPanel>().OnClickEquip();
-            Until(() => user.GetCharacterData(1).Data.Weaphon != null);
-            Panel<PirateItemEquipPanel_New>().OnClickClose();
-            float pirateAttack = user.GetCharacterData(1).Data.GetDisplayAttack();
-
-            // the info tab's worn weapon opens its card, and its rank-up
-            Press(crew, "rightCharacterInfoTap/pirateInfo/equipedWeaphon/coinSpot");
-            Panel<SimpleCardInfoPanel>().OnClickItemEvolution();
-            var evolution = Panel<ItemEvolutionPanel>();
-            Data.Item now = Field<ItemInfo>(evolution, "nowInfo").Data;
-            Data.Item next = Field<ItemInfo>(evolution, "nextInfo").Data;
-            float baseAttack = now.metadata.Attack;
-            Assert.Equal(baseAttack * (1 + TableDataManager.GetMetadata<Metadata.EquipEvolution>(1).Attack / 100f), now.GetDisplayAttack());
-            Assert.Equal(baseAttack * (1 + TableDataManager.GetMetadata<Metadata.EquipEvolution>(2).Attack / 100f), next.GetDisplayAttack());
-            Assert.NotEqual(now.GetDisplayHP(), next.GetDisplayHP());
-
-            evolution.GetComponentsInChildren<ItemEvolutionSlot>().Single(slot => slot.Data != null).OnClickSlot();
-            evolution.OnClickConfirm();
-            Until(() => user.GetCharacterData(1).SchemaData.WeaponRank == 2);
-            Assert.Equal(next.GetDisplayAttack(), user.GetCharacterData(1).Data.Weaphon.GetDisplayAttack());
-            Assert.Equal(pirateAttack + next.GetDisplayAttack() - now.metadata.Attack, user.GetCharacterData(1).Data.GetDisplayAttack());
-        }
-
-        [Fact]
         public void AfterABoughtCannonLevelTheOpenPanelBillsOnlyTheNextOne()
         {
             fixture.OpenMapTool();
@@ -116,6 +85,7 @@ namespace Game.Tests
             harbour.OnClickTraining();
             var training = Panel<PirateTrainingPanel>();
             Runtime.Frame();
+            Assert.Contains("0/4", Texts(training));
             training.OnClickAddSlot();
             Until(() => user.TraningSlotDatas.Count == 1);
 

@@ -205,9 +205,11 @@ namespace Game.Tests
             Assert.False(Field<GameObject>(evolution, "buttonCorver").activeSelf);
 
             user.GameMoney = 500;
+            float next = Field<ItemInfo>(evolution, "nextInfo").Data.GetDisplayAttack();
             evolution.OnClickConfirm();
             Until(() => user.ItemDatas.List.All(pair => pair.value == null));
             Assert.Equal(2, user.GetCharacterData(1).SchemaData.WeaponRank);
+            Assert.Equal(next, user.GetCharacterData(1).Data.Weaphon.GetDisplayAttack());
             // the effect's "ApearCoin" event lifts the cover over the ranked-up card
             Until(() => !Field<GameObject>(evolution, "buttonCorver").activeSelf);
         }
@@ -235,16 +237,6 @@ namespace Game.Tests
         }
 
         // ---- training ground, ship, cannon, traps
-
-        [Fact]
-        public void TheTrainingGroundShowsItsSlotsAndTheMoney()
-        {
-            harbour.OnClickTraining();
-            Runtime.Frame();
-            var texts = Texts(Panel<PirateTrainingPanel>());
-            Assert.Contains("0/4", texts);
-            Assert.Contains("1000", texts);
-        }
 
         [Fact]
         public void TheShipUpgradeRaisesALevelForItsPriceAndRefusesWithoutIt()

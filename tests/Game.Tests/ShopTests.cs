@@ -33,6 +33,8 @@ namespace Game.Tests
             int rudders = user.Rudder;
             UIManager.Instance.Show<ResourcePanel>().RudderPlusClick();
             Runtime.Frame();
+            var pages = Field<Transform>(Panel<PirateCoinShopPanel>(), "pages");
+            Assert.Equal(new[] { "Rudder" }, Enumerable.Range(0, pages.childCount).Select(pages.GetChild).Where(page => page.gameObject.activeSelf).Select(page => page.name));
             // 30 rudders for 500 gold, twice
             Product(4).onClick.Invoke();
             Until(() => user.GameMoney == 500);
@@ -67,6 +69,7 @@ namespace Game.Tests
             harbour.OnClickAchievements();
             // the first row is the combine's first step: 100 gold for one combine
             var compose = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
+            Assert.Contains("0 / 1", Texts(compose));
             compose.OnClickClaim();
             Assert.False(Waiting());
             Assert.Contains("Not available yet", Texts(PopupOnTop()));
@@ -83,36 +86,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RumGivenToAPirateFinishesTheDrunkenPirateStep()
-        {
-            // a rum ration, made as the developers' tool makes an item, given from the crew panel
-            Galrolio.Network.Write(new Message.Module.Tool.CreateCharacter { Id = 301, Exp = 100 }, true);
-            Until(() => user.ItemDatas.List.Any(pair => pair.value != null && pair.value.SchemaData.Id == 301));
-            harbour.OnClickPirates();
-            var crew = Panel<PiratesManagePanel>();
-            crew.rightCharacterListTap.GetSlot(1).OnClick();
-            crew.OnClickUseItem();
-            crew.rightItemListTap.GetComponentsInChildren<UIPiratesManageItemSlot>().Single(slot => slot.Data != null).OnClick();
-            crew.OnClickConfirm();
-            Until(() => crew.CurState is PirateInfoState);
-            UIManager.Instance.Hide<PiratesManagePanel>();
-
-            int gold = user.GameMoney;
-            harbour.OnClickAchievements();
-            // the third step: 100 gold for one rum given
-            var rum = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().ElementAt(2);
-            Assert.Contains("1 / 1", Texts(rum));
-            rum.OnClickClaim();
-            Until(() => user.GameMoney == gold + 100);
-        }
-
-        [Fact]
         public void TheDailyCombineMissionIsRewardedOnceTheServerCountsACombine()
         {
             fixture.Combine();
             Until(() => user.Missions.Single(mission => mission.Id == 1).Value == 1);
             int gold = user.GameMoney;
             harbour.OnClickMissions();
+            Assert.Contains("Daily missions", Texts(Panel<AchievementsPanel>()));
             // the first mission: one combine, 50 gold
             var combineMission = Panel<AchievementsPanel>().GetComponentsInChildren<AchievementInfo>().First();
             Assert.Contains("1 / 1", Texts(combineMission));

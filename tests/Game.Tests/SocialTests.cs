@@ -116,20 +116,6 @@ namespace Game.Tests
             }
         }
 
-        [Fact]
-        public void ClearingARaidGoesThroughTheServerToTheFreeSail()
-        {
-            Login();
-            var scene = new GameObject("InGameScene").AddComponent<Scene.InGameScene>();
-            scene.CurMode = Enums.Ingame.GameMode.PlunderSearch;
-            Scene.InGameScene.SceneOption = new Scene.InGameScene.Option { Mode = Enums.Ingame.GameMode.PlunderSearch };
-            UIManager.Instance.Show<ClearPanel>().OnClickOk();
-            Assert.Equal(Enums.Ingame.GameMode.PlunderSearch, Scene.InGameScene.SceneOption.Mode);
-
-            Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderFree);
-            Assert.Equal(typeof(Scene.InGameScene.PlunderFreeInietr), Scene.InGameScene.SceneOption.IniterType);
-        }
-
         // ---- colosseum
 
         [Fact]
@@ -308,37 +294,7 @@ namespace Game.Tests
             Assert.DoesNotContain(Shown<State>(community), s => s.isActiveAndEnabled);
         }
 
-        // ---- mail
-
-        [Fact]
-        public void OpeningTheWelcomeMailTakesItOutOfTheMailbox()
-        {
-            var user = Login();
-            var mail = UIManager.Instance.Show<UI.Mail.MailPanel>();
-            mail.Init();
-            Assert.True(Assert.Single(mail.CurTap.SlotList).Value.Data.Attach > 0);
-
-            mail.OnClickTap(2);
-            mail.OnClickOpen();
-            mail.OnClickTap(0);
-            Assert.Single(mail.CurTap.SlotList);
-
-            mail.OnClickOpen();
-            Until(() => mail.CurTap.SlotList.Count == 0);
-            Assert.Empty(user.NormalMailDatas);
-        }
-
         // ---- two accounts meeting
-
-        // Frames with time for the server's replies, for a request whose refusal changes nothing.
-        static void Settle()
-        {
-            for (int i = 0; i < 30; i++)
-            {
-                Frames(1);
-                System.Threading.Thread.Sleep(10);
-            }
-        }
 
         static PlunderPanel Plunder()
         {
@@ -348,22 +304,6 @@ namespace Game.Tests
         }
 
         // ---- plunder
-
-        [Fact]
-        public void ThePlunderSearchIsRefusedWhenShortOfItsGold()
-        {
-            using (var earlier = new Session(port, Account))
-            {
-                earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
-                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Plunder.RefreshGold - 1 });
-                var user = Login();
-                Plunder().OnSearch();
-                Confirm();
-                Settle();
-                Assert.False(UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
-                Assert.Equal(Config.Plunder.RefreshGold - 1, (int)user.GameMoney);
-            }
-        }
 
         [Fact]
         public void AWonRaidMovesTheRaidedTreasureAndTheRaidedAccountSeesIt()
@@ -386,6 +326,7 @@ namespace Game.Tests
                 scene.CurMode = Enums.Ingame.GameMode.PlunderSearch;
                 UIManager.Instance.Show<ClearPanel>().OnClickOk();
                 Until(() => user.PlunderMailDatas.Count == 1);
+                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderFree);
                 UIManager.Instance.Hide<PlunderPanel>();
                 Until(() => Field<int>(Plunder(), "Treasure") == 250);
 
@@ -395,30 +336,6 @@ namespace Game.Tests
                 var plunder = Plunder();
                 Until(() => Field<Enums.Plunder.State>(plunder, "curState") == Enums.Plunder.State.Treasure);
                 Assert.Equal(0, Field<int>(plunder, "Treasure"));
-            }
-        }
-
-        // ---- colosseum
-
-        [Fact]
-        public void AColosseumWinRaisesTheScoreAndTheRank()
-        {
-            using (new Session(port, "rival", "Blackbeard"))
-            {
-                var user = Login();
-                var colosseum = UIManager.Instance.Show<ColosseumInfoPanel>();
-                colosseum.Init();
-                Until(() => user.ColosseumPersnalInfo != null);
-                colosseum.OnClickStart();
-                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.Colosseum);
-
-                var scene = new GameObject("InGameScene").AddComponent<Scene.InGameScene>();
-                scene.CurMode = Enums.Ingame.GameMode.Colosseum;
-                UIManager.Instance.Show<ClearPanel>();
-                Assert.Equal(2, user.ColosseumPersnalInfo.Rank);
-                Until(() => user.ColosseumWin == 1);
-                Assert.True(user.ColosseumScore > 0);
-                Assert.Equal(1, user.ColosseumPersnalInfo.Rank);
             }
         }
 

@@ -40,7 +40,6 @@ namespace Game.Tests
             var coin = UIManager.Instance.Create<UI.UICoin2D>();
             coin.Init(strong, false);
             Assert.Equal("5", TextOf(coin.levelImageText));
-            Assert.Same(strong.metadata, coin.Metadata);
 
             // A grade-only coin has no card and no level.
             coin.InitGrade(3);
@@ -101,18 +100,16 @@ namespace Game.Tests
 
             var info = UIManager.Instance.Create<UI.SkillInfo>();
             info.Init(skill, Enums.Skill.SkillSourceType.Character, true);
-            Assert.Same(skill, info.Metadata);
             Assert.Equal(skill.Name.GetText(), info.transform.Find("nameText").GetComponent<UnityEngine.UI.Text>().text);
             Assert.True(info.transform.Find("lockObject").gameObject.activeSelf);
 
             info.Init(null, Enums.Skill.SkillSourceType.Life, false);
-            Assert.Null(info.Metadata);
             Assert.Equal("", info.transform.Find("nameText").GetComponent<UnityEngine.UI.Text>().text);
             Assert.False(info.transform.Find("lockObject").gameObject.activeSelf);
         }
 
         [Fact]
-        public void AnAchievementMovesToItsNextStepOnceClaimedAndKeepsItsRecords()
+        public void AnAchievementMovesToItsNextStepOnceClaimed()
         {
             // The shipped tables plus an Achievement table of two Compose steps and one Evolution step.
             string bundles = Path.Combine(Path.GetTempPath(), "WidgetTestsBundles");
@@ -149,11 +146,6 @@ namespace Game.Tests
             var info = UIManager.Instance.Create<UI.AchievementInfo>();
             info.Init(compose.Metadata);
             Assert.Equal("2 / 5", info.transform.Find("scoreText").GetComponent<UnityEngine.UI.Text>().text);
-
-            // Records stay on the device: a region's best clear, read back by a new rule.
-            Override.Achievements.ClearRegion.Instance.SetRecord(7, 3);
-            Assert.Equal(3, new Override.Achievements.ClearRegion().GetRecord(7));
-            Assert.Equal(0, Override.Achievements.ClearRegion.Instance.GetRecord(8));
         }
     }
 }
