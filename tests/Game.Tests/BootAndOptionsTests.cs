@@ -1,7 +1,7 @@
 namespace Game.Tests
 {
-    // The boot, the harbour's Escape, rewards and options, and the map-tool entry, as the Player
-    // reaches them.
+    // The boot and its version check, the harbour's Escape, rewards and options, and the map-tool
+    // entry, as the Player reaches them.
     [Collection("StandIn")]
     public class BootAndOptionsTests
     {
@@ -156,6 +156,52 @@ namespace Game.Tests
                 Assert.NotEqual(0, account);
                 Assert.Equal(account, AuthenticationManager.Instance.UserNo);
             });
+        }
+
+        // A withdrawal asked in the options holds the next login on its notice; its Ok cancels it
+        // and the login goes on to the harbour.
+        [Fact]
+        public void AWithdrawalIsCancelledAtTheNextLogin()
+        {
+            MapAndBattleTests.WithHarbour(() =>
+            {
+                var harbour = Scene.PortScene.Instance;
+                MapAndBattleTests.Click("Option");
+                MapAndBattleTests.Click("AccountCancellation");
+                MapAndBattleTests.Click("commonOkCancel/Ok");
+                MapAndBattleTests.Wait(2);
+                MapAndBattleTests.Click("OptionPanel(Clone)/Logout");
+                MapAndBattleTests.Click("commonOkCancel/Ok");
+                Play(() => MapAndBattleTests.Find("commonOk/textUIs0")?.GetComponent<UnityEngine.UI.Text>().text == "Withdrawal pending");
+                Assert.Equal("PatchScene", Runtime.ActiveScene);
+
+                MapAndBattleTests.Click("commonOk/Ok");
+                Play(() => Scene.PortScene.Instance != harbour && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+            });
+        }
+
+        // A server that takes another version than the client's holds the boot on the update
+        // notice: no terms, no login.
+        [Fact]
+        public void AnotherVersionOnTheServerStopsTheBootAtTheUpdateNotice()
+        {
+            Environment.SetEnvironmentVariable("STANDIN_VERSION", "2.0.0");
+            try
+            {
+                MapAndBattleTests.FromTitle(() =>
+                {
+                    MapAndBattleTests.Wait(18);
+                    MapAndBattleTests.Click("Download");
+                    Play(() => MapAndBattleTests.Find("uiVersionPop/Update") != null);
+                    MapAndBattleTests.Wait(12);
+                    Assert.Null(MapAndBattleTests.Find("AgreeToggle"));
+                    Assert.Equal(0, AuthenticationManager.Instance.UserNo);
+                }, 4);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("STANDIN_VERSION", null);
+            }
         }
 
         // The map-tool entry, played as the editor plays it: the title and the patch (download,

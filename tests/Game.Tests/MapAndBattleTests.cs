@@ -306,6 +306,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AColosseumLossIsReportedAndCountedOnClosingTheDefeat()
+        {
+            WithHarbour(() =>
+            {
+                Click("Colosseum");
+                Until(() => UIManager.Instance.TryGetPanel(out UI.ColosseumInfoPanel _));
+                Click("ColosseumInfoPanel(Clone)/Start");
+                Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
+                var battle = Scene.InGameScene.Instance;
+                Assert.Equal(Enums.Ingame.GameMode.Colosseum, battle.CurMode);
+                StandIn.Frames(30);
+                UserDataManager.Instance.GunpowderCost = 0;
+                Until(() => UIManager.Instance.TryGetPanel(out UI.UILose _));
+
+                Click("UILose(Clone)/Close");
+                Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+                Until(() => UserDataManager.Instance.ColosseumLose == 1);
+                Assert.Equal(0, (int)UserDataManager.Instance.ColosseumWin);
+            });
+        }
+
+        [Fact]
         public void TheShippedReplayPlaysItsFightToTheRecordedLossAndBackLeadsToTheHarbour()
         {
             WithHarbour(() =>

@@ -2,8 +2,9 @@ using static Game.Tests.MapAndBattleTests;
 
 namespace Game.Tests
 {
-    // The map tool's presets, crew, masts and themes, and the world map's rudders, reached from
-    // the harbour as the Player reaches them, against the game server stand-in.
+    // The map tool's presets, crew, masts and themes, and the world map's rudders, pages and
+    // region refresh, reached from the harbour as the Player reaches them, against the game
+    // server stand-in.
     [Collection("StandIn")]
     public class MapToolTests
     {
@@ -168,6 +169,34 @@ namespace Game.Tests
                 Assert.NotNull(Scene.WorldmapScene.Instance);
                 Assert.Null(Scene.InGameScene.Instance);
             });
+        }
+
+        // The region's ships come anew, none beaten, once its refresh time is past; a drag turns the
+        // world map to its next page, whose region's ships are asked for then.
+        [Fact]
+        public void ARegionsShipsComeAnewOnItsRefreshTimeAndADragTurnsThePage()
+        {
+            Environment.SetEnvironmentVariable("STANDIN_REGION_REFRESH", "5");
+            try
+            {
+                WithServer(port =>
+                {
+                    Harbour(port);
+                    // the region's first enemy beaten in an earlier battle
+                    Galrolio.Network.Write(new Message.Module.Play.RegionClear { Id = 1, Region = 1, Stars = 3 }, true);
+                    Click("WorldMap");
+                    Until(() => Find("WorldMapShip(Clone)/IconX") != null);
+                    Until(() => Find("WorldMapShip(Clone)/IconX") == null && UnityEngine.Object.FindObjectsOfType<UI.WorldMapShip>().Length > 1, 5000);
+
+                    Input.StandInDrag(new Vector3(1250, 360, 0), new Vector3(30, 360, 0), 15);
+                    Until(() => Panel<UI.WorldMapPanel>().GetCurWorldmapNum() == 2
+                        && UnityEngine.Object.FindObjectsOfType<UI.WorldMapShip>().Any(ship => Texts(ship).Contains("Reef corsair")));
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("STANDIN_REGION_REFRESH", null);
+            }
         }
 
         [Fact]

@@ -48,6 +48,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void GemsBuyGoldAndTheBarShowsIt()
+        {
+            Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = 25 }, true);
+            Until(() => user.CashMoney == 25);
+            var bar = UIManager.Instance.Show<ResourcePanel>();
+            bar.GoldPlusClick();
+            Runtime.Frame();
+            // 1000 gold for 10 gems
+            Product(2).onClick.Invoke();
+            Until(() => user.GameMoney == 2000);
+            Assert.Equal(15, (int)user.CashMoney);
+            Assert.Contains("2000", Texts(bar));
+        }
+
+        [Fact]
         public void AGemPackForRealMoneyIsLeftUnpaid()
         {
             UIManager.Instance.Show<ResourcePanel>().CashPlusClick();

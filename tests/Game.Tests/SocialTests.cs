@@ -266,6 +266,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheCaptainRenamesTheGuildForGemsAndLeavesIt()
+        {
+            using (var earlier = new Session(port, Account))
+            {
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                earlier.Send(new Message.Module.Tool.SetCash { Cash = Config.NameChange.Guild });
+            }
+            var user = Login();
+            var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+            community.OnClickGuildTap(true);
+            Until(() => Shown<GuildInfoSlot>(community).Length == 1);
+            Shown<GuildInfoSlot>(community)[0].OnClickButton(1);
+            var details = UIManager.Instance.Get<GuildInfoPanel>();
+            Field<UnityEngine.UI.InputField>(details, "renameInput").text = "Sea Wolves";
+            details.OnClickRename();
+            Until(() => Texts(details).Contains("Sea Wolves"));
+            Assert.Equal(0, (int)user.CashMoney);
+
+            details.OnClickLeave();
+            Until(() => user.GuildData.No == 0 && community.GetComponentsInChildren<UI.Communication.Button>().Any(b => b.name == "Create"));
+            Device();
+            Assert.Equal(0, Login().GuildData.No);
+        }
+
+        [Fact]
         public void TheRankingsListThePlayersAndTheGuildsOfTheServer()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
