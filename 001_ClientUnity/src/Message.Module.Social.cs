@@ -22,6 +22,7 @@ namespace Message.Module.Social
             public string Name { get; set; }
             public int Level { get; set; }
             public long LastConnect { get; set; }
+            public int GuildNo { get; set; }
         }
     }
     public class RemoveFirend : global::ProtoBuf.Extensible

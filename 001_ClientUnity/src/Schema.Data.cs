@@ -92,6 +92,7 @@ namespace Schema.Data
         public int Level { get; set; }
         public int Rank { get; set; }
         public long Total { get; set; }
+        public int GuildNo { get; set; }
     }
     public class Piece : global::ProtoBuf.Extensible
     {

@@ -7530,6 +7530,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(value.LastConnect, writer);
             }
+            if (value.GuildNo != 0)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.GuildNo, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Social.FriendList.Info Read(global::Message.Module.Social.FriendList.Info value, ProtoReader reader)
@@ -7558,6 +7563,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                     case 4:
                     {
                         value.LastConnect = reader.ReadInt64();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.GuildNo = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -9304,6 +9314,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(value.Total, writer);
             }
+            if (value.GuildNo != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.GuildNo, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.PersanlRankingItem Read(global::Schema.Data.PersanlRankingItem value, ProtoReader reader)
@@ -9337,6 +9352,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                     case 5:
                     {
                         value.Total = reader.ReadInt64();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.GuildNo = reader.ReadInt32();
                         break;
                     }
                     default:

@@ -152,7 +152,7 @@ namespace GameServer
                     {
                         User friend;
                         if (users.TryGetValue(account, out friend) || (friend = users.Values.FirstOrDefault(u => u.Linked.Contains(account))) != null)
-                            m.Infos.Add(new Message.Module.Social.FriendList.Info { Idx = friend.Idx, Name = friend.Name, Level = friend.Level, LastConnect = DateTime.UtcNow.Ticks });
+                            m.Infos.Add(new Message.Module.Social.FriendList.Info { Idx = friend.Idx, Name = friend.Name, Level = friend.Level, LastConnect = DateTime.UtcNow.Ticks, GuildNo = friend.Guild?.No ?? 0 });
                     }
                     break;
 
@@ -382,7 +382,7 @@ namespace GameServer
         static void Rank(List<PersanlRankingItem> infos, List<User> ranked, Func<User, long> total)
         {
             foreach (User u in ranked)
-                infos.Add(new PersanlRankingItem { Idx = u.Idx, Name = u.Name, Level = u.Level, Rank = infos.Count + 1, Total = total(u) });
+                infos.Add(new PersanlRankingItem { Idx = u.Idx, Name = u.Name, Level = u.Level, Rank = infos.Count + 1, Total = total(u), GuildNo = u.Guild?.No ?? 0 });
         }
 
         // Every account in number order (these rankings keep no score); the player's place in it.

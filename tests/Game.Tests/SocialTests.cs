@@ -292,6 +292,36 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheCaptainInvitesAPlayerWithoutAGuildFromTheirProfileAndTheyJoin()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var earlier = new Session(port, Account))
+            {
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                Login();
+                var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                community.OnClickRankingTap(true);
+                Until(() => Shown<PlayerInfoSlot>(community).Any(s => s.UserData.Name == "Blackbeard"));
+                Shown<PlayerInfoSlot>(community).First(s => s.UserData.Name == "Blackbeard").OnClick();
+                var profile = UIManager.Instance.Get<PlayerInfoPanel>();
+                var invite = profile.GetComponentsInChildren<UnityEngine.UI.Button>().Single(b => b.name == "inviteButton");
+                invite.onClick.Invoke();
+                Settle();
+
+                Device();
+                var user = Login("rival");
+                community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                community.OnClickGuildTap(true);
+                Press(community, "Invitations");
+                Until(() => Shown<GuildInfoSlot>(community).Any(s => s.GuildData.Name == "Sea Dogs"));
+                Shown<GuildInfoSlot>(community).First(s => s.GuildData.Name == "Sea Dogs").OnClickButton(1);
+                Until(() => user.GuildData.No != 0);
+                Assert.Equal("Sea Dogs", user.GuildData.Name);
+            }
+        }
+
+        [Fact]
         public void TheRankingsListThePlayersAndTheGuildsOfTheServer()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))

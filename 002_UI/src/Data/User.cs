@@ -61,6 +61,7 @@ namespace Data
         public void Init(Schema.Data.PersanlRankingItem item, RankType type)
         {
             Set(item.Idx, item.Name, item.Level);
+            GuildNo = item.GuildNo;
             switch (type)
             {
                 case RankType.Colosseum:
@@ -76,6 +77,7 @@ namespace Data
         public void Init(Message.Module.Social.FriendList.Info info)
         {
             Set(info.Idx, info.Name, info.Level);
+            GuildNo = info.GuildNo;
             LastConnect = info.LastConnect;
         }
 
@@ -98,6 +100,8 @@ namespace Data
         public void Init(Message.Module.Guild.WaitAcceptJoinList.Info info)
         {
             Set(info.Idx, info.Name, info.Level);
+            // an applicant has no guild (a member's request to join is refused)
+            GuildNo = 0;
             ColoScore = info.ColosseumScore;
             LastConnect = info.Online;
         }
