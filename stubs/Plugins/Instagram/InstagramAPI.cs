@@ -1,6 +1,6 @@
 // Stand-in for the Instagram API plug-in (Instagram): Auth signs in at once as a user made from the
 // device, who follows the users of the devices the setting STANDIN_FOLLOWS names (device names as
-// STANDIN_DEVICE gives them, separated by commas).
+// STANDIN_DEVICE gives them, separated by commas). The access token is kept with the device's data.
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -29,7 +29,11 @@ namespace Instagram
         public event Action<InstagramAPI, User> OnUserRetrieved;
         public event Action<InstagramAPI, User[]> OnUserFollowsRetrieved;
 
-        public string AccessToken { get; set; }
+        public string AccessToken
+        {
+            get { return PlayerPrefs.GetString("Instagram.access_token"); }
+            set { PlayerPrefs.SetString("Instagram.access_token", value); }
+        }
 
         public bool IsLoggedIn
         {

@@ -1,6 +1,6 @@
 // Stand-in for the Stove SDK's Unity bridge (StoveSDK): each invoke is answered at once through the
 // listeners with the JSON reply the SDK would send. Sign-in gives an account made from the device
-// (a guest until its registration, which completes at once);
+// (a guest until its registration, which completes at once and is kept with the device's data);
 // a purchase answers "not paid" unless a test has set one with SetPurchase.
 using System;
 using System.Collections.Generic;
@@ -49,7 +49,12 @@ public static class StoveSDK
     static readonly List<IStoveSDKListener> listeners = new List<IStoveSDKListener>();
     static int requestCount;
     static bool pushActive;
-    static bool registered;
+    // the member registration, kept as the SDK keeps its session
+    static bool registered
+    {
+        get { return PlayerPrefs.GetInt("StoveSDK.registered") == 1; }
+        set { PlayerPrefs.SetInt("StoveSDK.registered", value ? 1 : 0); }
+    }
     static string paidItemId;
     static string paidOrderId;
 
