@@ -155,5 +155,18 @@ namespace Game.Tests
             Assert.False(user.CharacterDatas.ContainsKey(first));
             Assert.True(user.CharacterDatas.ContainsKey(GlobalSave.Instance.listRetryBoost.Max(r => r.UID)));
         }
+
+        [Fact]
+        public void ARetryWithoutItsGemsIsRefusedForWantOfGems()
+        {
+            UIManager.Instance.Show<ResourcePanel>().GoldPlusClick();
+            Runtime.Frame();
+            Panel<PirateCoinShopPanel>().OnClickTab((int)Enums.Common.Shop.Card);
+            Product(8).onClick.Invoke();
+            Until(() => UIManager.Instance.TryGetPanel(out PremiumRetryBoostPanel _));
+            Panel<PremiumRetryBoostPanel>().OnRetryBoost();
+            Until(() => !Waiting());
+            Assert.Contains("Not enough gems", Texts(PopupOnTop()));
+        }
     }
 }

@@ -229,21 +229,22 @@ namespace Galrolio
 
         /// <summary>
         /// A price the server refused (the amounts it holds came with the reply): the panel that
-        /// asked is set back, under the popup for too little that the panels show before asking.
+        /// asked is set back, under the popup for too little that the panels show before asking
+        /// (text: the System text naming what is short, gold unless told).
         /// </summary>
-        public static void Refused<T>(System.Action<T> setBack) where T : UnityEngine.MonoBehaviour
+        public static void Refused<T>(System.Action<T> setBack, int text = 4) where T : UnityEngine.MonoBehaviour
         {
             T panel;
             if (UIManager.Instance.TryGetPanel(out panel))
             {
                 setBack(panel);
             }
-            Refused();
+            Refused(text);
         }
 
-        public static void Refused()
+        public static void Refused(int text = 4)
         {
-            UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 4);
+            UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, text);
         }
 
         protected override void OnToggleFavorite(Notifier notifier, ToggleFavorite msg)

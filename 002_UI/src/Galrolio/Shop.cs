@@ -88,7 +88,7 @@ namespace Galrolio
             UserDataManager.Instance.SetCurrency(msg.Currency);
             if (msg.Result == RetryBoost.ErrorCode.NotRetry)
             {
-                Port.Refused<PremiumRetryBoostPanel>(panel => panel.OnClickClose());
+                Port.Refused<PremiumRetryBoostPanel>(panel => panel.OnClickClose(), 120);
                 return;
             }
             if (msg.Result != RetryBoost.ErrorCode.Done)
