@@ -306,8 +306,10 @@ namespace Game.Tests
                 Shown<PlayerInfoSlot>(community).First(s => s.UserData.Name == "Blackbeard").OnClick();
                 var profile = UIManager.Instance.Get<PlayerInfoPanel>();
                 var invite = profile.GetComponentsInChildren<UnityEngine.UI.Button>().Single(b => b.name == "inviteButton");
+                bool sent = false;
+                community.SetMessegeCallback<Message.Module.Guild.RequestInvite>(_ => sent = true);
                 invite.onClick.Invoke();
-                Settle();
+                Until(() => sent);
 
                 Device();
                 var user = Login("rival");
