@@ -67,7 +67,7 @@ namespace Galrolio
         {
             if (msg.Result == ChangeName.ErrorCode.NotEnoughCurrency)
             {
-                Port.Refused<RenamePopup>(panel => panel.DestroySelf());
+                Port.Refused<RenamePopup>(panel => panel.DestroySelf(), 120);
                 return;
             }
             UserDataManager.Instance.UserName = msg.Name;
