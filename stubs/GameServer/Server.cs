@@ -212,7 +212,8 @@ namespace GameServer
                     replies.Clear();
                     break;
                 case LinkAccount m:
-                    m.Idx = user.Idx;
+                    // the client waits for no reply to a link
+                    replies.Clear();
                     break;
 
                 case SetCash m: user.Currency.Cash = m.Cash; break;

@@ -402,9 +402,10 @@ namespace Game.Tests
         [Fact]
         public void AnAccountLinkedOnAFollowedDeviceIsListedAsAFriend()
         {
-            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var rival = new Session(port, "rival"))
             {
-                rival.Send(new Message.Module.Synchronize.LinkAccount { Id = Instagram.InstagramAPI.UserIdOf("rival-phone"), Platform = Schema.Enums.Platform.Type.Instagram });
+                rival.Send(new Message.Module.Synchronize.LinkAccount { Id = Instagram.InstagramAPI.UserIdOf("rival-phone"), Platform = Schema.Enums.Platform.Type.Instagram }, false);
+                rival.Send(new Message.Module.Play.TutorialNickName { Name = "Blackbeard" });
                 Login();
                 var instagram = Instagram.InstagramAPI.Instance;
                 instagram.OnUserFollowsRetrieved += OptionPanel.OnInstagramFollow;

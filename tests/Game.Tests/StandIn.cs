@@ -262,7 +262,7 @@ namespace Game.Tests
     }
 
     // Another session on the server: a raw socket that logs an account in and waits for the
-    // echo of each message it sends.
+    // echo of each message it sends that the server answers.
     sealed class Session : IDisposable
     {
         readonly TcpClient client = new TcpClient();
@@ -278,9 +278,11 @@ namespace Game.Tests
                 Send(new Message.Module.Play.TutorialNickName { Name = name });
         }
 
-        public void Send(object msg)
+        public void Send(object msg, bool answered = true)
         {
             Packet.Write(stream, msg);
+            if (!answered)
+                return;
             uint mid, pid;
             MemoryStream body;
             do
