@@ -372,6 +372,12 @@ namespace GameServer
                     Schema.Data.Character awoken = user.Pirate(m.UID);
                     var awake = Tables.Config("Awake");
                     m.Currency = user.Currency;
+                    // past the last of the card's five awake skills (A_Skill0..4)
+                    if (awoken.Awake >= 5)
+                    {
+                        m.Result = Awake.ErrorCode.AwakeEnd;
+                        break;
+                    }
                     if (user.Currency.Gold < awake.Int("Gold") || !user.Pay("MagicBeer", awake.Int("Beer")))
                     {
                         m.Result = Awake.ErrorCode.CanTNotEnough;

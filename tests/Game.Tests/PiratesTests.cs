@@ -165,6 +165,33 @@ namespace Game.Tests
             Assert.False(UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
         }
 
+        [Fact]
+        public void AnAwakeningPastTheFifthIsRefusedAndKeepsTheGoldAndBeer()
+        {
+            // six awakenings' gold and beer
+            Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 6000 }, true);
+            Galrolio.Network.Write(new Message.Module.Tool.SetMagicBeer { MagicBeer = 30 }, true);
+            Until(() => user.GameMoney == 6000 && user.MagicBeer == 30);
+            var crew = Crew(4);
+            crew.OnClickAwake();
+            crew.rightCharacterListTap.GetSlot(4).OnClick();
+            var awake = Panel<PirateAwakePanel_New>();
+            var pirate = user.GetCharacterData(4).SchemaData;
+            for (int i = 1; i <= 5; i++)
+            {
+                awake.OnClickConfirm();
+                Confirm();
+                Until(() => pirate.Awake == i && !Field<GameObject>(awake, "buttonCorver").activeSelf);
+            }
+
+            awake.OnClickConfirm();
+            Confirm();
+            Until(() => !UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
+            Assert.Equal(5, pirate.Awake);
+            Assert.Equal(1000, (int)user.GameMoney);
+            Assert.Equal(5, (int)user.MagicBeer);
+        }
+
         // ---- equipment and its rank
 
         [Fact]

@@ -94,6 +94,10 @@ namespace Galrolio
             {
                 Refused<PirateAwakePanel_New>(panel => UIManager.Instance.Hide<PirateAwakePanel_New>());
             }
+            if (msg.Result == Awake.ErrorCode.AwakeEnd)
+            {
+                UIManager.Instance.Hide<PirateAwakePanel_New>();
+            }
             if (msg.Result != Awake.ErrorCode.Ok)
             {
                 return;
