@@ -140,6 +140,9 @@ namespace GameServer
                     m.Score = rival != null ? rival.ColosseumScore : 0;
                     m.Characters.AddRange(rival != null ? rival.Held(rival.Preset(4)).AllCharacters : user.Crew().AllCharacters);
                     user.Currency.Ticket = Math.Max(0, user.Currency.Ticket - 1);
+                    // a ticket spent starts the wait for the next one
+                    if (user.Currency.RefreshTicket < DateTime.UtcNow.Ticks)
+                        user.Currency.RefreshTicket = NextRefresh("Ticket");
                     m.Currency = user.Currency;
                     break;
                 case Message.Module.Synchronize.PersnalWantedRanking m:
