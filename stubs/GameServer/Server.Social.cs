@@ -160,12 +160,13 @@ namespace GameServer
                     break;
 
                 case Message.Module.PostBox.OpenMail m:
-                    // the attachment is gold
+                    // the attachment is gold; a PvP report's Attach is its replay's number
                     Mail opened = user.Mails.Find(mail => mail.UID == m.UID);
                     if (opened == null)
                         break;
                     user.Mails.Remove(opened);
-                    user.Currency.Gold += opened.Attach;
+                    if (opened.Type != Schema.Enums.Mail.Type.PvP)
+                        user.Currency.Gold += opened.Attach;
                     replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
                     break;
 

@@ -31,7 +31,7 @@ namespace UI.Mail
         {
             titleText.text = Data.Sender;
             messageText.text = Data.Message;
-            attachMark.SetActive(Data.Attach > 0);
+            attachMark.SetActive(Data.Attach > 0 && Data.Type != Schema.Enums.Mail.Type.PvP);
             expireMark.SetActive(Data.Expire);
             replayButton.SetActive(Data.Type == Schema.Enums.Mail.Type.PvP && Data.Attach > 0);
         }
