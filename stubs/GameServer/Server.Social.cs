@@ -155,7 +155,7 @@ namespace GameServer
                     {
                         User friend;
                         if (users.TryGetValue(account, out friend) || (friend = users.Values.FirstOrDefault(u => u.Linked.Contains(account))) != null)
-                            m.Infos.Add(new Message.Module.Social.FriendList.Info { Idx = friend.Idx, Name = friend.Name, Level = friend.Level, LastConnect = DateTime.UtcNow.Ticks });
+                            m.Infos.Add(new Message.Module.Social.FriendList.Info { Idx = friend.Idx, Name = friend.Name, Level = friend.Level, LastConnect = friend.LastConnect });
                     }
                     break;
 
@@ -245,7 +245,7 @@ namespace GameServer
                 case GuildMembers m:
                     if (guild != null)
                         foreach (User member in guild.Members)
-                            m.Members.Add(new GuildMember { Idx = member.Idx, Name = member.Name, Level = member.Level, Grade = member.GuildGrade, LastConnect = DateTime.UtcNow.Ticks });
+                            m.Members.Add(new GuildMember { Idx = member.Idx, Name = member.Name, Level = member.Level, Grade = member.GuildGrade, LastConnect = member.LastConnect });
                     break;
                 case WaitAcceptJoinList m:
                     if (guild != null)
@@ -341,7 +341,7 @@ namespace GameServer
         {
             return new Message.Module.Synchronize.GetUserInfo
             {
-                Idx = user.Idx, Name = user.Name, Level = user.Level, LastConnect = DateTime.UtcNow.Ticks,
+                Idx = user.Idx, Name = user.Name, Level = user.Level, LastConnect = user.LastConnect,
                 GuildNo = user.Guild != null ? user.Guild.No : 0,
                 GuildName = user.Guild != null ? user.Guild.Name : string.Empty,
             };

@@ -166,6 +166,7 @@ namespace GameServer
                     user = new User(++lastIdx);
                     users.Add(account, user);
                 }
+                user.LastConnect = DateTime.UtcNow.Ticks;
                 return user;
             }
         }

@@ -21,6 +21,8 @@ namespace GameServer
         public int TutorialStep = Server.Setting("STANDIN_TUTORIAL_STEP", 0);
         /// <summary>When the account was withdrawn (UTC ticks), 0 while it is not.</summary>
         public long Withdrawn;
+        /// <summary>When the account last signed in (UTC ticks).</summary>
+        public long LastConnect;
         public int Level = 5;
         public readonly Currency Currency = new Currency
         {
