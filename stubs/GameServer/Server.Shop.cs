@@ -45,7 +45,7 @@ namespace GameServer
                 case RewardMission m:
                     // one of the account's missions, done and not yet rewarded, gives its reward
                     var mission = Tables.Row("Mission", "Id", m.Id);
-                    if (mission == null || !user.Missions.Contains(m.Id) || user.MissionsRewarded.Contains(m.Id) || Done(user, mission["Type"]) < mission.Int("Value"))
+                    if (mission == null || !user.Missions.Contains(m.Id) || user.MissionsRewarded.Contains(m.Id) || Done(user.DayDeeds, mission["Type"]) < mission.Int("Value"))
                     {
                         m.Result = RewardMission.ErrorCode.NotDone;
                         return true;
@@ -79,18 +79,18 @@ namespace GameServer
         static int Score(User user, Dictionary<string, string> step)
         {
             string rule = step["Type"].Split('_')[0];
-            return rule == "UserLv" ? user.Level : Done(user, rule);
+            return rule == "UserLv" ? user.Level : Done(user.Deeds, rule);
         }
 
-        static int Done(User user, string deed)
+        static int Done(Dictionary<string, int> deeds, string deed)
         {
             int done;
-            user.Deeds.TryGetValue(deed, out done);
+            deeds.TryGetValue(deed, out done);
             return done;
         }
 
         /// <summary>
-        /// The account's daily missions, each with the deeds done towards it.
+        /// The account's daily missions, each with the day's deeds done towards it.
         /// </summary>
         static Mission Missions(User user)
         {
@@ -98,7 +98,7 @@ namespace GameServer
             foreach (int id in user.Missions)
             {
                 var row = Tables.Row("Mission", "Id", id);
-                missions.Missions.Add(new Schema.Data.Mission { Id = id, Value = row == null ? 0 : Done(user, row["Type"]), Rewarded = user.MissionsRewarded.Contains(id) });
+                missions.Missions.Add(new Schema.Data.Mission { Id = id, Value = row == null ? 0 : Done(user.DayDeeds, row["Type"]), Rewarded = user.MissionsRewarded.Contains(id) });
             }
             return missions;
         }

@@ -22,13 +22,16 @@ namespace GameServer
 
         /// <summary>
         /// On the first login of a UTC day the day moves on, a new week after the seventh, and
-        /// that day's card is given; false when it already moved on today.
+        /// that day's card is given, and the daily missions begin anew; false when it already
+        /// moved on today.
         /// </summary>
         public bool MoveDailyOn()
         {
             if (dailyDate == DateTime.UtcNow.Date)
                 return false;
             dailyDate = DateTime.UtcNow.Date;
+            MissionsRewarded.Clear();
+            DayDeeds.Clear();
             DailyDay = DailyDay % DailyDays + 1;
             AddPirate(DailyReward(DailyDay));
             return true;

@@ -6,8 +6,11 @@ namespace GameServer
 {
     partial class User
     {
-        /// <summary>The deeds the achievements count, by the rule's name (Compose, Evolution...).</summary>
-        public readonly Dictionary<string, int> Deeds = new Dictionary<string, int>();
+        /// <summary>
+        /// The deeds the achievements count, by the rule's name (Compose, Evolution...), and those
+        /// of the day, which the daily missions count.
+        /// </summary>
+        public readonly Dictionary<string, int> Deeds = new Dictionary<string, int>(), DayDeeds = new Dictionary<string, int>();
         /// <summary>The achievement steps whose reward was given.</summary>
         public readonly List<int> Claimed = new List<int>();
         /// <summary>The daily missions whose reward was given.</summary>
@@ -29,9 +32,12 @@ namespace GameServer
 
         public void Count(string deed)
         {
-            int done;
-            Deeds.TryGetValue(deed, out done);
-            Deeds[deed] = done + 1;
+            foreach (var deeds in new[] { Deeds, DayDeeds })
+            {
+                int done;
+                deeds.TryGetValue(deed, out done);
+                deeds[deed] = done + 1;
+            }
         }
     }
 }
