@@ -140,6 +140,9 @@ namespace GameServer
                     m.Score = rival != null ? rival.ColosseumScore : 0;
                     m.Characters.AddRange(rival != null ? rival.Held(rival.Preset(4)).AllCharacters : user.Crew().AllCharacters);
                     user.Currency.Ticket = Math.Max(0, user.Currency.Ticket - 1);
+                    // a ticket spent starts the wait for the next one
+                    if (user.Currency.RefreshTicket < DateTime.UtcNow.Ticks)
+                        user.Currency.RefreshTicket = NextRefresh("Ticket");
                     m.Currency = user.Currency;
                     break;
                 case Message.Module.Synchronize.PersnalWantedRanking m:
@@ -152,17 +155,18 @@ namespace GameServer
                     {
                         User friend;
                         if (users.TryGetValue(account, out friend) || (friend = users.Values.FirstOrDefault(u => u.Linked.Contains(account))) != null)
-                            m.Infos.Add(new Message.Module.Social.FriendList.Info { Idx = friend.Idx, Name = friend.Name, Level = friend.Level, LastConnect = DateTime.UtcNow.Ticks, GuildNo = friend.Guild?.No ?? 0 });
+                            m.Infos.Add(new Message.Module.Social.FriendList.Info { Idx = friend.Idx, Name = friend.Name, Level = friend.Level, LastConnect = friend.LastConnect, GuildNo = friend.Guild?.No ?? 0 });
                     }
                     break;
 
                 case Message.Module.PostBox.OpenMail m:
-                    // the attachment is gold
+                    // the attachment is gold; a PvP report's Attach is its replay's number
                     Mail opened = user.Mails.Find(mail => mail.UID == m.UID);
                     if (opened == null)
                         break;
                     user.Mails.Remove(opened);
-                    user.Currency.Gold += opened.Attach;
+                    if (opened.Type != Schema.Enums.Mail.Type.PvP)
+                        user.Currency.Gold += opened.Attach;
                     replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
                     break;
 
@@ -241,7 +245,7 @@ namespace GameServer
                 case GuildMembers m:
                     if (guild != null)
                         foreach (User member in guild.Members)
-                            m.Members.Add(new GuildMember { Idx = member.Idx, Name = member.Name, Level = member.Level, Grade = member.GuildGrade, LastConnect = DateTime.UtcNow.Ticks });
+                            m.Members.Add(new GuildMember { Idx = member.Idx, Name = member.Name, Level = member.Level, Grade = member.GuildGrade, LastConnect = member.LastConnect });
                     break;
                 case WaitAcceptJoinList m:
                     if (guild != null)
@@ -337,7 +341,7 @@ namespace GameServer
         {
             return new Message.Module.Synchronize.GetUserInfo
             {
-                Idx = user.Idx, Name = user.Name, Level = user.Level, LastConnect = DateTime.UtcNow.Ticks,
+                Idx = user.Idx, Name = user.Name, Level = user.Level, LastConnect = user.LastConnect,
                 GuildNo = user.Guild != null ? user.Guild.No : 0,
                 GuildName = user.Guild != null ? user.Guild.Name : string.Empty,
             };
