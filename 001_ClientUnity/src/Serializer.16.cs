@@ -1222,12 +1222,6 @@ namespace Client.Unity
                 case global::Schema.Enums.GuildGrade.Type.Senior:
                 case global::Schema.Enums.GuildGrade.Type.Staff:
                 case global::Schema.Enums.GuildGrade.Type._Invalid:
-                case global::Schema.Enums.GuildGrade.Type.Captin:
-                case global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                case global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                case global::Schema.Enums.GuildGrade.Type.Sailor:
-                case global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                case global::Schema.Enums.GuildGrade.Type.Recruit:
                 case global::Schema.Enums.GuildGrade.Type.Chairman:
                 case global::Schema.Enums.GuildGrade.Type.ViceChairman:
                 case global::Schema.Enums.GuildGrade.Type.Officer:
@@ -1286,12 +1280,6 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.GuildGrade.Type.Senior:
                             case (int)global::Schema.Enums.GuildGrade.Type.Staff:
                             case (int)global::Schema.Enums.GuildGrade.Type._Invalid:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Captin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Sailor:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Recruit:
                             case (int)global::Schema.Enums.GuildGrade.Type.Chairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.ViceChairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.Officer:
@@ -1448,12 +1436,6 @@ namespace Client.Unity
                 case global::Schema.Enums.GuildGrade.Type.Senior:
                 case global::Schema.Enums.GuildGrade.Type.Staff:
                 case global::Schema.Enums.GuildGrade.Type._Invalid:
-                case global::Schema.Enums.GuildGrade.Type.Captin:
-                case global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                case global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                case global::Schema.Enums.GuildGrade.Type.Sailor:
-                case global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                case global::Schema.Enums.GuildGrade.Type.Recruit:
                 case global::Schema.Enums.GuildGrade.Type.Chairman:
                 case global::Schema.Enums.GuildGrade.Type.ViceChairman:
                 case global::Schema.Enums.GuildGrade.Type.Officer:
@@ -1532,12 +1514,6 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.GuildGrade.Type.Senior:
                             case (int)global::Schema.Enums.GuildGrade.Type.Staff:
                             case (int)global::Schema.Enums.GuildGrade.Type._Invalid:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Captin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Sailor:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Recruit:
                             case (int)global::Schema.Enums.GuildGrade.Type.Chairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.ViceChairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.Officer:
@@ -8892,12 +8868,6 @@ ProtoWriter.AppendExtensionData(value, writer);
                 case global::Schema.Enums.GuildGrade.Type.Senior:
                 case global::Schema.Enums.GuildGrade.Type.Staff:
                 case global::Schema.Enums.GuildGrade.Type._Invalid:
-                case global::Schema.Enums.GuildGrade.Type.Captin:
-                case global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                case global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                case global::Schema.Enums.GuildGrade.Type.Sailor:
-                case global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                case global::Schema.Enums.GuildGrade.Type.Recruit:
                 case global::Schema.Enums.GuildGrade.Type.Chairman:
                 case global::Schema.Enums.GuildGrade.Type.ViceChairman:
                 case global::Schema.Enums.GuildGrade.Type.Officer:
@@ -8966,12 +8936,6 @@ ProtoWriter.AppendExtensionData(value, writer);
                             case (int)global::Schema.Enums.GuildGrade.Type.Senior:
                             case (int)global::Schema.Enums.GuildGrade.Type.Staff:
                             case (int)global::Schema.Enums.GuildGrade.Type._Invalid:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Captin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Sailor:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Recruit:
                             case (int)global::Schema.Enums.GuildGrade.Type.Chairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.ViceChairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.Officer:

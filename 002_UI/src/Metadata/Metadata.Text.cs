@@ -163,15 +163,9 @@ namespace Metadata
 
             switch (value)
             {
-                case GuildGrade.Type.Captin:
                 case GuildGrade.Type.Chairman: key = 358; break;
-                case GuildGrade.Type.DeputyCaptin:
                 case GuildGrade.Type.ViceChairman: key = 359; break;
-                case GuildGrade.Type.FirstCommander:
-                case GuildGrade.Type.Sailor:
                 case GuildGrade.Type.Officer: key = 360; break;
-                case GuildGrade.Type.FirstTroops:
-                case GuildGrade.Type.Recruit:
                 // Pirate and NewPirate share the same label.
                 case GuildGrade.Type.Pirate: key = 354; break;
                 case GuildGrade.Type.NewPirate: key = 354; break;
