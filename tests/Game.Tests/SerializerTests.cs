@@ -58,6 +58,8 @@ namespace Game.Tests
         {
             Assert.Throws<ProtoException>(() => Bytes(new Login { Result = (Login.ErrorCode)12345 }));
             Assert.Throws<ProtoException>(() => Bytes(new Message.Module.Shop.ChangeName { Name = "x", Result = (Message.Module.Shop.ChangeName.ErrorCode)777 }));
+            // a shared code the mail purchase's reader refuses
+            Assert.Throws<ProtoException>(() => Bytes(new Message.Module.Tool.AddMailPurchase { Result = Schema.Enums.ErrorCode.Type.ValidationDuplicated }));
         }
 
         [Fact]
