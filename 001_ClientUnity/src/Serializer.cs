@@ -533,7 +533,7 @@ namespace Client.Unity {
             Schema.Enums.Platform.Type val2 = default(Schema.Enums.Platform.Type);
             val2 = a.Platform;
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-            // Platform values 0 to 11 are consecutive and Default sits apart at 999. A new
+            // Platform values 0 to 15 are consecutive and Default sits apart at 999. A new
             // platform needs an entry here with the same number the other side uses.
             switch (val2) {
                 case Schema.Enums.Platform.Type.Unknown:
