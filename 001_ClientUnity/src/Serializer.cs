@@ -520,6 +520,7 @@ namespace Client.Unity {
                     ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), b);
                     break;
                 case Message.Module.Authentication.Login.ErrorCode.Fail:
+                case Message.Module.Authentication.Login.ErrorCode.Duplicated_Login:
                     ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), b);
                     break;
                 case Message.Module.Authentication.Login.ErrorCode.FirstLogin:

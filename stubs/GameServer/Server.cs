@@ -31,6 +31,8 @@ namespace GameServer
 
         readonly TcpListener listener;
         readonly Dictionary<string, User> users = new Dictionary<string, User>();
+        // each signed-in account's connection
+        readonly Dictionary<string, TcpClient> online = new Dictionary<string, TcpClient>();
         int lastIdx;
 
         static Server()
@@ -105,7 +107,21 @@ namespace GameServer
                             var login = msg as Login;
                             if (login != null)
                             {
-                                account = login.Id ?? string.Empty;
+                                string id = login.Id ?? string.Empty;
+                                TcpClient other;
+                                lock (users)
+                                {
+                                    // the account signed in on another connection still open: refused
+                                    if (online.TryGetValue(id, out other) && other != client && !(other.Client.Poll(0, SelectMode.SelectRead) && other.Available == 0))
+                                    {
+                                        login.Result = Login.ErrorCode.Duplicated_Login;
+                                        lock (stream)
+                                            Packet.Write(stream, login);
+                                        continue;
+                                    }
+                                    online[id] = client;
+                                }
+                                account = id;
                                 user = SignIn(account);
                                 // what other sessions tell this account (a guild's chat) goes out on this connection
                                 user.Push = reply =>
@@ -153,6 +169,10 @@ namespace GameServer
                 catch (System.Exception e) when (e is IOException || e is ObjectDisposedException)
                 {
                 }
+                TcpClient signedIn;
+                lock (users)
+                    if (account != null && online.TryGetValue(account, out signedIn) && signedIn == client)
+                        online.Remove(account);
             }
         }
 

@@ -157,6 +157,31 @@ namespace Game.Tests
             });
         }
 
+        // A sign-in of an account signed in on another connection is refused: the notice, whose Ok
+        // goes back to the title, which signs in again once the other has left.
+        [Fact]
+        public void ASecondSignInOfAnAccountShowsTheNoticeAndGoesBackToTheTitle()
+        {
+            MapAndBattleTests.WithServer(port =>
+            {
+                MapAndBattleTests.Title(port);
+                MapAndBattleTests.Wait(18);
+                using (new Session(port, AuthenticationManager.StovePlatform.GetUserId()))
+                {
+                    MapAndBattleTests.Click("Download");
+                    MapAndBattleTests.Until(() => MapAndBattleTests.Find("AgreeToggle") != null);
+                    MapAndBattleTests.Click("AgreeToggle");
+                    MapAndBattleTests.Click("buttonImage");
+                    Play(() => UIManager.Instance.TryGetPanel(out UI.NoticeDuplicationPanel _));
+                    Assert.Equal(0, AuthenticationManager.Instance.UserNo);
+                    MapAndBattleTests.Click("NoticeDuplicationPanel(Clone)/Ok");
+                    Assert.Equal("AuthenticationScene", Runtime.ActiveScene);
+                }
+                Play(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+                Assert.NotEqual(0, AuthenticationManager.Instance.UserNo);
+            });
+        }
+
         // The map-tool entry, played as the editor plays it: the title and the patch (download,
         // terms) lead into the map tool, with no login.
         [Fact]

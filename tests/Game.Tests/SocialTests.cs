@@ -95,9 +95,9 @@ namespace Game.Tests
         public void WithTreasureAboardThePaidSearchListsTheOtherPlayersAndRaidingOneStartsTheBattle()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
-            using (var earlier = new Session(port, Account))
             {
-                earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
+                using (var earlier = new Session(port, Account))
+                    earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
                 Login();
                 var plunder = UIManager.Instance.Show<PlunderPanel>();
                 Until(() => UserDataManager.Instance.PlunderFinishTime != DateTime.MinValue);
@@ -216,9 +216,9 @@ namespace Game.Tests
         public void TheCaptainAcceptsAnApplicantIntoTheRoster()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
-            using (var earlier = new Session(port, Account))
             {
-                GuildWithApplicant(rival, earlier);
+                using (var earlier = new Session(port, Account))
+                    GuildWithApplicant(rival, earlier);
                 Login();
                 var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
                 community.OnClickGuildTap(true);
@@ -241,11 +241,15 @@ namespace Game.Tests
         [Fact]
         public void AJoinRequestFromAPlayerAlreadyInAGuildShowsAPopupAndTheirGuild()
         {
-            using (var earlier = new Session(port, Account))
+            using (var rival = new Session(port, "rival", "Blackbeard"))
             {
-                Login();
-                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
-                earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                var user = Login();
+                // asked before, and taken in by the captain since
+                Galrolio.Network.Write(new Message.Module.Guild.RequestJoin { GuildNo = 1 }, true);
+                Settle();
+                rival.Send(new Message.Module.Guild.AcceptJoin { Target = user.UserIdx });
                 var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
                 community.OnClickGuildTap(true);
                 Until(() => Shown<GuildInfoSlot>(community).Length == 1);
@@ -254,7 +258,7 @@ namespace Game.Tests
                 Shown<GuildInfoSlot>(community)[0].OnClickButton(1);
                 Until(() => StandIn.Popups() == popups + 1);
                 Assert.Equal("Sea Dogs", UserDataManager.Instance.GuildData.Name);
-                Until(() => Shown<PlayerInfoSlot>(community).Length == 1);
+                Until(() => Shown<PlayerInfoSlot>(community).Length == 2);
             }
         }
 
@@ -262,10 +266,12 @@ namespace Game.Tests
         public void TheCaptainDropsAMemberFromTheirProfile()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
-            using (var earlier = new Session(port, Account))
             {
-                GuildWithApplicant(rival, earlier);
-                earlier.Send(new Message.Module.Guild.AcceptJoin { Target = 1 });
+                using (var earlier = new Session(port, Account))
+                {
+                    GuildWithApplicant(rival, earlier);
+                    earlier.Send(new Message.Module.Guild.AcceptJoin { Target = 1 });
+                }
                 Login();
                 var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
                 community.OnClickGuildTap(true);
@@ -356,6 +362,8 @@ namespace Game.Tests
             {
                 earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
                 earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Plunder.RefreshGold - 1 });
+            }
+            {
                 var user = Login();
                 Plunder().OnSearch();
                 Confirm();
@@ -373,6 +381,8 @@ namespace Game.Tests
             {
                 rival.Send(new Message.Module.Plunder.TakeTreasure { Id = 2 });
                 earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
+            }
+            {
                 var user = Login();
                 Plunder().OnSearch();
                 Confirm();
@@ -457,12 +467,14 @@ namespace Game.Tests
         public void AGuildChatLineReachesTheOtherMember()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
-            using (var earlier = new Session(port, Account))
             {
-                rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
-                rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
-                earlier.Send(new Message.Module.Guild.RequestJoin { GuildNo = 1 });
-                rival.Send(new Message.Module.Guild.AcceptJoin { Target = 2 });
+                using (var earlier = new Session(port, Account))
+                {
+                    rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                    rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                    earlier.Send(new Message.Module.Guild.RequestJoin { GuildNo = 1 });
+                    rival.Send(new Message.Module.Guild.AcceptJoin { Target = 2 });
+                }
                 var user = Login();
                 Until(() => user.GuildData.GetMasterName() == "Blackbeard");
                 var chat = UIManager.Instance.Show<ChattingPanel>();

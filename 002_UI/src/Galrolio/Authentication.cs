@@ -19,7 +19,13 @@ namespace Galrolio
 
         protected override void OnLogin(Notifier notifier, Login msg)
         {
-            if (msg.Result == Login.ErrorCode.Duplicated_Login || msg.Result == Login.ErrorCode.Invalid_Credentials || msg.Result == Login.ErrorCode.Fail)
+            if (msg.Result == Login.ErrorCode.Duplicated_Login)
+            {
+                // the account plays elsewhere: the notice, whose Ok goes back to the title
+                UIManager.Instance.Show<UI.NoticeDuplicationPanel>().GetComponentInChildren<UnityEngine.UI.Button>().onClick.AddListener(AuthenticationManager.Instance.ToTitleScene);
+                return;
+            }
+            if (msg.Result == Login.ErrorCode.Invalid_Credentials || msg.Result == Login.ErrorCode.Fail)
             {
                 Network.Log("Login " + msg.Result);
                 return;
