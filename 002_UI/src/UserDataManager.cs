@@ -478,6 +478,29 @@ public class UserDataManager : MonoBehaviour
     }
 
     /// <summary>
+    /// Runs the script of the scene's Tutorial row, once as RunPopStageEvent does.
+    /// </summary>
+    public void RunTutorial(string scene)
+    {
+        foreach (Metadata.Tutorial tutorial in TableDataManager.GetMetadatas<Metadata.Tutorial>())
+        {
+            if (tutorial.Scene == scene)
+                RunPopStageEvent(tutorial.Script);
+        }
+    }
+
+    /// <summary>
+    /// The tutorial's part at that step has ended: the next step, kept by the server.
+    /// </summary>
+    public void NextTutorialStep(int step)
+    {
+        if (TutorialStep != step)
+            return;
+        Galrolio.Network.Write(new Message.Module.Play.TutorialStep());
+        TutorialStep++;
+    }
+
+    /// <summary>
     /// Called at the start of a battle. Gunpowder and mana start full and fever starts empty.
     /// </summary>
     public void BattleSetting()

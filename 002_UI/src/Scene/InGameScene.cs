@@ -184,13 +184,7 @@ namespace Scene
             // The tutorial battle runs the script of this scene's Tutorial row over the fight.
             if (CurMode == Enums.Ingame.GameMode.Tutorial)
             {
-                foreach (Metadata.Tutorial tutorial in TableDataManager.GetMetadatas<Metadata.Tutorial>())
-                {
-                    if (tutorial.Scene == GetType().Name)
-                    {
-                        UserDataManager.Instance.RunPopStageEvent(tutorial.Script);
-                    }
-                }
+                UserDataManager.Instance.RunTutorial(GetType().Name);
             }
 
             LoadComplete = true;
@@ -518,8 +512,7 @@ namespace Scene
             else if (win && CurMode == Enums.Ingame.GameMode.Tutorial)
             {
                 // The tutorial battle won: the next step, kept by the server.
-                Galrolio.Network.Write(new Message.Module.Play.TutorialStep());
-                UserDataManager.Instance.TutorialStep++;
+                UserDataManager.Instance.NextTutorialStep(0);
             }
             if (win)
             {

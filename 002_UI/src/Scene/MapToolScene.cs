@@ -63,11 +63,13 @@ namespace Scene
             resourcePanel.Init(ResourcePanel.StateType.Closed);
             UIManager.Instance.Show<ControllPanel>();
             UIManager.Instance.Show<MaptoolMainPanel>();
+            if (UserDataManager.Instance.TutorialStep == 2)
+                UserDataManager.Instance.RunTutorial(GetType().Name);
         }
 
         /// <summary>
         /// Leaving saves the ship as edited into the selected preset, which becomes the deployed
-        /// one, on the client and on the server.
+        /// one, on the client and on the server; it ends the tutorial's map-tool part.
         /// </summary>
         public override void PreSceneExit(Type nextScene, Base.Option nextSceneOption)
         {
@@ -80,6 +82,7 @@ namespace Scene
             Galrolio.Network.Write(new Message.Module.Port.SaveShip { Preset = edited });
             Galrolio.Network.Write(new Message.Module.Port.SelectPreset { Slot = slot });
             Override.Achievements.EquipedMapObjectCnt.Instance.SetRecord(0, myShip.GetObjectInShip().Count);
+            UserDataManager.Instance.NextTutorialStep(2);
             myShip.Terminate();
             MapObjectManager.Instance.TerminateAllMapObject();
             CharacterManager.Instance.TerminateAllCharacter();

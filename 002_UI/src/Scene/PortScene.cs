@@ -417,6 +417,23 @@ namespace Scene
 				var chattingpannel = UIManager.Instance.Show<ChattingPanel>();
 			}
 
+			// The tutorial goes on in the harbour: the battle's part ends on coming back (step 1),
+			// the map tool's on leaving it (MapToolScene), the harbour's with its script (3), the
+			// name's once the captain has one (4, asked with the free first name) and the login
+			// rewards' once none is left open (5, below).
+			UserDataManager.Instance.NextTutorialStep(1);
+			if (UserDataManager.Instance.TutorialStep == 3 && !StageEventManager.Instance.IsRunning)
+			{
+				UserDataManager.Instance.RunTutorial(GetType().Name);
+				if (!StageEventManager.Instance.IsRunning)
+					UserDataManager.Instance.NextTutorialStep(3);
+			}
+			if (!string.IsNullOrEmpty(UserDataManager.Instance.UserName))
+				UserDataManager.Instance.NextTutorialStep(4);
+			RenamePopup rename;
+			if (UserDataManager.Instance.TutorialStep == 4 && !StageEventManager.Instance.IsRunning && !UIManager.Instance.TryGetPanel(out rename))
+				UIManager.Instance.Show<RenamePopup>().Init(RenamePopup.RenameType.User);
+
 			// Tutorial step 2 switches to the map tool in client mode and comes back to PortScene
 			// afterwards. The return skips the rest of this frame.
 			if (UserDataManager.Instance.TutorialStep == 2 && !StageEventManager.Instance.IsRunning)
@@ -455,6 +472,9 @@ namespace Scene
                     todayReward.InitDaily(GlobalSave.Instance.DailyId, GlobalSave.Instance.DailyDay);
                     GlobalSave.Instance.isDailyRewardOn = false;
                 }
+                TodayReward todayRewardPanel;
+                if (!UIManager.Instance.TryGetPanel(out cashRewardPanel) && !UIManager.Instance.TryGetPanel(out todayRewardPanel))
+                    UserDataManager.Instance.NextTutorialStep(5);
 
 
                 // This is a static field, so it survives scene reloads. The first frame with a

@@ -73,7 +73,8 @@ namespace UI
         public void OnClickOk()
         {
             Enums.Ingame.GameMode mode = Scene.InGameScene.Instance.CurMode;
-            if (mode == Enums.Ingame.GameMode.Hgihkurd || mode == Enums.Ingame.GameMode.Colosseum)
+            // The tutorial battle's win goes on in the harbour (PortScene moves the tutorial on).
+            if (mode == Enums.Ingame.GameMode.Hgihkurd || mode == Enums.Ingame.GameMode.Colosseum || mode == Enums.Ingame.GameMode.Tutorial)
             {
                 SceneManager.Instance.LoadScene<Scene.PortScene>(new Scene.PortScene.Option());
             }
