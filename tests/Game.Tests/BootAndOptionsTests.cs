@@ -60,6 +60,9 @@ namespace Game.Tests
         {
             MapAndBattleTests.WithHarbour(() =>
             {
+                // the login's daily reward pops up first
+                MapAndBattleTests.Until(() => UIManager.Instance.TryGetPanel(out UI.TodayReward _));
+                MapAndBattleTests.Click("TodayReward(Clone)/Ok");
                 MapAndBattleTests.Click("Option");
                 Press(KeyCode.Escape);
                 Assert.False(UIManager.Instance.TryGetPanel(out UI.OptionPanel _));

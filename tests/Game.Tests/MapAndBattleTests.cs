@@ -21,7 +21,7 @@ namespace Game.Tests
         // A server stand-in on a free port for the job, which gets the port, with another account of
         // that name on it (with the crew every account starts with); its new accounts start at that
         // tutorial step (then past the tutorial again).
-        internal static void WithServer(Action<int> job, int tutorialStep = 4, string rival = null)
+        internal static void WithServer(Action<int> job, int tutorialStep = 6, string rival = null)
         {
             int port = StandIn.FreePort();
             Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", tutorialStep.ToString());
@@ -37,7 +37,7 @@ namespace Game.Tests
                 NetworkManager.Instance.Reset();
                 NetworkManager.networkIP = string.Empty;
                 server.Stop();
-                Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
+                Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "6");
             }
         }
 
@@ -62,8 +62,9 @@ namespace Game.Tests
             Runtime.LoadScene("TitleScene");
         }
 
-        // A new start of the client through the title to the harbour (the boot script's commands).
-        internal static void Harbour(int port)
+        // A new start of the client through the title to the harbour (the boot script's commands), or
+        // until the scene the login leads to is there.
+        internal static void Harbour(int port, Func<bool> landed = null)
         {
             Title(port);
             Wait(18);
@@ -71,12 +72,12 @@ namespace Game.Tests
             Until(() => Find("AgreeToggle") != null);
             Click("AgreeToggle");
             Click("buttonImage");
-            Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+            Until(landed ?? (() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _)));
         }
 
         internal static void FromTitle(Action job, int tutorialStep) => WithServer(port => { Title(port); job(); }, tutorialStep);
 
-        internal static void WithHarbour(Action job, string rival = null) => WithServer(port => { Harbour(port); job(); }, 4, rival);
+        internal static void WithHarbour(Action job, string rival = null) => WithServer(port => { Harbour(port); job(); }, 6, rival);
 
         // Frames for that many seconds of play, at the pace of the clock (replies take real time).
         internal static void Wait(float seconds)

@@ -18,8 +18,8 @@ namespace Game.Tests
     // of the client's socket.
     static class StandIn
     {
-        // New accounts of the server stand-in start past the tutorial, at the harbour.
-        static StandIn() => Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "4");
+        // New accounts of the server stand-in start past the tutorial (its end), at the harbour.
+        static StandIn() => Environment.SetEnvironmentVariable("STANDIN_TUTORIAL_STEP", "6");
 
         // The repository's 002_UI/AssetBundles, found from this source file.
         public static string AssetBundlesDir([CallerFilePath] string source = "")

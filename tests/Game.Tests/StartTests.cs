@@ -50,5 +50,52 @@ namespace Game.Tests
                 WaitFor(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.Tutorial);
             }, 0);
         }
+
+        // Taps until the stage event's script is passed.
+        static void PassScript()
+        {
+            Assert.True(StageEventManager.Instance.IsRunning);
+            for (int i = 0; i < 20 && StageEventManager.Instance.IsRunning; i++)
+                Tap();
+            Assert.False(StageEventManager.Instance.IsRunning);
+        }
+
+        // Past the tutorial battle (step 1) the harbour leads on: the map tool with its script,
+        // the harbour's script, the free first name (an empty one refused), then the login's daily
+        // reward; each part's end is a step the server keeps, so a new login starts past them.
+        [Fact]
+        public void PastItsBattleANewPlayerGoesThroughTheMapToolTheHarbourAndANameToTheDailyReward()
+        {
+            MapAndBattleTests.WithServer(port =>
+            {
+                MapAndBattleTests.Harbour(port, () => Runtime.ActiveScene == "MapToolScene" && UIManager.Instance.TryGetPanel(out UI.MaptoolMainPanel _));
+                Assert.Equal(2, UserDataManager.Instance.TutorialStep);
+                PassScript();
+                MapAndBattleTests.Click("MaptoolMainPanel(Clone)/Back");
+                WaitFor(() => Runtime.ActiveScene == "PortScene" && UserDataManager.Instance.TutorialStep == 3);
+                Frames(2);
+                PassScript();
+
+                WaitFor(() => UIManager.Instance.TryGetPanel(out UI.RenamePopup _));
+                Assert.Equal(4, UserDataManager.Instance.TutorialStep);
+                MapAndBattleTests.Click("RenamePopup(Clone)/Ok");
+                MapAndBattleTests.Wait(1);
+                Assert.Equal(4, UserDataManager.Instance.TutorialStep);
+                MapAndBattleTests.Find("nameInfupField").GetComponent<UnityEngine.UI.InputField>().text = "Blackbeard";
+                MapAndBattleTests.Click("RenamePopup(Clone)/Ok");
+                WaitFor(() => UIManager.Instance.TryGetPanel(out UI.TodayReward _));
+                Assert.Equal(5, UserDataManager.Instance.TutorialStep);
+                MapAndBattleTests.Click("TodayReward(Clone)/Ok");
+                Frames(2);
+                Assert.Equal(6, UserDataManager.Instance.TutorialStep);
+
+                MapAndBattleTests.Harbour(port);
+                Frames(5);
+                Assert.Equal(6, UserDataManager.Instance.TutorialStep);
+                Assert.Equal("Blackbeard", UserDataManager.Instance.UserName);
+                Assert.False(StageEventManager.Instance.IsRunning);
+                Assert.False(UIManager.Instance.TryGetPanel(out UI.RenamePopup _));
+            }, 1);
+        }
     }
 }
