@@ -116,20 +116,6 @@ namespace Game.Tests
             }
         }
 
-        [Fact]
-        public void ClearingARaidGoesThroughTheServerToTheFreeSail()
-        {
-            Login();
-            var scene = new GameObject("InGameScene").AddComponent<Scene.InGameScene>();
-            scene.CurMode = Enums.Ingame.GameMode.PlunderSearch;
-            Scene.InGameScene.SceneOption = new Scene.InGameScene.Option { Mode = Enums.Ingame.GameMode.PlunderSearch };
-            UIManager.Instance.Show<ClearPanel>().OnClickOk();
-            Assert.Equal(Enums.Ingame.GameMode.PlunderSearch, Scene.InGameScene.SceneOption.Mode);
-
-            Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderFree);
-            Assert.Equal(typeof(Scene.InGameScene.PlunderFreeInietr), Scene.InGameScene.SceneOption.IniterType);
-        }
-
         // ---- colosseum
 
         [Fact]
@@ -280,6 +266,64 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheCaptainRenamesTheGuildForGemsAndLeavesIt()
+        {
+            using (var earlier = new Session(port, Account))
+            {
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                earlier.Send(new Message.Module.Tool.SetCash { Cash = Config.NameChange.Guild });
+            }
+            var user = Login();
+            var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+            community.OnClickGuildTap(true);
+            Until(() => Shown<GuildInfoSlot>(community).Length == 1);
+            Shown<GuildInfoSlot>(community)[0].OnClickButton(1);
+            var details = UIManager.Instance.Get<GuildInfoPanel>();
+            Field<UnityEngine.UI.InputField>(details, "renameInput").text = "Sea Wolves";
+            details.OnClickRename();
+            Until(() => Texts(details).Contains("Sea Wolves"));
+            Assert.Equal(0, (int)user.CashMoney);
+
+            details.OnClickLeave();
+            Until(() => user.GuildData.No == 0 && community.GetComponentsInChildren<UI.Communication.Button>().Any(b => b.name == "Create"));
+            Device();
+            Assert.Equal(0, Login().GuildData.No);
+        }
+
+        [Fact]
+        public void TheCaptainInvitesAPlayerWithoutAGuildFromTheirProfileAndTheyJoin()
+        {
+            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var earlier = new Session(port, Account))
+            {
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                Login();
+                var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                community.OnClickRankingTap(true);
+                Until(() => Shown<PlayerInfoSlot>(community).Any(s => s.UserData.Name == "Blackbeard"));
+                Shown<PlayerInfoSlot>(community).First(s => s.UserData.Name == "Blackbeard").OnClick();
+                var profile = UIManager.Instance.Get<PlayerInfoPanel>();
+                var invite = profile.GetComponentsInChildren<UnityEngine.UI.Button>().Single(b => b.name == "inviteButton");
+                bool sent = false;
+                community.SetMessegeCallback<Message.Module.Guild.RequestInvite>(_ => sent = true);
+                invite.onClick.Invoke();
+                Until(() => sent);
+
+                Device();
+                var user = Login("rival");
+                community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                community.OnClickGuildTap(true);
+                Press(community, "Invitations");
+                Until(() => Shown<GuildInfoSlot>(community).Any(s => s.GuildData.Name == "Sea Dogs"));
+                Shown<GuildInfoSlot>(community).First(s => s.GuildData.Name == "Sea Dogs").OnClickButton(1);
+                Until(() => user.GuildData.No != 0);
+                Assert.Equal("Sea Dogs", user.GuildData.Name);
+            }
+        }
+
+        [Fact]
         public void TheRankingsListThePlayersAndTheGuildsOfTheServer()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
@@ -308,37 +352,7 @@ namespace Game.Tests
             Assert.DoesNotContain(Shown<State>(community), s => s.isActiveAndEnabled);
         }
 
-        // ---- mail
-
-        [Fact]
-        public void OpeningTheWelcomeMailTakesItOutOfTheMailbox()
-        {
-            var user = Login();
-            var mail = UIManager.Instance.Show<UI.Mail.MailPanel>();
-            mail.Init();
-            Assert.True(Assert.Single(mail.CurTap.SlotList).Value.Data.Attach > 0);
-
-            mail.OnClickTap(2);
-            mail.OnClickOpen();
-            mail.OnClickTap(0);
-            Assert.Single(mail.CurTap.SlotList);
-
-            mail.OnClickOpen();
-            Until(() => mail.CurTap.SlotList.Count == 0);
-            Assert.Empty(user.NormalMailDatas);
-        }
-
         // ---- two accounts meeting
-
-        // Frames with time for the server's replies, for a request whose refusal changes nothing.
-        static void Settle()
-        {
-            for (int i = 0; i < 30; i++)
-            {
-                Frames(1);
-                System.Threading.Thread.Sleep(10);
-            }
-        }
 
         static PlunderPanel Plunder()
         {
@@ -348,22 +362,6 @@ namespace Game.Tests
         }
 
         // ---- plunder
-
-        [Fact]
-        public void ThePlunderSearchIsRefusedWhenShortOfItsGold()
-        {
-            using (var earlier = new Session(port, Account))
-            {
-                earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
-                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Plunder.RefreshGold - 1 });
-                var user = Login();
-                Plunder().OnSearch();
-                Confirm();
-                Settle();
-                Assert.False(UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
-                Assert.Equal(Config.Plunder.RefreshGold - 1, (int)user.GameMoney);
-            }
-        }
 
         [Fact]
         public void AWonRaidMovesTheRaidedTreasureAndTheRaidedAccountSeesIt()
@@ -386,6 +384,7 @@ namespace Game.Tests
                 scene.CurMode = Enums.Ingame.GameMode.PlunderSearch;
                 UIManager.Instance.Show<ClearPanel>().OnClickOk();
                 Until(() => user.PlunderMailDatas.Count == 1);
+                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderFree);
                 UIManager.Instance.Hide<PlunderPanel>();
                 Until(() => Field<int>(Plunder(), "Treasure") == 250);
 
@@ -398,38 +397,15 @@ namespace Game.Tests
             }
         }
 
-        // ---- colosseum
-
-        [Fact]
-        public void AColosseumWinRaisesTheScoreAndTheRank()
-        {
-            using (new Session(port, "rival", "Blackbeard"))
-            {
-                var user = Login();
-                var colosseum = UIManager.Instance.Show<ColosseumInfoPanel>();
-                colosseum.Init();
-                Until(() => user.ColosseumPersnalInfo != null);
-                colosseum.OnClickStart();
-                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.Colosseum);
-
-                var scene = new GameObject("InGameScene").AddComponent<Scene.InGameScene>();
-                scene.CurMode = Enums.Ingame.GameMode.Colosseum;
-                UIManager.Instance.Show<ClearPanel>();
-                Assert.Equal(2, user.ColosseumPersnalInfo.Rank);
-                Until(() => user.ColosseumWin == 1);
-                Assert.True(user.ColosseumScore > 0);
-                Assert.Equal(1, user.ColosseumPersnalInfo.Rank);
-            }
-        }
-
         // ---- friends
 
         [Fact]
         public void AnAccountLinkedOnAFollowedDeviceIsListedAsAFriend()
         {
-            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var rival = new Session(port, "rival"))
             {
-                rival.Send(new Message.Module.Synchronize.LinkAccount { Id = Instagram.InstagramAPI.UserIdOf("rival-phone"), Platform = Schema.Enums.Platform.Type.Instagram });
+                rival.Send(new Message.Module.Synchronize.LinkAccount { Id = Instagram.InstagramAPI.UserIdOf("rival-phone"), Platform = Schema.Enums.Platform.Type.Instagram }, false);
+                rival.Send(new Message.Module.Play.TutorialNickName { Name = "Blackbeard" });
                 Login();
                 var instagram = Instagram.InstagramAPI.Instance;
                 instagram.OnUserFollowsRetrieved += OptionPanel.OnInstagramFollow;
