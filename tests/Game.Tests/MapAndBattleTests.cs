@@ -311,21 +311,50 @@ namespace Game.Tests
         {
             WithHarbour(() =>
             {
-                Click("Colosseum");
-                Until(() => UIManager.Instance.TryGetPanel(out UI.ColosseumInfoPanel _));
-                Click("ColosseumInfoPanel(Clone)/Start");
-                Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
-                var battle = Scene.InGameScene.Instance;
-                Assert.Equal(Enums.Ingame.GameMode.Colosseum, battle.CurMode);
-                StandIn.Frames(30);
-                UserDataManager.Instance.GunpowderCost = 0;
-                Until(() => UIManager.Instance.TryGetPanel(out UI.UILose _));
-
-                Click("UILose(Clone)/Close");
-                Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+                LoseAColosseumFight();
                 Until(() => UserDataManager.Instance.ColosseumLose == 1);
                 Assert.Equal(0, (int)UserDataManager.Instance.ColosseumWin);
             });
+        }
+
+        // A free user past the tutorial sees an interstitial on a defeat, the first defeat only
+        // starting its timer.
+        [Fact]
+        public void AFreeUsersSecondDefeatShowsAnInterstitial()
+        {
+            int shown = 0;
+            Application.LogCallback log = (text, stack, type) => { if (text.StartsWith("InterstitialAd: shown")) shown++; };
+            Application.logMessageReceived += log;
+            try
+            {
+                WithHarbour(() =>
+                {
+                    LoseAColosseumFight();
+                    Assert.Equal(0, shown);
+                    LoseAColosseumFight();
+                    Assert.Equal(1, shown);
+                });
+            }
+            finally
+            {
+                Application.logMessageReceived -= log;
+            }
+        }
+
+        // Harbour -> the colosseum's fight -> its defeat, the gunpowder spent -> closed, back in the
+        // harbour.
+        static void LoseAColosseumFight()
+        {
+            Click("Colosseum");
+            Until(() => UIManager.Instance.TryGetPanel(out UI.ColosseumInfoPanel _));
+            Click("ColosseumInfoPanel(Clone)/Start");
+            Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
+            Assert.Equal(Enums.Ingame.GameMode.Colosseum, Scene.InGameScene.Instance.CurMode);
+            StandIn.Frames(30);
+            UserDataManager.Instance.GunpowderCost = 0;
+            Until(() => UIManager.Instance.TryGetPanel(out UI.UILose _));
+            Click("UILose(Clone)/Close");
+            Until(() => Scene.PortScene.Instance != null && UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
         }
 
         [Fact]
