@@ -383,8 +383,8 @@ namespace Schema.Enums
             Sailor = 24,
             FirstTroops = 25,
             Recruit = 26,
-            GuildMaster = 27,
-            SubGuildMaster = 28,
+            GuildMaster = 21,
+            SubGuildMaster = 22,
         }
     }
     public class Inventory : global::ProtoBuf.Extensible

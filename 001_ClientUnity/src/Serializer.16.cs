@@ -1227,8 +1227,6 @@ namespace Client.Unity
                 case global::Schema.Enums.GuildGrade.Type.Officer:
                 case global::Schema.Enums.GuildGrade.Type.Pirate:
                 case global::Schema.Enums.GuildGrade.Type.NewPirate:
-                case global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                case global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                     ProtoWriter.WriteInt32((int)value.Type, writer);
                     break;
                 default:
@@ -1285,8 +1283,6 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.GuildGrade.Type.Officer:
                             case (int)global::Schema.Enums.GuildGrade.Type.Pirate:
                             case (int)global::Schema.Enums.GuildGrade.Type.NewPirate:
-                            case (int)global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                            case (int)global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                                 value.Type = (global::Schema.Enums.GuildGrade.Type)raw;
                                 break;
                             default:
@@ -1441,8 +1437,6 @@ namespace Client.Unity
                 case global::Schema.Enums.GuildGrade.Type.Officer:
                 case global::Schema.Enums.GuildGrade.Type.Pirate:
                 case global::Schema.Enums.GuildGrade.Type.NewPirate:
-                case global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                case global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                     ProtoWriter.WriteInt32((int)value.InviterGrade, writer);
                     break;
                 default:
@@ -1519,8 +1513,6 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.GuildGrade.Type.Officer:
                             case (int)global::Schema.Enums.GuildGrade.Type.Pirate:
                             case (int)global::Schema.Enums.GuildGrade.Type.NewPirate:
-                            case (int)global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                            case (int)global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                                 value.InviterGrade = (global::Schema.Enums.GuildGrade.Type)raw;
                                 break;
                             default:
@@ -8785,8 +8777,6 @@ ProtoWriter.AppendExtensionData(value, writer);
                 case global::Schema.Enums.GuildGrade.Type.Officer:
                 case global::Schema.Enums.GuildGrade.Type.Pirate:
                 case global::Schema.Enums.GuildGrade.Type.NewPirate:
-                case global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                case global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                     ProtoWriter.WriteInt32((int)value.Grade, writer);
                     break;
                 default:
@@ -8853,8 +8843,6 @@ ProtoWriter.AppendExtensionData(value, writer);
                             case (int)global::Schema.Enums.GuildGrade.Type.Officer:
                             case (int)global::Schema.Enums.GuildGrade.Type.Pirate:
                             case (int)global::Schema.Enums.GuildGrade.Type.NewPirate:
-                            case (int)global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                            case (int)global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                                 value.Grade = (global::Schema.Enums.GuildGrade.Type)raw;
                                 break;
                             default:
