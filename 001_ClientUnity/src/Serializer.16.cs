@@ -1222,19 +1222,11 @@ namespace Client.Unity
                 case global::Schema.Enums.GuildGrade.Type.Senior:
                 case global::Schema.Enums.GuildGrade.Type.Staff:
                 case global::Schema.Enums.GuildGrade.Type._Invalid:
-                case global::Schema.Enums.GuildGrade.Type.Captin:
-                case global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                case global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                case global::Schema.Enums.GuildGrade.Type.Sailor:
-                case global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                case global::Schema.Enums.GuildGrade.Type.Recruit:
                 case global::Schema.Enums.GuildGrade.Type.Chairman:
                 case global::Schema.Enums.GuildGrade.Type.ViceChairman:
                 case global::Schema.Enums.GuildGrade.Type.Officer:
                 case global::Schema.Enums.GuildGrade.Type.Pirate:
                 case global::Schema.Enums.GuildGrade.Type.NewPirate:
-                case global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                case global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                     ProtoWriter.WriteInt32((int)value.Type, writer);
                     break;
                 default:
@@ -1286,19 +1278,11 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.GuildGrade.Type.Senior:
                             case (int)global::Schema.Enums.GuildGrade.Type.Staff:
                             case (int)global::Schema.Enums.GuildGrade.Type._Invalid:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Captin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Sailor:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Recruit:
                             case (int)global::Schema.Enums.GuildGrade.Type.Chairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.ViceChairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.Officer:
                             case (int)global::Schema.Enums.GuildGrade.Type.Pirate:
                             case (int)global::Schema.Enums.GuildGrade.Type.NewPirate:
-                            case (int)global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                            case (int)global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                                 value.Type = (global::Schema.Enums.GuildGrade.Type)raw;
                                 break;
                             default:
@@ -1448,19 +1432,11 @@ namespace Client.Unity
                 case global::Schema.Enums.GuildGrade.Type.Senior:
                 case global::Schema.Enums.GuildGrade.Type.Staff:
                 case global::Schema.Enums.GuildGrade.Type._Invalid:
-                case global::Schema.Enums.GuildGrade.Type.Captin:
-                case global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                case global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                case global::Schema.Enums.GuildGrade.Type.Sailor:
-                case global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                case global::Schema.Enums.GuildGrade.Type.Recruit:
                 case global::Schema.Enums.GuildGrade.Type.Chairman:
                 case global::Schema.Enums.GuildGrade.Type.ViceChairman:
                 case global::Schema.Enums.GuildGrade.Type.Officer:
                 case global::Schema.Enums.GuildGrade.Type.Pirate:
                 case global::Schema.Enums.GuildGrade.Type.NewPirate:
-                case global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                case global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                     ProtoWriter.WriteInt32((int)value.InviterGrade, writer);
                     break;
                 default:
@@ -1532,19 +1508,11 @@ namespace Client.Unity
                             case (int)global::Schema.Enums.GuildGrade.Type.Senior:
                             case (int)global::Schema.Enums.GuildGrade.Type.Staff:
                             case (int)global::Schema.Enums.GuildGrade.Type._Invalid:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Captin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Sailor:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Recruit:
                             case (int)global::Schema.Enums.GuildGrade.Type.Chairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.ViceChairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.Officer:
                             case (int)global::Schema.Enums.GuildGrade.Type.Pirate:
                             case (int)global::Schema.Enums.GuildGrade.Type.NewPirate:
-                            case (int)global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                            case (int)global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                                 value.InviterGrade = (global::Schema.Enums.GuildGrade.Type)raw;
                                 break;
                             default:
@@ -7530,6 +7498,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(value.LastConnect, writer);
             }
+            if (value.GuildNo != 0)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.GuildNo, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Social.FriendList.Info Read(global::Message.Module.Social.FriendList.Info value, ProtoReader reader)
@@ -7558,6 +7531,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                     case 4:
                     {
                         value.LastConnect = reader.ReadInt64();
+                        break;
+                    }
+                    case 5:
+                    {
+                        value.GuildNo = reader.ReadInt32();
                         break;
                     }
                     default:
@@ -8256,104 +8234,6 @@ ProtoWriter.AppendExtensionData(value, writer);
                 case global::Schema.Enums.ErrorCode.Type.PlayerNotEnoughMoney:
                 case global::Schema.Enums.ErrorCode.Type.PlayerNotEnoughCoin:
                 case global::Schema.Enums.ErrorCode.Type.NotImplement:
-                case global::Schema.Enums.ErrorCode.Type.Unknown:
-                case global::Schema.Enums.ErrorCode.Type.ValidationUndefined:
-                case global::Schema.Enums.ErrorCode.Type.ValidationUnknown:
-                case global::Schema.Enums.ErrorCode.Type.ValidationFailed:
-                case global::Schema.Enums.ErrorCode.Type.ValidationDuplicated:
-                case global::Schema.Enums.ErrorCode.Type.ValidationExpired:
-                case global::Schema.Enums.ErrorCode.Type.ValidationReplayed:
-                case global::Schema.Enums.ErrorCode.Type.StoreUndefined:
-                case global::Schema.Enums.ErrorCode.Type.StoreUnknown:
-                case global::Schema.Enums.ErrorCode.Type.StoreUnavailable:
-                case global::Schema.Enums.ErrorCode.Type.StoreNetwork:
-                case global::Schema.Enums.ErrorCode.Type.StoreRateLimited:
-                case global::Schema.Enums.ErrorCode.Type.StoreAlreadyOwned:
-                case global::Schema.Enums.ErrorCode.Type.UnknownProduct:
-                case global::Schema.Enums.ErrorCode.Type.UnknownCurrency:
-                case global::Schema.Enums.ErrorCode.Type.UnknownBuy:
-                case global::Schema.Enums.ErrorCode.Type.UnknownSale:
-                case global::Schema.Enums.ErrorCode.Type.UnknownTimeSale:
-                case global::Schema.Enums.ErrorCode.Type.UnknownStamina:
-                case global::Schema.Enums.ErrorCode.Type.UnknownBoost:
-                case global::Schema.Enums.ErrorCode.Type.AlreadySold:
-                case global::Schema.Enums.ErrorCode.Type.AlreadyEvent:
-                case global::Schema.Enums.ErrorCode.Type.AlreadyBought:
-                case global::Schema.Enums.ErrorCode.Type.AlreadyFull:
-                case global::Schema.Enums.ErrorCode.Type.LackCost:
-                case global::Schema.Enums.ErrorCode.Type.LackCapacity:
-                case global::Schema.Enums.ErrorCode.Type.NotOpen:
-                case global::Schema.Enums.ErrorCode.Type.OutofStock:
-                case global::Schema.Enums.ErrorCode.Type.Misconduct:
-                case global::Schema.Enums.ErrorCode.Type.Doping:
-                case global::Schema.Enums.ErrorCode.Type.ValidationMax:
-                case global::Schema.Enums.ErrorCode.Type.OK:
-                case global::Schema.Enums.ErrorCode.Type.ClientTooOld:
-                case global::Schema.Enums.ErrorCode.Type.AccountNameIllegal:
-                case global::Schema.Enums.ErrorCode.Type.AccountNameOccupied:
-                case global::Schema.Enums.ErrorCode.Type.PasswordLengthWrong:
-                case global::Schema.Enums.ErrorCode.Type.PasswordIllegal:
-                case global::Schema.Enums.ErrorCode.Type.WrongAccount:
-                case global::Schema.Enums.ErrorCode.Type.WrongPassword:
-                case global::Schema.Enums.ErrorCode.Type.CharactorNameIllegal:
-                case global::Schema.Enums.ErrorCode.Type.CharactorNameOccupied:
-                case global::Schema.Enums.ErrorCode.Type.CharactorIdOccupied:
-                case global::Schema.Enums.ErrorCode.Type.CharacterLimited:
-                case global::Schema.Enums.ErrorCode.Type.PlayerIsBlocked:
-                case global::Schema.Enums.ErrorCode.Type.LowGrade:
-                case global::Schema.Enums.ErrorCode.Type.GuildNameIllegal:
-                case global::Schema.Enums.ErrorCode.Type.GuildNameOccupied:
-                case global::Schema.Enums.ErrorCode.Type.GuildAlreadyExists:
-                case global::Schema.Enums.ErrorCode.Type.GuildIsFull:
-                case global::Schema.Enums.ErrorCode.Type.GuildIsDisbanding:
-                case global::Schema.Enums.ErrorCode.Type.GuildNeedLeader:
-                case global::Schema.Enums.ErrorCode.Type.GuildCantEditSelf:
-                case global::Schema.Enums.ErrorCode.Type.IsReported:
-                case global::Schema.Enums.ErrorCode.Type.IsInBlackList:
-                case global::Schema.Enums.ErrorCode.Type.IsAlreadyFriend:
-                case global::Schema.Enums.ErrorCode.Type.FriendListIsFull:
-                case global::Schema.Enums.ErrorCode.Type.BagIsFull:
-                case global::Schema.Enums.ErrorCode.Type.ItemNotExists:
-                case global::Schema.Enums.ErrorCode.Type.GoodsNotFound:
-                case global::Schema.Enums.ErrorCode.Type.GoldNotEnough:
-                case global::Schema.Enums.ErrorCode.Type.ProtocolError:
-                case global::Schema.Enums.ErrorCode.Type.CouldNotConnect:
-                case global::Schema.Enums.ErrorCode.Type.UnexpectedError:
-                case global::Schema.Enums.ErrorCode.Type.Game_Param_Is_Empty:
-                case global::Schema.Enums.ErrorCode.Type.Game_Param_Invalid:
-                case global::Schema.Enums.ErrorCode.Type.Game_Not_In_Configure:
-                case global::Schema.Enums.ErrorCode.Type.Game_Data_Is_Not_Exist:
-                case global::Schema.Enums.ErrorCode.Type.Game_Request_Is_Limit:
-                case global::Schema.Enums.ErrorCode.Type.Game_OutofLimit:
-                case global::Schema.Enums.ErrorCode.Type.Http_Param_Is_Empty:
-                case global::Schema.Enums.ErrorCode.Type.Http_Param_Is_Invalid:
-                case global::Schema.Enums.ErrorCode.Type.Http_Threshold_Exceeded:
-                case global::Schema.Enums.ErrorCode.Type.Http_Sign_Is_Invalid:
-                case global::Schema.Enums.ErrorCode.Type.Http_KeyWord_Not_Support:
-                case global::Schema.Enums.ErrorCode.Type.Http_Sytem_Exception:
-                case global::Schema.Enums.ErrorCode.Type.Dictionary_Null:
-                case global::Schema.Enums.ErrorCode.Type.Dictionary_Null_NickName:
-                case global::Schema.Enums.ErrorCode.Type.Dictionary_Null_Currency:
-                case global::Schema.Enums.ErrorCode.Type.Dictionary_Null_Character:
-                case global::Schema.Enums.ErrorCode.Type.Dictionary_Null_BattleShip:
-                case global::Schema.Enums.ErrorCode.Type.Dictionary_Null_Cannon:
-                case global::Schema.Enums.ErrorCode.Type.Dictionary_Null_Skill:
-                case global::Schema.Enums.ErrorCode.Type.Mail_Not_Exist:
-                case global::Schema.Enums.ErrorCode.Type.Mail_Already_Reward:
-                case global::Schema.Enums.ErrorCode.Type.Mail_Not_Withdraw:
-                case global::Schema.Enums.ErrorCode.Type.Mail_Already_Withdraw:
-                case global::Schema.Enums.ErrorCode.Type.Skill_Not_Exist:
-                case global::Schema.Enums.ErrorCode.Type.Skill_Already_Learnt:
-                case global::Schema.Enums.ErrorCode.Type.Cannon_Not_Exist:
-                case global::Schema.Enums.ErrorCode.Type.Inventory_AlreadyHave:
-                case global::Schema.Enums.ErrorCode.Type.Inventory_Capacity_Insufficient:
-                case global::Schema.Enums.ErrorCode.Type.Inventory_Decoration_CapacityInsufficient:
-                case global::Schema.Enums.ErrorCode.Type.Client_ForceUpgrade:
-                case global::Schema.Enums.ErrorCode.Type.Complete:
-                case global::Schema.Enums.ErrorCode.Type.ErrorCodeNotSet:
-                case global::Schema.Enums.ErrorCode.Type.NotEnoughCash:
-                case global::Schema.Enums.ErrorCode.Type.PcStoreReceiptVerifFail:
-                case global::Schema.Enums.ErrorCode.Type.DeprecatedServerApiVersion:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -8892,19 +8772,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                 case global::Schema.Enums.GuildGrade.Type.Senior:
                 case global::Schema.Enums.GuildGrade.Type.Staff:
                 case global::Schema.Enums.GuildGrade.Type._Invalid:
-                case global::Schema.Enums.GuildGrade.Type.Captin:
-                case global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                case global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                case global::Schema.Enums.GuildGrade.Type.Sailor:
-                case global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                case global::Schema.Enums.GuildGrade.Type.Recruit:
                 case global::Schema.Enums.GuildGrade.Type.Chairman:
                 case global::Schema.Enums.GuildGrade.Type.ViceChairman:
                 case global::Schema.Enums.GuildGrade.Type.Officer:
                 case global::Schema.Enums.GuildGrade.Type.Pirate:
                 case global::Schema.Enums.GuildGrade.Type.NewPirate:
-                case global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                case global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                     ProtoWriter.WriteInt32((int)value.Grade, writer);
                     break;
                 default:
@@ -8966,19 +8838,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                             case (int)global::Schema.Enums.GuildGrade.Type.Senior:
                             case (int)global::Schema.Enums.GuildGrade.Type.Staff:
                             case (int)global::Schema.Enums.GuildGrade.Type._Invalid:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Captin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.DeputyCaptin:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstCommander:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Sailor:
-                            case (int)global::Schema.Enums.GuildGrade.Type.FirstTroops:
-                            case (int)global::Schema.Enums.GuildGrade.Type.Recruit:
                             case (int)global::Schema.Enums.GuildGrade.Type.Chairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.ViceChairman:
                             case (int)global::Schema.Enums.GuildGrade.Type.Officer:
                             case (int)global::Schema.Enums.GuildGrade.Type.Pirate:
                             case (int)global::Schema.Enums.GuildGrade.Type.NewPirate:
-                            case (int)global::Schema.Enums.GuildGrade.Type.GuildMaster:
-                            case (int)global::Schema.Enums.GuildGrade.Type.SubGuildMaster:
                                 value.Grade = (global::Schema.Enums.GuildGrade.Type)raw;
                                 break;
                             default:
@@ -9304,6 +9168,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(value.Total, writer);
             }
+            if (value.GuildNo != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(value.GuildNo, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Schema.Data.PersanlRankingItem Read(global::Schema.Data.PersanlRankingItem value, ProtoReader reader)
@@ -9337,6 +9206,11 @@ ProtoWriter.AppendExtensionData(value, writer);
                     case 5:
                     {
                         value.Total = reader.ReadInt64();
+                        break;
+                    }
+                    case 6:
+                    {
+                        value.GuildNo = reader.ReadInt32();
                         break;
                     }
                     default:

@@ -31,6 +31,8 @@ namespace GameServer
 
         readonly TcpListener listener;
         readonly Dictionary<string, User> users = new Dictionary<string, User>();
+        // each signed-in account's connection
+        readonly Dictionary<string, TcpClient> online = new Dictionary<string, TcpClient>();
         int lastIdx;
 
         static Server()
@@ -105,7 +107,21 @@ namespace GameServer
                             var login = msg as Login;
                             if (login != null)
                             {
-                                account = login.Id ?? string.Empty;
+                                string id = login.Id ?? string.Empty;
+                                TcpClient other;
+                                lock (users)
+                                {
+                                    // the account signed in on another connection still open: refused
+                                    if (online.TryGetValue(id, out other) && other != client && !(other.Client.Poll(0, SelectMode.SelectRead) && other.Available == 0))
+                                    {
+                                        login.Result = Login.ErrorCode.Duplicated_Login;
+                                        lock (stream)
+                                            Packet.Write(stream, login);
+                                        continue;
+                                    }
+                                    online[id] = client;
+                                }
+                                account = id;
                                 user = SignIn(account);
                                 // what other sessions tell this account (a guild's chat) goes out on this connection
                                 user.Push = reply =>
@@ -153,6 +169,10 @@ namespace GameServer
                 catch (System.Exception e) when (e is IOException || e is ObjectDisposedException)
                 {
                 }
+                TcpClient signedIn;
+                lock (users)
+                    if (account != null && online.TryGetValue(account, out signedIn) && signedIn == client)
+                        online.Remove(account);
             }
         }
 
@@ -166,6 +186,7 @@ namespace GameServer
                     user = new User(++lastIdx);
                     users.Add(account, user);
                 }
+                user.LastConnect = DateTime.UtcNow.Ticks;
                 return user;
             }
         }
@@ -212,7 +233,8 @@ namespace GameServer
                     replies.Clear();
                     break;
                 case LinkAccount m:
-                    m.Idx = user.Idx;
+                    // the client waits for no reply to a link
+                    replies.Clear();
                     break;
 
                 case SetCash m: user.Currency.Cash = m.Cash; break;
@@ -372,6 +394,12 @@ namespace GameServer
                     Schema.Data.Character awoken = user.Pirate(m.UID);
                     var awake = Tables.Config("Awake");
                     m.Currency = user.Currency;
+                    // past the last of the card's five awake skills (A_Skill0..4)
+                    if (awoken.Awake >= 5)
+                    {
+                        m.Result = Awake.ErrorCode.AwakeEnd;
+                        break;
+                    }
                     if (user.Currency.Gold < awake.Int("Gold") || !user.Pay("MagicBeer", awake.Int("Beer")))
                     {
                         m.Result = Awake.ErrorCode.CanTNotEnough;

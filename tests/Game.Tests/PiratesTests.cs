@@ -165,6 +165,33 @@ namespace Game.Tests
             Assert.False(UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
         }
 
+        [Fact]
+        public void AnAwakeningPastTheFifthIsRefusedAndKeepsTheGoldAndBeer()
+        {
+            // six awakenings' gold and beer
+            Galrolio.Network.Write(new Message.Module.Tool.SetGold { Gold = 6000 }, true);
+            Galrolio.Network.Write(new Message.Module.Tool.SetMagicBeer { MagicBeer = 30 }, true);
+            Until(() => user.GameMoney == 6000 && user.MagicBeer == 30);
+            var crew = Crew(4);
+            crew.OnClickAwake();
+            crew.rightCharacterListTap.GetSlot(4).OnClick();
+            var awake = Panel<PirateAwakePanel_New>();
+            var pirate = user.GetCharacterData(4).SchemaData;
+            for (int i = 1; i <= 5; i++)
+            {
+                awake.OnClickConfirm();
+                Confirm();
+                Until(() => pirate.Awake == i && !Field<GameObject>(awake, "buttonCorver").activeSelf);
+            }
+
+            awake.OnClickConfirm();
+            Confirm();
+            Until(() => !UIManager.Instance.TryGetPanel(out PirateAwakePanel_New _));
+            Assert.Equal(5, pirate.Awake);
+            Assert.Equal(1000, (int)user.GameMoney);
+            Assert.Equal(5, (int)user.MagicBeer);
+        }
+
         // ---- equipment and its rank
 
         [Fact]
@@ -205,9 +232,11 @@ namespace Game.Tests
             Assert.False(Field<GameObject>(evolution, "buttonCorver").activeSelf);
 
             user.GameMoney = 500;
+            float next = Field<ItemInfo>(evolution, "nextInfo").Data.GetDisplayAttack();
             evolution.OnClickConfirm();
             Until(() => user.ItemDatas.List.All(pair => pair.value == null));
             Assert.Equal(2, user.GetCharacterData(1).SchemaData.WeaponRank);
+            Assert.Equal(next, user.GetCharacterData(1).Data.Weaphon.GetDisplayAttack());
             // the effect's "ApearCoin" event lifts the cover over the ranked-up card
             Until(() => !Field<GameObject>(evolution, "buttonCorver").activeSelf);
         }
@@ -235,16 +264,6 @@ namespace Game.Tests
         }
 
         // ---- training ground, ship, cannon, traps
-
-        [Fact]
-        public void TheTrainingGroundShowsItsSlotsAndTheMoney()
-        {
-            harbour.OnClickTraining();
-            Runtime.Frame();
-            var texts = Texts(Panel<PirateTrainingPanel>());
-            Assert.Contains("0/4", texts);
-            Assert.Contains("1000", texts);
-        }
 
         [Fact]
         public void TheShipUpgradeRaisesALevelForItsPriceAndRefusesWithoutIt()

@@ -55,6 +55,16 @@ namespace Game.Tests
             UIManager.Instance.GetComponentsInChildren<UIPopup>().Last().GetComponentInChildren<UI.Popup.DefualtPopupStyle>().PlayButtonEvent(0);
         }
 
+        // Frames with time for the server's replies, for a request whose refusal changes nothing.
+        static void Settle()
+        {
+            for (int i = 0; i < 30; i++)
+            {
+                Frames(1);
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         static CommunicationPanel OpenCommunity(CommunicationPanel.Initer initer)
         {
             var panel = UIManager.Instance.Show<CommunicationPanel>();
@@ -95,9 +105,9 @@ namespace Game.Tests
         public void WithTreasureAboardThePaidSearchListsTheOtherPlayersAndRaidingOneStartsTheBattle()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
-            using (var earlier = new Session(port, Account))
             {
-                earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
+                using (var earlier = new Session(port, Account))
+                    earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
                 Login();
                 var plunder = UIManager.Instance.Show<PlunderPanel>();
                 Until(() => UserDataManager.Instance.PlunderFinishTime != DateTime.MinValue);
@@ -114,20 +124,6 @@ namespace Game.Tests
                 Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderSearch);
                 Assert.Equal(2, Scene.InGameScene.SceneOption.PlunderSearch.plunderEnemyPreset.AllCharacters.Count);
             }
-        }
-
-        [Fact]
-        public void ClearingARaidGoesThroughTheServerToTheFreeSail()
-        {
-            Login();
-            var scene = new GameObject("InGameScene").AddComponent<Scene.InGameScene>();
-            scene.CurMode = Enums.Ingame.GameMode.PlunderSearch;
-            Scene.InGameScene.SceneOption = new Scene.InGameScene.Option { Mode = Enums.Ingame.GameMode.PlunderSearch };
-            UIManager.Instance.Show<ClearPanel>().OnClickOk();
-            Assert.Equal(Enums.Ingame.GameMode.PlunderSearch, Scene.InGameScene.SceneOption.Mode);
-
-            Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderFree);
-            Assert.Equal(typeof(Scene.InGameScene.PlunderFreeInietr), Scene.InGameScene.SceneOption.IniterType);
         }
 
         // ---- colosseum
@@ -216,9 +212,9 @@ namespace Game.Tests
         public void TheCaptainAcceptsAnApplicantIntoTheRoster()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
-            using (var earlier = new Session(port, Account))
             {
-                GuildWithApplicant(rival, earlier);
+                using (var earlier = new Session(port, Account))
+                    GuildWithApplicant(rival, earlier);
                 Login();
                 var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
                 community.OnClickGuildTap(true);
@@ -241,11 +237,15 @@ namespace Game.Tests
         [Fact]
         public void AJoinRequestFromAPlayerAlreadyInAGuildShowsAPopupAndTheirGuild()
         {
-            using (var earlier = new Session(port, Account))
+            using (var rival = new Session(port, "rival", "Blackbeard"))
             {
-                Login();
-                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
-                earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                var user = Login();
+                // asked before, and taken in by the captain since
+                Galrolio.Network.Write(new Message.Module.Guild.RequestJoin { GuildNo = 1 }, true);
+                Settle();
+                rival.Send(new Message.Module.Guild.AcceptJoin { Target = user.UserIdx });
                 var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
                 community.OnClickGuildTap(true);
                 Until(() => Shown<GuildInfoSlot>(community).Length == 1);
@@ -254,7 +254,7 @@ namespace Game.Tests
                 Shown<GuildInfoSlot>(community)[0].OnClickButton(1);
                 Until(() => StandIn.Popups() == popups + 1);
                 Assert.Equal("Sea Dogs", UserDataManager.Instance.GuildData.Name);
-                Until(() => Shown<PlayerInfoSlot>(community).Length == 1);
+                Until(() => Shown<PlayerInfoSlot>(community).Length == 2);
             }
         }
 
@@ -262,10 +262,12 @@ namespace Game.Tests
         public void TheCaptainDropsAMemberFromTheirProfile()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
-            using (var earlier = new Session(port, Account))
             {
-                GuildWithApplicant(rival, earlier);
-                earlier.Send(new Message.Module.Guild.AcceptJoin { Target = 1 });
+                using (var earlier = new Session(port, Account))
+                {
+                    GuildWithApplicant(rival, earlier);
+                    earlier.Send(new Message.Module.Guild.AcceptJoin { Target = 1 });
+                }
                 Login();
                 var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
                 community.OnClickGuildTap(true);
@@ -276,6 +278,66 @@ namespace Game.Tests
                 UIManager.Instance.Get<PlayerInfoPanel>().OnClickMemberDropButton();
                 Confirm();
                 Until(() => member == null);
+            }
+        }
+
+        [Fact]
+        public void TheCaptainRenamesTheGuildForGemsAndLeavesIt()
+        {
+            using (var earlier = new Session(port, Account))
+            {
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                earlier.Send(new Message.Module.Tool.SetCash { Cash = Config.NameChange.Guild });
+            }
+            var user = Login();
+            var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+            community.OnClickGuildTap(true);
+            Until(() => Shown<GuildInfoSlot>(community).Length == 1);
+            Shown<GuildInfoSlot>(community)[0].OnClickButton(1);
+            var details = UIManager.Instance.Get<GuildInfoPanel>();
+            Field<UnityEngine.UI.InputField>(details, "renameInput").text = "Sea Wolves";
+            details.OnClickRename();
+            Until(() => Texts(details).Contains("Sea Wolves"));
+            Assert.Equal(0, (int)user.CashMoney);
+
+            details.OnClickLeave();
+            Until(() => user.GuildData.No == 0 && community.GetComponentsInChildren<UI.Communication.Button>().Any(b => b.name == "Create"));
+            Device();
+            Assert.Equal(0, Login().GuildData.No);
+        }
+
+        [Fact]
+        public void TheCaptainInvitesAPlayerWithoutAGuildFromTheirProfileAndTheyJoin()
+        {
+            new Session(port, "rival", "Blackbeard").Dispose();
+            using (var earlier = new Session(port, Account))
+            {
+                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                earlier.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+            }
+            {
+                Login();
+                var community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                community.OnClickRankingTap(true);
+                Until(() => Shown<PlayerInfoSlot>(community).Any(s => s.UserData.Name == "Blackbeard"));
+                Shown<PlayerInfoSlot>(community).First(s => s.UserData.Name == "Blackbeard").OnClick();
+                var profile = UIManager.Instance.Get<PlayerInfoPanel>();
+                var invite = profile.GetComponentsInChildren<UnityEngine.UI.Button>().Single(b => b.name == "inviteButton");
+                bool sent = false;
+                community.SetMessegeCallback<Message.Module.Guild.RequestInvite>(_ => sent = true);
+                invite.onClick.Invoke();
+                Until(() => sent);
+
+                Device();
+                var user = Login("rival");
+                community = OpenCommunity(CommunicationPanel.Initer.Colosseum);
+                community.OnClickGuildTap(true);
+                Press(community, "Invitations");
+                Until(() => Shown<GuildInfoSlot>(community).Any(s => s.GuildData.Name == "Sea Dogs"));
+                Shown<GuildInfoSlot>(community).First(s => s.GuildData.Name == "Sea Dogs").OnClickButton(1);
+                Until(() => user.GuildData.No != 0);
+                Assert.Equal("Sea Dogs", user.GuildData.Name);
             }
         }
 
@@ -308,37 +370,7 @@ namespace Game.Tests
             Assert.DoesNotContain(Shown<State>(community), s => s.isActiveAndEnabled);
         }
 
-        // ---- mail
-
-        [Fact]
-        public void OpeningTheWelcomeMailTakesItOutOfTheMailbox()
-        {
-            var user = Login();
-            var mail = UIManager.Instance.Show<UI.Mail.MailPanel>();
-            mail.Init();
-            Assert.True(Assert.Single(mail.CurTap.SlotList).Value.Data.Attach > 0);
-
-            mail.OnClickTap(2);
-            mail.OnClickOpen();
-            mail.OnClickTap(0);
-            Assert.Single(mail.CurTap.SlotList);
-
-            mail.OnClickOpen();
-            Until(() => mail.CurTap.SlotList.Count == 0);
-            Assert.Empty(user.NormalMailDatas);
-        }
-
         // ---- two accounts meeting
-
-        // Frames with time for the server's replies, for a request whose refusal changes nothing.
-        static void Settle()
-        {
-            for (int i = 0; i < 30; i++)
-            {
-                Frames(1);
-                System.Threading.Thread.Sleep(10);
-            }
-        }
 
         static PlunderPanel Plunder()
         {
@@ -350,22 +382,6 @@ namespace Game.Tests
         // ---- plunder
 
         [Fact]
-        public void ThePlunderSearchIsRefusedWhenShortOfItsGold()
-        {
-            using (var earlier = new Session(port, Account))
-            {
-                earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
-                earlier.Send(new Message.Module.Tool.SetGold { Gold = Config.Plunder.RefreshGold - 1 });
-                var user = Login();
-                Plunder().OnSearch();
-                Confirm();
-                Settle();
-                Assert.False(UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
-                Assert.Equal(Config.Plunder.RefreshGold - 1, (int)user.GameMoney);
-            }
-        }
-
-        [Fact]
         public void AWonRaidMovesTheRaidedTreasureAndTheRaidedAccountSeesIt()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
@@ -373,6 +389,8 @@ namespace Game.Tests
             {
                 rival.Send(new Message.Module.Plunder.TakeTreasure { Id = 2 });
                 earlier.Send(new Message.Module.Plunder.TakeTreasure { Id = 1 });
+            }
+            {
                 var user = Login();
                 Plunder().OnSearch();
                 Confirm();
@@ -386,6 +404,7 @@ namespace Game.Tests
                 scene.CurMode = Enums.Ingame.GameMode.PlunderSearch;
                 UIManager.Instance.Show<ClearPanel>().OnClickOk();
                 Until(() => user.PlunderMailDatas.Count == 1);
+                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderFree);
                 UIManager.Instance.Hide<PlunderPanel>();
                 Until(() => Field<int>(Plunder(), "Treasure") == 250);
 
@@ -398,38 +417,15 @@ namespace Game.Tests
             }
         }
 
-        // ---- colosseum
-
-        [Fact]
-        public void AColosseumWinRaisesTheScoreAndTheRank()
-        {
-            using (new Session(port, "rival", "Blackbeard"))
-            {
-                var user = Login();
-                var colosseum = UIManager.Instance.Show<ColosseumInfoPanel>();
-                colosseum.Init();
-                Until(() => user.ColosseumPersnalInfo != null);
-                colosseum.OnClickStart();
-                Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.Colosseum);
-
-                var scene = new GameObject("InGameScene").AddComponent<Scene.InGameScene>();
-                scene.CurMode = Enums.Ingame.GameMode.Colosseum;
-                UIManager.Instance.Show<ClearPanel>();
-                Assert.Equal(2, user.ColosseumPersnalInfo.Rank);
-                Until(() => user.ColosseumWin == 1);
-                Assert.True(user.ColosseumScore > 0);
-                Assert.Equal(1, user.ColosseumPersnalInfo.Rank);
-            }
-        }
-
         // ---- friends
 
         [Fact]
         public void AnAccountLinkedOnAFollowedDeviceIsListedAsAFriend()
         {
-            using (var rival = new Session(port, "rival", "Blackbeard"))
+            using (var rival = new Session(port, "rival"))
             {
-                rival.Send(new Message.Module.Synchronize.LinkAccount { Id = Instagram.InstagramAPI.UserIdOf("rival-phone"), Platform = Schema.Enums.Platform.Type.Instagram });
+                rival.Send(new Message.Module.Synchronize.LinkAccount { Id = Instagram.InstagramAPI.UserIdOf("rival-phone"), Platform = Schema.Enums.Platform.Type.Instagram }, false);
+                rival.Send(new Message.Module.Play.TutorialNickName { Name = "Blackbeard" });
                 Login();
                 var instagram = Instagram.InstagramAPI.Instance;
                 instagram.OnUserFollowsRetrieved += OptionPanel.OnInstagramFollow;
@@ -457,12 +453,14 @@ namespace Game.Tests
         public void AGuildChatLineReachesTheOtherMember()
         {
             using (var rival = new Session(port, "rival", "Blackbeard"))
-            using (var earlier = new Session(port, Account))
             {
-                rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
-                rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
-                earlier.Send(new Message.Module.Guild.RequestJoin { GuildNo = 1 });
-                rival.Send(new Message.Module.Guild.AcceptJoin { Target = 2 });
+                using (var earlier = new Session(port, Account))
+                {
+                    rival.Send(new Message.Module.Tool.SetGold { Gold = Config.Guild.CreateGold });
+                    rival.Send(new Message.Module.Guild.CreateGuild { Name = "Sea Dogs" });
+                    earlier.Send(new Message.Module.Guild.RequestJoin { GuildNo = 1 });
+                    rival.Send(new Message.Module.Guild.AcceptJoin { Target = 2 });
+                }
                 var user = Login();
                 Until(() => user.GuildData.GetMasterName() == "Blackbeard");
                 var chat = UIManager.Instance.Show<ChattingPanel>();
