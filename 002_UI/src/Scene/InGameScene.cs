@@ -381,6 +381,7 @@ namespace Scene
                     GlobalSave.Instance.IncCoinModeScore(sunk - GlobalSave.Instance.GetCoinModeScore());
                 }
             }
+            // The colosseum's pips: the rival's pirates down, and the player's.
             InGameDeckPanel deckPanel;
             if (CurMode == Enums.Ingame.GameMode.Colosseum && UIManager.Instance.TryGetPanel(out deckPanel))
             {
