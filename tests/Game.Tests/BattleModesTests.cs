@@ -15,6 +15,7 @@ namespace Game.Tests
             Runtime.Boot(Path.Combine(Path.GetTempPath(), "BattleModesTests"), StandIn.AssetBundlesDir(), 0.04f);
             Time.fixedDeltaTime = 0.04f;
             TableDataManager.Load();
+            Override.Achievements.Achievement.Load(null);
             var resources = ResourceManagerNew.Instance;
             resources.GlobalCharacter = resources.Load("prefabs.unity3d", "Character") as GameObject;
             resources.GlobalCharacter_Fly = resources.Load("prefabs.unity3d", "Character_Fly") as GameObject;
