@@ -260,8 +260,15 @@ namespace Message.Module.Synchronize
     }
     public class UpdateWantedPoint : global::ProtoBuf.Extensible
     {
+        public int Win { get; set; }
+        public int Lose { get; set; }
+        public int Score { get; set; }
+        public long Time { get; set; }
     }
     public class WantedPoint : global::ProtoBuf.Extensible
     {
+        public int Point { get; set; }
+        public int Rate { get; set; }
+        public int Ranking { get; set; }
     }
 }

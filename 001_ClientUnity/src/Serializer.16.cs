@@ -8144,6 +8144,14 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Synchronize.UpdateWantedPoint value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Synchronize.UpdateWantedPoint)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Synchronize.UpdateWantedPoint), value.GetType());
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.Win, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.Lose, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.Score, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+            ProtoWriter.WriteInt64(value.Time, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Synchronize.UpdateWantedPoint Read(global::Message.Module.Synchronize.UpdateWantedPoint value, ProtoReader reader)
@@ -8154,6 +8162,18 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                        value.Win = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.Lose = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.Score = reader.ReadInt32();
+                        break;
+                    case 4:
+                        value.Time = reader.ReadInt64();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;
@@ -8164,6 +8184,12 @@ ProtoWriter.AppendExtensionData(value, writer);
         private static void Write(global::Message.Module.Synchronize.WantedPoint value, ProtoWriter writer)
         {
             if (value.GetType() != typeof(global::Message.Module.Synchronize.WantedPoint)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Message.Module.Synchronize.WantedPoint), value.GetType());
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.Point, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.Rate, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(value.Ranking, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Synchronize.WantedPoint Read(global::Message.Module.Synchronize.WantedPoint value, ProtoReader reader)
@@ -8174,6 +8200,15 @@ ProtoWriter.AppendExtensionData(value, writer);
             {
                 switch (field)
                 {
+                    case 1:
+                        value.Point = reader.ReadInt32();
+                        break;
+                    case 2:
+                        value.Rate = reader.ReadInt32();
+                        break;
+                    case 3:
+                        value.Ranking = reader.ReadInt32();
+                        break;
                     default:
                         reader.AppendExtensionData(value);
                         break;

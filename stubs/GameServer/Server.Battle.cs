@@ -8,6 +8,8 @@ namespace GameServer
 {
     public partial class Server
     {
+        // The wanted points a PvP win adds and a loss takes.
+        const int WantedWin = 100, WantedLoss = 50;
         // Every uploaded fight, by its number (its Replay.Id).
         readonly Dictionary<int, Replay> replays = new Dictionary<int, Replay>();
 
@@ -39,8 +41,15 @@ namespace GameServer
                     replies.Insert(0, new Message.Module.Synchronize.Currency { Value = user.Currency });
                     break;
                 case WorldPvPClearEx m:
+                    // a win adds wanted points, a loss takes some (the tables name neither): the
+                    // tally and the point reach the client before the reply
+                    user.WantedPoint = System.Math.Max(0, user.WantedPoint + (m.Win ? WantedWin : -WantedLoss));
                     if (m.Win)
                         user.Beaten.Add(m.Idx);
+                    user.PvPWins += m.Win ? 1 : 0;
+                    user.PvPLosses += m.Win ? 0 : 1;
+                    replies.Insert(0, Wanted(user));
+                    replies.Insert(0, new Message.Module.Synchronize.UpdateWantedPoint { Win = user.PvPWins, Lose = user.PvPLosses, Score = user.WantedPoint, Time = System.DateTime.UtcNow.Ticks });
                     if (m.Replay == null)
                         break;
                     // The fight is kept, and reported to the rival by a PvP mail that carries it.
@@ -58,6 +67,13 @@ namespace GameServer
                     return false;
             }
             return true;
+        }
+
+        // The account's wanted point and its place among the accounts.
+        Message.Module.Synchronize.WantedPoint Wanted(User user)
+        {
+            int ranking = Ranked(u => u.WantedPoint).IndexOf(user) + 1;
+            return new Message.Module.Synchronize.WantedPoint { Point = user.WantedPoint, Ranking = ranking, Rate = ranking * 100 / users.Count };
         }
     }
 }

@@ -19,11 +19,13 @@ namespace GameServer
                 case SaveShip m:
                     if (m.Preset != null && User.PresetSlots.Contains(m.Preset.Slot))
                         user.Presets[m.Preset.Slot] = m.Preset;
-                    m.Preset = null;
+                    // the client keeps its own presets and waits for no reply
+                    replies.Clear();
                     return true;
                 case SelectPreset m:
                     if (User.PresetSlots.Contains(m.Slot))
                         user.SelectedPresetSlot = m.Slot;
+                    replies.Clear();
                     return true;
                 case Message.Module.Shop.BuyMastTheme m:
                     // a theme of the client's table, open at the user's level, for its gold

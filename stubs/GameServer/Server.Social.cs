@@ -143,7 +143,10 @@ namespace GameServer
                     m.Currency = user.Currency;
                     break;
                 case Message.Module.Synchronize.PersnalWantedRanking m:
-                    m.MyRank = RankByIdx(m.Infos, user);
+                    Rank(m.Infos, Ranked(u => u.WantedPoint), u => u.WantedPoint);
+                    m.MyRank = Ranked(u => u.WantedPoint).IndexOf(user) + 1;
+                    m.MyRate = m.MyRank * 100 / users.Count;
+                    m.MyTotal = user.WantedPoint;
                     break;
 
                 case Message.Module.Social.FriendList m:
@@ -383,13 +386,6 @@ namespace GameServer
         {
             foreach (User u in ranked)
                 infos.Add(new PersanlRankingItem { Idx = u.Idx, Name = u.Name, Level = u.Level, Rank = infos.Count + 1, Total = total(u) });
-        }
-
-        // Every account in number order (these rankings keep no score); the player's place in it.
-        int RankByIdx(List<PersanlRankingItem> infos, User user)
-        {
-            Rank(infos, Ranked(u => 0), u => 0);
-            return infos.FindIndex(i => i.Idx == user.Idx) + 1;
         }
 
         void RankGuilds(List<GuildRankingItem> infos, Func<Guild, long> total)

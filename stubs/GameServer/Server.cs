@@ -200,6 +200,7 @@ namespace GameServer
                     replies.Add(user.Info());
                     replies.Add(SelfInfo(user));
                     replies.Add(Missions(user));
+                    replies.Add(Wanted(user));
                     break;
                 case Encript m:
                     // the version this server takes: STANDIN_VERSION, else the one the client runs
@@ -438,7 +439,7 @@ namespace GameServer
                     // the other accounts with a crew sail as rivals
                     m.WorldPvP = new Schema.Data.WorldPvP();
                     foreach (User other in Others(user).Where(o => o.Pirates.Count > 0))
-                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Deployed(), Clear = user.Beaten.Contains(other.Idx) ? 1 : 0 });
+                        m.WorldPvP.Infos.Add(new Schema.Data.WorldPvP.Info { Idx = other.Idx, Name = other.Name, Level = other.Level, Preset = other.Deployed(), Wanted = other.WantedPoint, Clear = user.Beaten.Contains(other.Idx) ? 1 : 0 });
                     break;
             }
             if (user != null)

@@ -40,6 +40,8 @@ namespace GameServer
         public readonly List<int> Missions = new List<int> { 1, 2 };
         // The rivals beaten on the world map (their Idx).
         public readonly HashSet<int> Beaten = new HashSet<int>();
+        // The wanted point, and the PvP wins and losses that moved it.
+        public int WantedPoint, PvPWins, PvPLosses;
         public readonly List<TrainingSlot> TrainingSlots = new List<TrainingSlot>();
         public int CannonPower = 1;
         public int CannonAccuracy = 1;

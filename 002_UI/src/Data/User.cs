@@ -24,6 +24,7 @@ namespace Data
         public int ColoWin = -1;
         public int ColoScore = -1;
         public int PlunderScore = -1;
+        public int WantedPoint = -1;
 
         public string GetName()
         {
@@ -43,6 +44,7 @@ namespace Data
             GuildName = user.GuildData.Name;
             GuildMemberGrade = user.GuildMemberGrade;
             CaptinPirateData = user.GetCaptrainData();
+            WantedPoint = user.WantedPoint;
         }
 
         public void Init(Message.Module.Colosseum.PersnalInfo info)
@@ -69,6 +71,9 @@ namespace Data
                     break;
                 case RankType.Plunder:
                     PlunderScore = (int)item.Total;
+                    break;
+                case RankType.WantedPoint:
+                    WantedPoint = (int)item.Total;
                     break;
             }
         }

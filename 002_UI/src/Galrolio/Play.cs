@@ -50,6 +50,16 @@ namespace Galrolio
             SceneManager.Instance.LoadScene<Scene.InGameScene>(null);
         }
 
+        // A PvP fight's end taken (its wanted point came just before): the defeat's gauge moves to it.
+        protected override void OnWorldPvPClearEx(Notifier notifier, WorldPvPClearEx msg)
+        {
+            UI.UILose panel;
+            if (UIManager.Instance.TryGetPanel(out panel))
+            {
+                panel.SetTargetWantedPoint();
+            }
+        }
+
         // The world map enemy's battle, its rudders taken (or refused) by the server.
         protected override void OnRegionStart(Notifier notifier, RegionStart msg)
         {

@@ -57,6 +57,25 @@ namespace Galrolio
             }
         }
 
+        // The account's wanted point, its rate and place, at login and after each PvP fight: the
+        // bar shows it, and battles offer the spells of its rank.
+        protected override void OnWantedPoint(Notifier notifier, WantedPoint msg)
+        {
+            UserDataManager.Instance.WantedPoint = msg.Point;
+            UserDataManager.Instance.WantedPointRate = msg.Rate;
+            UserDataManager.Instance.WantedPointRanking = msg.Ranking;
+            UIManager.Instance.RefreshUI<global::UI.ResourcePanel>();
+        }
+
+        // The PvP wins and losses behind the point, and when it last moved.
+        protected override void OnUpdateWantedPoint(Notifier notifier, UpdateWantedPoint msg)
+        {
+            UserDataManager.Instance.UpdateWantedPointWin = msg.Win;
+            UserDataManager.Instance.UpdateWantedPointLose = msg.Lose;
+            UserDataManager.Instance.UpdateWantedPointScore = msg.Score;
+            UserDataManager.Instance.UpdateWantedPointTime = new DateTime(msg.Time, DateTimeKind.Utc);
+        }
+
         protected override void OnPersnalWantedRanking(Notifier notifier, PersnalWantedRanking msg)
         {
             global::UI.Communication.CommunicationPanel.OnReceiveServerMessege(msg);

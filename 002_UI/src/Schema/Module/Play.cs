@@ -15,6 +15,7 @@ namespace Schema.Module
             Bind<WorldPvPStart>(OnWorldPvPStart);
             Bind<RegionStart>(OnRegionStart);
             Bind<RegionClear>(OnRegionClear);
+            Bind<WorldPvPClearEx>(OnWorldPvPClearEx);
         }
 
         protected virtual void OnTutorialNickName(Notifier notifier, TutorialNickName msg) { }
@@ -22,5 +23,6 @@ namespace Schema.Module
         protected virtual void OnWorldPvPStart(Notifier notifier, WorldPvPStart msg) { }
         protected virtual void OnRegionStart(Notifier notifier, RegionStart msg) { }
         protected virtual void OnRegionClear(Notifier notifier, RegionClear msg) { }
+        protected virtual void OnWorldPvPClearEx(Notifier notifier, WorldPvPClearEx msg) { }
     }
 }

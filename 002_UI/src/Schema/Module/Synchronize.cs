@@ -25,6 +25,8 @@ namespace Schema.Module
             Bind<RewardAchievement>(OnRewardAchievement);
             Bind<RewardAds>(OnRewardAds);
             Bind<RewardMission>(OnRewardMission);
+            Bind<WantedPoint>(OnWantedPoint);
+            Bind<UpdateWantedPoint>(OnUpdateWantedPoint);
         }
 
         protected virtual void OnRefreshRudder(Notifier notifier, RefreshRudder msg) { }
@@ -42,5 +44,7 @@ namespace Schema.Module
         protected virtual void OnRewardAchievement(Notifier notifier, RewardAchievement msg) { }
         protected virtual void OnRewardAds(Notifier notifier, RewardAds msg) { }
         protected virtual void OnRewardMission(Notifier notifier, RewardMission msg) { }
+        protected virtual void OnWantedPoint(Notifier notifier, WantedPoint msg) { }
+        protected virtual void OnUpdateWantedPoint(Notifier notifier, UpdateWantedPoint msg) { }
     }
 }

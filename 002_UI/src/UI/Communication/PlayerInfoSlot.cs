@@ -58,6 +58,9 @@ namespace UI.Communication
                 case SlotType.PlunderRanking:
                     subText.text = UserData.PlunderScore.ToString();
                     break;
+                case SlotType.WantedPointRanking:
+                    subText.text = UserData.WantedPoint.ToString();
+                    break;
                 case SlotType.GulidMember:
                     subText.text = Metadata.Text.GetEnumMetatext(UserData.GuildMemberGrade).GetText();
                     break;
