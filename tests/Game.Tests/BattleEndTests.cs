@@ -27,11 +27,11 @@ namespace Game.Tests
             return Scene.InGameScene.Instance;
         }
 
-        // Harbour -> world map -> the rival's ship -> the fight against its crew.
+        // Harbour -> world map -> a rival's ship not beaten yet -> the fight against its crew.
         static Scene.InGameScene StartPvP()
         {
             Click("WorldMap");
-            Func<WorldmapShip> rival = () => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().SingleOrDefault(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
+            Func<WorldmapShip> rival = () => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().FirstOrDefault(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null && !ship.GetIsClear());
             Until(() => rival() != null, 600);
             Input.StandInTap(CameraManager.GetMainCamera().WorldToScreenPoint(rival().transform.position));
             Press();
@@ -149,6 +149,37 @@ namespace Game.Tests
                 Until(() => Scene.InGameScene.Instance.GetState() == Scene.InGameScene.GameState.End, 6000);
                 Panel<UI.ClearPanel>();
             }, rival: "Blackbeard");
+        }
+
+        [Fact]
+        public void APvPLossTakesWantedPointsAndTheDefeatsGaugeFallsToThem()
+        {
+            WithServer(port =>
+            {
+                using (new Session(port, "Redbeard", "Redbeard"))
+                {
+                    Harbour(port);
+                    // a win against one rival: 100 wanted points, shown on the harbour's bar
+                    FireTheCrew(StartPvP());
+                    Panel<UI.ClearPanel>();
+                    Click("Ok");
+                    Until(() => UIManager.Instance.TryGetPanel(out UI.WorldMapPanel _), 600);
+                    Click("Cloud");
+                    Click("Port");
+                    Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
+                    Assert.Equal(100, UserDataManager.Instance.WantedPoint);
+                    Assert.Equal("100", Find("wantedPointHaveText/text").GetComponent<UnityEngine.UI.Text>().text);
+
+                    // lost against the other, out of gunpowder: the defeat's gauge falls from 100 to 50
+                    var battle = StartPvP();
+                    UserDataManager.Instance.GunpowderCost = 0;
+                    Until(() => battle.GetState() == Scene.InGameScene.GameState.End);
+                    Panel<UI.UILose>();
+                    Until(() => Find("wantedPointCurNum/text").GetComponent<UnityEngine.UI.Text>().text == "50", 600);
+                    Assert.Equal(50, UserDataManager.Instance.WantedPoint);
+                    Assert.Equal("100", Find("wantedPointMaxNum/text").GetComponent<UnityEngine.UI.Text>().text);
+                }
+            }, 4, "Blackbeard");
         }
 
         [Fact]
