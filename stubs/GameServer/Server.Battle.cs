@@ -1,5 +1,6 @@
 // Stand-in for the game's server: its answers at the end of a battle (a region's clear and its
-// reward, a world PvP fight's result and the wanted point it moves) and the replays it keeps of the uploaded fights.
+// reward, a world PvP fight's result and the wanted point it moves) and the replays it keeps of
+// the uploaded fights.
 using System.Collections.Generic;
 using Message.Module.Play;
 using Schema.Data;
