@@ -11,7 +11,7 @@ namespace Game.Tests
         static Scene.InGameScene StartPvP()
         {
             Click("WorldMap");
-            Func<WorldmapShip> rival = () => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().SingleOrDefault(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
+            Func<WorldmapShip> rival = () => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().FirstOrDefault(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null && !ship.GetIsClear());
             Until(() => rival() != null, 600);
             Tap(rival().transform.position);
             Click("Start");
@@ -81,6 +81,37 @@ namespace Game.Tests
                 Until(() => Scene.InGameScene.Instance.GetState() == Scene.InGameScene.GameState.End, 6000);
                 Panel<UI.ClearPanel>();
             }, rival: "Blackbeard");
+        }
+
+        [Fact]
+        public void APvPLossTakesWantedPointsAndTheDefeatsGaugeFallsToThem()
+        {
+            WithServer(port =>
+            {
+                using (new Session(port, "Redbeard", "Redbeard"))
+                {
+                    Harbour(port);
+                    // a win against one rival: 100 wanted points, shown on the harbour's bar
+                    FireTheCrew(StartPvP());
+                    Panel<UI.ClearPanel>();
+                    Click("Ok");
+                    Until(() => UIManager.Instance.TryGetPanel(out UI.WorldMapPanel _), 600);
+                    Click("Cloud");
+                    Click("Port");
+                    Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
+                    Assert.Equal(100, UserDataManager.Instance.WantedPoint);
+                    Assert.Equal("100", Find("wantedPointHaveText/text").GetComponent<UnityEngine.UI.Text>().text);
+
+                    // lost against the other, out of gunpowder: the defeat's gauge falls from 100 to 50
+                    var battle = StartPvP();
+                    UserDataManager.Instance.GunpowderCost = 0;
+                    Until(() => battle.GetState() == Scene.InGameScene.GameState.End);
+                    Panel<UI.UILose>();
+                    Until(() => Find("wantedPointCurNum/text").GetComponent<UnityEngine.UI.Text>().text == "50", 600);
+                    Assert.Equal(50, UserDataManager.Instance.WantedPoint);
+                    Assert.Equal("100", Find("wantedPointMaxNum/text").GetComponent<UnityEngine.UI.Text>().text);
+                }
+            }, 6, "Blackbeard");
         }
     }
 }

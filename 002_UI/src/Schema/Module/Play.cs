@@ -16,6 +16,7 @@ namespace Schema.Module
             Bind<RegionStart>(OnRegionStart);
             Bind<RegionClear>(OnRegionClear);
             Bind<CoinModeClear>(OnCoinModeClear);
+            Bind<WorldPvPClearEx>(OnWorldPvPClearEx);
         }
 
         protected virtual void OnTutorialNickName(Notifier notifier, TutorialNickName msg) { }
@@ -24,5 +25,6 @@ namespace Schema.Module
         protected virtual void OnRegionStart(Notifier notifier, RegionStart msg) { }
         protected virtual void OnRegionClear(Notifier notifier, RegionClear msg) { }
         protected virtual void OnCoinModeClear(Notifier notifier, CoinModeClear msg) { }
+        protected virtual void OnWorldPvPClearEx(Notifier notifier, WorldPvPClearEx msg) { }
     }
 }
