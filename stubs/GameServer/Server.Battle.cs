@@ -35,6 +35,10 @@ namespace GameServer
                     user.Region(m.Region).Infos.ForEach(info => info.Clear |= info.Id == m.Id);
                     m.Currency = user.Currency;
                     break;
+                case CoinModeStart m:
+                    // the client waits for no reply to a coin ship's start
+                    replies.Clear();
+                    break;
                 case CoinModeClear m:
                     // Coin mode pays its score in the coin ship's gold a point.
                     m.Currency = user.Currency;
