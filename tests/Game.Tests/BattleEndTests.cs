@@ -101,6 +101,11 @@ namespace Game.Tests
                     Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _), 600);
                     Assert.Equal(100, UserDataManager.Instance.WantedPoint);
                     Assert.Equal("100", Find("wantedPointHaveText/text").GetComponent<UnityEngine.UI.Text>().text);
+                    // the bar asks for the bounty's event: pressed, it runs its script, once
+                    Click("wantedAsk");
+                    Assert.True(StageEventManager.Instance.IsRunning);
+                    Assert.Null(Find("wantedAsk"));
+                    Assert.Equal(1, ClientOption.Instance.WantedEventStep);
 
                     // lost against the other, out of gunpowder: the defeat's gauge falls from 100 to 50
                     var battle = StartPvP();
