@@ -147,9 +147,10 @@ namespace GameServer
                     break;
                 case Message.Module.Synchronize.PersnalWantedRanking m:
                     Rank(m.Infos, Ranked(u => u.WantedPoint), u => u.WantedPoint);
-                    m.MyRank = Ranked(u => u.WantedPoint).IndexOf(user) + 1;
-                    m.MyRate = m.MyRank * 100 / users.Count;
-                    m.MyTotal = user.WantedPoint;
+                    var wanted = Wanted(user);
+                    m.MyRank = wanted.Ranking;
+                    m.MyRate = wanted.Rate;
+                    m.MyTotal = wanted.Point;
                     break;
 
                 case Message.Module.Social.FriendList m:
