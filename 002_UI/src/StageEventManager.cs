@@ -3,15 +3,17 @@ using UnityEngine;
 
 /// <summary>
 /// Runs a stage event (tutorial or guide script) named by its file in the data_event bundle: one
-/// step per non-empty line, each waiting for a tap. IsRunning holds until the last step is passed.
+/// step per non-empty line, each shown in the talk panel until its taps close it. IsRunning holds
+/// until the last step's panel is done.
 /// </summary>
 public class StageEventManager : PersistentSingleton<StageEventManager>
 {
     private Queue<string> steps = new Queue<string>();
+    private UI.CharacterTalkPanel talkPanel;
 
     public bool IsRunning
     {
-        get { return steps.Count > 0; }
+        get { return steps.Count > 0 || (talkPanel != null && !talkPanel.IsDone); }
     }
 
     public void LoadEvent(string eventName)
@@ -23,6 +25,7 @@ public class StageEventManager : PersistentSingleton<StageEventManager>
             return;
         }
         steps.Clear();
+        UIManager.Instance.Hide<UI.CharacterTalkPanel>();
         foreach (string line in script.text.Split('\n'))
         {
             if (line.Trim().Length > 0)
@@ -34,9 +37,15 @@ public class StageEventManager : PersistentSingleton<StageEventManager>
 
     void Update()
     {
-        if (steps.Count > 0 && Input.GetMouseButtonDown(0))
+        if (steps.Count > 0 && (talkPanel == null || talkPanel.IsDone))
         {
-            steps.Dequeue();
+            // A script's line is the step's text, the same in every language column.
+            Metadata.Text text = new Metadata.Text();
+            string line = steps.Dequeue();
+            foreach (string column in new[] { "KR", "EN", "JP", "CN", "TW" })
+                typeof(Metadata.Text).GetField(column).SetValue(text, line);
+            talkPanel = UIManager.Instance.Show<UI.CharacterTalkPanel>();
+            talkPanel.Init(text);
         }
     }
 }

@@ -123,13 +123,15 @@ namespace Game.Tests
             Assert.Equal(0, UserDataManager.Instance.TutorialStep);
             Assert.NotEmpty(scene.enemyShip.GetCharactersInShip());
             Assert.True(StageEventManager.Instance.IsRunning);
-            // Each tap passes one step of its script.
-            for (int i = 0; i < 4; i++)
+            // Each line of its script shows in the talk panel: a tap completes it, the next closes it.
+            StandIn.Frames(1);
+            Input.StandInTap(new Vector2(640, 360));
+            StandIn.Frames(1);
+            Assert.Equal("Ahoy! An enemy ship blocks the way.", MapAndBattleTests.Find("CharacterTalkPanel(Clone)/DialogText").GetComponent<UnityEngine.UI.Text>().text);
+            for (int i = 0; i < 40 && StageEventManager.Instance.IsRunning; i++)
             {
                 Input.StandInTap(new Vector2(640, 360));
-                do
-                    Runtime.Frame();
-                while (Input.StandInBusy);
+                MapAndBattleTests.Wait(0.5f);
             }
             Assert.False(StageEventManager.Instance.IsRunning);
 

@@ -51,12 +51,15 @@ namespace Game.Tests
             }, 0);
         }
 
-        // Taps until the stage event's script is passed.
+        // Taps until the stage event's script is passed: a line's tap completes it, the next closes it.
         static void PassScript()
         {
             Assert.True(StageEventManager.Instance.IsRunning);
-            for (int i = 0; i < 20 && StageEventManager.Instance.IsRunning; i++)
+            for (int i = 0; i < 40 && StageEventManager.Instance.IsRunning; i++)
+            {
                 Tap();
+                MapAndBattleTests.Wait(0.5f);
+            }
             Assert.False(StageEventManager.Instance.IsRunning);
         }
 
