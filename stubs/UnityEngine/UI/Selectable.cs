@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UI part: UnityEngine.UI controls (Selectable, Button, Toggle, InputField, Scrollbar).
+// Stand-in for the Unity engine's UI part: UnityEngine.UI controls (Selectable, Button, Toggle, ToggleGroup, InputField, Scrollbar).
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -33,6 +33,7 @@ namespace UnityEngine.UI
         public class ToggleEvent : UnityEvent<bool> { }
 
         public ToggleEvent onValueChanged = new ToggleEvent();
+        public ToggleGroup group { get; set; }
         bool on;
 
         public bool isOn
@@ -43,17 +44,26 @@ namespace UnityEngine.UI
                 if (on == value)
                     return;
                 on = value;
+                // one of a group turned on turns the others off first
+                if (on && group != null)
+                    foreach (var other in group.GetComponentsInChildren<Toggle>())
+                        if (other != this && other.group == group)
+                            other.isOn = false;
                 onValueChanged.Invoke(value);
             }
         }
 
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (eventData.button != PointerEventData.InputButton.Left || !IsActive() || !IsInteractable())
+            // the one on in a group stays on
+            if (eventData.button != PointerEventData.InputButton.Left || !IsActive() || !IsInteractable() || (on && group != null))
                 return;
             isOn = !isOn;
         }
     }
+
+    // The toggles under it that name it as their group: one on at a time, as with allowSwitchOff unset.
+    public class ToggleGroup : UIBehaviour { }
 
     public class InputField : Selectable
     {

@@ -115,9 +115,8 @@ namespace UI.PiratesManage
         }
 
         /// <summary>
-        /// The class toggles (PirateClassCullingToggles, each named after its filter): the one
-        /// turned on filters the list by the pirates' class and turns the others off, as a toggle
-        /// group does.
+        /// The class toggles (PirateClassCullingToggles, one toggle group): the one turned on
+        /// filters the list by the pirates' class.
         /// </summary>
         public void OnToggleAll(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.All); }
         public void OnToggleRed(bool isOn) { SetClassFilter(isOn, Enums.CardMeta.ClassFilter.Red); }
@@ -134,13 +133,6 @@ namespace UI.PiratesManage
 
             leftCharacterListOptionTap.ClassFilter = filter;
             leftCharacterListOptionTap.Init();
-            foreach (Toggle toggle in PirateClassCullingToggles.GetComponentsInChildren<Toggle>())
-            {
-                if (toggle.name != filter.ToString())
-                {
-                    toggle.isOn = false;
-                }
-            }
         }
 
         public void ChangeLeftPanel(MonoBehaviour tap)
