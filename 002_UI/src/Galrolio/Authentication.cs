@@ -21,8 +21,9 @@ namespace Galrolio
         {
             if (msg.Result == Login.ErrorCode.Duplicated_Login)
             {
-                // the account plays elsewhere: the notice, whose Ok goes back to the title
-                UIManager.Instance.Show<UI.NoticeDuplicationPanel>().GetComponentInChildren<UnityEngine.UI.Button>().onClick.AddListener(AuthenticationManager.Instance.ToTitleScene);
+                // the account plays elsewhere: the notice, whose Ok goes back to the title (wired once, as it opens)
+                if (!UIManager.Instance.TryGetPanel(out UI.NoticeDuplicationPanel _))
+                    UIManager.Instance.Show<UI.NoticeDuplicationPanel>().GetComponentInChildren<UnityEngine.UI.Button>().onClick.AddListener(AuthenticationManager.Instance.ToTitleScene);
                 return;
             }
             if (msg.Result == Login.ErrorCode.Invalid_Credentials || msg.Result == Login.ErrorCode.Fail)
