@@ -456,15 +456,15 @@ namespace UI
         }
 
         /// <summary>
-        /// Builds the deck from the Colosseum preset's card data instead of ship characters. If
-        /// there is no preset, the deck stays empty.
+        /// Builds the deck from the Colosseum preset's card data instead of ship characters, unless
+        /// Init already made the ship crew's slots. If there is no preset, the deck stays empty.
         /// </summary>
         public void InitColosseum(string nick)
         {
             List<Data.Card> curDatas = new List<Data.Card>();
 
             Schema.Data.Preset preset = new Schema.Data.Preset();
-            if (UserDataManager.Instance.ShipPresets.TryGetValue(ShipPresetType.Colosseum, out preset))
+            if (CurrentShip == null && UserDataManager.Instance.ShipPresets.TryGetValue(ShipPresetType.Colosseum, out preset))
             {
                 List<Schema.Data.Preset.ShipChracter> chars = preset.Characters;
                 for (int i = 0; i < chars.Count; i++)
