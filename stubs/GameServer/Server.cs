@@ -1,12 +1,16 @@
 // Stand-in for the game's server: a plain TCP server on 127.0.0.1 speaking the frame of the client's
 // Galrolio.Network (Packet.cs, shared with the client) and decoding with Client.Unity.Serializer. It
-// keeps one small user per account id in memory and answers each request with the message back,
-// its result code set to success and the fields the client reads filled from the request and
-// that user; a price the client's tables name is taken from the user, and a request it can't pay
-// or that names a card it doesn't hold is refused with the message's own code. No game rules
-// beyond what a reply needs; a store purchase is never verified. Settings (environment):
-// STANDIN_TUTORIAL_STEP (new accounts' tutorial step, default 0), STANDIN_VERSION (the client
-// version it takes, default the one the client runs).
+// keeps one small user per account id in memory and answers each request with the replies its
+// handler expects, computed from the request and that user: the request's message with its result
+// code and the fields the client reads filled, and the messages the client waits for beside it (the
+// account's data at login, new amounts, the other accounts as rivals, rankings, friends and guilds);
+// a request the client waits for no reply to gets none. A price the client's tables name is taken
+// from the user, and a request it can't pay or that names a card it doesn't hold is refused with the
+// message's own code; a sign-in of an account signed in on another open connection is refused with
+// Duplicated_Login. No game rules beyond what a reply needs; a store purchase is never verified.
+// Settings (environment): STANDIN_TUTORIAL_STEP (new accounts' tutorial step, default 0),
+// STANDIN_VERSION (the client version it takes, default the one the client runs),
+// STANDIN_REGION_REFRESH (seconds until a region's ships are renewed, default 3600).
 using System;
 using System.Collections.Generic;
 using System.IO;
