@@ -70,7 +70,8 @@ public class UIManager : PersistentSingleton<UIManager>
     }
 
     /// <summary>
-    /// The panel of this type, created if needed, active and on top.
+    /// The panel of this type, created if needed, active and on top (of the Escape stack too, when
+    /// it is stackable or was).
     /// </summary>
     public T Show<T>() where T : MonoBehaviour
     {
@@ -84,11 +85,8 @@ public class UIManager : PersistentSingleton<UIManager>
         panel.transform.SetAsLastSibling();
 
         var ui = panel as UI.UI;
-        if (ui != null && ui.IsStackable())
-        {
-            stack.Remove(ui);
+        if (ui != null && (stack.Remove(ui) || ui.IsStackable()))
             stack.Add(ui);
-        }
         return panel;
     }
 
@@ -167,7 +165,7 @@ public class UIManager : PersistentSingleton<UIManager>
     }
 
     /// <summary>
-    /// Hands Escape to the top active stackable panel; false when there is none.
+    /// Hands Escape to the top active panel that is still stackable; false when there is none.
     /// </summary>
     internal bool Escape()
     {
@@ -175,7 +173,7 @@ public class UIManager : PersistentSingleton<UIManager>
         for (int i = stack.Count - 1; i >= 0; i--)
         {
             UI.UI top = stack[i];
-            if (!top.gameObject.activeInHierarchy)
+            if (!top.gameObject.activeInHierarchy || !top.IsStackable())
                 continue;
             if (top.CanEscape())
                 top.OnClickEscape();

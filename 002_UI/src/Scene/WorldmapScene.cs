@@ -67,6 +67,9 @@ namespace Scene
             UIManager.Instance.Show<ControllPanel>();
             UIManager.Instance.Show<WorldMapPanel>();
             UIManager.Instance.Show<RegionPanel>();
+            ResourcePanel resourcePanel = UIManager.Instance.Show<ResourcePanel>();
+            resourcePanel.AddResourcePanel(ResourcePanel.ResourceType.AllNomals);
+            resourcePanel.Init();
             RequestRegion(curWorldmapNum);
         }
 

@@ -6,7 +6,7 @@ namespace UI
     /// <summary>
     /// A pirate's or an item's card: its coin, name and explanation. Init turns every action
     /// button off; the panel that opens it turns on the ones that apply. With CloseTypeEnum.All the
-    /// player closes it, with Nothing the opener does.
+    /// player closes it, with Nothing the opener does, and Escape goes to the panel beside it.
     /// </summary>
     [UIManager.UIAtt("SimpleCardInfoPanel")]
     public class SimpleCardInfoPanel : UI
@@ -48,7 +48,7 @@ namespace UI
 
         public override bool IsStackable()
         {
-            return true;
+            return closeType == CloseTypeEnum.All;
         }
 
         public override void OnClickEscape()
