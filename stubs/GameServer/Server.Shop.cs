@@ -165,6 +165,8 @@ namespace GameServer
                 user.Count("Evolution");
             else if (msg is UseExpItem use && use.Result == UseExpItem.ErrorCode.Ok)
                 user.Count("Drunken");
+            else if (msg is EquipWeapon weapon && weapon.Result == EquipWeapon.ErrorCode.Ok || msg is EquipArmor armor && armor.Result == EquipArmor.ErrorCode.Ok || msg is EquipAccessory accessory && accessory.Result == EquipAccessory.ErrorCode.Ok)
+                user.Count("EquipItem");
             else
                 return;
             replies.Add(Missions(user));

@@ -10,7 +10,8 @@
 // Duplicated_Login. No game rules beyond what a reply needs; a store purchase is never verified.
 // Settings (environment): STANDIN_TUTORIAL_STEP (new accounts' tutorial step, default 0),
 // STANDIN_VERSION (the client version it takes, default the one the client runs),
-// STANDIN_REGION_REFRESH (seconds until a region's ships are renewed, default 3600).
+// STANDIN_REGION_REFRESH (seconds until a region's ships are renewed, default 3600),
+// STANDIN_USER_LEVEL (new accounts' level, default 5).
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -10,8 +10,9 @@ namespace GameServer
     /// <summary>
     /// An account starts at the tutorial's first step (0), or at the step the server's setting
     /// STANDIN_TUTORIAL_STEP names (4: past the tutorial, so its login leads to the harbour), with full
-    /// tickets and rudders, at level 5 (the crew screens' open levels), a few pirates and items of
-    /// the shipped Card rows and a ship of table id 0 (the client's own "myship" map).
+    /// tickets and rudders, at level 5 (the crew screens' open levels) or the one STANDIN_USER_LEVEL
+    /// names, a few pirates and items of the shipped Card rows and a ship of table id 0 (the client's
+    /// own "myship" map).
     /// </summary>
     partial class User
     {
@@ -23,7 +24,7 @@ namespace GameServer
         public long Withdrawn;
         /// <summary>When the account last signed in (UTC ticks).</summary>
         public long LastConnect;
-        public int Level = 5;
+        public int Level = Server.Setting("STANDIN_USER_LEVEL", 5);
         public readonly Currency Currency = new Currency
         {
             Gold = 1000, MagicBeer = 10, Ticket = 60, Rudder = 60, BlackRudder = 10,

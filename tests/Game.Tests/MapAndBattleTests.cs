@@ -268,7 +268,7 @@ namespace Game.Tests
             WithHarbour(() =>
             {
                 Click("WorldMap");
-                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 2); // the region's ship, the coin ship, the rival
+                Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Length > 4); // the region's three ships, the coin ship, the rival
                 var rival = UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Single(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null);
                 Tap(rival.transform.position);
                 Assert.Equal("Blackbeard", Find("enemyNameText").GetComponent<UnityEngine.UI.Text>().text);
