@@ -128,12 +128,7 @@ namespace Game.Tests
             Input.StandInTap(new Vector2(640, 360));
             StandIn.Frames(1);
             Assert.Equal("Ahoy! An enemy ship blocks the way.", MapAndBattleTests.Find("CharacterTalkPanel(Clone)/DialogText").GetComponent<UnityEngine.UI.Text>().text);
-            for (int i = 0; i < 40 && StageEventManager.Instance.IsRunning; i++)
-            {
-                Input.StandInTap(new Vector2(640, 360));
-                MapAndBattleTests.Wait(0.5f);
-            }
-            Assert.False(StageEventManager.Instance.IsRunning);
+            StartTests.PassScript();
 
             foreach (Character enemy in scene.enemyShip.GetCharactersInShip())
                 enemy.DecHP((MapObject)null, 1000).Process();

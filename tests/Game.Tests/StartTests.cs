@@ -52,7 +52,7 @@ namespace Game.Tests
         }
 
         // Taps until the stage event's script is passed: a line's tap completes it, the next closes it.
-        static void PassScript()
+        internal static void PassScript()
         {
             Assert.True(StageEventManager.Instance.IsRunning);
             for (int i = 0; i < 40 && StageEventManager.Instance.IsRunning; i++)
