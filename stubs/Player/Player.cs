@@ -1,6 +1,6 @@
 // Stand-in for the Unity player: boots the engine stand-in like the player starts the game's first scene
 // (TitleScene, or the scene STANDIN_SCENE names as the editor plays the open one, with the persistent Root), runs frames at a fixed step and reads typed commands, one a line,
-// from a script file or standard input: wait S, tap X Y, drag X1 Y1 X2 Y2, click NAME|PATH, type NAME|PATH TEXT,
+// from a script file or standard input: wait S, tap X Y, drag X1 Y1 X2 Y2, press X Y SECONDS [X2 Y2], click NAME|PATH, type NAME|PATH TEXT,
 // key KEYCODE, screen, quit; and, as the editor's play mode does, add CLASS and set CLASS.FIELD VALUE.
 using System;
 using System.Collections.Generic;
@@ -121,6 +121,17 @@ static class Player
                 var xy = arg.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                 Func<int, float> at = i => float.Parse(xy[i], CultureInfo.InvariantCulture);
                 Input.StandInDrag(new Vector2(at(0), at(1)), new Vector2(at(2), at(3)), (int)(0.5f / Step));
+                RunWhileBusy();
+                return true;
+            case "press":
+                // A press held that many seconds at the point, then released there (a click, as a tap's)
+                // or, with a second point, moved there over half a second and released.
+                var held = arg.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries).Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                var from = new Vector2(held[0], held[1]);
+                Input.StandInDrag(from, held.Length > 4 ? new Vector2(held[3], held[4]) : from, held.Length > 4 ? (int)(0.5f / Step) : 1, (int)Math.Round(held[2] / Step));
+                RunWhileBusy();
+                if (held.Length <= 4)
+                    EventSystem.StandInTap(from);
                 RunWhileBusy();
                 return true;
             case "click":

@@ -66,12 +66,13 @@ namespace UnityEngine
             presses.Enqueue(new[] { screenPoint, screenPoint, screenPoint });
         }
 
-        /// <summary>Queues a left-button drag: down at `from`, moved to `to` over that many frames, up there.</summary>
-        public static void StandInDrag(Vector2 from, Vector2 to, int frames)
+        /// <summary>Queues a left-button drag: down at `from`, held there `hold` frames, moved to `to` over that many
+        /// frames, up there.</summary>
+        public static void StandInDrag(Vector2 from, Vector2 to, int frames, int hold = 0)
         {
-            var path = new Vector2[Mathf.Max(frames, 1) + 1];
+            var path = new Vector2[hold + Mathf.Max(frames, 1) + 1];
             for (int i = 0; i < path.Length; i++)
-                path[i] = Vector2.Lerp(from, to, i / (float)(path.Length - 1));
+                path[i] = Vector2.Lerp(from, to, Mathf.Max(i - hold, 0) / (float)(path.Length - 1 - hold));
             presses.Enqueue(path);
         }
 

@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine's UI part: UnityEngine.EventSystems (EventSystem, event data, handlers).
-// Nothing is raycast: the Player's taps and clicks come in through the StandIn* methods below.
+// Nothing is drawn: the Player's taps and clicks come in through the StandIn* methods below, a press's
+// pointer events each frame from the Input.
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 
@@ -21,6 +23,48 @@ namespace UnityEngine.EventSystems
     public interface IPointerClickHandler : IEventSystemHandler
     {
         void OnPointerClick(PointerEventData eventData);
+    }
+
+    public interface IPointerDownHandler : IEventSystemHandler
+    {
+        void OnPointerDown(PointerEventData eventData);
+    }
+
+    public interface IPointerUpHandler : IEventSystemHandler
+    {
+        void OnPointerUp(PointerEventData eventData);
+    }
+
+    public interface IPointerEnterHandler : IEventSystemHandler
+    {
+        void OnPointerEnter(PointerEventData eventData);
+    }
+
+    public interface IPointerExitHandler : IEventSystemHandler
+    {
+        void OnPointerExit(PointerEventData eventData);
+    }
+
+    public enum EventTriggerType { PointerEnter, PointerExit, PointerDown, PointerUp }
+
+    // The inspector's EventTrigger: the calls a prefab wires to a pointer event of its object, one event a kind.
+    public class EventTrigger : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler
+    {
+        public class TriggerEvent : Events.UnityEvent<BaseEventData> { }
+
+        public TriggerEvent pointerEnter = new TriggerEvent(), pointerExit = new TriggerEvent(),
+            pointerDown = new TriggerEvent(), pointerUp = new TriggerEvent();
+
+        public TriggerEvent Of(EventTriggerType type) =>
+            new[] { pointerEnter, pointerExit, pointerDown, pointerUp }[(int)type];
+
+        public void OnPointerDown(PointerEventData eventData) { pointerDown.Invoke(eventData); }
+
+        public void OnPointerUp(PointerEventData eventData) { pointerUp.Invoke(eventData); }
+
+        public void OnPointerEnter(PointerEventData eventData) { pointerEnter.Invoke(eventData); }
+
+        public void OnPointerExit(PointerEventData eventData) { pointerExit.Invoke(eventData); }
     }
 
     public class BaseEventData
@@ -56,6 +100,11 @@ namespace UnityEngine.EventSystems
 
         internal GameObject selected;
 
+        // The press the pointer events follow: the objects under it (the top one and those above it,
+        // which Unity enters and exits together) and the object its down went to.
+        static readonly List<GameObject> s_hovered = new List<GameObject>();
+        static GameObject s_pressed;
+
         void OnEnable()
         {
             current = this;
@@ -67,9 +116,57 @@ namespace UnityEngine.EventSystems
                 current = null;
         }
 
-        // The stand-in's tap: the top-most active raycast target (a Graphic, or a Selectable, which in Unity
-        // carries its own) whose rect on screen holds the point, then the nearest click handler at or above it.
+        // The stand-in's tap: the nearest click handler at or above the top-most raycast target under the point.
         public static bool StandInTap(Vector2 screenPoint)
+        {
+            for (var t = TopAt(screenPoint)?.transform; t != null; t = t.parent)
+            {
+                if (t.GetComponent<IPointerClickHandler>() != null)
+                    return Deliver(t.gameObject, screenPoint);
+            }
+            return false;
+        }
+
+        // Called by the runtime each frame after the Input moved on: a press's pointer events, as Unity's
+        // input module raises them: enter and down where it starts, exit and enter as it moves from an
+        // object to another, up on the pressed object and exit where it ends.
+        public static void StandInPointer()
+        {
+            if (!Input.GetMouseButton(0) && !Input.GetMouseButtonUp(0))
+                return;
+            var data = new PointerEventData(current) { position = Input.mousePosition };
+            var hovered = new List<GameObject>();
+            if (!Input.GetMouseButtonUp(0))
+                for (var t = TopAt(data.position)?.transform; t != null; t = t.parent)
+                    hovered.Add(t.gameObject);
+            if (Input.GetMouseButtonUp(0) && s_pressed != null)
+                Raise<IPointerUpHandler>(s_pressed, h => h.OnPointerUp(data));
+            foreach (var go in s_hovered.Where(go => go != null && !hovered.Contains(go)).ToList())
+                Raise<IPointerExitHandler>(go, h => h.OnPointerExit(data));
+            foreach (var go in hovered.Where(go => !s_hovered.Contains(go)).Reverse().ToList())
+                Raise<IPointerEnterHandler>(go, h => h.OnPointerEnter(data));
+            s_hovered.Clear();
+            s_hovered.AddRange(hovered);
+            if (Input.GetMouseButtonDown(0))
+            {
+                s_pressed = hovered.FirstOrDefault(go => go.GetComponent<IPointerDownHandler>() != null);
+                if (s_pressed != null)
+                    Raise<IPointerDownHandler>(s_pressed, h => h.OnPointerDown(data));
+            }
+            else if (Input.GetMouseButtonUp(0))
+                s_pressed = null;
+        }
+
+        static void Raise<T>(GameObject go, System.Action<T> call)
+        {
+            if (go.activeInHierarchy)
+                foreach (var h in go.GetComponents<T>())
+                    call(h);
+        }
+
+        // The top-most active raycast target (a Graphic, or a Selectable, which in Unity carries its own)
+        // whose rect on screen holds the point.
+        static UIBehaviour TopAt(Vector2 screenPoint)
         {
             UIBehaviour top = null;
             List<int> topOrder = null;
@@ -87,12 +184,7 @@ namespace UnityEngine.EventSystems
                     topOrder = order;
                 }
             }
-            for (var t = top != null ? top.transform : null; t != null; t = t.parent)
-            {
-                if (t.GetComponent<IPointerClickHandler>() != null)
-                    return Deliver(t.gameObject, screenPoint);
-            }
-            return false;
+            return top;
         }
 
         // The stand-in's click: the object's own click handlers get a left click, wherever it is on screen.
