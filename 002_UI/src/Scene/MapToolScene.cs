@@ -109,7 +109,8 @@ namespace Scene
             return prepareObj;
         }
 
-        // The current preset's ship, frozen for editing, the camera on it; the trap count shows it.
+        // The current preset's ship, frozen for editing, its captain marked, the camera on it; the trap
+        // count shows it.
         private void BuildShip()
         {
             OffPickObj();
@@ -126,6 +127,7 @@ namespace Scene
             {
                 m.isMaptool = true;
             }
+            myShip.ChangeCaptain(0, false);
             NaviManager.Instance.BuildQuadTree();
             CameraManager.Instance.SetPos(myShip.GetPos());
             CameraManager.Instance.SetOrthoSize(10f);
@@ -228,6 +230,7 @@ namespace Scene
             }
             SceneState = SceneStateType.EditMode;
             UIManager.Instance.Show<MapToolEditPanel>();
+            UIManager.Instance.Show<UIObjectMove>();
         }
 
         /// <summary>
@@ -273,8 +276,8 @@ namespace Scene
         }
 
         /// <summary>
-        /// In edit mode a tap picks the pirate under it (the nearest within a unit); with the crew list open
-        /// it takes that pirate off the ship.
+        /// In edit mode a tap picks the pirate under it (the nearest within a unit), shown with its info and
+        /// the move handle; with the crew list open it takes that pirate off the ship.
         /// </summary>
         void Update()
         {
@@ -301,11 +304,16 @@ namespace Scene
                 TakeOff(c.GetUID());
                 return;
             }
+            int uid = c.GetUID();
             OffPickObj();
+            // a drop rebuilds the ship: the pirate as it stands now
+            c = myShip.GetCharactersInShip().Find(near => near.GetUID() == uid);
             GameObject holder = new GameObject("PickObj");
             holder.transform.SetParent(myShip.naviStage.transform, false);
             prepareObj = holder.AddComponent<MapToolPrepareObj>();
             prepareObj.Init(MapToolPrepareObj.MapToolObj.Character, c.metadata.Id, c.GetUID(), c);
+            UIManager.Instance.Show<UIObjectMove>();
+            UIManager.Instance.Show<UIObjectInfo>();
         }
 
         /// <summary>
@@ -318,6 +326,7 @@ namespace Scene
                 return;
             }
             UIManager.Instance.Hide<UIObjectMove>();
+            UIManager.Instance.Hide<UIObjectInfo>();
             bool held = prepareObj.Target != null && prepareObj.Target.transform.parent == prepareObj.transform;
             if (held)
             {
