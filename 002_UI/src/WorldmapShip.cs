@@ -233,7 +233,7 @@ public class WorldmapShip : MonoBehaviour
             GlobalSave.Instance.pvpShipData = pvpInfo.Preset;
             GlobalSave.Instance.pvpIdx = pvpInfo.Idx;
 
-            UIManager.Instance.Show<UI.BattleInfoPanel>().Init(UserDataManager.Instance.ShipDeployData, pvpInfo);
+            UIManager.Instance.Show<UI.BattleInfoPanel>().Init(UserDataManager.Instance.ShipDeployData, pvpInfo, OnStartPvp);
         }
         else if (meta != null)
         {

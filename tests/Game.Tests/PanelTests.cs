@@ -28,18 +28,20 @@ namespace Game.Tests
             UserDataManager user = Boot();
             Config.Key.PVP = 2;
             GlobalSave.Instance.pvpRegion = 7;
-            var rival = new Schema.Data.WorldPvP.Info { Idx = 42, Name = "Rival", Level = 3 };
+            var rival = new Schema.Data.WorldPvP.Info { Idx = 42, Name = "Rival", Level = 3, Preset = Crew() };
+            var ship = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("WorldmapShip")).GetComponent<WorldmapShip>();
+            ship.InitPvp(rival);
 
             using (var wire = new Wire())
             {
                 int popups = StandIn.Popups();
                 var panel = UIManager.Instance.Show<UI.BattleInfoPanel>();
-                panel.Init(new Schema.Data.Preset(), rival);
+                panel.Init(new Schema.Data.Preset(), rival, ship.OnStartPvp);
                 panel.OnClickStart();
                 Assert.Equal(popups + 1, StandIn.Popups());
 
                 user.Rudder = 1;
-                panel.Init(Crew(), rival);
+                panel.Init(Crew(), rival, ship.OnStartPvp);
                 panel.OnClickStart();
                 Assert.Equal(popups + 2, StandIn.Popups());
                 UI.BattleInfoPanel shown;

@@ -58,16 +58,12 @@ namespace UI
         }
 
         /// <summary>
-        /// A rival player on the world map; the region is the one GlobalSave holds for the open map.
+        /// A rival player on the world map; start is its ship's (WorldmapShip.OnStartPvp).
         /// </summary>
-        public void Init(Schema.Data.Preset preset, Schema.Data.WorldPvP.Info info)
+        public void Init(Schema.Data.Preset preset, Schema.Data.WorldPvP.Info info, Action start)
         {
             Show(preset, NameOrUnknown(info.Name), info.Level, info.Preset, -1, Config.Key.PVP);
-            start = () => Galrolio.Network.Write(new Message.Module.Play.WorldPvPStart
-            {
-                Idx = info.Idx,
-                Region = GlobalSave.Instance.pvpRegion
-            }, true);
+            this.start = start;
         }
 
         /// <summary>

@@ -3,7 +3,14 @@ namespace UnityEngine
 {
     public class GUIUtility
     {
-        public static string systemCopyBuffer { get; set; } = string.Empty;
+        static string s_copyBuffer = string.Empty;
+
+        /// <summary>The clipboard; a copy is logged.</summary>
+        public static string systemCopyBuffer
+        {
+            get { return s_copyBuffer; }
+            set { s_copyBuffer = value; Debug.Log("GUIUtility: copied " + value); }
+        }
     }
 
     public sealed class Caching
