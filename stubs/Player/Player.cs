@@ -83,10 +83,21 @@ static class Player
         return Path.Combine(Directory.GetCurrentDirectory(), "002_UI", "AssetBundles");
     }
 
+    // A press still held, and where it lifts with a click.
+    static bool pressHeld;
+    static Vector2? heldClick;
+
     static bool Command(string line)
     {
         string[] parts = line.Split(new[] { ' ', '\t' }, 3, StringSplitOptions.RemoveEmptyEntries);
         string arg = parts.Length > 1 ? line.Substring(line.IndexOf(parts[1], parts[0].Length, StringComparison.Ordinal)) : "";
+        if (pressHeld && parts[0] != "screen")
+        {
+            pressHeld = false;
+            RunWhileBusy();
+            if (heldClick != null)
+                EventSystem.StandInTap(heldClick.Value);
+        }
         switch (parts[0])
         {
             case "wait":
@@ -124,15 +135,17 @@ static class Player
                 RunWhileBusy();
                 return true;
             case "press":
-                // A press held that many seconds at the point, then released there (a click, as a tap's)
-                // or, with a second point, moved there over half a second and released.
+                // A press held that many seconds at the point or, with a second point, then moved there over
+                // half a second; the finger stays down (a `screen` shows what it holds) until the next command
+                // lifts it there, with a click as a tap's where it did not move.
                 var held = arg.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries).Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
                 var from = new Vector2(held[0], held[1]);
-                Input.StandInDrag(from, held.Length > 4 ? new Vector2(held[3], held[4]) : from, held.Length > 4 ? (int)(0.5f / Step) : 1, (int)Math.Round(held[2] / Step));
-                RunWhileBusy();
-                if (held.Length <= 4)
-                    EventSystem.StandInTap(from);
-                RunWhileBusy();
+                int moving = held.Length > 4 ? (int)(0.5f / Step) : 1, hold = (int)Math.Round(held[2] / Step);
+                Input.StandInDrag(from, held.Length > 4 ? new Vector2(held[3], held[4]) : from, moving, hold);
+                for (int i = 0; i < hold + moving + 1; i++)
+                    Runtime.Frame();
+                heldClick = held.Length > 4 ? (Vector2?)null : from;
+                pressHeld = true;
                 return true;
             case "click":
                 var target = Find(arg, go => go.GetComponent<IPointerClickHandler>() != null);
