@@ -55,6 +55,13 @@ namespace Game.Tests
                 var start = wire.Next<Message.Module.Play.WorldPvPStart>();
                 Assert.Equal(42, start.Idx);
                 Assert.Equal(7, start.Region);
+
+                // a rival whose crew has no attack and no defence is not started
+                var empty = new Schema.Data.WorldPvP.Info { Idx = 43, Preset = new Schema.Data.Preset() };
+                ship.InitPvp(empty);
+                panel.Init(Crew(), empty, ship.OnStartPvp);
+                panel.OnClickStart();
+                Assert.False(wire.Sent<Message.Module.Play.WorldPvPStart>());
             }
         }
 
