@@ -52,6 +52,7 @@ namespace Message.Module.Play
     {
         public int Idx { get; set; }
         public global::Schema.Enums.PvP.Type Type { get; set; }
+        public global::Schema.Data.Preset Preset { get; set; }
     }
     public class GoldenRegionClear : global::ProtoBuf.Extensible
     {

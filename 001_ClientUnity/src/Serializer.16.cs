@@ -1614,6 +1614,13 @@ namespace Client.Unity
                     ProtoWriter.ThrowEnumException(writer, value.Type);
                     break;
             }
+            if (value.Preset != null)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(value.Preset, writer);
+                Write(value.Preset, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
             ProtoWriter.AppendExtensionData(value, writer);
         }
         private static global::Message.Module.Play.ExhibitionMatchStart Read(global::Message.Module.Play.ExhibitionMatchStart value, ProtoReader reader)
@@ -1645,6 +1652,13 @@ namespace Client.Unity
                                 reader.ThrowEnumException(typeof(global::Schema.Enums.PvP.Type), raw);
                                 break;
                         }
+                        break;
+                    }
+                    case 3:
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        value.Preset = Read(value.Preset, reader);
+                        ProtoReader.EndSubItem(token, reader);
                         break;
                     }
                     default:

@@ -1,6 +1,7 @@
 // Stand-in for the game's server: its answers at the end of a battle (a region's clear and its
-// reward, a world PvP fight's result and the wanted point it moves) and the replays it keeps of
-// the uploaded fights.
+// reward, a world PvP fight's result and the wanted point it moves), the replays it keeps of
+// the uploaded fights, and a friendly match (its start answered with the other player's deployed
+// preset, for no price; its end taken and logged, nothing moved, no reply).
 using System.Collections.Generic;
 using Message.Module.Play;
 using Schema.Data;
@@ -62,6 +63,14 @@ namespace GameServer
                     User rival = ByIdx(m.Idx);
                     if (rival != null)
                         rival.Tell(new Message.Module.PostBox.AddMail { Mail = rival.Mail(Schema.Enums.Mail.Type.PvP, user.Name, m.Win ? "Sank your ship" : "Attacked your ship", m.Replay.Id) });
+                    break;
+                case ExhibitionMatchStart m:
+                    m.Preset = ByIdx(m.Idx)?.Deployed();
+                    break;
+                case ExhibitionMatchClear m:
+                    // a friendly match has nothing at stake; the client waits for no reply
+                    System.Console.WriteLine("ExhibitionMatchClear: a friendly match of account {0} ended", user.Idx);
+                    replies.Clear();
                     break;
                 case Message.Module.Synchronize.LoadReplay m:
                     Replay kept;

@@ -84,6 +84,36 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AFriendlyMatchFromAPlayersProfileFightsItsCrewAndItsEndSendsExhibitionMatchClearNotAPvPResult()
+        {
+            WithHarbour(() =>
+            {
+                // the rival's profile in the ranking: Ok on the friendly match's question starts the fight
+                Click("Colosseum");
+                Until(() => Find("RankingTap") != null, 600);
+                Click("RankingTap");
+                Until(() => Find("playerInfoSlotPrefap(Clone)/Profile") != null, 600);
+                Click("playerInfoSlotPrefap(Clone)/Profile");
+                Until(() => Find("amityButton") != null, 600);
+                Click("amityButton");
+                Click("commonOkCancel/Ok");
+                Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.IsActivateBattle, 600);
+                var battle = Scene.InGameScene.Instance;
+                Assert.Equal("Blackbeard", Find("enemyNick").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.Equal(2, battle.enemyShip.GetCharactersInShip().Count);
+
+                // lost, out of gunpowder: its end goes out as the friendly match's, no PvP result
+                using (var wire = new Wire())
+                {
+                    UserDataManager.Instance.GunpowderCost = 0;
+                    Until(() => battle.GetState() == Scene.InGameScene.GameState.End);
+                    wire.Next<Message.Module.Play.ExhibitionMatchClear>();
+                    Assert.False(wire.Sent<Message.Module.Play.WorldPvPClearEx>());
+                }
+            }, rival: "Blackbeard");
+        }
+
+        [Fact]
         public void APvPLossTakesWantedPointsAndTheDefeatsGaugeFallsToThem()
         {
             WithServer(port =>

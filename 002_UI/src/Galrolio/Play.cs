@@ -52,12 +52,27 @@ namespace Galrolio
             }
         }
 
-        // The rival the world map's ship was picked for; its preset was kept when it was picked.
+        // The rival the world map's ship was picked for; its preset was kept when it was picked. It
+        // is no friendly match.
         protected override void OnWorldPvPStart(Notifier notifier, WorldPvPStart msg)
+        {
+            GlobalSave.Instance.friendExhibitionName = null;
+            StartPvP(GlobalSave.Instance.pvpShipData);
+        }
+
+        // A friendly match asked from a player's profile (PlayerInfoPanel.StartAmity, which keeps
+        // the player's name in friendExhibitionName): the fight against that player's deployed preset.
+        protected override void OnExhibitionMatchStart(Notifier notifier, ExhibitionMatchStart msg)
+        {
+            StartPvP(msg.Preset);
+        }
+
+        // A rival's live fight against that preset.
+        static void StartPvP(Schema.Data.Preset rival)
         {
             Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
             Scene.InGameScene.SceneOption.PVP = new Scene.InGameScene.Option.PVPOption();
-            Scene.InGameScene.SceneOption.PVP.pvpEnemyPreset = GlobalSave.Instance.pvpShipData;
+            Scene.InGameScene.SceneOption.PVP.pvpEnemyPreset = rival;
             Scene.InGameScene.SceneOption.Mode = Enums.Ingame.GameMode.RegionBattlePVP;
             Scene.InGameScene.SceneOption.IniterType = typeof(Scene.InGameScene.PVPSchemaIniter);
             SceneManager.Instance.LoadScene<Scene.InGameScene>(null);

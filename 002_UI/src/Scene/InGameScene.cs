@@ -170,11 +170,11 @@ namespace Scene
             UIManager.Instance.Show<ControllPanel>();
             InGameDeckPanel deckPanel = UIManager.Instance.Show<InGameDeckPanel>();
             deckPanel.Init(myShip);
-            // The colosseum's panel names the rival and counts each side's takedowns.
-            if (CurMode == Enums.Ingame.GameMode.Colosseum)
+            // The colosseum's panel names the rival and counts each side's takedowns; a friendly match's too.
+            if (CurMode == Enums.Ingame.GameMode.Colosseum || IsFriendly())
             {
                 coloAllies = myShip.GetCharactersInShip().Count;
-                deckPanel.InitColosseum(SceneOption.colo.Nick);
+                deckPanel.InitColosseum(IsFriendly() ? GlobalSave.Instance.friendExhibitionName : SceneOption.colo.Nick);
             }
             // A replay plays the record by itself: its panel sets the pace and leaves it.
             if (CurMode == Enums.Ingame.GameMode.RegionReplayPVP)
@@ -231,6 +231,15 @@ namespace Scene
         {
             return CurMode == Enums.Ingame.GameMode.RegionBattlePVP || CurMode == Enums.Ingame.GameMode.RegionReplayPVP
                 || CurMode == Enums.Ingame.GameMode.Colosseum || CurMode == Enums.Ingame.GameMode.Arena;
+        }
+
+        /// <summary>
+        /// A friendly match (a player's profile, PlayerInfoPanel.StartAmity, names the rival in
+        /// friendExhibitionName): a rival's live fight with nothing at stake, back to the harbour.
+        /// </summary>
+        public bool IsFriendly()
+        {
+            return SceneOption.Mode == Enums.Ingame.GameMode.RegionBattlePVP && GlobalSave.Instance.friendExhibitionName != null;
         }
 
         public bool IsFirePossible()
@@ -383,7 +392,7 @@ namespace Scene
             }
             // The colosseum's pips: the rival's pirates down, and the player's.
             InGameDeckPanel deckPanel;
-            if (CurMode == Enums.Ingame.GameMode.Colosseum && UIManager.Instance.TryGetPanel(out deckPanel))
+            if ((CurMode == Enums.Ingame.GameMode.Colosseum || IsFriendly()) && UIManager.Instance.TryGetPanel(out deckPanel))
             {
                 deckPanel.ColosseumUpdate(coinEnemies - CountLive(Enums.Pirate.Team.Enemy), coloAllies - CountLive(Enums.Pirate.Team.Player));
             }
@@ -516,6 +525,11 @@ namespace Scene
                     Region = GlobalSave.Instance.pvpRegion,
                     Stars = stars
                 }, true);
+            }
+            else if (IsFriendly())
+            {
+                // A friendly match's end, won or lost: no result and no record.
+                Galrolio.Network.Write(new Message.Module.Play.ExhibitionMatchClear());
             }
             else if (CurMode == Enums.Ingame.GameMode.RegionBattlePVP)
             {

@@ -73,8 +73,9 @@ namespace UI
         public void OnClickOk()
         {
             Enums.Ingame.GameMode mode = Scene.InGameScene.Instance.CurMode;
-            // The tutorial battle's win goes on in the harbour (PortScene moves the tutorial on).
-            if (mode == Enums.Ingame.GameMode.Hgihkurd || mode == Enums.Ingame.GameMode.Colosseum || mode == Enums.Ingame.GameMode.Tutorial)
+            // The tutorial battle's win goes on in the harbour (PortScene moves the tutorial on), as
+            // a friendly match's.
+            if (mode == Enums.Ingame.GameMode.Hgihkurd || mode == Enums.Ingame.GameMode.Colosseum || mode == Enums.Ingame.GameMode.Tutorial || Scene.InGameScene.Instance.IsFriendly())
             {
                 SceneManager.Instance.LoadScene<Scene.PortScene>(new Scene.PortScene.Option());
             }

@@ -1067,14 +1067,17 @@ namespace UI
                 {
                     // Leaving a live PvP fight counts as a loss. The withdraw action is written
                     // into the replay before the replay is serialized and sent with Win false and
-                    // 0 stars. The mode is then set to Unknown, so a later Back call takes the
-                    // world map branch.
+                    // 0 stars (a friendly match sends only its end). The mode is then set to
+                    // Unknown, so a later Back call takes the world map branch.
                     if (Scene.InGameScene.Instance.CurMode == Enums.Ingame.GameMode.RegionBattlePVP && Scene.InGameScene.Instance.IsActivateBattle)
                     {
                         //강제 전멸처리..나오면은..
                         UILose panelLose = UIManager.Instance.Show<UILose>();
                         panelLose.InitFail(Enums.Ingame.FailType.Fail);
                         ReplayManager.Instance.SaveAction(Replay.ActionType.Withdraw, 0, 0, 0, 0, 0); //지휘관..도망간당.
+                        if (Scene.InGameScene.Instance.IsFriendly())
+                            Galrolio.Network.Write(new Message.Module.Play.ExhibitionMatchClear());
+                        else
                         Galrolio.Network.Write<Message.Module.Play.WorldPvPClearEx>(new Message.Module.Play.WorldPvPClearEx
                         {
                             Win = false,

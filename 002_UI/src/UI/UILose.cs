@@ -64,12 +64,12 @@ namespace UI
         }
 
         /// <summary>
-        /// The wanted gauge shows only in RegionBattlePVP mode. The ButtonList indices 0 to 6 and
-        /// the tip text ids below must match the prefab's button order.
+        /// The wanted gauge shows only in RegionBattlePVP mode, not in a friendly match. The
+        /// ButtonList indices 0 to 6 and the tip text ids below must match the prefab's button order.
         /// </summary>
         public void InitFail(FailType type)
         {
-            if (InGameScene.Instance.CurMode != Enums.Ingame.GameMode.RegionBattlePVP)
+            if (InGameScene.Instance.CurMode != Enums.Ingame.GameMode.RegionBattlePVP || InGameScene.Instance.IsFriendly())
             {
                 wantedPointObj.SetActive(false);
             }
@@ -285,9 +285,9 @@ namespace UI
 
         public void OnClose()
         {
-            // Each mode returns to its own hub. A plunder search or treasure loss restarts plunder
-            // free mode.
-            if (InGameScene.Instance.CurMode == GameMode.Hgihkurd)
+            // Each mode returns to its own hub (a friendly match to the harbour). A plunder search
+            // or treasure loss restarts plunder free mode.
+            if (InGameScene.Instance.CurMode == GameMode.Hgihkurd || InGameScene.Instance.IsFriendly())
             {
                 Scene.PortScene.Option option = new Scene.PortScene.Option();
                 SceneManager.Instance.LoadScene<PortScene>(option);

@@ -17,6 +17,7 @@ namespace Schema.Module
             Bind<RegionClear>(OnRegionClear);
             Bind<CoinModeClear>(OnCoinModeClear);
             Bind<WorldPvPClearEx>(OnWorldPvPClearEx);
+            Bind<ExhibitionMatchStart>(OnExhibitionMatchStart);
         }
 
         protected virtual void OnTutorialNickName(Notifier notifier, TutorialNickName msg) { }
@@ -26,5 +27,6 @@ namespace Schema.Module
         protected virtual void OnRegionClear(Notifier notifier, RegionClear msg) { }
         protected virtual void OnCoinModeClear(Notifier notifier, CoinModeClear msg) { }
         protected virtual void OnWorldPvPClearEx(Notifier notifier, WorldPvPClearEx msg) { }
+        protected virtual void OnExhibitionMatchStart(Notifier notifier, ExhibitionMatchStart msg) { }
     }
 }
