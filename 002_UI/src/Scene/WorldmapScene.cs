@@ -59,7 +59,8 @@ namespace Scene
             curWorldmapNum = open;
 
             userController.gameObject.AddComponent<Controller.WorldmapCameraController>();
-            CameraManager.Instance.SetCameraLimit(new Rect(gapWorldmap * 0.5f, -20f, gapWorldmap * worldmaps.Count, 40f));
+            // The first and last pages' centres widened by the ortho size, which the limit takes off each side.
+            CameraManager.Instance.SetCameraLimit(new Rect(gapWorldmap - 11f, -20f, gapWorldmap * (worldmaps.Count - 1) + 22f, 40f));
             CameraManager.Instance.SetPos(new Vector2(curWorldmapNum * gapWorldmap, 0f));
             CameraManager.Instance.SetDesirePos2(new Vector2(curWorldmapNum * gapWorldmap, 0f));
             CameraManager.Instance.SetOrthoSize(11f);
