@@ -83,7 +83,8 @@ public class ShipMap : MonoBehaviour
 
     #region static
     /// <summary>
-    /// A saved layout from the map bundle (JSON of SerialData.Ship), or null.
+    /// A saved layout from the map bundle (JSON of SerialData.Ship, or its binary form, which the
+    /// plunder search's computer targets name), or null.
     /// </summary>
     public static SerialData.Ship LoadShipMap(string name)
     {
@@ -93,7 +94,7 @@ public class ShipMap : MonoBehaviour
             Debug.LogError("Ship map not found: " + name);
             return null;
         }
-        SerialData.Ship ship = JsonUtility.FromJson<SerialData.Ship>(text.text);
+        SerialData.Ship ship = text.bytes.Length > 0 && text.bytes[0] == 0 ? (SerialData.Ship)Util.BinaryFile.Deserialize(text) : JsonUtility.FromJson<SerialData.Ship>(text.text);
         FillLists(ship);
         return ship;
     }

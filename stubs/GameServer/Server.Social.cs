@@ -1,5 +1,7 @@
 // Stand-in for the game's server: its answers for plunder, the colosseum, rankings, guilds,
-// friends and mail. Opponents are the other accounts; guilds live in memory.
+// friends and mail. Opponents are the other accounts; a plunder search fills the places they leave
+// with computer targets (the PlunderNpc table), whose won raid brings its Treasure aboard, no mail;
+// guilds live in memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -70,14 +72,23 @@ namespace GameServer
                     if (!user.Pay("Gold", Tables.Config("Plunder").Int("RefreshGold")))
                         m.Result = Message.Module.Plunder.Search.ErrorCode.SystemError;
                     else
+                    {
                         foreach (User other in Others(user).Where(o => o.Pirates.Count > 0).Take(Opponents))
                             m.Infos.Add(new Message.Module.Plunder.Search.Info { Idx = other.Idx, Name = other.Name, Treasure = other.Treasure, UserLevel = other.Level, Preset = other.Deployed() });
+                        // the places the rivals leave go to computer targets (the PlunderNpc table)
+                        m.NPCs.AddRange(Tables.Rows("PlunderNpc").Select(row => row.Int("Id")).Take(Opponents - m.Infos.Count));
+                    }
                     m.Currency = user.Currency;
                     break;
                 case Message.Module.Plunder.PlunderStart m:
                     user.Raiding = m.Idx;
+                    user.RaidingNpc = m.NPC;
                     break;
                 case Message.Module.Plunder.PlunderClear m:
+                    // a computer target won: its table treasure comes aboard, no mail
+                    if (user.RaidingNpc != 0)
+                        user.Treasure += Tables.Row("PlunderNpc", "Id", user.RaidingNpc).Int("Treasure");
+                    user.RaidingNpc = 0;
                     // the raid won: the raided account's treasure aboard goes to the raider; each is told by mail
                     User raided = ByIdx(user.Raiding);
                     user.Raiding = 0;

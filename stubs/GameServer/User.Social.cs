@@ -40,6 +40,8 @@ namespace GameServer
 
         /// <summary>The account raided by the last raid it started (PlunderStart), until its clear.</summary>
         public int Raiding;
+        /// <summary>The computer target (PlunderNpc id) of the last raid it started, until its clear.</summary>
+        public int RaidingNpc;
         int lastMail = 1;
 
         /// <summary>A new account finds one welcome mail with 100 gold attached in its mailbox.</summary>

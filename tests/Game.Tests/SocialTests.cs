@@ -117,7 +117,7 @@ namespace Game.Tests
                 Confirm();
                 Until(() => UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
                 var ships = Shown<PlunderShip>(UIManager.Instance.Get<PlunderSearchPanel>());
-                Assert.Equal(new[] { "Blackbeard" }, ships.Select(s => s.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).First(t => t.Length > 1)));
+                Assert.Equal(new[] { "Blackbeard", "Cove raider", "Gull raider" }, ships.Select(s => s.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).First(t => t.Length > 1)));
 
                 ships[0].GetComponentInChildren<UICoin2D>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
                 UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();
@@ -395,7 +395,7 @@ namespace Game.Tests
                 Plunder().OnSearch();
                 Confirm();
                 Until(() => UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
-                var ship = UIManager.Instance.Get<PlunderSearchPanel>().GetComponentsInChildren<PlunderShip>().Single(s => s.name.EndsWith("(Clone)"));
+                var ship = UIManager.Instance.Get<PlunderSearchPanel>().GetComponentsInChildren<PlunderShip>().First(s => s.name.EndsWith("(Clone)"));
                 ship.GetComponentInChildren<UICoin2D>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
                 UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();
                 Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderSearch);
