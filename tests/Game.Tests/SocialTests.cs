@@ -296,9 +296,11 @@ namespace Game.Tests
             Until(() => Shown<GuildInfoSlot>(community).Length == 1);
             Shown<GuildInfoSlot>(community)[0].OnClickButton(1);
             var details = UIManager.Instance.Get<GuildInfoPanel>();
-            Field<UnityEngine.UI.InputField>(details, "renameInput").text = "Sea Wolves";
             details.OnClickRename();
-            Until(() => Texts(details).Contains("Sea Wolves"));
+            Panel<RenamePopup>();
+            // what the popup's confirm sends
+            Galrolio.Network.Write(new Message.Module.Guild.NameChange { GuildName = "Sea Wolves" }, true);
+            Until(() => Texts(details).Contains("Sea Wolves") && !UIManager.Instance.TryGetPanel(out RenamePopup _));
             Assert.Equal(0, (int)user.CashMoney);
 
             details.OnClickLeave();

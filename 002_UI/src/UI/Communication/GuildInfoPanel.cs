@@ -28,8 +28,6 @@ namespace UI.Communication
         private GameObject leaveButton;
         [SerializeField]
         private GameObject renameButton;
-        [SerializeField]
-        private InputField renameInput;
 
         public Data.Guild Data;
 
@@ -60,7 +58,6 @@ namespace UI.Communication
             bool own = Data.No != 0 && Data.No == UserDataManager.Instance.GuildData.No;
             leaveButton.SetActive(own);
             renameButton.SetActive(own);
-            renameInput.gameObject.SetActive(own);
         }
 
         /// <summary>
@@ -91,22 +88,11 @@ namespace UI.Communication
         }
 
         /// <summary>
-        /// A new name of the guild's length, for the rename's gems.
+        /// The rename popup checks the new name and the fee, asks, and sends the rename.
         /// </summary>
         public void OnClickRename()
         {
-            string name = renameInput.text;
-            if (name.Length < Config.StringLength.MinGuildName || name.Length > Config.StringLength.MaxGuildName)
-            {
-                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 530);
-                return;
-            }
-            if (UserDataManager.Instance.CashMoney < Config.NameChange.Guild)
-            {
-                UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 120);
-                return;
-            }
-            Network.Write(new Message.Module.Guild.NameChange { GuildName = name }, true);
+            UIManager.Instance.Show<RenamePopup>().Init(RenamePopup.RenameType.Guild);
         }
 
         private bool CanJoin()
