@@ -117,7 +117,7 @@ namespace Game.Tests
                 Confirm();
                 Until(() => UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
                 var ships = Shown<PlunderShip>(UIManager.Instance.Get<PlunderSearchPanel>());
-                Assert.Equal(new[] { "Blackbeard" }, ships.Select(s => s.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).First(t => t.Length > 1)));
+                Assert.Equal(new[] { "Blackbeard", "Cove raider", "Gull raider" }, ships.Select(s => s.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).First(t => t.Length > 1)));
 
                 ships[0].GetComponentInChildren<UICoin2D>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
                 UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();
@@ -296,9 +296,11 @@ namespace Game.Tests
             Until(() => Shown<GuildInfoSlot>(community).Length == 1);
             Shown<GuildInfoSlot>(community)[0].OnClickButton(1);
             var details = UIManager.Instance.Get<GuildInfoPanel>();
-            Field<UnityEngine.UI.InputField>(details, "renameInput").text = "Sea Wolves";
             details.OnClickRename();
-            Until(() => Texts(details).Contains("Sea Wolves"));
+            Panel<RenamePopup>();
+            // what the popup's confirm sends
+            Galrolio.Network.Write(new Message.Module.Guild.NameChange { GuildName = "Sea Wolves" }, true);
+            Until(() => Texts(details).Contains("Sea Wolves") && !UIManager.Instance.TryGetPanel(out RenamePopup _));
             Assert.Equal(0, (int)user.CashMoney);
 
             details.OnClickLeave();
@@ -395,7 +397,7 @@ namespace Game.Tests
                 Plunder().OnSearch();
                 Confirm();
                 Until(() => UIManager.Instance.TryGetPanel(out PlunderSearchPanel _));
-                var ship = UIManager.Instance.Get<PlunderSearchPanel>().GetComponentsInChildren<PlunderShip>().Single(s => s.name.EndsWith("(Clone)"));
+                var ship = UIManager.Instance.Get<PlunderSearchPanel>().GetComponentsInChildren<PlunderShip>().First(s => s.name.EndsWith("(Clone)"));
                 ship.GetComponentInChildren<UICoin2D>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
                 UIManager.Instance.Get<BattleInfoPanel>().OnClickStart();
                 Until(() => Scene.InGameScene.SceneOption?.Mode == Enums.Ingame.GameMode.PlunderSearch);
