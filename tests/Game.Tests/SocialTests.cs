@@ -297,9 +297,9 @@ namespace Game.Tests
             Shown<GuildInfoSlot>(community)[0].OnClickButton(1);
             var details = UIManager.Instance.Get<GuildInfoPanel>();
             details.OnClickRename();
-            Panel<RenamePopup>();
-            // what the popup's confirm sends
-            Galrolio.Network.Write(new Message.Module.Guild.NameChange { GuildName = "Sea Wolves" }, true);
+            Panel<RenamePopup>().GetComponentInChildren<UnityEngine.UI.InputField>().text = "Sea Wolves";
+            Panel<RenamePopup>().OnClickOK();
+            Confirm();
             Until(() => Texts(details).Contains("Sea Wolves") && !UIManager.Instance.TryGetPanel(out RenamePopup _));
             Assert.Equal(0, (int)user.CashMoney);
 
