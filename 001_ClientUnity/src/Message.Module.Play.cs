@@ -76,6 +76,7 @@ namespace Message.Module.Play
         public enum ErrorCode
         {
             SUCCESS = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class HgihkurdClear : global::ProtoBuf.Extensible
@@ -195,6 +196,7 @@ namespace Message.Module.Play
         public enum ErrorCode
         {
             SUCCESS = 0,
+            NotEnoughRudder = 1,
         }
     }
 }

@@ -1808,6 +1808,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Play.GunpowerRecharge.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.GunpowerRecharge.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -1835,6 +1836,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Play.GunpowerRecharge.ErrorCode.SUCCESS:
+                            case (int)global::Message.Module.Play.GunpowerRecharge.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Play.GunpowerRecharge.ErrorCode)raw;
                                 break;
                             default:
@@ -1856,6 +1858,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Play.GunpowerRecharge.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.GunpowerRecharge.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -1869,6 +1872,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Play.GunpowerRecharge.ErrorCode.SUCCESS:
+                case (int)global::Message.Module.Play.GunpowerRecharge.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Play.GunpowerRecharge.ErrorCode)raw;
                     break;
                 default:
@@ -2866,6 +2870,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Play.WorldPvPStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.WorldPvPStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -2898,6 +2903,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Play.WorldPvPStart.ErrorCode.SUCCESS:
+                            case (int)global::Message.Module.Play.WorldPvPStart.ErrorCode.NotEnoughRudder:
                                 value.Result = (global::Message.Module.Play.WorldPvPStart.ErrorCode)raw;
                                 break;
                             default:
@@ -2919,6 +2925,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Play.WorldPvPStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.WorldPvPStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -2932,6 +2939,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Play.WorldPvPStart.ErrorCode.SUCCESS:
+                case (int)global::Message.Module.Play.WorldPvPStart.ErrorCode.NotEnoughRudder:
                     value = (global::Message.Module.Play.WorldPvPStart.ErrorCode)raw;
                     break;
                 default:

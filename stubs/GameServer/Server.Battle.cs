@@ -1,6 +1,6 @@
 // Stand-in for the game's server: its answers at the end of a battle (a region's clear and its
-// reward, a world PvP fight's result and the wanted point it moves) and the replays it keeps of
-// the uploaded fights.
+// reward, a world PvP fight's result and the wanted point it moves, the defeat's gunpowder
+// recharge for gems) and the replays it keeps of the uploaded fights.
 using System.Collections.Generic;
 using Message.Module.Play;
 using Schema.Data;
@@ -43,6 +43,11 @@ namespace GameServer
                     // Coin mode pays its score in the coin ship's gold a point.
                     m.Currency = user.Currency;
                     user.Currency.Gold += m.Score * Tables.Row("RegionEnemy", "Id", m.Id).Int("Gold");
+                    break;
+                case GunpowerRecharge m:
+                    // the defeat's recharge costs the gems (cash) of the UserLevel row of the account's level
+                    if (!Pay(user, replies, "Cash", Tables.Row("UserLevel", "Lv", user.Level).Int("GunpowderRecharge")))
+                        m.Result = GunpowerRecharge.ErrorCode.NotEnoughCurrency;
                     break;
                 case WorldPvPClearEx m:
                     // a win adds wanted points, a loss takes some (the tables name neither): the

@@ -1,5 +1,5 @@
 // Stand-in for the game's server: its answers for the map tool (presets, masts and themes) and
-// the world map's rudders.
+// the world map's rudders (a region enemy's start and a rival's).
 using System.Collections.Generic;
 using System.Linq;
 using Message.Module.Port;
@@ -40,12 +40,13 @@ namespace GameServer
                     // a region enemy costs the rudders of the client's Config key: NPC for a
                     // normal one, Special for a boss or special one
                     var enemy = Tables.Row("RegionEnemy", "Id", m.Id);
-                    if (!user.Pay("Rudder", Tables.Config("Key").Int(enemy != null && enemy["Type"] != "Normal" ? "Special" : "NPC")))
+                    if (!PayRudders(user, replies, enemy != null && enemy["Type"] != "Normal" ? "Special" : "NPC"))
                         m.Result = Message.Module.Play.RegionStart.ErrorCode.NotEnoughRudder;
-                    // a rudder spent starts the wait for the next one
-                    else if (user.Currency.RefreshRudder < System.DateTime.UtcNow.Ticks)
-                        user.Currency.RefreshRudder = NextRefresh("Key");
-                    replies.Insert(0, new Message.Module.Synchronize.RefreshRudder { Rudder = user.Currency.Rudder, RefreshKeyTime = user.Currency.RefreshRudder });
+                    return true;
+                case Message.Module.Play.WorldPvPStart m:
+                    // a rival's fight costs the PvP rudders of the client's Config key
+                    if (!PayRudders(user, replies, "PvP"))
+                        m.Result = Message.Module.Play.WorldPvPStart.ErrorCode.NotEnoughRudder;
                     return true;
                 case Message.Module.WorldMap.RegionRefresh m:
                     // the region's enemies come anew, none beaten, until its next refresh time
@@ -54,6 +55,21 @@ namespace GameServer
                     return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Takes the rudders one attribute of the client's Config key names; the client learns the
+        /// rudders left and the next one's time from a RefreshRudder before the reply. False, and
+        /// nothing taken, when the user holds too few.
+        /// </summary>
+        static bool PayRudders(User user, List<object> replies, string cost)
+        {
+            bool paid = user.Pay("Rudder", Tables.Config("Key").Int(cost));
+            // a rudder spent starts the wait for the next one
+            if (paid && user.Currency.RefreshRudder < System.DateTime.UtcNow.Ticks)
+                user.Currency.RefreshRudder = NextRefresh("Key");
+            replies.Insert(0, new Message.Module.Synchronize.RefreshRudder { Rudder = user.Currency.Rudder, RefreshKeyTime = user.Currency.RefreshRudder });
+            return paid;
         }
     }
 }

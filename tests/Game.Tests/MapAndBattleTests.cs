@@ -393,9 +393,13 @@ namespace Game.Tests
                 Assert.Equal(Scene.InGameScene.GameState.End, battle.GetState());
                 Panel<UI.UILose>();
 
+                // the recharge's price in gems (UserLevel.GunpowderRecharge), taken by the server
+                Galrolio.Network.Write(new Message.Module.Tool.SetCash { Cash = 10 }, true);
+                Until(() => UserDataManager.Instance.CashMoney == 10);
                 Click("GunPowderBtn");
                 Until(() => battle.GetState() == Scene.InGameScene.GameState.Battle);
                 Assert.Equal(300, (int)UserDataManager.Instance.GunpowderCost);
+                Assert.Equal(0, (int)UserDataManager.Instance.CashMoney);
                 Assert.False(UIManager.Instance.TryGetPanel(out UI.UILose _));
                 Panel<UI.InGameDeckPanel>();
             });

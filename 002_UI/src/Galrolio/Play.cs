@@ -11,9 +11,14 @@ namespace Galrolio
             UserDataManager.Instance.OnRefreshUserName();
         }
 
-        // The recharge bought on the defeat screen: full gunpowder, and the battle goes on.
+        // The recharge bought on the defeat screen: full gunpowder, and the battle goes on; refused
+        // (too few gems), the defeat screen stays.
         protected override void OnGunpowerRecharge(Notifier notifier, GunpowerRecharge msg)
         {
+            if (msg.Result != GunpowerRecharge.ErrorCode.SUCCESS)
+            {
+                return;
+            }
             UserDataManager.Instance.IncGunpowder(UserDataManager.Instance.MaxGunpowder);
             if (Scene.InGameScene.Instance != null)
             {
@@ -53,8 +58,14 @@ namespace Galrolio
         }
 
         // The rival the world map's ship was picked for; its preset was kept when it was picked.
+        // Refused by the server (too few rudders), the refusal shows over the map.
         protected override void OnWorldPvPStart(Notifier notifier, WorldPvPStart msg)
         {
+            if (msg.Result != WorldPvPStart.ErrorCode.SUCCESS)
+            {
+                UIManager.Instance.Create<UI.UIPopup>().Init(UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 639);
+                return;
+            }
             Scene.InGameScene.SceneOption = new Scene.InGameScene.Option();
             Scene.InGameScene.SceneOption.PVP = new Scene.InGameScene.Option.PVPOption();
             Scene.InGameScene.SceneOption.PVP.pvpEnemyPreset = GlobalSave.Instance.pvpShipData;
