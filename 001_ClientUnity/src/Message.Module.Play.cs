@@ -77,6 +77,7 @@ namespace Message.Module.Play
         public enum ErrorCode
         {
             SUCCESS = 0,
+            NotEnoughCurrency = 1,
         }
     }
     public class HgihkurdClear : global::ProtoBuf.Extensible
@@ -196,6 +197,7 @@ namespace Message.Module.Play
         public enum ErrorCode
         {
             SUCCESS = 0,
+            NotEnoughRudder = 1,
         }
     }
 }

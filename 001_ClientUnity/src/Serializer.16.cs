@@ -1822,6 +1822,7 @@ namespace Client.Unity
             switch (value.Result)
             {
                 case global::Message.Module.Play.GunpowerRecharge.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.GunpowerRecharge.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -1849,6 +1850,7 @@ namespace Client.Unity
                         switch (raw)
                         {
                             case (int)global::Message.Module.Play.GunpowerRecharge.ErrorCode.SUCCESS:
+                            case (int)global::Message.Module.Play.GunpowerRecharge.ErrorCode.NotEnoughCurrency:
                                 value.Result = (global::Message.Module.Play.GunpowerRecharge.ErrorCode)raw;
                                 break;
                             default:
@@ -1870,6 +1872,7 @@ namespace Client.Unity
             switch (value)
             {
                 case global::Message.Module.Play.GunpowerRecharge.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.GunpowerRecharge.ErrorCode.NotEnoughCurrency:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -1883,6 +1886,7 @@ namespace Client.Unity
             switch (raw)
             {
                 case (int)global::Message.Module.Play.GunpowerRecharge.ErrorCode.SUCCESS:
+                case (int)global::Message.Module.Play.GunpowerRecharge.ErrorCode.NotEnoughCurrency:
                     value = (global::Message.Module.Play.GunpowerRecharge.ErrorCode)raw;
                     break;
                 default:
@@ -2880,6 +2884,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value.Result)
             {
                 case global::Message.Module.Play.WorldPvPStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.WorldPvPStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value.Result, writer);
                     break;
                 default:
@@ -2912,6 +2917,7 @@ ProtoWriter.AppendExtensionData(value, writer);
                         switch (raw)
                         {
                             case (int)global::Message.Module.Play.WorldPvPStart.ErrorCode.SUCCESS:
+                            case (int)global::Message.Module.Play.WorldPvPStart.ErrorCode.NotEnoughRudder:
                                 value.Result = (global::Message.Module.Play.WorldPvPStart.ErrorCode)raw;
                                 break;
                             default:
@@ -2933,6 +2939,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (value)
             {
                 case global::Message.Module.Play.WorldPvPStart.ErrorCode.SUCCESS:
+                case global::Message.Module.Play.WorldPvPStart.ErrorCode.NotEnoughRudder:
                     ProtoWriter.WriteInt32((int)value, writer);
                     break;
                 default:
@@ -2946,6 +2953,7 @@ ProtoWriter.AppendExtensionData(value, writer);
             switch (raw)
             {
                 case (int)global::Message.Module.Play.WorldPvPStart.ErrorCode.SUCCESS:
+                case (int)global::Message.Module.Play.WorldPvPStart.ErrorCode.NotEnoughRudder:
                     value = (global::Message.Module.Play.WorldPvPStart.ErrorCode)raw;
                     break;
                 default:
