@@ -383,6 +383,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AReplayLeftPartWayFiresNoneOfItsPiratesInTheNextBattle()
+        {
+            WithHarbour(() =>
+            {
+                typeof(ReplayManager).GetField("loadData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(ReplayManager.Instance, true);
+                Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete);
+                Wait(3);
+                Click("UIReplayPanel(Clone)/Back");
+                Click("Ok");
+                Until(() => UIManager.Instance.TryGetPanel(out UI.InPortPanel _));
+
+                // nobody touches the cannon: both pirates stay aboard
+                var battle = StartRegionBattle();
+                Wait(12);
+                Assert.Equal(2, battle.myShip.GetCharactersInShip().Count);
+            });
+        }
+
+        [Fact]
         public void OutOfGunpowderTheRechargeGoesToTheServerAndTheFightGoesOn()
         {
             WithHarbour(() =>

@@ -1089,6 +1089,8 @@ namespace UI
                     }
                     else
                     {
+                        // A replay left part-way leaves none of its actions to the next fight.
+                        ReplayManager.Instance.ClearAction();
                         SceneManager.Instance.LoadScene<Scene.WorldmapScene>();
                     }
                 }

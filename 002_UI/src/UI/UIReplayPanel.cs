@@ -24,6 +24,8 @@ namespace UI
 
         private void Back()
         {
+            // A replay left part-way leaves none of its actions to the next fight.
+            ReplayManager.Instance.ClearAction();
             Scene.PortScene.Option option = new Scene.PortScene.Option();
             SceneManager.Instance.LoadScene<Scene.PortScene>(option);
         }
