@@ -679,6 +679,8 @@ namespace UI
                 }
 
                 isClosed = true;
+                // Time is up: the fight ends unwon, as a withdrawal ends it.
+                Back();
             }
         }
 
