@@ -406,16 +406,23 @@ public class ShipMap : MonoBehaviour
     }
 
     /// <summary>
-    /// The player's own pirate by uid, else a new one of the table id; a member without a place
-    /// gets a spot spread along the deck.
+    /// The player's own pirate by uid, else a rival's as its record holds it, else a new one of
+    /// the table id; a member without a place gets a spot spread along the deck.
     /// </summary>
     private void AddCrew(SerialData.Ship.ShipChracter member, int index, int count)
     {
         Character c = null;
         SchemaDataMatch<Schema.Data.Character, Data.Card> owned;
+        Schema.Data.Character record;
         if (isMine && member.uid != 0 && UserDataManager.Instance.CharacterDatas.TryGetValue(member.uid, out owned))
         {
             c = CharacterManager.Instance.AddCharacter(owned.Data);
+        }
+        else if ((record = RivalRecord(member.uid)) != null)
+        {
+            Data.Card card = new Data.Card();
+            card.Init(record);
+            c = CharacterManager.Instance.AddCharacter(card);
         }
         else if (member.tableID != 0)
         {
@@ -438,6 +445,26 @@ public class ShipMap : MonoBehaviour
         c.ResetHomePos();
         c.SetCurTeam(isMine ? Enums.Pirate.Team.Player : Enums.Pirate.Team.Enemy);
         characters.Add(c);
+    }
+
+    /// <summary>
+    /// A rival's pirate in a battle, with its awakening, rank and equipment: a replay's record of
+    /// both crews, else the fought preset's (a live fight, the colosseum, a plunder raid).
+    /// </summary>
+    private static Schema.Data.Character RivalRecord(int uid)
+    {
+        Scene.InGameScene scene = Scene.InGameScene.Instance;
+        Scene.InGameScene.Option option = Scene.InGameScene.SceneOption;
+        if (uid == 0 || scene == null || option == null)
+        {
+            return null;
+        }
+        if (scene.CurMode == Enums.Ingame.GameMode.RegionReplayPVP)
+        {
+            return GlobalSave.Instance.GetPvpCharacterData(uid);
+        }
+        Schema.Data.Preset preset = option.PVP != null ? option.PVP.pvpEnemyPreset : option.PlunderSearch != null ? option.PlunderSearch.plunderEnemyPreset : null;
+        return preset == null ? null : preset.AllCharacters.Find(a => a.UID == uid);
     }
 
     private void AddObjects(List<SerialData.Ship.ShipMapObj> objs, List<SerialData.Ship.ShipDeco> decoList)

@@ -71,6 +71,26 @@ namespace Game.Tests
         }
     
         [Fact]
+        public void ARivalsPirateFightsWithTheAttackTheBattlePanelSumsForIt()
+        {
+            // the rival's lancer, level 3, ranked up once, awakened, its cutlass equipped
+            var preset = new Schema.Data.Preset { Id = 1 };
+            preset.AllCharacters.Add(new Schema.Data.Character { UID = 7, Id = 103, Exp = Data.Card.GetMinExpByLevel(3), Rank = 1, Awake = 1, Weapon = 201, WeaponLv = 1 });
+            preset.Characters.Add(new Schema.Data.Preset.ShipChracter { uid = 7, tableID = 103, lv = 3 });
+            var scene = Battle(Enums.Ingame.GameMode.RegionBattlePVP, option =>
+            {
+                option.IniterType = typeof(Scene.InGameScene.PVPSchemaIniter);
+                option.PVP = new Scene.InGameScene.Option.PVPOption { pvpEnemyPreset = preset };
+            });
+            float atk = 0, def = 0;
+            ShipMap.GetAtkDefSumNTopCharacterShip(preset, ref atk, ref def);
+
+            Character lancer = scene.enemyShip.GetCharactersInShip().Single();
+            Assert.Equal(atk, lancer.Attack);
+            Assert.NotEqual(Data.Card.GenerateDataWithSchemaData(103, 3, 0).Attack, atk);
+        }
+
+        [Fact]
         public void AFiredPirateWithAnActiveSkillShowsItsButtonAndThePressRunsTheSkill()
         {
             var scene = Battle(Enums.Ingame.GameMode.RegionBattleNormal);
