@@ -119,7 +119,8 @@ namespace GameServer
 
         public Character AddPirate(int id)
         {
-            var pirate = new Character { UID = ++lastUid, Id = id, Count = 1 };
+            // unique among the server's accounts, as a fight's record looks both crews up by uid
+            var pirate = new Character { UID = (Idx - 1) * 1000 + ++lastUid, Id = id, Count = 1 };
             Pirates.Add(pirate);
             return pirate;
         }
