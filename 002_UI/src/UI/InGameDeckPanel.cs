@@ -679,6 +679,8 @@ namespace UI
                 }
 
                 isClosed = true;
+                // Time is up: the fight ends unwon, as a withdrawal ends it.
+                Back();
             }
         }
 
@@ -1092,6 +1094,8 @@ namespace UI
                     }
                     else
                     {
+                        // A replay left part-way leaves none of its actions to the next fight.
+                        ReplayManager.Instance.ClearAction();
                         SceneManager.Instance.LoadScene<Scene.WorldmapScene>();
                     }
                 }
