@@ -343,7 +343,7 @@ namespace Client.Unity {
                             // replacing it. Reading into a populated instance therefore
                             // accumulates missions.
                             var oldList = a.Missions;
-                            if (((object)oldList) == null) { oldList = new global::System.Collections.Generic.List<global::Schema.Data.Mission>(); }
+                            if (((object)oldList) == null) { oldList = new global::System.Collections.Generic.List<global::Schema.Data.Mission>(); a.Missions = oldList; }
                             // Consecutive field-1 entries are consumed in this inner loop. A later
                             // field-1 entry after another field starts a new pass and appends
                             // again.
