@@ -3809,8 +3809,8 @@ public class Character : ObjInterface, Util.AStar.CharacterInterFace
         return true;
     }
     /// <summary>
-    /// Applies queued removals. The type counter drops only when the last instance of a metadata id
-    /// goes. Effects without metadata leave the type count unchanged.
+    /// Applies queued removals. For effects with metadata the type counter drops only when the last
+    /// instance of a metadata id goes. Effects without metadata drop the type count on each removal.
     /// </summary>
     private void CheckRemoveStatusEffect()
     {
@@ -3840,6 +3840,10 @@ public class Character : ObjInterface, Util.AStar.CharacterInterFace
                 {
                     StatusMetaCounterList[statusEffect.Metadata.Id] -= 1;
                 }
+            }
+            else if (statusEffect.Metadata == null && StatusTypeCounterList.ContainsKey(statusEffectTypeStr))
+            {
+                StatusTypeCounterList[statusEffectTypeStr]--;
             }
         }
 

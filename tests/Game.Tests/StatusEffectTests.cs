@@ -59,8 +59,14 @@ namespace Game.Tests
             Assert.True(pirate.IsState(typeof(StatusEffect.Tornado)));
 
             // Added by type, BackJump (limit 1) is refused the same way.
-            Assert.NotNull(pirate.AddStatusEffect(typeof(StatusEffect.BackJump), 0f, new[] { 0, 30, 10 }));
+            var backJump = pirate.AddStatusEffect(typeof(StatusEffect.BackJump), 0f, new[] { 0, 30, 10 });
+            Assert.NotNull(backJump);
             Assert.Null(pirate.AddStatusEffect(typeof(StatusEffect.BackJump), 0f, new[] { 0, 30, 10 }));
+            // Once it is gone (the character's FixedUpdate applies the removal), another one is taken.
+            backJump.Destroy();
+            typeof(Character).GetMethod("CheckRemoveStatusEffect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pirate, null);
+            Assert.False(pirate.IsState(typeof(StatusEffect.BackJump)));
+            Assert.NotNull(pirate.AddStatusEffect(typeof(StatusEffect.BackJump), 0f, new[] { 0, 30, 10 }));
 
             // Stun has no limit: a second one is added.
             Assert.NotNull(pirate.AddStatusEffect(Row(9201, typeof(StatusEffect.Stun)), pirate));
