@@ -121,6 +121,11 @@ public class CharacterPool : MonoBehaviour
             return;
         }
 
+        if (this._pool.IsSpawned(Instance.transform)) {
+            this._pool.Despawn(Instance.transform, delayTime, this.gameObject.transform);
+            return;
+        }
+
         Instance.SetActive(false);
     }
     #endregion
