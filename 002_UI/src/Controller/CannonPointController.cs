@@ -188,6 +188,7 @@ namespace Controller
             cannon.Dispressed();
             // In the tutorial, releasing more than 3 world units from the tutorial point fires
             // nothing and keeps the tutorial active.
+            bool wasTutorial = IsTutorial;
             if (IsTutorial == true)
             {
                 Vector3 dir = cannon.GetTargetPos() - TutorialPos;
@@ -222,7 +223,7 @@ namespace Controller
                 cannon.dotParabola.CalcComplete == false
                 )
             {
-                if (IsTutorial == false)
+                if (wasTutorial == false)
                 {
                     if (cannon.GetCurCharacter() != null)
                     {
