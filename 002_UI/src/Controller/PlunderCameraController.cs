@@ -59,9 +59,13 @@ namespace Controller
                     return;
                 }
             }
+            else
+            {
+                return;
+            }
             List<GameObject> targetList = new List<GameObject>();
-            // The first ship within 2 units of the hit point starts its raid; if the raycast
-            // missed, hitInfo.point keeps its default value.
+            // The first ship within 2 units of the hit point starts its raid; a tap whose
+            // raycast missed has already returned above.
             foreach (WorldmapShip ship in Scene.PlunderScene.Instance.listShip)
             {
                 Vector3 point = hitInfo.point;
