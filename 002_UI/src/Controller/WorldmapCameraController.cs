@@ -92,6 +92,10 @@ namespace Controller
                     return;
                 }
             }
+            else
+            {
+                return;
+            }
             List<GameObject> targetList = new List<GameObject>();
             // Ships are searched on the current, previous and next maps; missing maps or maps
             // without a WorldmapSector are skipped.
