@@ -68,6 +68,17 @@ namespace Game.Tests
             StandIn.Frames(30);
             Assert.Equal(10, (int)UserDataManager.Instance.SpellMana);
             Assert.Equal(hp, EnemyHp(scene));
+
+            // The gunpowder spell (the fourth, cost 20) grants its 100 on each cast, also the sixth,
+            // whose effect is the first one back from the pool of five.
+            for (int cast = 0; cast < 6; cast++)
+            {
+                UserDataManager.Instance.SpellMana = 20;
+                UserDataManager.Instance.GunpowderCost = 0;
+                Click("SpellDeckCoinSlot3");
+                StandIn.Frames(30);
+                Assert.Equal(100, (int)UserDataManager.Instance.GunpowderCost);
+            }
         }
     
         [Fact]

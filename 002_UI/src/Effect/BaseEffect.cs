@@ -152,6 +152,7 @@ namespace Effect
         /// for effects that used it.
         /// </summary>
         private bool isSync = false;
+        private bool isStarted = false;
         private GameObject syncObject = null;
         /// <summary>
         /// True for the Appear types: the position is copied once and sync is then turned off, so
@@ -272,6 +273,12 @@ namespace Effect
             ret.Init(effectPrefab.transform.position, caster, target, pos, receiver, values);
 
             ret.gameObject.SetActive(true);
+
+            // Start runs only once per instance, so a reused instance sends its started notice here.
+            if (ret.isStarted)
+            {
+                ret.OnStart();
+            }
 
             return ret;
         }
@@ -426,8 +433,18 @@ namespace Effect
             {
                 isSync = true;
                 // pos is added to the local position, so for the caster and target types pos is an
-                // offset from the object. sync must already exist at this point; on a fresh
-                // instance Start has not yet run to add one.
+                // offset from the object. On a fresh instance Start has not yet run, so sync is
+                // looked up or added here.
+                if (sync == null)
+                {
+                    sync = gameObject.GetComponent<Util.SyncPosition>();
+                }
+
+                if (sync == null)
+                {
+                    sync = gameObject.AddComponent<Util.SyncPosition>();
+                }
+
                 sync.Init(syncObject, (transform.localPosition + pos), false);
                 if (syncOnece == true)
                 {
@@ -470,6 +487,7 @@ namespace Effect
                 }
             }
 
+            isStarted = true;
             OnStart();
         }
 
