@@ -139,9 +139,12 @@ namespace Effect
 			{
 				foreach (BaseEffect eff in poolGroup)
 				{
-					// This destroys the BaseEffect component, not its GameObject, so the inactive
-					// objects stay in the scene after the queues are cleared.
-					UnityEngine.GameObject.Destroy(eff);
+					// This destroys the whole GameObject, so no inactive objects stay in the scene
+					// after the queues are cleared.
+					if (eff != null)
+					{
+						UnityEngine.GameObject.Destroy(eff.gameObject);
+					}
 				}
 
 				poolGroup.Clear();
