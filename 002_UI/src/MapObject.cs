@@ -335,6 +335,7 @@ public class MapObject : ObjInterface
         if (guage != null)
         {
             ResourceManagerNew.Instance.DeallocMapObjectGauge(guage.gameObject);
+            guage = null;
         }
         curSector = null;
 
