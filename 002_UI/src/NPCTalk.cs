@@ -69,11 +69,19 @@ public class NPCTalk : MonoBehaviour
     /// </summary>
     private TalkNPC GetRandomTalk()
     {
+        return GetRandomTalk(false);
+    }
+
+    /// <summary>
+    /// Weighted pick by PER over Touch talks when touch is true, else over non-Touch talks.
+    /// </summary>
+    private TalkNPC GetRandomTalk(bool touch)
+    {
         int per = 0;
         List<TalkNPC> subList = new List<TalkNPC>();
         foreach (var talk in listTalk)
         {
-            if (talk.Type == Enums.TalkNPC.Type.Touch)
+            if ((talk.Type == Enums.TalkNPC.Type.Touch) != touch)
             {
                 continue;
             }
@@ -103,7 +111,7 @@ public class NPCTalk : MonoBehaviour
 
     private void Touch()
     {
-        TalkNPC talk = GetRandomTalk();
+        TalkNPC talk = GetRandomTalk(true) ?? GetRandomTalk();
         if (talk == null)
             return;
 
