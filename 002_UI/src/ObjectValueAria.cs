@@ -26,9 +26,9 @@ public class ObjectValueAria : MonoBehaviour
             case AriaType.Rdius:
                 {
                     float distant = (targetPos - srcPos).sqrMagnitude;
-                    // Adds the squared radii rather than squaring their sum, so a circle of radius
-                    // 3 with target radius 1 accepts squared distance up to 10, not 16.
-                    return distant <= HalfOfSize.x*HalfOfSize.x + targetRadius*targetRadius;
+                    // Compares against the square of the summed radii, so a circle of radius
+                    // 3 with target radius 1 accepts squared distance up to 16.
+                    return distant <= (HalfOfSize.x + targetRadius)*(HalfOfSize.x + targetRadius);
                 }
             case AriaType.Rectangle:
                 {
