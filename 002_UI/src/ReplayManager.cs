@@ -43,22 +43,25 @@ public class ReplayManager : UnityEngine.MonoBehaviour
             return;
         }
 
-        // Only the head is tested each tick, so at most one action starts per FixedUpdate even
-        // when several are overdue, and actions must be queued in time order.
-        Replay.ReplayAction action = replayQue.Peek();
-        
-        // Strictly greater than: an action stamped 0.0 waits one tick, since the clock is already
-        // 0.04 when the first check runs.
-        if (curTime <= action.StartTime)
-            return;
+        // Every overdue action at the head starts in the same FixedUpdate, and actions must be
+        // queued in time order.
+        while (replayQue.Count > 0)
+        {
+            Replay.ReplayAction action = replayQue.Peek();
+            
+            // Strictly greater than: an action stamped 0.0 waits one tick, since the clock is already
+            // 0.04 when the first check runs.
+            if (curTime <= action.StartTime)
+                return;
 
-        action.Start();
+            action.Start();
 
-        // Records the random count after each replayed action so it can be compared with
-        // listRandCountTemp from the recording run.
-        listReplayRandCountTemp.Add(global::Util.Random.RandCount);
+            // Records the random count after each replayed action so it can be compared with
+            // listRandCountTemp from the recording run.
+            listReplayRandCountTemp.Add(global::Util.Random.RandCount);
 
-        replayQue.Dequeue();
+            replayQue.Dequeue();
+        }
     }
 
     public void ClearAction()
