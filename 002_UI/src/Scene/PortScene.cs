@@ -361,7 +361,11 @@ namespace Scene
                 tempCharPos.Remove(randomTemp);
                 if (pirate == null)
 				{
-					CharacterManager.Instance.AddCharacter(ShuffledPirates[i] as Data.Card);
+					pirate = CharacterManager.Instance.AddCharacter(ShuffledPirates[i] as Data.Card);
+					if (pirate == null)
+					{
+						continue;
+					}
 				}
 				pirate.SetWorldPos(pos);
 				pirate.ResetHomePos();
