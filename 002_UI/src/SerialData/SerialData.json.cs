@@ -267,6 +267,9 @@ namespace SerialData
 
         void GetDecoDataList(List<ShipDeco> decos, ref ArrayList arrayList)
         {
+            if (decos == null)
+                return;
+
             foreach (ShipDeco deco in decos)
             {
                 arrayList.Add(deco.tableID);
