@@ -37,6 +37,9 @@ namespace Skill
 					}
 				}
 				
+				if (illusion == null)
+					continue;
+
 				UnityEngine.Vector2 pos = Owner.GetWorldPos();
 				illusion.SetWorldPos(pos);
 				illusion.SetCurTeam(Owner.GetCurTeam());
