@@ -34,6 +34,7 @@ namespace Skill
             }
             // Cleared before the damage loop so the area damage fires once per activation.
             isActive = false;
+            timer = 0.0f;
 
             for (int i = 0; i < CharacterManager.Instance.CharacterList.Count; i++)
             {
@@ -42,9 +43,8 @@ namespace Skill
                 //for Boss Skill Only
                 if(target.GetCurTeam() == Owner.GetCurTeam())
                 {//아군일때
-                    // Returns rather than skips, so the first ally met in the list ends the whole
-                    // pass and later enemies take no damage.
-                    return;
+                    // Allies are skipped so later enemies in the list still take damage.
+                    continue;
                 }
                 if(0 < target.EngageDisable)
                 {//돌격인 경우 제외
