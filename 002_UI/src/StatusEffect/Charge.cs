@@ -23,7 +23,7 @@ namespace StatusEffect
         {
             base.Init(owner, duration, values, caster, castSkill);
 
-            Speed = Owner.Data.Speed + values[0] * 0.01f;
+            Speed = Owner.Data.Speed * (float)values[0] * 0.01f;
             // Percent of base attack. For example, 300 with values[1] = 150 gives 450.
             Attack = Owner.Data.Attack * (float)values[1] * 0.01f;
             StatusID = values[2];
