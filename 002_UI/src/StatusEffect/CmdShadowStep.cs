@@ -21,13 +21,13 @@ namespace StatusEffect
 			{
 				Vector2 p = new Vector2();
 
-				NaviSector sector = Owner.Target.GetCurSector();
+				NaviSector sector = caster.Target.GetCurSector();
 
 				List<NaviSector> sectors = new List<NaviSector>();
 
 				NaviSector.GetNeighborSector(sector, ref sectors);
 
-				Vector2 pos = Owner.Target.GetPos();
+				Vector2 pos = caster.Target.GetPos();
 				
 				// Lands within one unit either side of the target and a little above it, so the
 				// ray down finds the floor below.
