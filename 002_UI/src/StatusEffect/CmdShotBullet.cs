@@ -56,7 +56,7 @@ namespace StatusEffect
 			
 				if(Owner.Target != null && Metadata.Values[4] == 0)
 				{
-					Vector3 dirVec = (Vector3)(Owner.GetWorldPos() - Owner.Target.GetWorldPos());
+					Vector3 dirVec = (Vector3)(Owner.Target.GetWorldPos() - Owner.GetWorldPos());
 					dirVec.Normalize();
 					Quaternion shotAngle = Quaternion.Euler(0, 0, Util.Random.IRange(-20,20));
 					dirVec = shotAngle * dirVec;
