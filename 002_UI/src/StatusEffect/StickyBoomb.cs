@@ -59,11 +59,6 @@ namespace StatusEffect
 			if(Owner.GetCurSector() == null)
 				return;
 			
-			Character.HPEvent clone = Owner.DecHP(Caster, damage, this);
-			clone.CrateDefaultEffect = false;
-			clone.ClassResistanceApply = classResistanceApplyType;
-			clone.Process();
-
 			// Only active, engageable teammates of the carrier on the same stage within Radius get
 			// the status.
 			for (int i = 0; i < CharacterManager.Instance.CharacterList.Count; i++) {
