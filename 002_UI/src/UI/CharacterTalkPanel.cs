@@ -95,6 +95,7 @@ namespace UI
 			// IsDone stays false for the whole dialogue and becomes true only when the exit
 			// animation finishes.
 			IsDone = false;
+			aniWaiting = false;
 			RefreshUI();
 		}
 
