@@ -168,6 +168,8 @@ namespace UI
 				autoTime = 0.0f;
 				if (UserDataManager.Instance.Ticket < 1) {
 					GlobalSave.Instance.SuperAutoPlay = false;
+					AutoPlayOn.SetActive(true);
+					AutoPlayOff.SetActive(false);
 					UIManager.Instance.Hide<AutoPlayPanel> ();
 					var popup = UIManager.Instance.Create<UIPopup>();
 					popup.Init(global::UI.UIPopup.PopupStyle.CommonOk).SetText(0, Enums.TextCategory.System, 595);
