@@ -40,6 +40,7 @@ namespace UI.Communication
 
             // Cached friends are listed at once, before the server reply adds its rows to the same
             // list.
+            if (friendListState != null)
             foreach (var kvp in UserDataManager.Instance.FriendsDatas)
             {
                 PlayerInfoSlot infoSlot = mainPanel.CreatePlayerInfoTap(friendListState.ListParent);
