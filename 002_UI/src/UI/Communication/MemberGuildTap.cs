@@ -212,6 +212,7 @@ namespace UI.Communication
 					// first.
 					PlayerInfoSlot playerInfoSlot2 = mainPanel.CreatePlayerInfoTap(guildMemberListState.ListParent);
 					playerInfoSlot2.Init(PlayerInfoSlot.SlotType.GulidMember, playerInfoSlot.UserData);
+					guildMemberInfoSlots.Add(playerInfoSlot2);
 					UIManager.Instance.Create<UIPopup>().Init(UIPopup.PopupStyle.CommonOk).SetText(0, TextCategory.System, 573);
 				}
 				waitJoinSlots.Remove(playerInfoSlot);
