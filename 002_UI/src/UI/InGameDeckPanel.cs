@@ -1330,7 +1330,7 @@ namespace UI
                 // Slots that reach this point are real candidates, so their class and favourite
                 // toggles are unlocked before the active filter is applied; a filter therefore
                 // never greys out its own button.
-                if (IsCulledPirate(slot.Character))
+                if (slot.Character != null ? IsCulledPirate(slot.Character) : IsCulledCard(slot.Data))
                 {
                     slot.gameObject.SetActive(false);
                 }
@@ -1449,6 +1449,21 @@ namespace UI
             }
 
             return false;
+        }
+
+        private bool IsCulledCard(Data.Card data)
+        {
+            if (culling == CullingType.All)
+            {
+                return false;
+            }
+
+            if (culling == CullingType.Favorite)
+            {
+                return (data.schemadata.Favorite == false);
+            }
+
+            return GetCullingTypeFromData(data) != culling;
         }
 
         /// <summary>
