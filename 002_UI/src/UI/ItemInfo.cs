@@ -194,30 +194,29 @@ namespace UI
                 }
             }
 
-            // From here on Data is read without a null check, so these widgets suit only
-            // item-bearing slots.
-            if( attackImgText != null )
+            // From here on these widgets read Data only when an item is present.
+            if( attackImgText != null && Data != null )
             {
                 attackImgText.SetNum((int)Data.GetDisplayAttack());
             }
 
-            if (hpImgText != null)
+            if (hpImgText != null && Data != null)
             {
                 hpImgText.SetNum((int)Data.GetDisplayHP());
             }
 
-            if (addAttackImgText != null)
+            if (addAttackImgText != null && Data != null)
             {
                 addAttackImgText.SetNum((int)Data.GetDisplayAddAttack());
             }
 
-            if (addHpImgText != null)
+            if (addHpImgText != null && Data != null)
             {
                 addHpImgText.SetNum((int)Data.GetDisplayAddHP());
             }
             if( weaponSkillInfo != null )
             {
-                if (Data.metadata.CharType == Enums.CardMeta.CardType.Weapon)
+                if (Data != null && Data.metadata.CharType == Enums.CardMeta.CardType.Weapon)
                 {
                     weaponSkillInfo.Init(Data.metadata.Skill, Enums.Skill.SkillSourceType.Weapon, false);
                 }
@@ -260,7 +259,7 @@ namespace UI
             }
             if (explainText != null)
             {
-                explainText.text = Data.GetExplane();
+                explainText.text = Data == null ? string.Empty : Data.GetExplane();
             }
          
 		}
