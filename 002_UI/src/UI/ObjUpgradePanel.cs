@@ -50,10 +50,14 @@ namespace UI
             Cost.SetNum(priceData.lvPrice[trapLv]);
             Metadata.UserLevel userLvLm = TableDataManager.GetMetadata<Metadata.UserLevel>(UserDataManager.Instance.UserLevel);
             // The confirm button is hidden once the trap has reached the cap for the user's level.
-            // Nothing here turns it back on.
+            // It is shown again whenever the trap is below the cap.
             if (trapLv >= userLvLm.MapObjectLv)
             {
                 ConfirmBtn.SetActive(false);
+            }
+            else
+            {
+                ConfirmBtn.SetActive(true);
             }
             mapObjName.text = TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(Enums.TextCategory.MapObj, metadata.Id)).GetText();
             Metadata.Text explain = TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(Enums.TextCategory.MapObjExplain, metadata.Id));
