@@ -229,7 +229,9 @@ namespace UI
                 {
                     // A non-guest account keeps the toggle on, and changes go through Setting
                     // instead.
+                    isRefresh = true;
                     AuthStovePlatform.isOn = true;
+                    isRefresh = false;
                     (AuthenticationManager.StovePlatform as Stove).Setting();
                 }
 
@@ -276,7 +278,7 @@ namespace UI
 
         internal static void OnInstagramLoginCanceled(InstagramAPI sender)
         {
-
+            isRefresh = false;
         }
 
         public static void OnInstagramFollow(Instagram.InstagramAPI api, Instagram.User[] users)
@@ -313,7 +315,7 @@ namespace UI
             if (isRefresh) return;
             if (isToggle)
             {
-                // Held true until OnLoginInstagram resets it.
+                // Held true until OnLoginInstagram or OnInstagramLoginCanceled resets it.
                 isRefresh = true;
                 string[] scopes = { "follower_list" };
                 InstagramAPI.Instance.Auth("https://auth.example/",scopes);
