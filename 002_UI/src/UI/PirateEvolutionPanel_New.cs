@@ -86,6 +86,8 @@ namespace UI
         {
             this.curCoinData = curCoinData;
             this.materialList = materialList;
+            selectedSlotList.Clear();
+            selectCountImgText.SetNum(0);
             // The confirm button starts gray because nothing is selected yet.
             buttonImage.material = grayScale;
             RefreshUI();
