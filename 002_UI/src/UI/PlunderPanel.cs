@@ -175,7 +175,7 @@ namespace UI
             Vector3 pos = PortLeftMark.transform.localPosition;
             // The mark runs from x = 101 at the start (ratio 1) to x = -88 on arrival (ratio 0). A
             // zero-length voyage divides by zero.
-            pos.x = 101 - 189 * (float)(sec / sec2);
+            pos.x = -88 + 189 * (float)(sec / sec2);
             PortLeftMark.transform.localPosition = pos;
             PortLeftGuage.fillAmount = (float)(sec / sec2);
             PlunderTotalTime.text = TableDataManager.GetMetadata<Metadata.Text>(new Metadata.Text.Key(TextCategory.System, 456)).GetText()
