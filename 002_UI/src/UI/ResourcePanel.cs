@@ -228,9 +228,10 @@ namespace UI {
       Metadata.WantedRank nextRank = Metadata.WantedRank.NextWantedRank(UserDataManager.Instance.WantedPoint);
       if (nextRank != null) {
         // The gauge is progress between the current and next rank thresholds. For example, 150
-        // points with ranks at 100 and 300 gives a fill of 50/200 = 0.25. It dereferences curRank
-        // even though curRank is only null-checked above.
-        wantedPointGuageImage.fillAmount = (float)(UserDataManager.Instance.WantedPoint - curRank.WantedPoint) / (float)(nextRank.WantedPoint - curRank.WantedPoint);
+        // points with ranks at 100 and 300 gives a fill of 50/200 = 0.25. Below the first rank
+        // the gauge starts from zero points.
+        int curRankPoint = curRank != null ? curRank.WantedPoint : 0;
+        wantedPointGuageImage.fillAmount = (float)(UserDataManager.Instance.WantedPoint - curRankPoint) / (float)(nextRank.WantedPoint - curRankPoint);
 
         wantedPointNextText.SetNum(nextRank.WantedPoint);
         wantedPointNextText.transform.parent.gameObject.SetActive(true);
