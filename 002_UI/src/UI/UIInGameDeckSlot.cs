@@ -138,13 +138,14 @@ namespace UI
 
         void OnEnable()
         {
+            if (selected == null) return;
             // The marker shows when no card has been picked or when the picked card is this slot's
             // card. It hides only while another card is picked.
             if (Scene.InGameScene.Instance.GetPickMyCard() != null &&
                 Scene.InGameScene.Instance.GetPickMyCard().GetUID() != Data.schemadata.UID)
             {
-                // Unlike the other methods, OnEnable and OnDisable do not check selected for null,
-                // so they depend on Awake having created it.
+                // Like the other methods, OnEnable and OnDisable skip the marker when Awake did not
+                // create it.
                 selected.gameObject.SetActive(false);
             }
             else
@@ -155,6 +156,7 @@ namespace UI
 
         void OnDisable()
         {
+            if (selected == null) return;
             selected.gameObject.SetActive(false);
         }
 
