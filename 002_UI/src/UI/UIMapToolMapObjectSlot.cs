@@ -69,10 +69,11 @@ namespace UI
         public override void RefreshUI()
         {
             base.RefreshUI();
-            // All backgrounds are cleared first, and exactly one is turned back on below. Lock,
-            // however, is only ever set active here, never cleared.
+            // All backgrounds are cleared first, and exactly one is turned back on below. Lock
+            // is also cleared here and set again below only while the slot is still locked.
             foreach (Image img in BG)
                 img.gameObject.SetActive(false);
+            Lock.SetActive(false);
 
             bool isUpgradeMode = UIManager.Instance.Get<MapToolMapObjectPanel>().IsUpgradeMode;
             if (isUpgradeMode)
