@@ -45,8 +45,8 @@ namespace UI {
                 DialogText.transform.localPosition = pos;
             }
 
-            // Resets progress so a new line starts from nothing; the category overload leaves
-            // Length unchanged.
+            // Resets progress so a new line starts from nothing; the category overload does
+            // the same.
             Length = 0;
 
             Init();
@@ -54,6 +54,8 @@ namespace UI {
 
         public virtual void Init(Enums.TextCategory category, int index) {
             DialogText.Init(category, index);
+
+            Length = 0;
 
             Init();
         }
