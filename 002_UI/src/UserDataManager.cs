@@ -569,20 +569,23 @@ public class UserDataManager : MonoBehaviour
         }
 
         // When a negative f takes the count below 0, fever ends and the enemy-ship characters are
-        // released. This path reads enemyShip with no null check.
+        // released when an enemy ship exists.
         if ( 0 > (int)FeverCnt )
         {
             FeverBool = 0;
             FeverCnt = 0;
 
             // fever 캐릭터 정지상태 해제
-            List<Character> characters = InGameScene.Instance.enemyShip.naviStage.charactersInNaviStage;
-            for (int i = 0; i < characters.Count; ++i)
+            if (null != InGameScene.Instance.enemyShip)
             {
-                if (characters[i].GetCurTeam() != 0)
-                    continue;
+                List<Character> characters = InGameScene.Instance.enemyShip.naviStage.charactersInNaviStage;
+                for (int i = 0; i < characters.Count; ++i)
+                {
+                    if (characters[i].GetCurTeam() != 0)
+                        continue;
 
-                characters[i].OnFinishFeverInEnemyShip();
+                    characters[i].OnFinishFeverInEnemyShip();
+                }
             }
         }
 
