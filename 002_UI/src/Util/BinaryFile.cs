@@ -34,10 +34,17 @@ namespace Util
 
             Debug.Log("TFile-4" + path);
 
-            object obj = serializer.Deserialize(file);
+            object obj;
+            try
+            {
+                obj = serializer.Deserialize(file);
+            }
+            finally
+            {
+                file.Close();
+            }
 
             Debug.Log("TFile-5" + path);
-            file.Close();
             return (T)obj;
         }
 
