@@ -57,7 +57,7 @@ namespace Util
 			
 			// calc Y
 			point1 = (vector1.y < vector2.y) ? vector1 : vector2;
-			point2 = (vector1.y > vector2.y) ? vector1 : vector2;
+			point2 = (vector1.y < vector2.y) ? vector2 : vector1;
 			
 			tanA = Mathf.Tan(halfAngle);
 			// b and c are where the two view-frustum edge lines, through the upper and lower
@@ -72,7 +72,7 @@ namespace Util
 					
 			// calc X
 			point1 = (vector1.x < vector2.x) ? vector1 : vector2;
-			point2 = (vector1.x > vector2.x) ? vector1 : vector2;
+			point2 = (vector1.x < vector2.x) ? vector2 : vector1;
 			
 			// The horizontal half-angle tangent is the vertical one scaled by the width/height
 			// ratio. This step must stay after the Y pass because it changes tanA.
@@ -98,7 +98,7 @@ namespace Util
 			
 			// calc X
 			point1 = (vector1.x < vector2.x) ? vector1 : vector2;
-			point2 = (vector1.x > vector2.x) ? vector1 : vector2;
+			point2 = (vector1.x < vector2.x) ? vector2 : vector1;
 			
 			// This is world units per screen pixel of the usable area once the margins are
 			// removed. The endpoints are then pushed outward so the margins stay clear.
@@ -109,7 +109,7 @@ namespace Util
 			vector2 = point2;
 			
 			point1 = (vector1.y < vector2.y) ? vector1 : vector2;
-			point2 = (vector1.y > vector2.y) ? vector1 : vector2;
+			point2 = (vector1.y < vector2.y) ? vector2 : vector1;
 			
 			diff = tempBiggerVector.y / ((float)UnityEngine.Screen.height - leftTopScreen.y - rightBottomScreen.y);
 			point1.y -= diff * leftTopScreen.y;
