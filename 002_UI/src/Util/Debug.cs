@@ -6,7 +6,7 @@ namespace Util
 {
 	public class Debug
 	{
-		private static string LogPath = Application.persistentDataPath + "log.txt";
+		private static string LogPath = Path.Combine(Application.persistentDataPath, "log.txt");
 		public static void Log(object log)
 		{
 			#if HOLD_LOG
