@@ -19,7 +19,7 @@ namespace Util
 			float th = Mathf.Acos(normalVec.x);
 			float agle = th * ThetaToAngle;
 			if (normalVec.y < 0)
-				agle = 180 + agle;
+				agle = 360 - agle;
 			
 			return agle;
 		}
