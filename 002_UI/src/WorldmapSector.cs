@@ -21,6 +21,7 @@ public class WorldmapSector : MonoBehaviour {
 	float requestWaitTime = 0;
 	int deadCnt = 0;
 	long curRefreshTime = 0;
+	Coroutine regionCoroutine = null;
 
 	
 	public int GetDeadCnt(){
@@ -183,7 +184,9 @@ public class WorldmapSector : MonoBehaviour {
 		// Old ships are removed before the new set is placed; deadCnt is reset in the coroutine.
 		DestroyShip();
 		completeRequest = true;
-		StartCoroutine(coroutine_RegionInfo(regionInfo, pvp, refreshTime));
+		if(regionCoroutine != null)
+			StopCoroutine(regionCoroutine);
+		regionCoroutine = StartCoroutine(coroutine_RegionInfo(regionInfo, pvp, refreshTime));
 	}
 	
 	void DestroyShip()
