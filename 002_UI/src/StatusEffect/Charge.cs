@@ -28,16 +28,16 @@ namespace StatusEffect
             Attack = Owner.Data.Attack * (float)values[1] * 0.01f;
             StatusID = values[2];
             StatusID_Me = values[3];
-            Metadata.StatusEffect pisari = TableDataManager.GetMetadata<Metadata.StatusEffect>(StatusID);
-            if (pisari != null)
+            Metadata.StatusEffect meta = TableDataManager.GetMetadata<Metadata.StatusEffect>(StatusID);
+            if (meta != null)
             {
-                ResourceManagerNew.Instance.Load(pisari);
+                ResourceManagerNew.Instance.Load(meta);
             }
 
-            pisari = TableDataManager.GetMetadata<Metadata.StatusEffect>(StatusID_Me);
-            if (pisari != null)
+            meta = TableDataManager.GetMetadata<Metadata.StatusEffect>(StatusID_Me);
+            if (meta != null)
             {
-                ResourceManagerNew.Instance.Load(pisari);
+                ResourceManagerNew.Instance.Load(meta);
             }
 
 

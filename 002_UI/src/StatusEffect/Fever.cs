@@ -45,10 +45,10 @@ namespace StatusEffect
             Size = Owner.Data.Size * Owner.Data.Size * (float)values[8] * 0.01f;
             StatusID = values[9];
 
-            Metadata.StatusEffect pisari = TableDataManager.GetMetadata<Metadata.StatusEffect>(StatusID);
-            if (pisari != null)
+            Metadata.StatusEffect meta = TableDataManager.GetMetadata<Metadata.StatusEffect>(StatusID);
+            if (meta != null)
             {
-                ResourceManagerNew.Instance.Load(pisari);
+                ResourceManagerNew.Instance.Load(meta);
             }
         }
 

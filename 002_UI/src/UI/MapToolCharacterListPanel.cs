@@ -103,9 +103,9 @@ namespace UI
         {
             Close();
 
-            MaptoolMainPanel mtmp;
-            if (UIManager.Instance.TryGetPanel<MaptoolMainPanel>(out mtmp))
-                mtmp.ReturnOpen();
+            MaptoolMainPanel maptoolMainPanel;
+            if (UIManager.Instance.TryGetPanel<MaptoolMainPanel>(out maptoolMainPanel))
+                maptoolMainPanel.ReturnOpen();
             else
                 UIManager.Instance.Show<MaptoolMainPanel>();
 
