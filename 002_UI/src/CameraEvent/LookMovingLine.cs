@@ -105,7 +105,7 @@ namespace CameraEvent
 			//왼쪽 아래가 원점인 맵에서는 산정이 잘 안됨
 			target_campos.y = myCannonPos.y + (1.0f - calcValue) * size;
 			// Cannon sits below and left of centre: size 15 puts it 1.5 below centre.
-			target_campos.x = myCannonPos.x + (Util.Screen.GetWidthRate() - calcValue) * size;;
+			target_campos.x = myCannonPos.x + (Util.Screen.GetWidthRate() - calcValue) * size;
 
 			return target_campos;
 		}

@@ -49,7 +49,7 @@ namespace StatusEffect
 				bullet.transform.position = pos;
 				bullet.Init();
 				// Damage is Values[1] percent of the owner's attack; 150 with attack 40 gives 60.
-				bullet.Dmg = Owner.Attack * Metadata.Values[1] * 0.01f;;
+				bullet.Dmg = Owner.Attack * Metadata.Values[1] * 0.01f;
 				bullet.team = Owner.GetCurTeam();
 
 				bullet.Target = Owner.Target;

@@ -89,12 +89,11 @@ namespace Util
             }
 
             MemoryStream fileStream = new MemoryStream(textAsset.bytes);
-            BinaryReader reader = new BinaryReader(fileStream);
 
             object obj = serializer.Deserialize(fileStream);
 
             fileStream.Close();
-            return (object)obj;
+            return obj;
         }
 
         static public T TempRsourceLoad<T>(string Pathname, bool bAsset = true)
@@ -113,8 +112,6 @@ namespace Util
 
                 // Read from the file.
                 MemoryStream fileStream = new MemoryStream(textAsset.bytes);
-
-                BinaryReader reader = new BinaryReader(fileStream);
 
                 T t = (T)serializer.Deserialize(fileStream);
 
