@@ -1330,7 +1330,7 @@ namespace UI
                 // Slots that reach this point are real candidates, so their class and favourite
                 // toggles are unlocked before the active filter is applied; a filter therefore
                 // never greys out its own button.
-                if (slot.Character != null ? IsCulledPirate(slot.Character) : IsCulledCard(slot.Data))
+                if (IsCulledPirate(slot.Data))
                 {
                     slot.gameObject.SetActive(false);
                 }
@@ -1426,11 +1426,12 @@ namespace UI
         }
 
         /// <summary>
-        /// Culled means hidden. The Favorite filter reads pirate.schemaData, and the class filters
-        /// map pirate.Data through GetCullingTypeFromData; a class outside the switch maps to All,
+        /// Culled means hidden. It reads the slot's card, so card slots with no pirate (Colosseum and
+        /// Arena) are filtered too. The Favorite filter reads pirate.schemadata, and the class filters
+        /// map pirate through GetCullingTypeFromData; a class outside the switch maps to All,
         /// so it is hidden under every class filter and shown only under All.
         /// </summary>
-        private bool IsCulledPirate(Character pirate)
+        private bool IsCulledPirate(Data.Card pirate)
         {
 
             if (culling == CullingType.All)
@@ -1440,30 +1441,15 @@ namespace UI
 
             if (culling == CullingType.Favorite)
             {
-                return (pirate.schemaData.Favorite == false);
+                return (pirate.schemadata.Favorite == false);
             }
 
-            if (GetCullingTypeFromData(pirate.Data) != culling)
+            if (GetCullingTypeFromData(pirate) != culling)
             {
                 return true;
             }
 
             return false;
-        }
-
-        private bool IsCulledCard(Data.Card data)
-        {
-            if (culling == CullingType.All)
-            {
-                return false;
-            }
-
-            if (culling == CullingType.Favorite)
-            {
-                return (data.schemadata.Favorite == false);
-            }
-
-            return GetCullingTypeFromData(data) != culling;
         }
 
         /// <summary>
