@@ -435,16 +435,7 @@ namespace Effect
                 // pos is added to the local position, so for the caster and target types pos is an
                 // offset from the object. On a fresh instance Start has not yet run, so sync is
                 // looked up or added here.
-                if (sync == null)
-                {
-                    sync = gameObject.GetComponent<Util.SyncPosition>();
-                }
-
-                if (sync == null)
-                {
-                    sync = gameObject.AddComponent<Util.SyncPosition>();
-                }
-
+                FindSync();
                 sync.Init(syncObject, (transform.localPosition + pos), false);
                 if (syncOnece == true)
                 {
@@ -455,21 +446,29 @@ namespace Effect
             }
         }
 
+        /// <summary>
+        /// Takes the object's SyncPosition, adding one when it has none.
+        /// </summary>
+        void FindSync()
+        {
+            if (sync == null)
+            {
+                sync = gameObject.GetComponent<Util.SyncPosition>();
+            }
+
+            if (sync == null)
+            {
+                sync = gameObject.AddComponent<Util.SyncPosition>();
+            }
+        }
+
         void Start()
         {
             // If the editor already collected components, the serialized arrays are used as they
             // are and this lookup is skipped.
             if (isComponentCollectedOnEditor == false)
             {
-                if (sync == null)
-                {
-                    sync = gameObject.GetComponent<Util.SyncPosition>();
-                }
-
-                if (sync == null)
-                {
-                    sync = gameObject.AddComponent<Util.SyncPosition>();
-                }
+                FindSync();
 
                 particles = gameObject.GetComponentsInChildren<ParticleSystem>();
                 audioSorces = gameObject.GetComponentsInChildren<AudioSource>();
