@@ -64,18 +64,10 @@ public class NPCTalk : MonoBehaviour
     }
 
     /// <summary>
-    /// Weighted pick over non-Touch talks by PER: weights 2 and 3 give index 0 to 4, where 0 and 1
-    /// pick the first and 2 to 4 the second.
+    /// Weighted pick by PER over non-Touch talks, or over Touch talks when touch is true: weights 2
+    /// and 3 give index 0 to 4, where 0 and 1 pick the first and 2 to 4 the second.
     /// </summary>
-    private TalkNPC GetRandomTalk()
-    {
-        return GetRandomTalk(false);
-    }
-
-    /// <summary>
-    /// Weighted pick by PER over Touch talks when touch is true, else over non-Touch talks.
-    /// </summary>
-    private TalkNPC GetRandomTalk(bool touch)
+    private TalkNPC GetRandomTalk(bool touch = false)
     {
         int per = 0;
         List<TalkNPC> subList = new List<TalkNPC>();
