@@ -38,11 +38,6 @@ public class ReplayManager : UnityEngine.MonoBehaviour
 
     void UpdateReplayAction()
     {
-        if (replayQue.Count == 0)
-        {
-            return;
-        }
-
         // Every overdue action at the head starts in the same FixedUpdate, and actions must be
         // queued in time order.
         while (replayQue.Count > 0)
