@@ -124,9 +124,9 @@ public class AdsManager : MonoBehaviour
 
 	public void ShowGoogleMobileAds()
 	{
+        this.interstitial.Show();
         AdRequest request = new AdRequest.Builder().Build();
         this.interstitial.LoadAd(request);
-        this.interstitial.Show();
 	}
 
 	public void ShowAdColony()
