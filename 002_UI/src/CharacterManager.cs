@@ -170,9 +170,6 @@ public class CharacterManager : MonoBehaviour {
 			if(false == isChanged)
 			{
 				oldCharList.Add(charObject);
-				// The break stops the scan at the first changed character, so at most one is
-				// destroyed per call.
-				break;
 			}//if
 			
 		}//foreach

@@ -180,6 +180,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ARefreshOfTheCardsTakesEveryCharacterWithoutACardOutOfTheLoadedBattle()
+        {
+            Battle();
+            Assert.Equal(4, CharacterManager.Instance.CharacterList.Count);
+
+            // only the user's pirate of uid 1 is one of the user's cards
+            UserDataManager.Instance.OnRefreshCharacterData();
+            StandIn.Frames(2);
+            Assert.Same(UserDataManager.Instance.CharacterDatas[1].Data, CharacterManager.Instance.CharacterList.Single().Data);
+        }
+
+        [Fact]
         public void AddStatusEffectMetaPutsTheEffectOfThatRowOnTheCharacter()
         {
             Character pirate = Pirate(Battle());
