@@ -84,6 +84,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void FeverAddsItsPercentOfEachBaseStat()
+        {
+            Boot();
+            Character gunner = Pirate(102, Enums.Pirate.Team.Ally);
+            gunner.Data.Size = 1.5f;
+
+            // 20% of the attack and 50% of the size: 0.75, not 1.5 * 1.5 * 0.5
+            var fever = gunner.AddStatusEffect(typeof(StatusEffect.Fever), 10f, new[] { 20, 0, 0, 0, 0, 0, 0, 0, 50, 0 });
+            Assert.Equal(gunner.Data.Attack * 0.2f, fever.Attack, 3);
+            Assert.Equal(gunner.Data.Size * 0.5f, fever.Size, 3);
+        }
+
+        [Fact]
         public void ClassAdvantageChangesMeleeDamage()
         {
             Boot();

@@ -41,8 +41,7 @@ namespace StatusEffect
             RangeAttackRadius = (int)(Owner.metadata.RangeAttackRange) * (float)values[7] * 0.01f;
 
 
-            // Scales the square of base size. For example, Size 2 with values[8] = 50 gives 2.0.
-            Size = Owner.Data.Size * Owner.Data.Size * (float)values[8] * 0.01f;
+            Size = Owner.Data.Size * (float)values[8] * 0.01f;
             StatusID = values[9];
 
             Metadata.StatusEffect meta = TableDataManager.GetMetadata<Metadata.StatusEffect>(StatusID);
