@@ -49,8 +49,8 @@ namespace UI
 		private bool completed = false;			//海賊王是否已經轉入技完畢
 
 		/// <summary>
-		/// Starts as a fresh slot rather than null, so OnClickConfirm does not return early before
-		/// any pick; OnSelectCoin and CompleteCoroutine set it to null.
+		/// Starts as a fresh slot with no game object, which compares equal to null, so
+		/// OnClickConfirm returns before any pick; OnSelectCoin and CompleteCoroutine set it.
 		/// </summary>
 		private PirateCombineSlot_New selectedSlot = new PirateCombineSlot_New();	//手動選擇的材料海賊王
 
