@@ -25,15 +25,13 @@ namespace Skill
         {
             base.OnActived();
 
-            var obj = GameObject.Instantiate<ChainLightningObject>(prefap);
-            obj.gameObject.SetActive(true);
-
-            // The clone is already active when there is no target, so it is left alive without
-            // Init.
             if(ActiveInfoData.Target == null)
             {
                 return;
             }
+
+            var obj = GameObject.Instantiate<ChainLightningObject>(prefap);
+            obj.gameObject.SetActive(true);
 
             obj.Init(this, Owner.gameObject, ActiveInfoData.Target, ActiveInfoData.Target.GetCurTeam(), Metadata.Targetea, Metadata.Distance, Metadata.Values[0]);
         }
