@@ -439,6 +439,12 @@ namespace Game.Tests
                     community.Init(CommunicationPanel.Initer.Colosseum, null);
                     community.OnClickFriendTap(true);
                     Until(() => community.GetComponentsInChildren<PlayerInfoSlot>().Any(s => s.name.EndsWith("(Clone)") && s.UserData.Name == "Blackbeard"));
+                    // the follows fetched again: a friend already listed gets no second row
+                    Data.User friend = Shown<PlayerInfoSlot>(community).Single().UserData;
+                    var again = new Message.Module.Social.FriendList();
+                    again.Infos.Add(new Message.Module.Social.FriendList.Info { Idx = friend.Idx, Name = friend.Name, Level = friend.Level });
+                    AuthenticationManager.Instance.OnResponseFriendList(again);
+                    Assert.Single(Shown<PlayerInfoSlot>(community));
                 }
                 finally
                 {

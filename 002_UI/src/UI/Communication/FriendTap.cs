@@ -61,8 +61,7 @@ namespace UI.Communication
         }
 
         /// <summary>
-        /// Rows from the reply are appended without checking for friends already shown from the
-        /// cache.
+        /// Rows from the reply are appended, but for friends already listed.
         /// </summary>
         void CallbackFriendListMsg(object msgObject)
         {
@@ -71,12 +70,17 @@ namespace UI.Communication
             for (int i = 0; i < list.Infos.Count; ++i)
             {
                 Message.Module.Social.FriendList.Info info = list.Infos[i];
+                if (friendSlots.ContainsKey(info.Idx))
+                {
+                    continue;
+                }
 
                 Data.User userData = new Data.User();
                 userData.Init(info);
 
                 PlayerInfoSlot infoSlot = mainPanel.CreatePlayerInfoTap(friendListState.ListParent);
                 infoSlot.Init(PlayerInfoSlot.SlotType.FriendList, userData);
+                friendSlots.Add(info.Idx, infoSlot);
             }
         }
     }
