@@ -32,7 +32,7 @@ public class ColoClearPanelRankList : MonoBehaviour
     {
         for ( int i=0; i<slots.Length; ++i )
         {
-            slots[i].Init( rank, rank == i, time );
+            slots[i].Init( i, rank == i, time );
         }
 
         SetPos( rank );

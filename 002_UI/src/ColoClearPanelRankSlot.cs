@@ -27,8 +27,7 @@ public class ColoClearPanelRankSlot : MonoBehaviour
     }
 
     /// <summary>
-    /// Every slot is given the same grade, so any effect it plays later is picked by the player's
-    /// starting tier, not this slot's index.
+    /// grade is the slot's tier, which picks the effect it plays.
     /// </summary>
     public void Init( int grade, bool isEnable, float time )
     {
