@@ -52,11 +52,11 @@ namespace StatusEffect
 				bullet.Dmg = Owner.Attack * Metadata.Values[1] * 0.01f;
 				bullet.team = Owner.GetCurTeam();
 
-				bullet.Target = Owner.Target;
+				bullet.Target = caster.Target;
 			
-				if(Owner.Target != null && Metadata.Values[4] == 0)
+				if(caster.Target != null && Metadata.Values[4] == 0)
 				{
-					Vector3 dirVec = (Vector3)(Owner.Target.GetWorldPos() - Owner.GetWorldPos());
+					Vector3 dirVec = (Vector3)(caster.Target.GetWorldPos() - Owner.GetWorldPos());
 					dirVec.Normalize();
 					Quaternion shotAngle = Quaternion.Euler(0, 0, Util.Random.IRange(-20,20));
 					dirVec = shotAngle * dirVec;
