@@ -157,8 +157,14 @@ namespace UI
 			
 			// Assumes Init has already created selecter; calling this before Init would throw.
 			selecter.gameObject.SetActive(false);
-			// Only clears the list; earlier slot objects stay in the scene unless
-			// CompleteCoroutine destroyed them first.
+			materialDisplayParent.gameObject.SetActive(true);
+			for (int i = 0; i < slotList.Count; ++i)
+			{
+				if (slotList[i] != null)
+				{
+					Destroy(slotList[i].gameObject);
+				}
+			}
 			slotList.Clear();
 
 			for (int i = 0; i < materialList.Count; ++i)
