@@ -10,7 +10,7 @@ namespace Util
 		public static void Log(object log)
 		{
 			#if HOLD_LOG
-			FLog("");
+			FLog(Convert.ToString(log));
 			UnityEngine.Debug.Log(log);
 			#endif
 		}
@@ -18,7 +18,7 @@ namespace Util
 		public static void Log(object log, UnityEngine.Object context)
 		{
 			#if HOLD_LOG
-			FLog("");
+			FLog(Convert.ToString(log));
 			UnityEngine.Debug.Log(log, context);
 			#endif
 		}
@@ -26,7 +26,7 @@ namespace Util
 		public static void LogWarning(object log)
 		{
 			#if HOLD_LOG
-			FLog("");
+			FLog(Convert.ToString(log));
 			UnityEngine.Debug.LogWarning(log);
 			#endif
 		}
@@ -34,7 +34,7 @@ namespace Util
 		public static void LogWarning(object log, UnityEngine.Object context)
 		{
 			#if HOLD_LOG
-			FLog("");
+			FLog(Convert.ToString(log));
 			UnityEngine.Debug.LogWarning(log, context);
 			#endif
 		}
@@ -49,7 +49,7 @@ namespace Util
 		public static void LogError(object log)
 		{
 			#if HOLD_LOG
-			FLog("");
+			FLog(Convert.ToString(log));
 			UnityEngine.Debug.LogError(log);
 			#endif
 		}
@@ -57,7 +57,7 @@ namespace Util
 		public static void LogError(object log, UnityEngine.Object context)
 		{
 			#if HOLD_LOG
-			FLog("");
+			FLog(Convert.ToString(log));
 			UnityEngine.Debug.LogError(log, context);
 			#endif
 		}
