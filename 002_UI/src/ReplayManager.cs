@@ -376,9 +376,7 @@ public class ReplayManager : UnityEngine.MonoBehaviour
                     if(Config.Replay.Version == setParam[0])
                     {
                         replayLevel = setParam[1];
-                        // Both values take setParam[1], the recorder's user level; the enemy level
-                        // in setParam[2] is not read.
-                        pvpMaxLevel = setParam[1];
+                        pvpMaxLevel = setParam[2];
                         isVersionmatched = true;
                     }
                     else

@@ -60,8 +60,13 @@ namespace Game.Tests
         {
             WithHarbour(() =>
             {
-                // the rival sails with two pirates: beaten, and crossed out on the world map
-                FireTheCrew(StartPvP());
+                // the rival sails with two pirates: beaten, and crossed out on the world map; the
+                // record keeps the player's level (set above the rival's) and the rival's
+                UserDataManager.Instance.UserLevel = 9;
+                var fight = StartPvP();
+                int rivalLevel = GlobalSave.Instance.pvpEnemyLevel;
+                Assert.NotEqual(9, rivalLevel);
+                FireTheCrew(fight);
                 Panel<UI.ClearPanel>();
                 Click("Ok");
                 Until(() => UnityEngine.Object.FindObjectsOfType<WorldmapShip>().Any(ship => Field<Schema.Data.WorldPvP.Info>(ship, "pvpInfo") != null), 600);
@@ -78,6 +83,8 @@ namespace Game.Tests
                 Click("listParent/slotPrefap(Clone)/replayButton");
                 Until(() => Scene.InGameScene.Instance != null && Scene.InGameScene.Instance.LoadComplete && Scene.InGameScene.Instance.CurMode == Enums.Ingame.GameMode.RegionReplayPVP, 600);
                 Panel<UI.UIReplayPanel>();
+                Assert.Equal(9, GlobalSave.Instance.PvpSpellUserLv);
+                Assert.Equal(rivalLevel, GlobalSave.Instance.pvpEnemyLevel);
                 Until(() => Scene.InGameScene.Instance.GetState() == Scene.InGameScene.GameState.End, 6000);
                 Panel<UI.ClearPanel>();
             }, rival: "Blackbeard");
