@@ -51,10 +51,8 @@ namespace StatusEffect
 				// Damage is Values[1] percent of the owner's attack; 150 with attack 40 gives 60.
 				bullet.Dmg = Owner.Attack * Metadata.Values[1] * 0.01f;
 				bullet.team = Owner.GetCurTeam();
-
-				bullet.Target = caster.Target;
 			
-				if(caster.Target != null && Metadata.Values[4] == 0)
+				if(Metadata.Values[4] == 0)
 				{
 					Vector3 dirVec = (Vector3)(caster.Target.GetWorldPos() - Owner.GetWorldPos());
 					dirVec.Normalize();
